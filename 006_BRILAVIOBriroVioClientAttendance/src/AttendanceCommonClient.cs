@@ -1,0 +1,11 @@
+using System;
+namespace BRILAVIO.BriroVio.Client.Attendance
+{
+    /// <summary>
+    /// Marshals by reference for remoting and has no members, so any shared attendance calls live
+    /// in another part.
+    /// </summary>
+    public class AttendanceCommonClient : MarshalByRefObject
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using BRILAVIO.BriroVio.Attendance;
+using BRILAVIO.BriroVio.Client.GlobalWin;
+using BRILAVIO.BriroVio.Global;
+using BRILAVIO.BriroVio.Common;
+using BRILAVIO.BriroVio.Core;
+using BRILAVIO.BriroVio.Client;
+using BRILAVIO.BriroVio.Client.AccessWin.Filters;
+
+namespace BRILAVIO.BriroVio.Client.AttendanceWin
+{
+    /// <summary>
+    /// Only this one of the three data pack clients is marked serializable, so the other two cannot
+    /// go through .NET binary serialization the same way.
+    /// </summary>
+    [Serializable]
+    public class MzdovaSlozkaHlaseniPolozkaDataPackClient : EmbeddedDataPackClient
+    {
+        protected override string GetPrvekAlias()
+        {
+            // Returns a fixed alias literal, so a renamed package needs a matching change here.
+            return "DpMzdovaSlozkaHlaseniPolozka";
+        }
+    }
+}

@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using BRILAVIO.BriroVio.Client.BaseObjects;
+using System.Data.Common;
+using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Client.Core;
+
+
+namespace BRILAVIO.BriroVio.Client.Base
+{
+	public partial class OrganizacniStrukturaClient : MarshalByRefObject
+	{
+		#region Methods
+
+		#region CheckBeforeDelete
+		/// <summary>
+		/// Provede kontrolu pred smazanim objektu
+		/// </summary>
+		/// <param name="id">Identifikator objektu</param>
+		/// <param name="idUzivatel">Identifikator uzivatele</param>
+		protected virtual void CheckBeforeDelete(Guid id, Guid idUzivatel)
+		{
+		}
+		#endregion
+
+		#region CheckBeforeInsert
+		/// <summary>
+		/// Provede kontrolu pred vlozenim objektu
+		/// </summary>
+		/// <param name="obj">Objekt</param>
+		/// <param name="idUzivatel">Identifikator uzivatel</param>
+		protected virtual void CheckBeforeInsert(OrganizacniStruktura obj, Guid idUzivatel)
+		{
+		}
+		#endregion
+
+		#region CheckBeforeUpdate
+		/// <summary>
+		/// Kontrola pred updatem objektu
+		/// </summary>
+		/// <param name="obj">Objekt</param>
+		/// <param name="idUzivatel">Identifikator uzivatel</param>
+		/// <param name="response">Původní response</param>
+		protected virtual ExecRecordResponse CheckBeforeUpdate(OrganizacniStruktura obj, Guid idUzivatel, ExecRecordResponse response)
+		{
+			// Default hook. Null leaves the update response unchanged.
+			return null;
+		}
+		#endregion
+
+		#region AfterUpdateMe
+		/// <summary>
+		/// Kontrola pred vlozenim objektu
+		/// </summary>
+		/// <param name="obj">Objekt</param>
+		/// <param name="idUzivatel">Identifikator uzivatel</param>
+		/// <param name="response">Původní response</param>
+		protected virtual ExecRecordResponse CheckBeforeInsert(OrganizacniStruktura obj, Guid idUzivatel, ExecRecordResponse response)
+		{
+			// Default insert hook with a response. Null means no replacement response.
+			return null;
+		}
+		#endregion
+
+		#region AfterSelect
+		/// <summary>
+		/// Metoda, ktera provede aktualizaci objektu po nacteni jeho dat z databaze
+		/// </summary>
+		/// <param name="obj">Objekt nacteny z databaze</param>
+		/// <param name="reader">Ctecka dat</param>
+		protected virtual OrganizacniStruktura AfterSelect(OrganizacniStruktura obj, MethodType typ, DbDataReader reader)
+		{
+			// Organisational structure record is returned as loaded unless an override changes it.
+			return obj;
+		}
+		#endregion
+
+		#region ParameterModify
+		protected virtual DbCommand ParameterModify(DbCommand command, OrganizacniStruktura obj, MethodType typ)
+		{
+			// The command returned here is the one used afterwards.
+			return command;
+		}
+		#endregion
+
+		#region AfterOperation
+		protected virtual void AfterOperation(MethodType typ)
+		{
+			
+		}
+		#endregion
+		#endregion
+
+		#region GetEditRecord
+		public EditRecord GetEditRecord(Guid id, Guid idUzivatel, bool history)
+		{
+			// Typed Get returned as the common base record.
+			return Get(id, idUzivatel, history);
+		}
+		#endregion
+
+		#region GetEditRecords
+		public List<EditRecord> GetEditRecords(List<Guid> idRecords)
+		{
+			// Ordering and count follow GetRecords. An empty id list gives an empty result.
+			List<OrganizacniStruktura> organizacniStrukturas = GetRecords(idRecords);
+			List<EditRecord> retVal = new List<EditRecord>();
+			foreach (OrganizacniStruktura organizacniStruktura in organizacniStrukturas)
+			{
+				// Upcast of the same instance.
+				retVal.Add(organizacniStruktura);
+			}
+			return retVal;
+		}
+		#endregion
+	}
+}

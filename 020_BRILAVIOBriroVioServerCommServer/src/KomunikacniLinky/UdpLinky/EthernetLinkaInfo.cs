@@ -1,0 +1,20 @@
+using System;
+
+namespace BRILAVIO.BriroVio.Server.CommServer.Api.KomunikacniLinky.UdpLinky
+{
+	[Serializable]
+	public class EthernetLinkaInfo : UdpLinkaInfo
+	{
+		#region Public Properties
+
+		public override string NazevTypu
+		{
+			get
+			{
+				return "Access_KomunikacniLinkaTyp_Item2";
+			}
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,7 @@
+namespace BRILAVIO.BriroVio.Client.CoreWeb.Controls
+{
+    public partial class AgendaPrvekConfigStromCtrl
+    {
+        protected global::DevExpress.Web.ASPxTreeList.ASPxTreeList treeAgendaPrvekConfig;
+    }
+}

@@ -1,0 +1,24 @@
+using BRILAVIO.BriroVio.Client.Global;
+using System;
+
+namespace BRILAVIO.BriroVio.Client.Core
+{
+    [Serializable]
+    public class UserLogValidityException:Exception
+    {
+
+        public UserLogValidityException() { }
+
+        public UserLogValidityException(string message) : base(message) { }
+
+        /// <summary>
+        /// Rebuilds the exception during deserialization; without this constructor the Serializable
+        /// attribute alone cannot restore this type.
+        /// </summary>
+        public UserLogValidityException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
+
+        public UserLogValidityException(string message, Exception innerException) : base(message, innerException) { }
+
+
+    }
+}

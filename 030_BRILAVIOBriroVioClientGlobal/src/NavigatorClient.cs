@@ -1,0 +1,13 @@
+using System;
+
+using BRILAVIO.BriroVio.Client.BaseObjects;
+
+namespace BRILAVIO.BriroVio.Client.Global
+{
+	/// <summary>
+	/// Třída pro vytažení a zauložení informací zobrazených v navigátoru
+	/// </summary>
+	public class NavigatorClient : MarshalByRefObject
+	{
+	}
+}

@@ -1,0 +1,58 @@
+using BRILAVIO.BriroVio.Client.BaseObjects;
+using System.ComponentModel;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Localization;
+using DevExpress.XtraGrid.Views.Grid;
+using BRILAVIO.Controls.DevExpr.Interface;
+
+namespace BRILAVIO.BriroVio.Client.GlobalWin
+{
+    /// <summary>
+    /// záchytné bod pro tvorbu speciálních dědičných polí. nemusí se používat, stačí dědění z XtraUserControl a implemenace Interface IEditAble
+    /// </summary>
+    public abstract class SpecialControl : DevExpress.XtraEditors.XtraUserControl, IEditAble, INotifyPropertyChanged
+    {
+        /// <summary>
+        /// Raised only by ThrowPropertyChangedEvent, and always with the property name "EditValue",
+        /// whatever actually changed.
+        /// </summary>
+        public event PropertyChangedEventHandler PropertyChanged;
+        public abstract object EditValue { get; set; }
+
+        public abstract FormLayoutDefinition GetLayout();
+
+        public abstract void SetLayout(FormLayoutDefinition layoutDefinition);
+
+        /// <summary>
+        /// Derived controls call this after changing their value so that bindings listening for
+        /// "EditValue" pick up the change.
+        /// </summary>
+        protected void ThrowPropertyChangedEvent()
+        {
+            if (PropertyChanged != null)
+                PropertyChanged(this, new PropertyChangedEventArgs("EditValue"));
+        }
+
+        /// <summary>
+        /// Returns the control itself, so callers that only hold the interface can place it into a
+        /// form or layout.
+        /// </summary>
+        public System.Windows.Forms.Control UserControl
+        {
+            get { return this; }
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // SpecialControl
+            this.Name = "SpecialControl";
+            this.ResumeLayout(false);
+
+        }
+
+        public abstract bool EditAble { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace BRILAVIO.LicenseCommon
+{
+    public enum LicenseResult
+    {
+        OK, RequestFormatError, LicenceFormatError, DBError, LicenseErrorFormatError
+    }
+}
