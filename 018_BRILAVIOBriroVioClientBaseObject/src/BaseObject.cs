@@ -75,7 +75,7 @@ namespace BRILAVIO.BriroVio.Client.BaseObjects {
     /// Passing true marks the object changed once for everything set while locked, without raising
     /// an event.
     /// </summary>
-    public void UnlockChanging(bool changing) {
+    public void UnlockChanging(bool changing = false) {
       lockChanging = false;
       if (changing) { changed = true; }
     }

@@ -4,20 +4,20 @@ using System;
 namespace BRILAVIO.BriroVio.Client.Core
 {
     [Serializable]
-    public class UserLogValidityException:Exception
+    public class UserLogLoginException:Exception
     {
 
-        public UserLogValidityException() { }
+        public UserLogLoginException() { }
 
-        public UserLogValidityException(string message) : base(message) { }
+        public UserLogLoginException(string message) : base(message) { }
 
         /// <summary>
         /// Rebuilds the exception during deserialization; without this constructor the Serializable
         /// attribute alone cannot restore this type.
         /// </summary>
-        public UserLogValidityException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
+        public UserLogLoginException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
 
-        public UserLogValidityException(string message, Exception innerException) : base(message, innerException) { }
+        public UserLogLoginException(string message, Exception innerException) : base(message, innerException) { }
 
 
     }

@@ -6,7 +6,7 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 
 namespace BRILAVIO.BriroVio.Client.Core
 {
-    public partial class UzivatelskySloupecClient : MarshalByRefObject
+    public partial class UzivatelskySloupecClient : EditRecordClient<UzivatelskySloupec>
     {
         #region protected method
 

@@ -6,7 +6,7 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 
 namespace BRILAVIO.BriroVio.Client.Core
 {
-    public partial class ZurnalClient : MarshalByRefObject
+    public partial class ZurnalClient : EditRecordClient<Zurnal>
     {
         #region protected method
 

@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Client.BaseObjects;
+
+namespace BRILAVIO.BriroVio.Client.Core
+{
+    /// <summary>
+    /// Klient agendy TiskovaSestava; členy přepisuje TiskovaSestavaService na serveru.
+    /// </summary>
+    public partial class TiskovaSestavaClient : EditRecordClient<TiskovaSestava>
+    {
+        protected virtual void CheckBeforeDelete(Guid id, Guid idUzivatel) { }
+        protected virtual void CheckBeforeInsert(TiskovaSestava obj, Guid idUzivatel) { }
+        /// <summary>
+        /// Háčky služby: null znamená bez námitek, AfterSelect vrací načtený objekt, ParameterModify příkaz.
+        /// </summary>
+        protected virtual ExecRecordResponse CheckBeforeUpdate(TiskovaSestava obj, Guid idUzivatel, ExecRecordResponse response) { return null; }
+        protected virtual ExecRecordResponse CheckBeforeInsert(TiskovaSestava obj, Guid idUzivatel, ExecRecordResponse response) { return null; }
+        protected virtual TiskovaSestava AfterSelect(TiskovaSestava obj, MethodType typ, DbDataReader reader) { return obj; }
+        protected virtual DbCommand ParameterModify(DbCommand command, TiskovaSestava obj, MethodType typ) { return command; }
+        protected virtual void AfterOperation(MethodType typ) { }
+
+        public EditRecord GetEditRecord(Guid id, Guid idUzivatel, bool history)
+        {
+            return Get(id, idUzivatel, history);
+        }
+
+        public List<EditRecord> GetEditRecords(List<Guid> idRecords)
+        {
+            return GetRecords(idRecords).ConvertAll<EditRecord>(o => o);
+        }
+    }
+}

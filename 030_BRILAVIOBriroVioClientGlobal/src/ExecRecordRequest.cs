@@ -1,0 +1,61 @@
+using System;
+
+using BRILAVIO.BriroVio.Client.BaseObjects;
+
+namespace BRILAVIO.BriroVio.Client.Global
+{
+    /// <summary>
+    /// Požadavek na uložení/smazání záznamu, který klient posílá službě agendy.
+    /// </summary>
+    [Serializable]
+    public class ExecRecordRequest
+    {
+        private EditRecord record;
+        private ExecRecordType execType;
+        private Guid idUzivatel;
+        private ExecRecordTroubles execTroubles;
+
+        public ExecRecordRequest(EditRecord record, ExecRecordType execType, Guid idUzivatel)
+            : this(record, execType, idUzivatel, null, false, false, null)
+        {
+        }
+
+        public ExecRecordRequest(EditRecord record, ExecRecordType execType, Guid idUzivatel, ExecRecordTroubles execTroubles, bool checkDuplicity, bool checkTime)
+            : this(record, execType, idUzivatel, execTroubles, checkDuplicity, checkTime, null)
+        {
+        }
+
+        public ExecRecordRequest(EditRecord record, ExecRecordType execType, Guid idUzivatel, ExecRecordTroubles execTroubles, bool checkDuplicity, bool checkTime, Guid? idToReplace)
+        {
+            this.record = record;
+            this.execType = execType;
+            this.idUzivatel = idUzivatel;
+            this.execTroubles = execTroubles;
+            CheckDuplicity = checkDuplicity;
+            CheckTime = checkTime;
+            IdToReplace = idToReplace;
+        }
+
+        public EditRecord Record { get { return record; } }
+        public ExecRecordType ExecType { get { return execType; } }
+        public Guid IdUzivatel { get { return idUzivatel; } }
+        /// <summary>
+        /// Potíže, které uživatel už vyřešil a s nimiž se požadavek opakuje.
+        /// </summary>
+        public ExecRecordTroubles ExecTroubles { get { return execTroubles; } }
+        public bool CheckDuplicity { get; set; }
+        public bool CheckTime { get; set; }
+        /// <summary>
+        /// Záznam (duplicita), který uživatel zvolil k nahrazení.
+        /// </summary>
+        public Guid? IdToReplace { get; set; }
+
+        /// <summary>
+        /// Id záznamu, na který se operace provede: zvolená duplicita, jinak záznam požadavku.
+        /// </summary>
+        public Guid IdRecordForExec
+        {
+            get { return IdToReplace.HasValue ? IdToReplace.Value : record.IdRecord; }
+        }
+    }
+}

@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+
+using BRILAVIO.BriroVio.Client.BaseObjects;
+
+namespace BRILAVIO.BriroVio.Client.Global
+{
+    /// <summary>
+    /// Jazyk aplikace; hodnota je index do seznamu kultur klienta (en-us, cs-cz, hu-hu, de-de, sk-sk).
+    /// </summary>
+    public enum ApplicationLanguage
+    {
+        English = 0, Czech = 1, Hungarian = 2, German = 3, Slovak = 4
+    }
+
+    /// <summary>
+    /// Uživatelská konfigurace: dvojice Parameter/Value tak, jak je čte služba z databáze; vlastnosti
+    /// jsou typované pohledy na hodnotu parametru stejného jména. Chybějící parametr dává výchozí hodnotu.
+    /// </summary>
+    [Serializable]
+    public class UserConfig : BaseObject
+    {
+        private Dictionary<string, string> values;
+
+        public UserConfig() : this(new Dictionary<string, string>()) { }
+
+        public UserConfig(Dictionary<string, string> values)
+        {
+            this.values = values;
+        }
+
+        /// <summary>
+        /// Parametry a jejich hodnoty (pro uložení).
+        /// </summary>
+        public Dictionary<string, string> Values { get { return values; } }
+
+        public int GridPageSize { get { return GetInt("GridPageSize", 20); } set { Set("GridPageSize", value.ToString(CultureInfo.InvariantCulture)); } }
+        public int NavigatorAgendaLastCount { get { return GetInt("NavigatorAgendaLastCount", 10); } set { Set("NavigatorAgendaLastCount", value.ToString(CultureInfo.InvariantCulture)); } }
+        public bool HSCardProgramming { get { return GetBool("HSCardProgramming"); } set { Set("HSCardProgramming", value.ToString()); } }
+        public bool SaveChangesIgnore { get { return GetBool("SaveChangesIgnore"); } set { Set("SaveChangesIgnore", value.ToString()); } }
+        public bool BehaviourESC { get { return GetBool("BehaviourESC"); } set { Set("BehaviourESC", value.ToString()); } }
+        public string ShowNavig { get { return Get("ShowNavig"); } set { Set("ShowNavig", value); } }
+        public string Skin { get { return Get("Skin"); } set { Set("Skin", value); } }
+        public string NavigLayout { get { return Get("NavigLayout"); } set { Set("NavigLayout", value); } }
+        public ApplicationLanguage Language { get { return (ApplicationLanguage)GetInt("Language", (int)ApplicationLanguage.Czech); } set { Set("Language", ((int)value).ToString(CultureInfo.InvariantCulture)); } }
+        public string LanguageName { get { return Language.ToString(); } }
+        public Color UserColumnColorSQL { get { return GetColor("UserColumnColorSQL"); } set { SetColor("UserColumnColorSQL", value); } }
+        public Color UserColumnColorEditor { get { return GetColor("UserColumnColorEditor"); } set { SetColor("UserColumnColorEditor", value); } }
+        public Color HistoryColorCurrent { get { return GetColor("HistoryColorCurrent"); } set { SetColor("HistoryColorCurrent", value); } }
+        public Color HistoryColorChange { get { return GetColor("HistoryColorChange"); } set { SetColor("HistoryColorChange", value); } }
+
+        /// <summary>
+        /// Kopie má vlastní slovník hodnot, takže úpravy kopie nemění originál.
+        /// </summary>
+        public override BaseObject Clone()
+        {
+            UserConfig copy = (UserConfig)base.Clone();
+            copy.values = new Dictionary<string, string>(values);
+            return copy;
+        }
+
+        private string Get(string parameter)
+        {
+            string value;
+            return values.TryGetValue(parameter, out value) ? value : null;
+        }
+
+        private void Set(string parameter, string value)
+        {
+            if (Get(parameter) == value) { return; }
+            values[parameter] = value;
+            PropertyChanged(parameter);
+        }
+
+        private int GetInt(string parameter, int defaultValue)
+        {
+            int value;
+            return int.TryParse(Get(parameter), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
+        }
+
+        private bool GetBool(string parameter)
+        {
+            bool value;
+            return bool.TryParse(Get(parameter), out value) && value;
+        }
+
+        /// <summary>
+        /// Barva se ukládá jako ARGB číslo.
+        /// </summary>
+        private Color GetColor(string parameter)
+        {
+            int argb;
+            return int.TryParse(Get(parameter), NumberStyles.Integer, CultureInfo.InvariantCulture, out argb) ? Color.FromArgb(argb) : Color.Empty;
+        }
+
+        private void SetColor(string parameter, Color value)
+        {
+            Set(parameter, value.ToArgb().ToString(CultureInfo.InvariantCulture));
+        }
+    }
+}
