@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.ComponentModel;
 using System.IO;
 using System.Text;
+using IpHelper;
 
 namespace BRILAVIO.BravavelIPSetup
 {
@@ -506,10 +507,8 @@ namespace BRILAVIO.BravavelIPSetup
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.networkInterface = (this.comboBox1.SelectedItem as MyItem).iface;
-            // This reads a non-public field of the framework's NetworkInterface implementation to
-            // get the interface index for the ARP entry. If the field is absent, GetField returns
-            // null and this line throws.
-            this.networkInterfaceIndex = (uint)this.networkInterface.GetType().GetField("index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(this.networkInterface);
+            // The interface index for the ARP entry.
+            this.networkInterfaceIndex = (uint)this.networkInterface.GetIPProperties().GetIPv4Properties().Index;
 
             Cursor oldCursor = Cursor.Current;
             try
