@@ -8,7 +8,6 @@ using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using System.Collections.Generic;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
-using BRILAVIO.BriroVio.Server.BaseClientObjects;
 
 namespace BRILAVIO.BriroVio.Server.AccessService
 {

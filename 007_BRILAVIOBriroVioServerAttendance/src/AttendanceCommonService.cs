@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.Common;
 using BRILAVIO.BriroVio.Server;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
-using BRILAVIO.BriroVio.Server.BaseClientObjects;
+using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Attendance;
 

@@ -8,7 +8,6 @@ using System.Data;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.Attendance;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Server.BaseClientObjects;
 
 namespace BRILAVIO.BriroVio.Server.AttendanceService
 {

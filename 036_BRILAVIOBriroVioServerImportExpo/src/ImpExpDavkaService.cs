@@ -8,7 +8,6 @@ using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.ImportExport;
-using BRILAVIO.BriroVio.Server.BaseClientObjects;
 
 namespace BRILAVIO.BriroVio.Server.ImportExportService
 {

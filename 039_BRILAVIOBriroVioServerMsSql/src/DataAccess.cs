@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.Common;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
-using BRILAVIO.BriroVio.Server.BaseClientObjects;
+using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 using System.ComponentModel;
 
 namespace BRILAVIO.BriroVio.Server.MsSql

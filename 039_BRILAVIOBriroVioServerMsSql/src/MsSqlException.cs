@@ -5,7 +5,7 @@ namespace BRILAVIO.BriroVio.Server.MsSql {
     /// Содержит информацию о критических ошибках работы с сервером MS SQL.
     /// </summary>
     [System.Serializable]
-    public class MsSqlException : BaseClientObjects.BaseDbException {
+    public class MsSqlException : BaseDbObjects.BaseClientObjects.BaseDbException {
         #region constants
         /// <summary>NULL</summary>
         public const int Err515 = 515;

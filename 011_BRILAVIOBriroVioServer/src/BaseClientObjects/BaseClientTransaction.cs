@@ -1,6 +1,6 @@
 using System;
 
-namespace BRILAVIO.BriroVio.Server.BaseClientObjects
+namespace BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects
 {
     /// <summary>
     /// Provides a wrapper class for a BaseDbObjects' database transaction

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace BRILAVIO.BriroVio.Server.BaseClientObjects
+namespace BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects
 {
     /// <summary>
     /// Implements a <c>JOIN</c> table in the query

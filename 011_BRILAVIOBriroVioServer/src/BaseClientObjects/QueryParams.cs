@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Text;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.Properties;
 
-namespace BRILAVIO.BriroVio.Server.BaseClientObjects
+namespace BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects
 {
     #region QueryParams
 

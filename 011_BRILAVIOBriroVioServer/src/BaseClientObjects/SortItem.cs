@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.ComponentModel;
 
-namespace BRILAVIO.BriroVio.Server.BaseClientObjects
+namespace BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects
 {
     /// <summary>
     /// Sorts the columns of an ORDER BY clause; CompareTo orders the items by SortIndex.

@@ -1,8 +1,13 @@
 using System;
 using System.Collections.ObjectModel;
 
-namespace BRILAVIO.BriroVio.Server.BaseClientObjects
+namespace BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects
 {
+    /// <summary>
+    /// Gives the SQL text to use for a sort item instead of the generated one.
+    /// </summary>
+    internal delegate string OrderSubtituteEvent(SortItem item, string sqlResult);
+
     /// <summary>
     /// Represents a collection of the SortItem objects for the query
     /// </summary>

@@ -9,7 +9,7 @@ using System.Security.Policy;
 using System.Runtime.Remoting;
 using System.Security;
 using System.Security.Permissions;
-using BRILAVIO.BriroVio.Server.BaseClientObjects;
+using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.Properties;
 using System.Runtime.Serialization.Formatters;
 
