@@ -1,0 +1,209 @@
+// Stand-in for the DevExpress ASP.NET control library (not served by any registry), written from the
+// calling code: the base of the web controls, on System.Web.UI.WebControls.
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace DevExpress.Web.ASPxClasses
+{
+	public enum DefaultBoolean { True, False, Default }
+	public enum PopupHorizontalAlign { NotSet, WindowCenter, LeftSides, RightSides, OutsideLeft }
+	public enum PopupVerticalAlign { NotSet, WindowCenter, Below, Above }
+	public enum PopupAction { None, LeftMouseClick, RightMouseClick, MouseOver }
+	public enum CloseAction { None, CloseButton, OuterMouseClick, MouseOut }
+	public enum ResizingMode { Live, Postponed }
+	public enum ImagePosition { Left, Right, Top, Bottom }
+	public enum ClientLayoutMode { Loading, Saving }
+
+	public class ASPxClientLayoutArgs : EventArgs
+	{
+		public ASPxClientLayoutArgs(ClientLayoutMode layoutMode, byte[] layoutData)
+		{
+			LayoutMode = layoutMode;
+			LayoutData = layoutData;
+		}
+		public ClientLayoutMode LayoutMode { get; private set; }
+		public byte[] LayoutData { get; set; }
+	}
+
+	public delegate void ASPxClientLayoutHandler(object sender, ASPxClientLayoutArgs e);
+
+	/// <summary>
+	/// Client-side event handlers (JavaScript); kept for the markup, the stand-in has no client objects.
+	/// </summary>
+	public class ClientSideEvents
+	{
+		public string Init { get; set; }
+		public string Click { get; set; }
+		public string ItemClick { get; set; }
+		public string ButtonClick { get; set; }
+		public string TextChanged { get; set; }
+		public string ValueChanged { get; set; }
+		public string CheckedChanged { get; set; }
+		public string NumberChanged { get; set; }
+		public string DateChanged { get; set; }
+		public string SelectedIndexChanged { get; set; }
+		public string SelectionChanged { get; set; }
+	}
+
+	/// <summary>An image: its URL and size (the state URLs are kept, the stand-in draws Url).</summary>
+	public class ImageProperties
+	{
+		public string Url { get; set; }
+		public string UrlHottracked { get; set; }
+		public string UrlPressed { get; set; }
+		public string UrlDisabled { get; set; }
+		public Unit Width { get; set; }
+		public Unit Height { get; set; }
+
+		internal void Render(HtmlTextWriter writer, Control owner)
+		{
+			if (string.IsNullOrEmpty(Url))
+				return;
+			writer.AddAttribute(HtmlTextWriterAttribute.Src, owner.ResolveClientUrl(Url));
+			writer.AddAttribute(HtmlTextWriterAttribute.Alt, "");
+			if (!Width.IsEmpty)
+				writer.AddStyleAttribute(HtmlTextWriterStyle.Width, Width.ToString());
+			if (!Height.IsEmpty)
+				writer.AddStyleAttribute(HtmlTextWriterStyle.Height, Height.ToString());
+			writer.RenderBeginTag(HtmlTextWriterTag.Img);
+			writer.RenderEndTag();
+		}
+	}
+
+	/// <summary>One side (or all sides) of a control's border.</summary>
+	public class Border
+	{
+		public BorderStyle BorderStyle { get; set; }
+	}
+
+	public class Paddings
+	{
+		public Unit Padding { get; set; }
+	}
+
+	/// <summary>A style that can also be switched off and carries paddings and a cursor.</summary>
+	public class AppearanceStyle : TableItemStyle
+	{
+		private readonly Paddings paddings = new Paddings();
+		public Paddings Paddings { get { return paddings; } }
+		public string Cursor { get; set; }
+		public DefaultBoolean Enabled { get; set; }
+		public double Opacity { get; set; }
+
+		public new DefaultBoolean Wrap
+		{
+			get { return base.Wrap ? DefaultBoolean.True : DefaultBoolean.False; }
+			set { base.Wrap = value != DefaultBoolean.False; }
+		}
+
+		internal void AddTo(HtmlTextWriter writer)
+		{
+			if (Enabled == DefaultBoolean.False)
+				return;
+			AddAttributesToRender(writer, null);
+			if (!paddings.Padding.IsEmpty)
+				writer.AddStyleAttribute(HtmlTextWriterStyle.Padding, paddings.Padding.ToString());
+			if (!string.IsNullOrEmpty(Cursor))
+				writer.AddStyleAttribute(HtmlTextWriterStyle.Cursor, Cursor);
+		}
+	}
+
+	/// <summary>
+	/// Base of the controls: client name and visibility, the client events and a callback redirect.
+	/// </summary>
+	public class ASPxWebControl : WebControl
+	{
+		private readonly ClientSideEvents clientSideEvents = new ClientSideEvents();
+		private readonly Border border = new Border(), borderTop = new Border(), borderBottom = new Border();
+
+		public ASPxWebControl() : base(HtmlTextWriterTag.Div) { }
+		protected ASPxWebControl(HtmlTextWriterTag tag) : base(tag) { }
+
+		public string ClientInstanceName { get; set; }
+
+		public ClientSideEvents ClientSideEvents { get { return clientSideEvents; } }
+
+		public bool ClientVisible
+		{
+			get { object o = ViewState["ClientVisible"]; return o == null || (bool)o; }
+			set { ViewState["ClientVisible"] = value; }
+		}
+
+		/// <summary>Disabled controls render disabled inputs, as with Enabled.</summary>
+		public bool ClientEnabled
+		{
+			get { return Enabled; }
+			set { Enabled = value; }
+		}
+
+		public bool EncodeHtml
+		{
+			get { object o = ViewState["EncodeHtml"]; return o == null || (bool)o; }
+			set { ViewState["EncodeHtml"] = value; }
+		}
+
+		public string Cursor { get; set; }
+
+		public Border Border { get { return border; } }
+		public Border BorderTop { get { return borderTop; } }
+		public Border BorderBottom { get { return borderBottom; } }
+
+		protected string Encode(string text)
+		{
+			return EncodeHtml ? HttpUtility.HtmlEncode(text) : text;
+		}
+
+		protected override void AddAttributesToRender(HtmlTextWriter writer)
+		{
+			base.AddAttributesToRender(writer);
+			if (!ClientVisible)
+				writer.AddStyleAttribute(HtmlTextWriterStyle.Display, "none");
+			if (!string.IsNullOrEmpty(Cursor))
+				writer.AddStyleAttribute(HtmlTextWriterStyle.Cursor, Cursor);
+			if (border.BorderStyle != BorderStyle.NotSet)
+				writer.AddStyleAttribute("border-style", border.BorderStyle.ToString().ToLowerInvariant());
+			if (borderTop.BorderStyle != BorderStyle.NotSet)
+				writer.AddStyleAttribute("border-top-style", borderTop.BorderStyle.ToString().ToLowerInvariant());
+			if (borderBottom.BorderStyle != BorderStyle.NotSet)
+				writer.AddStyleAttribute("border-bottom-style", borderBottom.BorderStyle.ToString().ToLowerInvariant());
+		}
+
+		/// <summary>
+		/// A redirect asked for inside a callback: the stand-in's callbacks are plain post-backs,
+		/// so it redirects the response.
+		/// </summary>
+		public static void RedirectOnCallback(string url)
+		{
+			HttpContext.Current.Response.Redirect(url, false);
+			HttpContext.Current.ApplicationInstance.CompleteRequest();
+		}
+
+		/// <summary>The stand-in needs no client script library.</summary>
+		public static void RegisterUtilsScript(Page page)
+		{
+		}
+	}
+
+	/// <summary>What the columns of the grid and the tree list share.</summary>
+	public class WebColumnBase
+	{
+		private readonly TableItemStyle headerStyle = new TableItemStyle();
+		private readonly AppearanceStyle cellStyle = new AppearanceStyle();
+		private readonly TableItemStyle editCellStyle = new TableItemStyle();
+
+		public WebColumnBase() { Visible = true; }
+
+		public string Name { get; set; }
+		public string Caption { get; set; }
+		public string ToolTip { get; set; }
+		public bool Visible { get; set; }
+		public int VisibleIndex { get; set; }
+		public Unit Width { get; set; }
+		public bool ShowInCustomizationForm { get; set; }
+		public TableItemStyle HeaderStyle { get { return headerStyle; } }
+		public AppearanceStyle CellStyle { get { return cellStyle; } }
+		public TableItemStyle EditCellStyle { get { return editCellStyle; } }
+	}
+}

@@ -1,0 +1,312 @@
+// Stand-in for the DevExpress control library, written from the calling code: the grid control, which shows its main
+// view's rows in a DataGridView, plus the style conditions and enums of the XtraGrid namespace.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraPrinting;
+
+namespace DevExpress.XtraGrid
+{
+    public enum FormatConditionEnum { None, Equal, NotEqual, Expression }
+    public enum ColumnGroupInterval { Default, Value, Date, DateMonth, DateYear, DateRange, Alphabetical, DisplayText }
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
+    /// <summary>Gives a row (or cell) its appearance when its value meets the condition.</summary>
+    public class StyleFormatCondition
+    {
+        public StyleFormatCondition() { Appearance = new AppearanceObject(); }
+        public AppearanceObject Appearance { get; private set; }
+        public FormatConditionEnum Condition { get; set; }
+        public GridColumn Column { get; set; }
+        public object Value1 { get; set; }
+        public string Expression { get; set; }
+        public bool ApplyToRow { get; set; }
+    }
+
+    public class StyleFormatConditionCollection : CollectionBase
+    {
+        private readonly ColumnView view;
+        internal StyleFormatConditionCollection(ColumnView view) { this.view = view; }
+        public StyleFormatCondition this[int index] { get { return (StyleFormatCondition)List[index]; } }
+        public int Add(StyleFormatCondition condition) { return List.Add(condition); }
+        public void AddRange(StyleFormatCondition[] conditions) { foreach (StyleFormatCondition c in conditions) Add(c); }
+        protected override void OnInsertComplete(int index, object value) { view.RefreshData(); }
+    }
+
+    public class ViewRepositoryCollection : CollectionBase
+    {
+        private readonly GridControl owner;
+        internal ViewRepositoryCollection(GridControl owner) { this.owner = owner; }
+        public BaseView this[int index] { get { return (BaseView)List[index]; } }
+        public int Add(BaseView view) { return List.Add(view); }
+        public void AddRange(BaseView[] views) { foreach (BaseView v in views) if (!List.Contains(v)) Add(v); }
+        public bool Contains(BaseView view) { return List.Contains(view); }
+        protected override void OnInsertComplete(int index, object value) { ((BaseView)value).GridControl = owner; }
+    }
+
+    /// <summary>Shows the rows of its DataSource through its main view.</summary>
+    public class GridControl : UserControl, ISupportInitialize, IPrintable
+    {
+        private readonly DataGridView table;
+        private object dataSource;
+        private string dataMember = string.Empty;
+        private BaseView mainView;
+
+        public GridControl()
+        {
+            ViewCollection = new ViewRepositoryCollection(this);
+            RepositoryItems = new RepositoryItemCollection();
+            EmbeddedNavigator = new ControlNavigator();
+            table = new DataGridView();
+            table.Dock = DockStyle.Fill;
+            table.VirtualMode = true;
+            table.AllowUserToAddRows = false;
+            table.AllowUserToDeleteRows = false;
+            table.AllowUserToResizeRows = false;
+            table.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            table.BackgroundColor = SystemColors.Window;
+            table.RowHeadersWidth = 24;
+            table.CellValueNeeded += Table_CellValueNeeded;
+            table.CellValuePushed += Table_CellValuePushed;
+            table.CellFormatting += Table_CellFormatting;
+            table.CellPainting += Table_CellPainting;
+            table.CurrentCellChanged += Table_CurrentCellChanged;
+            table.SelectionChanged += Table_SelectionChanged;
+            table.ColumnHeaderMouseClick += Table_ColumnHeaderMouseClick;
+            table.CellBeginEdit += Table_CellBeginEdit;
+            table.EditingControlShowing += (s, e) => { ColumnView v = View; if (v != null) v.RaiseShownEditor(); };
+            table.CurrentCellDirtyStateChanged += (s, e) => { if (table.CurrentCell is DataGridViewCheckBoxCell) table.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            table.DataError += (s, e) => { e.ThrowException = false; };
+            table.ColumnWidthChanged += (s, e) => { GridColumn c = e.Column.Tag as GridColumn; if (c != null && View != null && !View.Syncing) c.Width = e.Column.Width; };
+            table.Click += (s, e) => { OnClick(e); if (mainView != null) mainView.RaiseClick(e); };
+            table.DoubleClick += (s, e) => { OnDoubleClick(e); if (mainView != null) mainView.RaiseDoubleClick(e); };
+            table.MouseDown += (s, e) => OnMouseDown(e);
+            table.MouseMove += (s, e) => OnMouseMove(e);
+            table.MouseUp += Table_MouseUp;
+            table.MouseWheel += (s, e) => { OnMouseWheel(e); if (mainView != null) mainView.RaiseMouseWheel(e); };
+            table.DragOver += (s, e) => OnDragOver(e);
+            table.DragDrop += (s, e) => OnDragDrop(e);
+            table.DragEnter += (s, e) => OnDragEnter(e);
+            table.GiveFeedback += (s, e) => OnGiveFeedback(e);
+            Controls.Add(table);
+        }
+
+        internal DataGridView Table { get { return table; } }
+        private ColumnView View { get { return mainView as ColumnView; } }
+
+        public ViewRepositoryCollection ViewCollection { get; private set; }
+        public ViewRepositoryCollection Views { get { return ViewCollection; } }
+        public RepositoryItemCollection RepositoryItems { get; private set; }
+        public ControlNavigator EmbeddedNavigator { get; private set; }
+        public bool UseEmbeddedNavigator { get; set; }
+        public object MenuManager { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return lookAndFeel ?? (lookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel(this)); } }
+        private DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel;
+
+        public BaseView FocusedView { get { return mainView; } }
+        public BaseView DefaultView { get { return mainView; } }
+
+        public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; table.AllowDrop = value; } }
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                mainView = value;
+                if (value == null) { table.Columns.Clear(); return; }
+                if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
+                value.GridControl = this;
+                ColumnView cv = value as ColumnView;
+                if (cv != null) { cv.DataSourceChanged(); cv.LayoutChanged(); cv.RefreshData(); }
+            }
+        }
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; DataBind(); }
+        }
+
+        public string DataMember
+        {
+            get { return dataMember; }
+            set { dataMember = value ?? string.Empty; DataBind(); }
+        }
+
+        private void DataBind()
+        {
+            foreach (BaseView v in ViewCollection) { ColumnView cv = v as ColumnView; if (cv != null) cv.DataSourceChanged(); }
+            if (View != null) View.LayoutChanged();
+        }
+
+        public void RefreshDataSource() { if (View != null) View.RefreshData(); }
+        public void ForceInitialize() { if (View != null) { View.LayoutChanged(); View.RefreshData(); } }
+        public void BeginUpdate() { if (View != null) View.BeginUpdate(); }
+        public void EndUpdate() { if (View != null) View.EndUpdate(); }
+
+        public void BeginInit() { }
+        public void EndInit() { if (View != null) { View.LayoutChanged(); View.RefreshData(); } }
+
+        #region export and print
+        /// <summary>The shown columns' captions and the rows' display texts, one line per row, tab separated.</summary>
+        internal List<string> TextLines()
+        {
+            List<string> lines = new List<string>();
+            ColumnView v = View;
+            if (v == null) return lines;
+            List<GridColumn> shown = v.VisibleColumns;
+            List<string> cells = new List<string>();
+            foreach (GridColumn c in shown) cells.Add(c.Caption);
+            lines.Add(string.Join("\t", cells.ToArray()));
+            for (int r = 0; r < v.RowCount; r++)
+            {
+                cells.Clear();
+                foreach (GridColumn c in shown) cells.Add(v.GetRowCellDisplayText(r, c));
+                lines.Add(string.Join("\t", cells.ToArray()));
+            }
+            return lines;
+        }
+
+        private void Export(string fileName) { File.WriteAllLines(fileName, TextLines().ToArray(), Encoding.UTF8); }
+
+        public void ExportToText(string fileName) { Export(fileName); }
+        public void ExportToHtml(string fileName) { Export(fileName); }
+        public void ExportToMht(string fileName) { Export(fileName); }
+        public void ExportToPdf(string fileName) { Export(fileName); }
+        public void ExportToRtf(string fileName) { Export(fileName); }
+        public void ExportToXls(string fileName) { Export(fileName); }
+
+        void IPrintable.AddToDocument(PrintingSystem printingSystem)
+        {
+            foreach (string line in TextLines()) printingSystem.AddLine(line);
+        }
+        #endregion
+
+        #region table events
+        private void Table_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            ColumnView v = View;
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            if (v == null || c == null) return;
+            object value = v.GetRowCellValue(e.RowIndex, c);
+            if (table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) value = value is bool ? value : false;
+            e.Value = value;
+        }
+
+        private void Table_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            ColumnView v = View;
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            if (v != null && c != null) v.SetRowCellValue(e.RowIndex, c, e.Value);
+        }
+
+        private void Table_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            ColumnView v = View;
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            if (v == null || c == null || e.RowIndex < 0) return;
+            if (!(table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
+            {
+                e.Value = ColumnView.FormatValue(c, e.Value);
+                e.FormattingApplied = true;
+            }
+            GridView gv = v as GridView;
+            if (gv != null) gv.ApplyConditions(e.RowIndex, c, e.CellStyle);
+        }
+
+        private void Table_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            ColumnView v = View;
+            if (v == null || e.RowIndex < 0) return;
+            if (e.ColumnIndex < 0)
+            {
+                GridView gv = v as GridView;
+                if (gv != null) e.Handled = gv.DrawRowIndicator(e);
+                return;
+            }
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            if (c == null || !v.HasCustomDrawCell) return;
+            AppearanceObject appearance = new AppearanceObject();
+            appearance.BackColor = (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor;
+            appearance.ForeColor = (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
+            appearance.Font = e.CellStyle.Font;
+            RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, appearance, e.RowIndex, c, v.GetRowCellValue(e.RowIndex, c), Convert.ToString(e.FormattedValue));
+            v.RaiseCustomDrawCell(args);
+            if (args.Handled) { e.Handled = true; return; }
+            e.PaintBackground(e.CellBounds, true);
+            Rectangle text = new Rectangle(e.CellBounds.X + 2, e.CellBounds.Y, e.CellBounds.Width - 4, e.CellBounds.Height);
+            TextRenderer.DrawText(e.Graphics, args.DisplayText, appearance.Font ?? table.Font, text, appearance.ForeColor,
+                TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+            e.Handled = true;
+        }
+
+        private void Table_CurrentCellChanged(object sender, EventArgs e)
+        {
+            ColumnView v = View;
+            if (v == null || v.Syncing || table.CurrentCell == null) return;
+            v.FocusedColumn = ColumnAt(table.CurrentCell.ColumnIndex);
+            v.FocusedRowHandle = table.CurrentCell.RowIndex;
+        }
+
+        private void Table_SelectionChanged(object sender, EventArgs e)
+        {
+            ColumnView v = View;
+            if (v == null || v.Syncing) return;
+            List<int> rows = new List<int>();
+            foreach (DataGridViewRow r in table.SelectedRows) rows.Add(r.Index);
+            foreach (DataGridViewCell cell in table.SelectedCells) if (!rows.Contains(cell.RowIndex)) rows.Add(cell.RowIndex);
+            v.SelectionFromControl(rows);
+        }
+
+        private void Table_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            GridView v = View as GridView;
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            if (v == null || c == null || e.Button != MouseButtons.Left || !v.OptionsCustomization.AllowSort || !c.OptionsColumn.AllowSort) return;
+            ColumnSortOrder order = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+            v.BeginSort();
+            if ((ModifierKeys & Keys.Control) == 0) foreach (GridColumn other in v.Columns) if (other != c) other.SortOrder = ColumnSortOrder.None;
+            c.SortOrder = order;
+            v.EndSort();
+            v.LayoutChanged();
+        }
+
+        private void Table_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            ColumnView v = View;
+            if (v != null && !v.RaiseShowingEditor()) e.Cancel = true;
+        }
+
+        private void Table_MouseUp(object sender, MouseEventArgs e)
+        {
+            OnMouseUp(e);
+            if (mainView != null) mainView.RaiseMouseUp(e);
+            GridView gv = View as GridView;
+            if (gv != null && e.Button == MouseButtons.Right) gv.RaiseShowGridMenu(e.Location);
+        }
+
+        private GridColumn ColumnAt(int index)
+        {
+            return index >= 0 && index < table.Columns.Count ? table.Columns[index].Tag as GridColumn : null;
+        }
+        #endregion
+    }
+
+    /// <summary>The record navigator under the grid; the stand-in does not show one.</summary>
+    public class ControlNavigator
+    {
+        public string Name { get; set; }
+    }
+}

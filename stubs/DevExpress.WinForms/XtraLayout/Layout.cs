@@ -1,0 +1,295 @@
+// Stand-in for the DevExpress control library (not served by any registry), written from the calling code:
+// the layout control. Each item has the place and size that the designer code gives it; the item's control
+// is put there, to the right of (or under) the item's caption. Groups nest; tabbed groups show one page.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraLayout.Utils;
+
+namespace DevExpress.XtraLayout.Utils
+{
+  public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+
+  public struct Padding
+  {
+    public Padding(int all) : this(all, all, all, all) { }
+    public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
+    public int Left { get; set; }
+    public int Right { get; set; }
+    public int Top { get; set; }
+    public int Bottom { get; set; }
+  }
+}
+
+namespace DevExpress.XtraLayout
+{
+  public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+  public enum TextLocation { Default, Left, Top, Right, Bottom }
+  public enum ItemDragDropMode { Default, UseParentOptions, Allow, Disable }
+
+  public class LayoutAppearance
+  {
+    public LayoutAppearance() { DisabledLayoutItem = new AppearanceObject(); DisabledLayoutGroupCaption = new AppearanceObject(); }
+    public AppearanceObject DisabledLayoutItem { get; private set; }
+    public AppearanceObject DisabledLayoutGroupCaption { get; private set; }
+  }
+
+  public abstract class BaseLayoutItem : Component
+  {
+    private LayoutVisibility visibility = LayoutVisibility.Always;
+    private string text = string.Empty;
+    private bool textVisible = true;
+    public BaseLayoutItem() { AppearanceItemCaption = new AppearanceObject(); Spacing = new Utils.Padding(0); Padding = new Utils.Padding(5, 5, 5, 5); }
+    public LayoutGroup Parent { get; internal set; }
+    public string Name { get; set; }
+    public string Text { get { return text; } set { text = value ?? string.Empty; Relayout(); } }
+    public string CustomizationFormText { get; set; }
+    public bool TextVisible { get { return textVisible; } set { textVisible = value; Relayout(); } }
+    public Size TextSize { get; set; }
+    public int TextToControlDistance { get; set; }
+    public TextLocation TextLocation { get; set; }
+    public Point Location { get; set; }
+    public Size Size { get; set; }
+    public Size MinSize { get; set; }
+    public Size MaxSize { get; set; }
+    public SizeConstraintsType SizeConstraintsType { get; set; }
+    public Utils.Padding Spacing { get; set; }
+    public Utils.Padding Padding { get; set; }
+    public AppearanceObject AppearanceItemCaption { get; private set; }
+    public bool AllowHide { get; set; }
+    public bool ShowInCustomizationForm { get; set; }
+    public ItemDragDropMode DragDropMode { get; set; }
+    public object Tag { get; set; }
+    public int Width { get { return Size.Width; } set { Size = new Size(value, Size.Height); } }
+    public int Height { get { return Size.Height; } set { Size = new Size(Size.Width, value); } }
+    public LayoutVisibility Visibility { get { return visibility; } set { visibility = value; Relayout(); } }
+    public bool IsHidden { get { return visibility == LayoutVisibility.Never || visibility == LayoutVisibility.OnlyInCustomization; } }
+    public LayoutControl Owner { get { return Parent == null ? null : Parent.Owner; } }
+
+    protected void Relayout() { var o = Owner; if (o != null) o.DoLayout(); }
+
+    /// <summary>Puts this item's controls within the given bounds of the layout control.</summary>
+    internal abstract void Arrange(Rectangle bounds, List<Control> shown, List<Label> labels);
+  }
+
+  public class LayoutControlItem : BaseLayoutItem
+  {
+    private Control control;
+    public LayoutControlItem() { }
+    public LayoutControlItem(LayoutControl layoutControl, Control control) { Control = control; if (layoutControl != null) layoutControl.Root.AddItem(this); }
+    public Control Control { get { return control; } set { control = value; Relayout(); } }
+    public Image Image { get; set; }
+
+    internal override void Arrange(Rectangle b, List<Control> shown, List<Label> labels)
+    {
+      if (control == null) return;
+      Rectangle c = b;
+      if (TextVisible && Text.Length > 0)
+      {
+        int w = TextSize.Width > 0 ? TextSize.Width : TextRenderer.MeasureText(Text, Control.DefaultFont).Width;
+        int h = TextSize.Height > 0 ? TextSize.Height : 13;
+        var label = new Label { Text = Text, AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
+        AppearanceItemCaption.ApplyTo(label);
+        if (TextLocation == TextLocation.Top) { label.Bounds = new Rectangle(b.X, b.Y, b.Width, h); c = new Rectangle(b.X, b.Y + h + TextToControlDistance, b.Width, Math.Max(0, b.Height - h - TextToControlDistance)); }
+        else { label.Bounds = new Rectangle(b.X, b.Y, w, Math.Min(b.Height, Math.Max(h, 20))); c = new Rectangle(b.X + w + TextToControlDistance + 5, b.Y, Math.Max(0, b.Width - w - TextToControlDistance - 5), b.Height); }
+        labels.Add(label);
+      }
+      control.Bounds = c;
+      control.Visible = true;
+      shown.Add(control);
+    }
+  }
+
+  public class EmptySpaceItem : BaseLayoutItem
+  {
+    internal override void Arrange(Rectangle bounds, List<Control> shown, List<Label> labels) { }
+  }
+
+  public class SimpleSeparator : EmptySpaceItem { }
+  public class SplitterItem : EmptySpaceItem { }
+
+  public class LayoutGroupItemCollection : System.Collections.ObjectModel.Collection<BaseLayoutItem>
+  {
+    private readonly LayoutGroup group;
+    internal LayoutGroupItemCollection(LayoutGroup group) { this.group = group; }
+    public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
+    protected override void InsertItem(int index, BaseLayoutItem item) { item.Parent = group; base.InsertItem(index, item); }
+  }
+
+  public abstract class LayoutGroup : BaseLayoutItem
+  {
+    private readonly LayoutGroupItemCollection items;
+    private bool groupBordersVisible = true;
+    internal LayoutControl owner;
+    protected LayoutGroup() { items = new LayoutGroupItemCollection(this); }
+    public LayoutGroupItemCollection Items { get { return items; } }
+    public bool GroupBordersVisible { get { return groupBordersVisible; } set { groupBordersVisible = value; Relayout(); } }
+    public bool EnableIndentsWithoutBorders { get; set; }
+    public bool ExpandButtonVisible { get; set; }
+    public int CaptionImageIndex { get; set; }
+    public Image CaptionImage { get; set; }
+    public new LayoutControl Owner { get { return owner ?? (Parent == null ? null : Parent.Owner); } }
+    public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; items.Add(i); return i; }
+    public BaseLayoutItem AddItem(BaseLayoutItem item) { items.Add(item); return item; }
+
+    internal override void Arrange(Rectangle b, List<Control> shown, List<Label> labels)
+    {
+      Point origin = b.Location;
+      if (groupBordersVisible && Parent != null && TextVisible && Text.Length > 0)
+      {
+        var caption = new Label { Text = Text, AutoSize = false, Bounds = new Rectangle(b.X, b.Y, b.Width, 18), Font = new Font(Control.DefaultFont, FontStyle.Bold) };
+        labels.Add(caption);
+      }
+      ArrangeChildren(origin, shown, labels);
+    }
+
+    /// <summary>Places every shown child at its own location, taken from the group's origin.</summary>
+    protected virtual void ArrangeChildren(Point origin, List<Control> shown, List<Label> labels)
+    {
+      foreach (BaseLayoutItem i in items)
+      {
+        if (i.IsHidden) continue;
+        i.Arrange(new Rectangle(origin.X + i.Location.X + 2, origin.Y + i.Location.Y + 2, Math.Max(0, i.Size.Width - 4), Math.Max(0, i.Size.Height - 4)), shown, labels);
+      }
+    }
+  }
+
+  public class LayoutControlGroup : LayoutGroup
+  {
+    public LayoutControlGroup() { }
+  }
+
+  public class LayoutTabPageChangedEventArgs : EventArgs
+  {
+    public LayoutTabPageChangedEventArgs(LayoutGroup prevPage, LayoutGroup page) { PrevPage = prevPage; Page = page; }
+    public LayoutGroup PrevPage { get; private set; }
+    public LayoutGroup Page { get; private set; }
+  }
+  public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
+
+  /// <summary>Tab pages, each a group; only the selected page's items are shown, under a row of page buttons.</summary>
+  public class TabbedControlGroup : LayoutGroup
+  {
+    private readonly LayoutGroupItemCollection tabPages;
+    private int selectedIndex;
+    public TabbedControlGroup() { tabPages = new LayoutGroupItemCollection(this); }
+    public LayoutGroupItemCollection TabPages { get { return tabPages; } }
+    public event LayoutTabPageChangedEventHandler SelectedPageChanged;
+    public int SelectedTabPageIndex
+    {
+      get { return selectedIndex; }
+      set
+      {
+        if (value == selectedIndex || value < 0 || value >= tabPages.Count) return;
+        LayoutGroup prev = SelectedTabPage;
+        selectedIndex = value;
+        Relayout();
+        if (SelectedPageChanged != null) SelectedPageChanged(this, new LayoutTabPageChangedEventArgs(prev, SelectedTabPage));
+      }
+    }
+    public LayoutGroup SelectedTabPage { get { return selectedIndex < tabPages.Count ? (LayoutGroup)tabPages[selectedIndex] : null; } set { int i = tabPages.IndexOf(value); if (i >= 0) SelectedTabPageIndex = i; } }
+
+    internal override void Arrange(Rectangle b, List<Control> shown, List<Label> labels)
+    {
+      int x = b.X;
+      for (int i = 0; i < tabPages.Count; i++)
+      {
+        if (tabPages[i].IsHidden) continue;
+        int index = i;
+        var head = new Label { Text = tabPages[i].Text, AutoSize = true, Location = new Point(x, b.Y), BorderStyle = BorderStyle.FixedSingle, Cursor = Cursors.Hand, Padding = new System.Windows.Forms.Padding(4, 2, 4, 2) };
+        if (i == selectedIndex) head.Font = new Font(Control.DefaultFont, FontStyle.Bold);
+        head.Click += (s, e) => SelectedTabPageIndex = index;
+        labels.Add(head);
+        x += TextRenderer.MeasureText(head.Text, head.Font).Width + 16;
+      }
+      LayoutGroup page = SelectedTabPage;
+      if (page != null && !page.IsHidden) page.Arrange(new Rectangle(b.X, b.Y + 24 - (page.Location.Y - Location.Y), b.Width, b.Height), shown, labels);
+    }
+  }
+
+  /// <summary>Lays out the controls of its Root group; a control of an item that is not shown is hidden.</summary>
+  public class LayoutControl : ContainerControl, ISupportInitialize
+  {
+    private LayoutControlGroup root;
+    private readonly List<Label> labels = new List<Label>();
+    private int lockCount;
+
+    public LayoutControl() { root = new LayoutControlGroup(); root.owner = this; root.GroupBordersVisible = false; Appearance = new LayoutAppearance(); }
+
+    public LayoutControlGroup Root { get { return root; } set { if (value == null) return; root.owner = null; root = value; root.owner = this; DoLayout(); } }
+    public LayoutAppearance Appearance { get; private set; }
+    public bool AllowCustomizationMenu { get; set; }
+    public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; root.AddItem(g); return g; }
+    public LayoutControlItem AddItem(string text, Control control) { return root.AddItem(text, control); }
+
+    public void BeginInit() { lockCount++; }
+    public void EndInit() { if (--lockCount <= 0) { lockCount = 0; DoLayout(); } }
+    public void BeginUpdate() { lockCount++; }
+    public void EndUpdate() { EndInit(); }
+
+    protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); }
+    protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); DoLayout(); }
+
+    internal void DoLayout()
+    {
+      if (lockCount > 0) return;
+      SuspendLayout();
+      foreach (var l in labels) { Controls.Remove(l); l.Dispose(); }
+      labels.Clear();
+      var shown = new List<Control>();
+      root.Arrange(new Rectangle(0, 0, Width, Height), shown, labels);
+      foreach (Control c in Controls) if (!shown.Contains(c) && !(c is Label && labels.Contains((Label)c))) c.Visible = false;
+      foreach (var l in labels) Controls.Add(l);
+      ResumeLayout();
+    }
+
+    public void SaveLayoutToStream(Stream stream)
+    {
+      var w = new StreamWriter(stream);
+      SaveItems(root, w);
+      w.Flush();
+    }
+
+    private static void SaveItems(LayoutGroup g, StreamWriter w)
+    {
+      foreach (BaseLayoutItem i in g.Items)
+      {
+        w.WriteLine("{0};{1};{2};{3};{4};{5}", i.Name, i.Location.X, i.Location.Y, i.Size.Width, i.Size.Height, (int)i.Visibility);
+        var sub = i as LayoutGroup; if (sub != null) SaveItems(sub, w);
+      }
+    }
+
+    /// <summary>Restores the place, size and visibility of each item saved under its name.</summary>
+    public void RestoreLayoutFromStream(Stream stream)
+    {
+      var saved = new Dictionary<string, string[]>();
+      var r = new StreamReader(stream);
+      string line;
+      while ((line = r.ReadLine()) != null) { string[] p = line.Split(';'); if (p.Length == 6) saved[p[0]] = p; }
+      RestoreItems(root, saved);
+      DoLayout();
+    }
+
+    private static void RestoreItems(LayoutGroup g, Dictionary<string, string[]> saved)
+    {
+      foreach (BaseLayoutItem i in g.Items)
+      {
+        string[] p;
+        if (i.Name != null && saved.TryGetValue(i.Name, out p))
+        {
+          i.Location = new Point(int.Parse(p[1]), int.Parse(p[2])); i.Size = new Size(int.Parse(p[3]), int.Parse(p[4])); i.Visibility = (LayoutVisibility)int.Parse(p[5]);
+        }
+        var sub = i as LayoutGroup; if (sub != null) RestoreItems(sub, saved);
+      }
+    }
+  }
+}
+
+namespace DevExpress.XtraLayout.Customization
+{
+  public class CustomizationForm : Form { }
+}
