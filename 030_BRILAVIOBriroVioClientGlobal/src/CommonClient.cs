@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
 
@@ -9,5 +10,15 @@ namespace BRILAVIO.BriroVio.Client.Global
 	/// </summary>
 	public class CommonClient : MarshalByRefObject
 	{
+		// Členy přepisuje CommonService na serveru; přes remoting proxy volání doběhne až k ní.
+		public virtual LicenceExecResult LicenceCheck(out List<string> outOfLimitParams) { throw new NotImplementedException(); }
+		public virtual LicenceInfo LicenceInfo() { throw new NotImplementedException(); }
+		public virtual List<string> GetLicencedAgendy() { throw new NotImplementedException(); }
+		public virtual void RefreshLicencedAgendy() { throw new NotImplementedException(); }
+		public virtual void RefreshColumnsCache() { throw new NotImplementedException(); }
+		public virtual bool GetLicenseActivationId(out string aktivacniCislo) { throw new NotImplementedException(); }
+		public virtual void LicenceAktivacniCisloSet(Guid idUzivatel, string aktivacniCislo) { throw new NotImplementedException(); }
+		public virtual void LicDeaktiv() { throw new NotImplementedException(); }
+		public virtual DateTime GetSystemTime() { throw new NotImplementedException(); }
 	}
 }

@@ -37,6 +37,7 @@ namespace BRILAVIO.BriroVio.Client.Global
         public Dictionary<string, string> Values { get { return values; } }
 
         public int GridPageSize { get { return GetInt("GridPageSize", 20); } set { Set("GridPageSize", value.ToString(CultureInfo.InvariantCulture)); } }
+        public NavigatorAgendaLastSortType NavigatorAgendaLastSort { get { return (NavigatorAgendaLastSortType)GetInt("NavigatorAgendaLastSort", (int)NavigatorAgendaLastSortType.TimeDown); } set { Set("NavigatorAgendaLastSort", ((int)value).ToString(CultureInfo.InvariantCulture)); } }
         public int NavigatorAgendaLastCount { get { return GetInt("NavigatorAgendaLastCount", 10); } set { Set("NavigatorAgendaLastCount", value.ToString(CultureInfo.InvariantCulture)); } }
         public bool HSCardProgramming { get { return GetBool("HSCardProgramming"); } set { Set("HSCardProgramming", value.ToString()); } }
         public bool SaveChangesIgnore { get { return GetBool("SaveChangesIgnore"); } set { Set("SaveChangesIgnore", value.ToString()); } }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
 
@@ -14,21 +15,71 @@ namespace BRILAVIO.BriroVio.Client.Global
 
     /// <summary>
     /// Definice uživatelského sloupce (uložená v textu UzivatelskySloupec.Definice): druh editoru,
-    /// datový typ a u externího sloupce jeho SELECT.
+    /// datový typ, u externího sloupce jeho SELECT a nastavení editoru podle druhu (Text, Number,
+    /// Datetime, Combo). Změny hlásí i událostí PropertyChanged, na kterou se váže editor definice.
     /// </summary>
     [Serializable]
-    public class UzivatelskySloupecDefinice : BaseObject
+    public class UzivatelskySloupecDefinice : BaseObject, INotifyPropertyChanged
     {
+        [field: NonSerialized]
+        public new event PropertyChangedEventHandler PropertyChanged;
+
+        private int textMaxLength;
+        private string textMask;
+        private int numberMaxLength;
+        private int numberDecimalPlaces;
+        private string numberMask;
+        private decimal? numberMinValue;
+        private decimal? numberMaxValue;
+        private string datetimeMask;
+        private DateTime? datetimeMinValue;
+        private DateTime? datetimeMaxValue;
+        private int comboMaxLength;
+        private string comboMask;
+        private bool comboTextEditor;
         private UzivatelskySloupecEditorType editorType;
         private string editorDataType;
         private bool externi;
         private string externiSelect;
         private string comboItemsSelect;
 
-        public UzivatelskySloupecEditorType EditorType { get { return editorType; } set { if (editorType != value) { editorType = value; PropertyChanged("EditorType"); } } }
-        public string EditorDataType { get { return editorDataType; } set { if (editorDataType != value) { editorDataType = value; PropertyChanged("EditorDataType"); } } }
-        public bool Externi { get { return externi; } set { if (externi != value) { externi = value; PropertyChanged("Externi"); } } }
-        public string ExterniSelect { get { return externiSelect; } set { if (externiSelect != value) { externiSelect = value; PropertyChanged("ExterniSelect"); } } }
-        public string ComboItemsSelect { get { return comboItemsSelect; } set { if (comboItemsSelect != value) { comboItemsSelect = value; PropertyChanged("ComboItemsSelect"); } } }
+        public UzivatelskySloupecEditorType EditorType { get { return editorType; } set { if (editorType != value) { editorType = value; Changed("EditorType"); } } }
+        public string EditorDataType { get { return editorDataType; } set { if (editorDataType != value) { editorDataType = value; Changed("EditorDataType"); } } }
+        public bool Externi { get { return externi; } set { if (externi != value) { externi = value; Changed("Externi"); } } }
+        public string ExterniSelect { get { return externiSelect; } set { if (externiSelect != value) { externiSelect = value; Changed("ExterniSelect"); } } }
+        public string ComboItemsSelect { get { return comboItemsSelect; } set { if (comboItemsSelect != value) { comboItemsSelect = value; Changed("ComboItemsSelect"); } } }
+    
+        public int TextMaxLength { get { return textMaxLength; } set { if (textMaxLength != value) { textMaxLength = value; Changed("TextMaxLength"); } } }
+        public string TextMask { get { return textMask; } set { if (textMask != value) { textMask = value; Changed("TextMask"); } } }
+        public int NumberMaxLength { get { return numberMaxLength; } set { if (numberMaxLength != value) { numberMaxLength = value; Changed("NumberMaxLength"); } } }
+        public int NumberDecimalPlaces { get { return numberDecimalPlaces; } set { if (numberDecimalPlaces != value) { numberDecimalPlaces = value; Changed("NumberDecimalPlaces"); } } }
+        public string NumberMask { get { return numberMask; } set { if (numberMask != value) { numberMask = value; Changed("NumberMask"); } } }
+        public decimal? NumberMinValue { get { return numberMinValue; } set { if (numberMinValue != value) { numberMinValue = value; Changed("NumberMinValue"); } } }
+        public decimal? NumberMaxValue { get { return numberMaxValue; } set { if (numberMaxValue != value) { numberMaxValue = value; Changed("NumberMaxValue"); } } }
+        public string DatetimeMask { get { return datetimeMask; } set { if (datetimeMask != value) { datetimeMask = value; Changed("DatetimeMask"); } } }
+        public DateTime? DatetimeMinValue { get { return datetimeMinValue; } set { if (datetimeMinValue != value) { datetimeMinValue = value; Changed("DatetimeMinValue"); } } }
+        public DateTime? DatetimeMaxValue { get { return datetimeMaxValue; } set { if (datetimeMaxValue != value) { datetimeMaxValue = value; Changed("DatetimeMaxValue"); } } }
+        public int ComboMaxLength { get { return comboMaxLength; } set { if (comboMaxLength != value) { comboMaxLength = value; Changed("ComboMaxLength"); } } }
+        public string ComboMask { get { return comboMask; } set { if (comboMask != value) { comboMask = value; Changed("ComboMask"); } } }
+        /// <summary>
+        /// Do seznamu lze zapsat i hodnotu, která v něm není.
+        /// </summary>
+        public bool ComboTextEditor { get { return comboTextEditor; } set { if (comboTextEditor != value) { comboTextEditor = value; Changed("ComboTextEditor"); } } }
+
+        /// <summary>
+        /// Maska má nejvýš tolik znaků, kolik jich smí mít hodnota.
+        /// </summary>
+        public int GetTextMaskMaxLength() { return TextMaxLength; }
+        public int GetNumberMaskMaxLength() { return NumberMaxLength; }
+        public int GetComboMaskMaxLength() { return ComboMaxLength; }
+
+        private void Changed(string propertyName)
+        {
+            base.PropertyChanged(propertyName);
+            if (PropertyChanged != null)
+            {
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
     }
 }

@@ -263,5 +263,47 @@ namespace BriroVio.Tests
             Assert.Null(card.ID);
             Assert.Equal("17", new LoginInformation("17", "1234", LoginType.IdPIN).ID);
         }
+
+        // Captions are looked up as AgendaItemAgenda_*_{KodAgenda} and AgendaPravo_{OptionTypeAgenda}:
+        // a value written under several names must still print its own name.
+        [Theory]
+        [InlineData(KodAgenda.Workers, "Osoba")]
+        [InlineData(KodAgenda.ORGANIZACNI_STRUKTURA, "OrganizacniStruktura")]
+        [InlineData(KodAgenda.Cars, "Vozidlo")]
+        [InlineData(KodAgenda.ceoUzivatel, "Uzivatel")]
+        [InlineData(KodAgenda.AG033_Pokrm, "Pokrm")]
+        [InlineData(KodAgenda._55_ModelPracovniDoby, "ModelPracovniDoby")]
+        public void KodAgendaAliasPrintsOwnName(KodAgenda alias, string name)
+        {
+            Assert.Equal(name, alias.ToString());
+        }
+
+        [Fact]
+        public void EveryKodAgendaAndPravoValuePrintsItsOwnName()
+        {
+            string[] agendas = { "OrganizacniStruktura", "OrganizacniStrukturaTyp", "Osoba", "Vozidlo", "Uzivatel", "Role",
+                "SpravceZarizeni", "KomunikacniLinka", "AdresovyBod", "ModPristup", "ModAktualizace", "ModOtevirani",
+                "ModDochazka", "HwStruktura", "HwStrukturaTyp", "Zona", "Hlaseni", "ParametrSnimaceOtisku",
+                "HwStrukturaFyzicka", "TiskovaSestava", "Identifikator", "SkupinaOpravneni", "SkupinaSnimacu",
+                "PristupovyKalendar", "Cinnost", "CinnostTyp", "PrijataData", "Messenger", "SkupinaPokrmu", "Pokrm",
+                "TypJidla", "VydejniMisto", "Jidelnicek", "Kategorie", "MistniKalendar", "TypSmeny", "ModelPracovniDoby",
+                "Smena", "MzdovaSlozka", "ImpExpDefinice", "ImpExpDavka", "NakladovyOkruh", "PracovniJednotka" };
+            foreach (string name in agendas)
+            {
+                Assert.Equal(name, ((KodAgenda)Enum.Parse(typeof(KodAgenda), name)).ToString());
+            }
+            foreach (string name in new[] { "None", "Prohlizet", "Novy", "Editovat", "Mazat", "Tisk", "ObnovitZaznam", "EditovatZobrazeni" })
+            {
+                Assert.Equal(name, ((OptionTypeAgenda)Enum.Parse(typeof(OptionTypeAgenda), name)).ToString());
+            }
+        }
+
+        [Fact]
+        public void AgendaPravoItemDependenciesAreTheBitsOfZavislost()
+        {
+            AgendaPravoItem item = new AgendaPravoItem("k", "p", "a", 0, 0, false, true, false, false, 1, 2, 3, null, 0x14, null, null);
+            Assert.Equal(new List<int> { 2, 4 }, item.GetZavislost());
+            Assert.Null(new AgendaPravoItem("k", "p", "a", 0, 0, false, true, false, false, 1, 2, 3, null, null, null, null).GetZavislost());
+        }
     }
 }
