@@ -9,7 +9,6 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Core;
 using System.Transactions;
 using BRILAVIO.BriroVio.Server.GlobalService;
-using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseServerObjects.Global;
 using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Server.CoreService

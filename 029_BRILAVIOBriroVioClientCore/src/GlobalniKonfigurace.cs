@@ -20,5 +20,10 @@ namespace BRILAVIO.BriroVio.Client.Core
             : base(AgendaId, id, casZmeny, idZmenil, zmenil, history) { }
 
         public string DBVerze { get { return dbVerze; } set { if (dbVerze != value) { dbVerze = value; PropertyChanged("DBVerze"); } } }
+
+        public new GlobalniKonfigurace CopyId(Guid idRecord)
+        {
+            return (GlobalniKonfigurace)base.CopyId(idRecord);
+        }
     }
 }

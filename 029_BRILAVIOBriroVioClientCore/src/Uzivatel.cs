@@ -1,18 +1,10 @@
 using System;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.Core
 {
-    /// <summary>
-    /// Systémový uživatel, pod nímž se záznam zakládá (SystemTyp uživatele).
-    /// </summary>
-    public enum UzivatelTypSystem
-    {
-        SystemovyUzivatel = 1,
-        ImpExp = 2
-    }
-
     /// <summary>
     /// Uživatel aplikace (agenda 4).
     /// </summary>

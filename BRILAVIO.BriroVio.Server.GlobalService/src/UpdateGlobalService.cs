@@ -1,0 +1,135 @@
+using System;
+using System.Data;
+using System.Data.Common;
+
+using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Server.BaseDbObjects;
+
+namespace BRILAVIO.BriroVio.Server.GlobalService
+{
+    /// <summary>
+    /// Schéma GlobalService (MariaDB): licence, agendy (modul, tabulka, pravidlo duplicity) a procedury
+    /// CommonService, EditOperations a LicenseChecker. Tabulka agendy T má klíč ID_T, historie HistT
+    /// má ID_HistT, ID_T a CasZmeny; uživatelské sloupce jsou sloupce T.
+    /// </summary>
+    public class UpdateGlobalService : UpdateDataObjects
+    {
+        private static readonly string[][] objects = new string[][]
+        {
+            new string[] { "Licence", "DROP TABLE IF EXISTS Licence", @"CREATE TABLE Licence
+(
+	ID int NOT NULL,
+	Licence longtext NULL,
+	AktivacniCislo nvarchar(100) NULL,
+	ID_Zmenil char(36) NULL,
+	CasZmeny datetime NULL,
+	CONSTRAINT PK_Licence PRIMARY KEY (ID)
+)" },
+            new string[] { "Agenda", "DROP TABLE IF EXISTS Agenda", @"CREATE TABLE Agenda
+(
+	ID_Agenda int NOT NULL,
+	Modul nvarchar(50) NOT NULL,
+	Tabulka nvarchar(128) NULL,
+	DuplicitaPodminka nvarchar(1000) NULL, -- podmínka nad d (jiný záznam) a z (ukládaný záznam), např. d.Login = z.Login
+	CONSTRAINT PK_Agenda PRIMARY KEY (ID_Agenda)
+)" },
+            new string[] { "proc_LicenceSelect", "DROP PROCEDURE IF EXISTS proc_LicenceSelect", @"CREATE PROCEDURE proc_LicenceSelect()
+SELECT l.Licence, l.AktivacniCislo FROM Licence l WHERE l.ID = 1" },
+            new string[] { "proc_LicenceAktivacniCisloSet", "DROP PROCEDURE IF EXISTS proc_LicenceAktivacniCisloSet", @"CREATE PROCEDURE proc_LicenceAktivacniCisloSet(IN qIdZmenil char(36), IN sAktivacniCislo nvarchar(100))
+INSERT INTO Licence (ID, AktivacniCislo, ID_Zmenil, CasZmeny) VALUES (1, sAktivacniCislo, qIdZmenil, NOW())
+ON DUPLICATE KEY UPDATE AktivacniCislo = sAktivacniCislo, ID_Zmenil = qIdZmenil, CasZmeny = NOW()" },
+            new string[] { "proc_LicenceDelete", "DROP PROCEDURE IF EXISTS proc_LicenceDelete", @"CREATE PROCEDURE proc_LicenceDelete()
+UPDATE Licence SET Licence = NULL WHERE ID = 1" },
+            new string[] { "proc_AgendaLicenceSelect", "DROP PROCEDURE IF EXISTS proc_AgendaLicenceSelect", @"CREATE PROCEDURE proc_AgendaLicenceSelect(IN sModuly nvarchar(4000))
+SELECT a.ID_Agenda FROM Agenda a WHERE sModuly IS NULL OR FIND_IN_SET(a.Modul, sModuly) > 0 ORDER BY a.ID_Agenda" },
+            new string[] { "proc_GetViewPresListAliases", "DROP PROCEDURE IF EXISTS proc_GetViewPresListAliases", @"CREATE PROCEDURE proc_GetViewPresListAliases(IN iAgenda int, IN bHistory bit)
+SELECT 'BASE' AS Alias, CASE WHEN bHistory THEN CONCAT('Hist', a.Tabulka) ELSE a.Tabulka END AS ViewName FROM Agenda a WHERE a.ID_Agenda = iAgenda" },
+            new string[] { "proc_UzivatelskeSloupceAgendySelect", "DROP PROCEDURE IF EXISTS proc_UzivatelskeSloupceAgendySelect", @"CREATE PROCEDURE proc_UzivatelskeSloupceAgendySelect(IN iAgenda int)
+SELECT us.NazevSystem, us.Externi FROM UzivatelskySloupec us WHERE us.Agenda = iAgenda" },
+            new string[] { "proc_UzivatelskaHodnotaUlozit", "DROP PROCEDURE IF EXISTS proc_UzivatelskaHodnotaUlozit", @"CREATE PROCEDURE proc_UzivatelskaHodnotaUlozit(IN iAgenda int, IN qIdRecord char(36), IN sSloupec nvarchar(128), IN sHodnota nvarchar(4000))
+BEGIN
+	DECLARE vTabulka nvarchar(128);
+	SET vTabulka = (SELECT a.Tabulka FROM Agenda a WHERE a.ID_Agenda = iAgenda);
+	EXECUTE IMMEDIATE CONCAT('UPDATE ', vTabulka, ' SET ', sSloupec, ' = ? WHERE ID_', vTabulka, ' = ?') USING sHodnota, qIdRecord;
+END" },
+            new string[] { "proc_DuplicitaSelect", "DROP PROCEDURE IF EXISTS proc_DuplicitaSelect", @"CREATE PROCEDURE proc_DuplicitaSelect(IN iAgenda int, IN qIdRecord char(36))
+BEGIN
+	DECLARE vTabulka nvarchar(128);
+	DECLARE vPodminka nvarchar(1000);
+	SELECT a.Tabulka, a.DuplicitaPodminka INTO vTabulka, vPodminka FROM Agenda a WHERE a.ID_Agenda = iAgenda;
+	IF vPodminka IS NULL OR vPodminka = '' THEN
+		SELECT CAST(NULL AS char(36)) AS ID FROM DUAL WHERE 1 = 0;
+	ELSE
+		EXECUTE IMMEDIATE CONCAT('SELECT d.ID_', vTabulka, ' AS ID FROM ', vTabulka, ' d JOIN ', vTabulka, ' z ON z.ID_', vTabulka, ' = ? WHERE d.ID_', vTabulka, ' <> z.ID_', vTabulka, ' AND (', vPodminka, ')') USING qIdRecord;
+	END IF;
+END" },
+            new string[] { "proc_ObnovaZaznamuKontrola", "DROP PROCEDURE IF EXISTS proc_ObnovaZaznamuKontrola", @"CREATE PROCEDURE proc_ObnovaZaznamuKontrola(IN iAgenda int, IN qIdRecord char(36))
+BEGIN
+	-- Stav 1: záznam ještě existuje; 0: poslední verze v historii (ID_Historie); žádný řádek: v historii není
+	DECLARE vTabulka nvarchar(128);
+	SET vTabulka = (SELECT a.Tabulka FROM Agenda a WHERE a.ID_Agenda = iAgenda);
+	EXECUTE IMMEDIATE CONCAT('(SELECT 1 AS Stav, CAST(NULL AS char(36)) AS ID_Historie, CAST(NULL AS datetime) AS CasZmeny FROM ', vTabulka, ' WHERE ID_', vTabulka, ' = ?)',
+		' UNION ALL (SELECT 0, ID_Hist', vTabulka, ', CasZmeny FROM Hist', vTabulka, ' WHERE ID_', vTabulka, ' = ?) ORDER BY Stav DESC, CasZmeny DESC LIMIT 1') USING qIdRecord, qIdRecord;
+END" },
+        };
+
+        public UpdateGlobalService(BaseDataAccess dataAccess)
+            : base(dataAccess)
+        {
+        }
+
+        public override void UpdateDbObject(bool newDb)
+        {
+            foreach (string[] item in objects)
+            {
+                if (GetObjectVersion(item[0]) >= 0)
+                {
+                    continue;
+                }
+                DataAccess.ExecuteNonQuery(item[1]);
+                DataAccess.ExecuteNonQuery(item[2]);
+                if (item[0] == "Agenda")
+                {
+                    InsertAgendy();
+                }
+                UpdateObjectVersion(item[0], 0);
+            }
+        }
+
+        /// <summary>
+        /// Agendy podle modulů; tabulka agendy nese jméno agendy (KodAgenda).
+        /// </summary>
+        private void InsertAgendy()
+        {
+            foreach (int id in Enum.GetValues(typeof(KodAgenda)))
+            {
+                string modul = GetModul(id);
+                if (modul == null)
+                {
+                    continue;
+                }
+                DbCommand command = DataAccess.CreateCommandText("INSERT IGNORE INTO Agenda (ID_Agenda, Modul, Tabulka) VALUES (@id, @modul, @tabulka)");
+                DataAccess.CreateParameter(command, "id", id);
+                DataAccess.CreateParameter(command, "modul", modul);
+                DataAccess.CreateParameter(command, "tabulka", ((KodAgenda)id).ToString());
+                DataAccess.ExecuteNonQuery(command);
+            }
+        }
+
+        private static string GetModul(int id)
+        {
+            switch (id)
+            {
+                case 4: case 5: case 6: case 20: case 25: case 28:
+                    return "Core";
+                case 0: case 1: case 2: case 3: case 26: case 27: case 81: case 82:
+                    return "Base";
+            }
+            if ((id >= 7 && id <= 30) || (id >= 80 && id <= 88)) return "Access";
+            if (id >= 31 && id <= 39) return "Catering";
+            if (id >= 50 && id <= 60) return "Attendance";
+            if (id >= 71 && id <= 73) return "ImportExport";
+            return null;
+        }
+    }
+}

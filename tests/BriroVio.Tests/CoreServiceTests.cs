@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.IO;
+using BRILAVIO.BriroVio.Client.Core;
+using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Server.BaseDbObjects;
+using BRILAVIO.BriroVio.Server.CoreService;
+using BRILAVIO.BriroVio.Server.GlobalService;
+using MySqlConnector;
+using Xunit;
+
+namespace BriroVio.Tests
+{
+    /// <summary>
+    /// The Core services (021) on the schema they create in a fresh MariaDB database (BRIROVIO_TEST_DB + "_core").
+    /// </summary>
+    public class CoreServiceTests : IClassFixture<CoreServiceTests.Fixture>
+    {
+        private readonly Fixture fixture;
+
+        public CoreServiceTests(Fixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        [ServerBaseTests.DbFact]
+        public void LoginAcceptsTheSeededUserAndRefusesWrongPasswordEmptyLoginAndBlockedUser()
+        {
+            Assert.Equal(new[] { "Systémový uživatel", "Echo_Error_UserLogLoginError", "Echo_Error_UserLogLoginError", "Echo_Error_UserLogValidityError" },
+                fixture.Worker.Logins());
+        }
+
+        [ServerBaseTests.DbFact]
+        public void UserIsUpdatedDeletedWithHistoryAndInsertRestoreAndDuplicateAreRefused()
+        {
+            Assert.Equal(new[]
+            {
+                R(ExecRecordResult.LicenceRestriction),     // no licence: a new user is refused
+                R(ExecRecordResult.OK), "Jan Novák",        // update keeps the password
+                R(ExecRecordResult.Troubles),               // another user's login
+                R(ExecRecordResult.OK), "True",             // delete
+                "Jan:0,Jan Novák:0,Jan Novák:1",            // history with the storno row
+                "License param exceeded",                   // restore is an insert too
+                (int)ExecRestoreRecordResult.OK + ":Správci:" + (int)ExecRestoreRecordResult.CannotShowRestoredRecord_CurrentRecord
+            }, fixture.Worker.UserLifeCycle());
+        }
+
+        private static string R(ExecRecordResult result)
+        {
+            return ((int)result).ToString();
+        }
+
+        public class Fixture : IDisposable
+        {
+            private AppDomain domain;
+            private string configFile;
+            private Worker worker;
+
+            public Worker Worker
+            {
+                get
+                {
+                    if (worker == null)
+                    {
+                        MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder(Environment.GetEnvironmentVariable(ServerBaseTests.DbFixture.Variable));
+                        builder.Database += "_core";
+                        builder.GuidFormat = MySqlGuidFormat.Char36;
+                        MySqlConnectionStringBuilder server = new MySqlConnectionStringBuilder(builder.ConnectionString) { Database = "" };
+                        using (MySqlConnection connection = new MySqlConnection(server.ConnectionString))
+                        {
+                            connection.Open();
+                            new MySqlCommand("DROP DATABASE IF EXISTS `" + builder.Database + "`", connection).ExecuteNonQuery();
+                        }
+                        configFile = Path.GetTempFileName();
+                        File.WriteAllText(configFile, string.Format(@"<?xml version=""1.0"" encoding=""utf-8""?>
+<configuration>
+  <configSections>
+    <section name=""dataAccess"" type=""BRILAVIO.BriroVio.Server.BaseDbObjects.ConfigDataAccessSection, BRILAVIO.BriroVio.Server.BaseDbObjects"" />
+  </configSections>
+  <dataAccess>
+    <instances>
+      <add key=""Default"" connectionString=""{0}"" dbAssembly=""BRILAVIO.BriroVio.Server.MariaDb.dll"" autoCreateDb=""true"">
+        <add assembly=""BRILAVIO.BriroVio.Server.GlobalService"" />
+        <add assembly=""BRILAVIO.BriroVio.Server.CoreService"" />
+      </add>
+    </instances>
+  </dataAccess>
+</configuration>", System.Security.SecurityElement.Escape(builder.ConnectionString)));
+                        domain = AppDomain.CreateDomain("CoreServiceTests", null, new AppDomainSetup
+                        {
+                            ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                            ConfigurationFile = configFile
+                        });
+                        worker = (Worker)domain.CreateInstanceAndUnwrap(typeof(Worker).Assembly.FullName, typeof(Worker).FullName);
+                    }
+                    return worker;
+                }
+            }
+
+            public void Dispose()
+            {
+                if (domain != null)
+                    AppDomain.Unload(domain);
+                if (configFile != null)
+                    File.Delete(configFile);
+            }
+        }
+
+        /// <summary>
+        /// Works in the fixture's domain and answers in strings.
+        /// </summary>
+        public class Worker : MarshalByRefObject
+        {
+            private static readonly UserLogDetail detail = new UserLogDetail("test", "localhost");
+            private static readonly Guid admin = SystemUsers.GetSystemUserId(UzivatelTypSystem.SystemovyUzivatel);
+
+            private static string Login(string login, string password)
+            {
+                Guid? idOsoba;
+                try
+                {
+                    return new UzivatelService().LogInUser(new LoginInformation(login, null, password), detail, out idOsoba).Jmeno;
+                }
+                catch (UserLogLoginException ex)
+                {
+                    return ex.Message;
+                }
+            }
+
+            public string[] Logins()
+            {
+                return new[] { Login("admin", ""), Login("admin", "x"), Login("", ""), Login("impexp", "") };
+            }
+
+            private static string Exec(EditRecordClientExec exec, BRILAVIO.BriroVio.Client.BaseObjects.EditRecord record, ExecRecordType type)
+            {
+                ExecRecordResponse response;
+                exec(new ExecRecordRequest(record, type, admin), out response);
+                return ((int)response.ExecResult).ToString();
+            }
+
+            private delegate void EditRecordClientExec(ExecRecordRequest request, out ExecRecordResponse response);
+
+            public string[] UserLifeCycle()
+            {
+                List<string> result = new List<string>();
+                UzivatelService service = new UzivatelService();
+                BaseDataAccess dataAccess = BaseDataAccess.DataAccess;
+
+                Uzivatel novy = new Uzivatel(Guid.NewGuid()) { Jmeno = "Jan", Login = "novak", Password = "heslo" };
+                result.Add(Exec(service.ExecRecord, novy, ExecRecordType.Insert));
+
+                // the user comes in through its procedure (the service refuses it without a licence)
+                DbCommand command = dataAccess.CreateCommandProc("proc_UzivatelInsert");
+                dataAccess.CreateParameterReturn(command);
+                object[] values = { "ID_Uzivatel", novy.IdRecord, "ID_Zmenil", admin, "Jmeno", "Jan", "Login", "novak", "Password", new CommonService().CreatePassHash("heslo"),
+                    "Overovani_NT", false, "PlatnostOd", null, "PlatnostDo", null, "Poznamka", "", "SystemTyp", null, "AutoLogin", false, "Blokace", false };
+                for (int i = 0; i < values.Length; i += 2)
+                    dataAccess.CreateParameter(command, (string)values[i], values[i + 1]);
+                dataAccess.ExecuteProcedure(command);
+
+                Uzivatel uzivatel = service.Get(novy.IdRecord, admin, false);
+                uzivatel.Jmeno = "Jan Novák";
+                result.Add(Exec(service.ExecRecord, uzivatel, ExecRecordType.Update));
+                result.Add(Login("novak", "heslo"));
+
+                Uzivatel duplicita = service.Get(novy.IdRecord, admin, false);
+                duplicita.Login = "admin";
+                result.Add(Exec(service.ExecRecord, duplicita, ExecRecordType.Update));
+
+                result.Add(Exec(service.ExecRecord, service.Get(novy.IdRecord, admin, false), ExecRecordType.Delete));
+                result.Add((service.Get(novy.IdRecord, admin, false) == null).ToString());
+
+                command = dataAccess.CreateCommandText("SELECT GROUP_CONCAT(Jmeno, ':', Storno ORDER BY CasZmeny) FROM HistUzivatel WHERE ID_Uzivatel = @id");
+                dataAccess.CreateParameter(command, "id", novy.IdRecord);
+                result.Add(dataAccess.ExecuteScalar<string>(command));
+
+                ExecRestoreRecordResult restoreResult;
+                List<string> subItems;
+                try
+                {
+                    service.RestoreRecord(novy.IdRecord, admin, out restoreResult, out subItems);
+                    result.Add(((int)restoreResult).ToString());
+                }
+                catch (Exception ex)
+                {
+                    result.Add(ex.Message);
+                }
+
+                // a role (no licence limit) comes back from its history, a live one is not restored
+                RoleService roleService = new RoleService();
+                Role role = new Role(Guid.NewGuid()) { Nazev = "Správci" };
+                Exec(roleService.ExecRecord, role, ExecRecordType.Insert);
+                Exec(roleService.ExecRecord, roleService.Get(role.IdRecord, admin, false), ExecRecordType.Delete);
+                roleService.RestoreRecord(role.IdRecord, admin, out restoreResult, out subItems);
+                string restored = (int)restoreResult + ":" + roleService.Get(role.IdRecord, admin, false).Nazev;
+                roleService.RestoreRecord(role.IdRecord, admin, out restoreResult, out subItems);
+                result.Add(restored + ":" + (int)restoreResult);
+                return result.ToArray();
+            }
+        }
+    }
+}

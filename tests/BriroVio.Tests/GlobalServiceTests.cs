@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Remoting;
+using BRILAVIO.BriroVio.Client.Core;
+using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Server.AppServer;
+using BRILAVIO.BriroVio.Server.GlobalService;
+using Xunit;
+
+namespace BriroVio.Tests
+{
+    /// <summary>
+    /// GlobalService and the application server: the return codes of EditOperations, and over remoting against
+    /// a server started in its own domain on a free loopback port (DB from BRIROVIO_TEST_DB): the licence
+    /// answer without a licence and the login.
+    /// </summary>
+    public class GlobalServiceTests : IClassFixture<GlobalServiceTests.ServerFixture>
+    {
+        private readonly ServerFixture server;
+
+        public GlobalServiceTests(ServerFixture server)
+        {
+            this.server = server;
+        }
+
+        [Fact]
+        public void ProcedureCodesGiveTheExecResults()
+        {
+            Assert.Equal(ExecRecordResult.OK, EditOperations.GetExecResult(0));
+            Assert.Equal(ExecRecordResult.RecordChanged, EditOperations.GetExecResult(-1));
+            Assert.Equal(ExecRecordResult.RecordDeleted, EditOperations.GetExecResult(-2));
+            Assert.Equal(ExecRecordResult.OptionRecord, EditOperations.GetExecResult(-100));
+            Assert.Equal(ExecRecordResult.DbConsistence, EditOperations.GetExecResult(547));
+            Assert.Equal(ExecRecordResult.Duplicity, EditOperations.GetExecResult(2627));
+            Assert.Null(EditOperations.GetExecResult(1205));
+        }
+
+        [Fact]
+        public void WithoutStoredLicenceTheServerAnswersDemo()
+        {
+            server.Register();
+            List<string> outOfLimitParams;
+            CommonClient client = new CommonClient();
+            Assert.True(RemotingServices.IsTransparentProxy(client));
+            Assert.Equal(LicenceExecResult.LicenceNotAvailable, client.LicenceCheck(out outOfLimitParams));
+            Assert.Empty(outOfLimitParams);
+            Assert.Contains("4", client.GetLicencedAgendy());
+        }
+
+        [Fact]
+        public void LoginOverRemotingChecksThePassword()
+        {
+            server.Register();
+            UserLogDetail detail = new UserLogDetail("test", "localhost");
+            Guid? idOsoba;
+
+            Uzivatel admin = new UzivatelClient().LogInUser(new LoginInformation("admin", null, ""), detail, out idOsoba);
+            Assert.Equal("admin", admin.Login);
+            Assert.Throws<UserLogLoginException>(() => new UzivatelClient().LogInUser(new LoginInformation("admin", null, "wrong"), detail, out idOsoba));
+            Assert.Throws<UserLogLoginException>(() => new UzivatelClient().LogInUser(new LoginInformation("", null, ""), detail, out idOsoba));
+            Assert.Contains(new UzivatelClient().GetRecords(null), u => u.Login == "admin");
+        }
+
+        /// <summary>
+        /// Starts the application server's kernel inside the server domain and gives its port.
+        /// </summary>
+        public class ServerWorker : MarshalByRefObject
+        {
+            public int Start()
+            {
+                AppServerKernel kernel = new AppServerKernel();
+                kernel.Start(0);
+                return kernel.Port;
+            }
+        }
+
+        public class ServerFixture : IDisposable
+        {
+            private AppDomain domain;
+            private string configFile;
+            private string mask;
+
+            /// <summary>
+            /// Starts the server in its own domain (its config names the database) once, and points the
+            /// Global and Core clients of this domain at it.
+            /// </summary>
+            public void Register()
+            {
+                if (mask != null)
+                {
+                    return;
+                }
+                string connectionString = Environment.GetEnvironmentVariable("BRIROVIO_TEST_DB");
+                if (connectionString.IndexOf("GuidFormat", StringComparison.OrdinalIgnoreCase) < 0)
+                    connectionString += ";GuidFormat=Char36";
+                configFile = Path.GetTempFileName();
+                File.WriteAllText(configFile, string.Format(@"<?xml version=""1.0"" encoding=""utf-8""?>
+<configuration>
+  <configSections>
+    <section name=""dataAccess"" type=""BRILAVIO.BriroVio.Server.BaseDbObjects.ConfigDataAccessSection, BRILAVIO.BriroVio.Server.BaseDbObjects"" />
+  </configSections>
+  <dataAccess>
+    <instances>
+      <add key=""Default"" connectionString=""{0}"" dbAssembly=""BRILAVIO.BriroVio.Server.MariaDb.dll"" autoCreateDb=""true"">
+        <add assembly=""BRILAVIO.BriroVio.Server.GlobalService"" />
+        <add assembly=""BRILAVIO.BriroVio.Server.CoreService"" />
+      </add>
+    </instances>
+  </dataAccess>
+</configuration>", System.Security.SecurityElement.Escape(connectionString)));
+                domain = AppDomain.CreateDomain("GlobalServiceTests", null, new AppDomainSetup
+                {
+                    ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                    ConfigurationFile = configFile
+                });
+                ServerWorker worker = (ServerWorker)domain.CreateInstanceAndUnwrap(typeof(ServerWorker).Assembly.FullName, typeof(ServerWorker).FullName);
+                mask = "tcp://127.0.0.1:" + worker.Start() + "/{0}";
+                RemotingConfiguration.RegisterWellKnownClientType(typeof(CommonClient), string.Format(mask, "Common"));
+                RemotingConfiguration.RegisterWellKnownClientType(typeof(UzivatelClient), string.Format(mask, "Uzivatel"));
+            }
+
+            public void Dispose()
+            {
+                if (domain != null)
+                    AppDomain.Unload(domain);
+                if (configFile != null)
+                    File.Delete(configFile);
+            }
+        }
+    }
+}
