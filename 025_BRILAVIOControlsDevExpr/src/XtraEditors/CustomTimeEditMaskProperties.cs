@@ -1,4 +1,3 @@
-using DevExpress.Data.Mask;
 using DevExpress.XtraEditors.Mask;
 using System.Globalization;
 

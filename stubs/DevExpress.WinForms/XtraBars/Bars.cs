@@ -254,21 +254,27 @@ namespace DevExpress.XtraBars
     }
   }
 
-  /// <summary>An item that opens a sub-menu of its own item links.</summary>
-  public class BarLinkContainerItem : BarItem
+  /// <summary>An item that holds item links of its own.</summary>
+  public class BarLinksHolder : BarItem
   {
     private readonly BarItemLinkCollection itemLinks;
     private readonly LinksInfo linksPersistInfo;
-    public BarLinkContainerItem() { itemLinks = new BarItemLinkCollection(null); linksPersistInfo = new LinksInfo(itemLinks); }
+    public BarLinksHolder() { itemLinks = new BarItemLinkCollection(null); linksPersistInfo = new LinksInfo(itemLinks); }
     public BarItemLinkCollection ItemLinks { get { return itemLinks; } }
     public LinksInfo LinksPersistInfo { get { return linksPersistInfo; } }
+    public BarItemLink AddItem(BarItem item) { return itemLinks.Add(item); }
+  }
+
+  /// <summary>An item that opens a sub-menu of its own item links.</summary>
+  public class BarLinkContainerItem : BarLinksHolder
+  {
     public event EventHandler Popup;
 
     protected internal override ToolStripItem CreateView(BarItemLink link, bool inMenu, bool large)
     {
       ToolStripDropDownItem view = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
       view.DropDownItems.Add(new ToolStripMenuItem());
-      view.DropDownOpening += (s, e) => { if (Popup != null) Popup(this, EventArgs.Empty); view.DropDownItems.Clear(); itemLinks.FillMenu(view.DropDownItems); };
+      view.DropDownOpening += (s, e) => { if (Popup != null) Popup(this, EventArgs.Empty); view.DropDownItems.Clear(); ItemLinks.FillMenu(view.DropDownItems); };
       return Track(view, link, large);
     }
   }
@@ -331,6 +337,8 @@ namespace DevExpress.XtraBars
 
     public BarItemLink Add(BarItem item) { var l = new BarItemLink(item, this); base.Add(l); return l; }
     public BarItemLink Add(BarItem item, bool beginGroup) { var l = Add(item); l.BeginGroup = beginGroup; return l; }
+    /// <summary>Key tips are not shown by the stand-in.</summary>
+    public BarItemLink Add(BarItem item, bool beginGroup, string keyTip, string dropDownKeyTip, bool userDefined) { return Add(item, beginGroup); }
     public BarItemLink Insert(int index, BarItem item) { var l = new BarItemLink(item, this); base.Insert(index, l); return l; }
     public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
     public new void Remove(BarItemLink link) { base.Remove(link); }

@@ -237,24 +237,20 @@ namespace DevExpress.XtraEditors
       return DateTime.Parse(text, CultureInfo.CurrentCulture);
     }
 
-    protected override Control CreatePopupControl()
+    public event EventHandler DateTimeChanged;
+
+    protected override void OnEditValueChanged()
     {
-      var calendar = new MonthCalendar();
-      calendar.MaxSelectionCount = 1;
-      if (Properties.MinValue > calendar.MinDate) calendar.MinDate = Properties.MinValue;
-      if (Properties.MaxValue < calendar.MaxDate && Properties.MaxValue > DateTime.MinValue) calendar.MaxDate = Properties.MaxValue;
-      if (EditValue is DateTime && (DateTime)EditValue >= calendar.MinDate && (DateTime)EditValue <= calendar.MaxDate) calendar.SetDate((DateTime)EditValue);
-      calendar.DateSelected += (s, e) => ClosePopup(true);
-      calendar.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) ClosePopup(true); else if (e.KeyCode == Keys.Escape) ClosePopup(false); };
-      return calendar;
+      base.OnEditValueChanged();
+      if (DateTimeChanged != null) DateTimeChanged(this, EventArgs.Empty);
     }
 
-    /// <summary>The chosen day keeps the time of day of the previous value.</summary>
-    protected override object GetPopupValue(Control popup)
-    {
-      DateTime day = ((MonthCalendar)popup).SelectionStart.Date;
-      return EditValue is DateTime ? day + ((DateTime)EditValue).TimeOfDay : day;
-    }
+    /// <summary>The drop-down form with its calendar.</summary>
+    protected virtual DevExpress.XtraEditors.Popup.VistaPopupDateEditForm CreatePopupForm() { return new DevExpress.XtraEditors.Popup.VistaPopupDateEditForm(this); }
+
+    protected override Control CreatePopupControl() { return CreatePopupForm(); }
+
+    protected override object GetPopupValue(Control popup) { return ((DevExpress.XtraEditors.Popup.VistaPopupDateEditForm)popup).ResultValue; }
   }
 
   /// <summary>A colour, chosen in the colour dialog.</summary>
@@ -262,6 +258,13 @@ namespace DevExpress.XtraEditors
   {
     public override string EditorTypeName { get { return "ColorEdit"; } }
     public new RepositoryItemColorEdit Properties { get { return (RepositoryItemColorEdit)base.Properties; } }
+    public event EventHandler ColorChanged;
+
+    protected override void OnEditValueChanged()
+    {
+      base.OnEditValueChanged();
+      if (ColorChanged != null) ColorChanged(this, EventArgs.Empty);
+    }
     public Color Color
     {
       get { object v = EditValue; return v is Color ? (Color)v : v is int ? Color.FromArgb((int)v) : Color.Empty; }

@@ -627,12 +627,12 @@ namespace BRILAVIO.Controls.DevExpr.XtraBars.Ribbon
                         {
                             return;
                         }
-                        // Od/Do are filled before custom mode is checked, so the switch copies
-                        // these values rather than the old month or week.
-                        this.bbdObdobiOd.EditValue = datePeriod.Begin;
-                        this.bbdObdobiDo.EditValue = datePeriod.End;
+                        // Custom mode is checked first, because the switch copies the old month
+                        // or week into Od/Do; the given dates then replace them.
                         if (this.bbchckVlastni.Checked == false)
                             this.bbchckVlastni.Checked = true;
+                        this.bbdObdobiOd.EditValue = datePeriod.Begin;
+                        this.bbdObdobiDo.EditValue = datePeriod.End;
                         break;
                     }
             }

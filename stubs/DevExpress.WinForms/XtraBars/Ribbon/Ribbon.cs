@@ -69,6 +69,8 @@ namespace DevExpress.XtraBars.Ribbon
   }
 
   /// <summary>The quick access tool bar; its layout is the order of its links, one item name a line.</summary>
+  public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
+
   public class RibbonQuickAccessToolbar
   {
     private readonly RibbonControl ribbon;

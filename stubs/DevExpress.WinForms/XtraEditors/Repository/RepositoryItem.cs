@@ -18,7 +18,7 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Repository
 {
-  public class RepositoryItem : Component
+  public class RepositoryItem : Component, ISupportInitialize
   {
     private bool readOnly;
     private readonly AppearanceObject appearance = new AppearanceObject();
@@ -63,6 +63,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public void BeginUpdate() { lockUpdate++; }
     public void EndUpdate() { if (--lockUpdate == 0) OnPropertiesChanged(); }
+    void ISupportInitialize.BeginInit() { BeginUpdate(); }
+    void ISupportInitialize.EndInit() { EndUpdate(); }
 
     /// <summary>Copies the settings of another item of the same kind.</summary>
     public virtual void Assign(RepositoryItem item)
@@ -341,13 +343,14 @@ namespace DevExpress.XtraEditors.Repository
     public DefaultBoolean VistaEditTime { get; set; }
     public bool ShowClear { get; set; }
     public bool ShowToday { get; set; }
+    public bool ShowWeekNumbers { get; set; }
 
     public override void Assign(RepositoryItem item)
     {
       base.Assign(item);
       var s = item as RepositoryItemDateEdit;
       if (s == null) return;
-      MinValue = s.MinValue; MaxValue = s.MaxValue; VistaDisplayMode = s.VistaDisplayMode; VistaEditTime = s.VistaEditTime; ShowClear = s.ShowClear; ShowToday = s.ShowToday;
+      MinValue = s.MinValue; MaxValue = s.MaxValue; VistaDisplayMode = s.VistaDisplayMode; VistaEditTime = s.VistaEditTime; ShowClear = s.ShowClear; ShowToday = s.ShowToday; ShowWeekNumbers = s.ShowWeekNumbers;
     }
   }
 

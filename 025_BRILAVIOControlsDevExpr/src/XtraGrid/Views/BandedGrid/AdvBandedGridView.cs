@@ -5,16 +5,10 @@ using System.Data;
 using BRILAVIO.Controls.DevExpr.Interface;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraExport;
 using BRILAVIO.Controls.DevExpr.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.Data;
-using DevExpress.XtraGrid.Designer;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Printing;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
-using DevExpress.XtraGrid.Views.BandedGrid.Drawing;
 
 namespace BRILAVIO.Controls.DevExpr.XtraGrid.Views.BandedGrid {
     public class AdvBandedGridView : DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView {

@@ -1,0 +1,6 @@
+namespace BRILAVIO.Controls.DevExpr.XtraEditors
+{
+  public class SplitterControl : DevExpress.XtraEditors.SplitterControl
+  {
+  }
+}

@@ -1,0 +1,13 @@
+namespace BRILAVIO.Controls.DevExpr.XtraTreeList
+{
+  public class TreeList : DevExpress.XtraTreeList.TreeList
+  {
+    /// <summary>
+    /// The data record of the focused node; null when no node is focused or the record is not a T.
+    /// </summary>
+    public T GetFocusedRecord<T>() where T : class
+    {
+      return GetDataRecordByNode(FocusedNode) as T;
+    }
+  }
+}
