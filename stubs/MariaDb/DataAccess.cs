@@ -1,6 +1,7 @@
 // Stand-in provider for SQL Server on MariaDB: the BaseDataAccess of the SQL Server provider (039)
 // over MySqlConnector. Sessions run with sql_mode=MSSQL; ids are CHAR(36) (GuidFormat=Char36 in the
-// connection string). A procedure gives its return code in a parameter RETURN_VALUE (INOUT, it comes in as 0).
+// connection string). A procedure gives its return code in a parameter RETURN_VALUE (INOUT, it comes in as 0);
+// its parameters that the caller leaves out go in as NULL (ProcedureCommand).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -59,8 +60,10 @@ namespace BRILAVIO.BriroVio.Server.MariaDb
 
         private void SetConnection(string connectionString)
         {
-            connectionBuilder = new MySqlConnectionStringBuilder(connectionString);
-            MySqlConnection connection = new MySqlConnection(connectionString);
+            // the procedures' text uses @ user variables
+            MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder(connectionString) { AllowUserVariables = true };
+            connectionBuilder = builder;
+            MySqlConnection connection = new MySqlConnection(builder.ConnectionString);
             connection.StateChange += Connection_StateChange;
             Connection = connection;
         }
@@ -157,7 +160,7 @@ namespace BRILAVIO.BriroVio.Server.MariaDb
 
         public override DbCommand CreateCommandProc(string procedureName)
         {
-            return new MySqlCommand() { Connection = Connection as MySqlConnection, CommandText = procedureName, CommandType = CommandType.StoredProcedure };
+            return new ProcedureCommand(Connection as MySqlConnection, procedureName);
         }
 
         /// <summary>

@@ -232,6 +232,12 @@ namespace BriroVio.Tests
         }
 
         [DbFact]
+        public void ProcedureParametersNotPassedGoInAsNull()
+        {
+            Assert.Equal(new[] { "1,null,null", "2,null,null" }, db.Worker.NotPassedParameters());
+        }
+
+        [DbFact]
         public void RolledBackTransactionLeavesNoRowAndAllowsTheNext()
         {
             Assert.Equal(new[] { "0", "False", "1" }, db.Worker.RollbackInsert(Guid.NewGuid()));
@@ -332,6 +338,7 @@ namespace BriroVio.Tests
                 {
                     DataAccess.ExecuteNonQuery("DROP PROCEDURE IF EXISTS proc_ServerBaseTestInsert");
                     DataAccess.ExecuteNonQuery("DROP PROCEDURE IF EXISTS proc_ServerBaseTestKod");
+                    DataAccess.ExecuteNonQuery("DROP PROCEDURE IF EXISTS proc_ServerBaseTestNull");
                     DataAccess.ExecuteNonQuery("DROP TABLE IF EXISTS ServerBaseTest");
                     DataAccess.ExecuteNonQuery(@"CREATE TABLE [ServerBaseTest] ([ID_ServerBaseTest] CHAR(36) NOT NULL PRIMARY KEY, [Nazev] nvarchar(100) NOT NULL UNIQUE)");
                     DataAccess.ExecuteNonQuery(@"CREATE PROCEDURE proc_ServerBaseTestInsert(IN qId CHAR(36), IN sNazev nvarchar(100), OUT iPocet int, OUT qIdVlozeny CHAR(36), INOUT RETURN_VALUE int)
@@ -345,6 +352,8 @@ END");
 BEGIN
 	SET RETURN_VALUE = iKod;
 END");
+                    DataAccess.ExecuteNonQuery(@"CREATE PROCEDURE proc_ServerBaseTestNull(IN iA int, IN sB nvarchar(10), INOUT iC int)
+	SELECT CONCAT(iA, ',', IFNULL(sB, 'null'), ',', IFNULL(iC, 'null'))");
                     UpdateObjectVersion("ServerBaseTest", 1);
                 }
 
@@ -422,6 +431,27 @@ END");
                 dataAccess.CreateParameterReturn(command);
                 dataAccess.CreateParameterInt(command, "iKod", ParameterDirection.Input, false, code);
                 return ErrorOf(dataAccess, command);
+            }
+
+            public string[] NotPassedParameters()
+            {
+                BaseDataAccess dataAccess = BaseDataAccess.DataAccess;
+                DbCommand command = dataAccess.CreateCommandProc("proc_ServerBaseTestNull");
+                dataAccess.CreateParameterInt(command, "iA", ParameterDirection.Input, false, 1);
+                string direct;
+                dataAccess.Open();
+                try
+                {
+                    direct = (string)command.ExecuteScalar();
+                }
+                finally
+                {
+                    dataAccess.Close();
+                }
+
+                DbCommand other = dataAccess.CreateCommandProc("proc_ServerBaseTestNull");
+                dataAccess.CreateParameterInt(other, "iA", ParameterDirection.Input, false, 2);
+                return new[] { direct, dataAccess.ExecuteScalar<string>(other) };
             }
 
             public string[] RollbackInsert(Guid id)
