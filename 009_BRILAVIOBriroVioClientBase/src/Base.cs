@@ -10,7 +10,7 @@ using BRILAVIO.BriroVio.Client.Global;
 namespace BRILAVIO.BriroVio.Client.Base
 {
 	#region Client Classes
-	public partial class OsobaClient : MarshalByRefObject
+	public partial class OsobaClient : EditRecordClient<Osoba>
 	{
 		//events
 		protected virtual void CheckBeforeDelete(Guid id, Guid idUzivatel) { }
@@ -44,7 +44,7 @@ namespace BRILAVIO.BriroVio.Client.Base
 		}
 	}
 
-    public partial class PracovniJednotkaClient : MarshalByRefObject
+    public partial class PracovniJednotkaClient : EditRecordClient<PracovniJednotka>
     {
 		//events
 		protected virtual void CheckBeforeDelete(Guid id, Guid idUzivatel) { }
@@ -71,7 +71,7 @@ namespace BRILAVIO.BriroVio.Client.Base
 		}
 	}
 	
-	public partial class VozidloClient : MarshalByRefObject
+	public partial class VozidloClient : EditRecordClient<Vozidlo>
 	{
 		//events
 		protected virtual void CheckBeforeDelete(Guid id, Guid idUzivatel) { }

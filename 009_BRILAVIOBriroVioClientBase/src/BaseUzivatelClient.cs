@@ -13,5 +13,6 @@ namespace BRILAVIO.BriroVio.Client.Base
 	/// </summary>
 	public class BaseUzivatelClient : MarshalByRefObject
 	{
+		public virtual UzivatelOsoba GetOsoba(Uzivatel uzivatel) { throw new NotImplementedException(); }
 	}
 }

@@ -7,7 +7,7 @@ using BRILAVIO.BriroVio.Client.Core;
 
 namespace BRILAVIO.BriroVio.Client.Base
 {
-    public partial class CinnostClient : MarshalByRefObject
+    public partial class CinnostClient : EditRecordClient<Cinnost>
     {
         #region Methods
         #region CheckBeforeDelete

@@ -7,7 +7,7 @@ using BRILAVIO.BriroVio.Client.Core;
 
 namespace BRILAVIO.BriroVio.Client.Base
 {
-    public partial class CinnostTypClient : MarshalByRefObject
+    public partial class CinnostTypClient : EditRecordClient<CinnostTyp>
     {
         #region Methods
         #region CheckBeforeDelete

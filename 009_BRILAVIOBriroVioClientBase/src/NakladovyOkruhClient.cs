@@ -8,7 +8,7 @@ using BRILAVIO.BriroVio.Client.Core;
 
 namespace BRILAVIO.BriroVio.Client.Base
 {
-	public partial class NakladovyOkruhClient : MarshalByRefObject
+	public partial class NakladovyOkruhClient : EditRecordClient<NakladovyOkruh>
 	{
 		#region Methods
 		#region CheckBeforeDelete

@@ -8,7 +8,7 @@ using BRILAVIO.BriroVio.Client.Core;
 
 namespace BRILAVIO.BriroVio.Client.Base
 {
-	public partial class OrganizacniStrukturaClient : MarshalByRefObject
+	public partial class OrganizacniStrukturaClient : EditRecordClient<OrganizacniStruktura>
 	{
 		#region Methods
 

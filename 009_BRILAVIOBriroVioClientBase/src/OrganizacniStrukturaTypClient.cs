@@ -8,7 +8,7 @@ using BRILAVIO.BriroVio.Client.Core;
 
 namespace BRILAVIO.BriroVio.Client.Base
 {
-	public partial class OrganizacniStrukturaTypClient : MarshalByRefObject
+	public partial class OrganizacniStrukturaTypClient : EditRecordClient<OrganizacniStrukturaTyp>
 	{
 		#region Methods
 		#region CheckBeforeDelete
