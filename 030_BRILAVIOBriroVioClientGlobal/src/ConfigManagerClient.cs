@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
 
@@ -9,5 +10,8 @@ namespace BRILAVIO.BriroVio.Client.Global
     /// </summary>
     public class ConfigManagerClient : MarshalByRefObject
     {
+        // Členy přepisuje ConfigManagerService na serveru.
+        public virtual List<ConfigItem> GetConfigItems(Guid idUser) { throw new NotImplementedException(); }
+        public virtual void SetConfigItems(List<ConfigItem> configItems, Guid idUser) { throw new NotImplementedException(); }
     }
 }

@@ -9,5 +9,8 @@ namespace BRILAVIO.BriroVio.Client.Global
 	/// </summary>
 	public class NavigatorClient : MarshalByRefObject
 	{
+		// Členy přepisuje NavigatorService na serveru.
+		public virtual Navigator Get(Guid idUser) { throw new NotImplementedException(); }
+		public virtual void ClearLastSection(Guid idUser) { throw new NotImplementedException(); }
 	}
 }

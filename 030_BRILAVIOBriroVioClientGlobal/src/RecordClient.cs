@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
 
@@ -9,5 +10,9 @@ namespace BRILAVIO.BriroVio.Client.Global
 	/// </summary>
 	public class RecordClient : MarshalByRefObject
 	{
+		// Členy přepisuje RecordService na serveru.
+		public virtual List<ListRecord> GetList(bool first, Guid threadId, int agenda, List<Column> columns, string condition, Guid idUser, AgendaInfoStruct? agendaInfo, out int count) { throw new NotImplementedException(); }
+		public virtual List<ListRecord> GetList(bool first, Guid threadId, int agenda, List<Column> columns, string condition, Guid recordId, Guid idUser, AgendaInfoStruct? agendaInfo, out int count) { throw new NotImplementedException(); }
+		public virtual List<ListRecord> GetListRecords(int agenda, List<Column> columns, List<Guid> recordIds, bool history) { throw new NotImplementedException(); }
 	}
 }

@@ -10,6 +10,7 @@ using System.Xml.Serialization;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
+using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 
 namespace BRILAVIO.BriroVio.Server.GlobalService
 {
@@ -225,6 +226,71 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
             }
         }
 
+        /// <summary>
+        /// Aktualizace licence. OnLine/OnlyXml: server by licenci k aktivačnímu číslu stáhl z licenční
+        /// služby, ta tu dostupná není (RequestError). Ostatní: content je text licence; uloží se jen
+        /// licence, která projde kontrolou (LicenseChecker), jinak se vrátí výsledek kontroly.
+        /// </summary>
+        public override LicenceExecResult LicenceUpdate(Guid idUzivatel, string content, LicenceDownlodType type, out List<string> outOfLimitParams)
+        {
+            outOfLimitParams = new List<string>();
+            if (type == LicenceDownlodType.OnLine || type == LicenceDownlodType.OnlyXml)
+            {
+                return LicenceExecResult.RequestError;
+            }
+            BRILAVIO.LicenseCommon.License license;
+            if (string.IsNullOrEmpty(content) || new BRILAVIO.LicenseCommon.LicenseMethods().XmlStringToLicense(content, out license) != BRILAVIO.LicenseCommon.LicenseResult.OK)
+            {
+                return LicenceExecResult.Corrupted;
+            }
+            LicenceExecResult result = LicenseChecker.IsSignatureValid(license) ? LicenceExecResult.OK : LicenceExecResult.Corrupted;
+            if (result != LicenceExecResult.OK)
+            {
+                return result;
+            }
+            DbCommand command = dataAccess.CreateCommandProc("proc_LicenceUlozit");
+            dataAccess.CreateParameter(command, "qIdZmenil", BaseDbType.Guid, ParameterDirection.Input, false, idUzivatel);
+            dataAccess.CreateParameterString(command, "sLicence", BaseDbType.String, content.Length, ParameterDirection.Input, false, content);
+            dataAccess.ExecuteNonQuery(command);
+            return LicenceCheck(out outOfLimitParams);
+        }
+
+        /// <summary>
+        /// Požadavek na licenci (XML) k aktivačnímu číslu s aktuálními hodnotami licenčních parametrů.
+        /// </summary>
+        public override string LicenceUpdateRequestString(string aktivacniCislo)
+        {
+            BRILAVIO.LicenseCommon.Request request = CreateRequest();
+            request.ActivationId = aktivacniCislo ?? string.Empty;
+            return new BRILAVIO.LicenseCommon.LicenseMethods().ToXmlString(request);
+        }
+
+        /// <summary>
+        /// Parametry požadavku na licenci jako text (do hlášení chyby).
+        /// </summary>
+        public override string GetRequestParamsString()
+        {
+            return CreateRequest().GetValue();
+        }
+
+        private BRILAVIO.LicenseCommon.Request CreateRequest()
+        {
+            BRILAVIO.LicenseCommon.Request request = new BRILAVIO.LicenseCommon.Request();
+            LicenseChecker checker = LicenseChecker.ObjectLCh;
+            if (checker.LicenseOk)
+            {
+                request.LicenseId = checker.LicenseActual.GetParameterValue("License", "LicenseNumber") ?? string.Empty;
+            }
+            foreach (IAgendaRequestStatValue statValue in ServerModuleRegister.ServerModuleRegister.ObjectRegister.GetRequestStatValues())
+            {
+                foreach (string name in statValue.Parameters.Keys)
+                {
+                    request.Parameters.Add(new BRILAVIO.LicenseCommon.Parameter(statValue.ModuleName + "." + name, statValue.AktualniHodnota(name) ?? string.Empty));
+                }
+            }
+            return request;
+        }
+
         public override bool GetLicenseActivationId(out string aktivacniCislo)
         {
             string result = null;
@@ -261,5 +327,159 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
         {
             return DateTime.Now;
         }
+
+        #region Uživatel
+
+        /// <summary>
+        /// Uložená konfigurace uživatele; null, když uživatel žádnou nemá.
+        /// </summary>
+        public override UserConfig GetUserConfig(Guid idUser)
+        {
+            DbCommand command = dataAccess.CreateCommandProc("proc_UzivatelConfigSelect");
+            dataAccess.CreateParameter(command, "ID_Uzivatel", BaseDbType.Guid, ParameterDirection.Input, false, idUser);
+            dataAccess.CreateParameter(command, "History", BaseDbType.Boolean, ParameterDirection.Input, false, false);
+            Dictionary<string, string> values = new Dictionary<string, string>();
+            dataAccess.ExecuteReader(command, delegate(RowDataReader reader)
+            {
+                values[reader.Get<string>("Parameter")] = reader.Get<string>("Value");
+            });
+            return values.Count == 0 ? null : new UserConfig(values);
+        }
+
+        public override void SetUserConfig(UserConfig userConfig, Guid idUser)
+        {
+            BaseTransaction tran = dataAccess.BeginTransaction();
+            try
+            {
+                foreach (KeyValuePair<string, string> item in userConfig.Values)
+                {
+                    DbCommand command = dataAccess.CreateCommandProc("proc_UzivatelConfigUlozit");
+                    dataAccess.CreateParameter(command, "qIdUzivatel", BaseDbType.Guid, ParameterDirection.Input, false, idUser);
+                    dataAccess.CreateParameterString(command, "sParameter", BaseDbType.String, 100, ParameterDirection.Input, false, item.Key);
+                    dataAccess.CreateParameterString(command, "sValue", BaseDbType.String, 4000, ParameterDirection.Input, true, item.Value);
+                    dataAccess.ExecuteNonQuery(command);
+                }
+                tran.Commit();
+            }
+            catch
+            {
+                tran.Rollback();
+                throw;
+            }
+            finally
+            {
+                tran.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Změní heslo uživatele, když passwordCurrent je jeho současné heslo; jinak false.
+        /// </summary>
+        public override bool UserPasswordChange(Guid idUser, string passwordCurrent, string passwordNew)
+        {
+            DbCommand command = dataAccess.CreateCommandProc("proc_UzivatelHesloZmena");
+            dataAccess.CreateParameter(command, "qIdUzivatel", BaseDbType.Guid, ParameterDirection.Input, false, idUser);
+            dataAccess.CreateParameterString(command, "sPassword", BaseDbType.String, 1024, ParameterDirection.Input, false, CreatePassHash(passwordCurrent));
+            dataAccess.CreateParameterString(command, "sPasswordNew", BaseDbType.String, 1024, ParameterDirection.Input, false, string.IsNullOrEmpty(passwordNew) ? "" : CreatePassHash(passwordNew));
+            bool result = false;
+            dataAccess.ExecuteReader(command, delegate(RowDataReader reader)
+            {
+                result = reader.Get<int>("Zmeneno") > 0;
+            });
+            return result;
+        }
+
+        /// <summary>
+        /// Uživatel vidí záznam, když mu ho služba agendy vrátí.
+        /// </summary>
+        public override bool CanUserViewObject(Guid idRecord, Guid idUser, int idAgenda)
+        {
+            IAgendaService service = ServerModuleRegister.ServerModuleRegister.ObjectRegister.GetAgendaServiceObject(idAgenda);
+            return service != null && service.GetEditRecord(idRecord, idUser, false) != null;
+        }
+
+        #endregion
+
+        #region Prvky agend
+
+        /// <summary>
+        /// Záznam id agendy je aktuální (existuje, není jen v historii).
+        /// </summary>
+        public bool IsCurrentRecord(int agendaId, Guid id)
+        {
+            DbCommand command = dataAccess.CreateCommandProc("proc_ObnovaZaznamuKontrola");
+            dataAccess.CreateParameterInt(command, "iAgenda", ParameterDirection.Input, false, agendaId);
+            dataAccess.CreateParameter(command, "qIdRecord", BaseDbType.Guid, ParameterDirection.Input, false, id);
+            int stav = -1;
+            dataAccess.ExecuteReader(command, delegate(RowDataReader reader)
+            {
+                stav = reader.Get<int>("Stav");
+            });
+            return stav == 1;
+        }
+
+        /// <summary>
+        /// Kořen stromové agendy: záznam bez nadřízeného; Guid.Empty, když žádný není.
+        /// </summary>
+        public Guid GetRoot(int agendaId)
+        {
+            DbCommand command = dataAccess.CreateCommandProc("proc_AgendaKorenSelect");
+            dataAccess.CreateParameterInt(command, "iAgenda", ParameterDirection.Input, false, agendaId);
+            Guid result = Guid.Empty;
+            dataAccess.ExecuteReader(command, delegate(RowDataReader reader)
+            {
+                result = reader.Get<Guid>("ID");
+            });
+            return result;
+        }
+
+        /// <summary>
+        /// Aliasy všech prvků agendy (sloupce i datové balíky), v pořadí prvků.
+        /// </summary>
+        public List<string> GetAgendaSloupce(int agendaId)
+        {
+            return GetAgendaSloupecAll(agendaId, Guid.Empty).ConvertAll(item => item.Alias);
+        }
+
+        /// <summary>
+        /// Aliasy prvků agendy, které jsou datovými balíky (mají serverovou část).
+        /// </summary>
+        public override List<string> GetAgendaDataPackSloupce(int agendaId)
+        {
+            return GetAgendaSloupecAll(agendaId, Guid.Empty).FindAll(item => !item.IsColumn).ConvertAll(item => item.Alias);
+        }
+
+        /// <summary>
+        /// Datové balíky, které jdou s kopií záznamu: všechny balíky agendy.
+        /// </summary>
+        public override List<string> GetAgendaDataPackSloupceForCopy(int agendaId)
+        {
+            return GetAgendaDataPackSloupce(agendaId);
+        }
+
+        /// <summary>
+        /// Prvky agendy ze stromu agend: alias "Join|Sloupec" (sloupec připojené tabulky), "Sloupec"
+        /// (sloupec agendy, join BASE) nebo alias datového balíku (join je alias balíku, není sloupcem).
+        /// </summary>
+        public override List<AgendaPrvekItem> GetAgendaSloupecAll(int agendaId, Guid idUser)
+        {
+            List<AgendaPrvekItem> result = new List<AgendaPrvekItem>();
+            ServerModuleRegister.ServerModuleRegister register = ServerModuleRegister.ServerModuleRegister.ObjectRegister;
+            DbCommand command = dataAccess.CreateCommandProc("proc_AgendaPrvekSelect");
+            dataAccess.CreateParameterInt(command, "iAgenda", ParameterDirection.Input, false, agendaId);
+            dataAccess.ExecuteReader(command, delegate(RowDataReader reader)
+            {
+                string alias = reader.Get<string>("ColumnAlias");
+                int separator = alias.IndexOf('|');
+                bool isColumn = separator >= 0 || register.GetServerEmbeddedDataPack(alias) == null;
+                string aliasJoin = separator >= 0 ? alias.Substring(0, separator) : isColumn ? "BASE" : alias;
+                int sort = reader.Get<int>("Sort");
+                result.Add(new AgendaPrvekItem(alias, aliasJoin, null, agendaId, reader.Get<int?>("IdPrvek"), 0, sort, null,
+                    reader.Get<string>("ParentField"), isColumn, true));
+            });
+            return result;
+        }
+
+        #endregion
     }
 }

@@ -90,7 +90,7 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
         /// <summary>
         /// Podpis licence ověřuje klíč výrobce, který server nemá: žádný podpis neprojde.
         /// </summary>
-        private static bool IsSignatureValid(License license)
+        internal static bool IsSignatureValid(License license)
         {
             return false;
         }

@@ -37,6 +37,7 @@ namespace BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister
         private Dictionary<string, Type> serverDataPacks = new Dictionary<string, Type>();
         private Dictionary<string, Type> dataPacks = new Dictionary<string, Type>();
         private Dictionary<string, Type> services = new Dictionary<string, Type>();
+        private List<Type> requestStatValues = new List<Type>();
 
         /// <summary>
         /// Adresář se sestavami modulů (web: bin); volá se před prvním použitím registru.
@@ -92,6 +93,10 @@ namespace BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister
                     {
                         dataPacks[((EmbeddedDataPack)Activator.CreateInstance(t)).PrvekAlias] = t;
                     }
+                    if (typeof(IAgendaRequestStatValue).IsAssignableFrom(t))
+                    {
+                        requestStatValues.Add(t);
+                    }
                     string serviceName = GetServiceName(t);
                     if (serviceName != null)
                     {
@@ -131,6 +136,14 @@ namespace BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister
         public Dictionary<string, Type> Services
         {
             get { return services; }
+        }
+
+        /// <summary>
+        /// Aktuální hodnoty licenčních parametrů všech modulů (do požadavku na licenci).
+        /// </summary>
+        public List<IAgendaRequestStatValue> GetRequestStatValues()
+        {
+            return requestStatValues.ConvertAll(t => (IAgendaRequestStatValue)Activator.CreateInstance(t));
         }
 
         public IAgendaService GetAgendaServiceObject(int agenda)

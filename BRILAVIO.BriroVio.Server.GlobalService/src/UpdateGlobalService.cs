@@ -71,6 +71,65 @@ BEGIN
 	EXECUTE IMMEDIATE CONCAT('(SELECT 1 AS Stav, CAST(NULL AS char(36)) AS ID_Historie, CAST(NULL AS datetime) AS CasZmeny FROM ', vTabulka, ' WHERE ID_', vTabulka, ' = ?)',
 		' UNION ALL (SELECT 0, ID_Hist', vTabulka, ', CasZmeny FROM Hist', vTabulka, ' WHERE ID_', vTabulka, ' = ?) ORDER BY Stav DESC, CasZmeny DESC LIMIT 1') USING qIdRecord, qIdRecord;
 END" },
+            new string[] { "proc_LicenceUlozit", "DROP PROCEDURE IF EXISTS proc_LicenceUlozit", @"CREATE PROCEDURE proc_LicenceUlozit(IN qIdZmenil char(36), IN sLicence longtext)
+INSERT INTO Licence (ID, Licence, ID_Zmenil, CasZmeny) VALUES (1, sLicence, qIdZmenil, NOW())
+ON DUPLICATE KEY UPDATE Licence = sLicence, ID_Zmenil = qIdZmenil, CasZmeny = NOW()" },
+            new string[] { "proc_UzivatelConfigUlozit", "DROP PROCEDURE IF EXISTS proc_UzivatelConfigUlozit", @"CREATE PROCEDURE proc_UzivatelConfigUlozit(IN qIdUzivatel char(36), IN sParameter varchar(100), IN sValue varchar(4000))
+INSERT INTO UzivatelConfig (ID_Uzivatel, Parameter, Value) VALUES (qIdUzivatel, sParameter, sValue)
+ON DUPLICATE KEY UPDATE Value = sValue" },
+            new string[] { "proc_UzivatelHesloZmena", "DROP PROCEDURE IF EXISTS proc_UzivatelHesloZmena", @"CREATE PROCEDURE proc_UzivatelHesloZmena(IN qIdUzivatel char(36), IN sPassword varchar(1024), IN sPasswordNew varchar(1024))
+BEGIN
+	-- prázdné uložené heslo je heslo '' (jako při přihlášení); změna jde do historie
+	UPDATE Uzivatel u SET u.Password = sPasswordNew, u.ID_Zmenil = qIdUzivatel, u.CasZmeny = NOW(3)
+	WHERE u.ID_Uzivatel = qIdUzivatel AND (u.Password = sPassword OR (u.Password = '' AND sPassword = UPPER(SHA2('', 256))));
+	IF ROW_COUNT() > 0 THEN
+		INSERT INTO HistUzivatel (ID_HistUzivatel, ID_Uzivatel, Jmeno, Login, Password, Overovani_NT, PlatnostOd, PlatnostDo, Poznamka, SystemTyp, AutoLogin, Blokace, ID_Zmenil, CasZmeny)
+		SELECT UUID(), u.ID_Uzivatel, u.Jmeno, u.Login, u.Password, u.Overovani_NT, u.PlatnostOd, u.PlatnostDo, u.Poznamka, u.SystemTyp, u.AutoLogin, u.Blokace, u.ID_Zmenil, u.CasZmeny FROM Uzivatel u WHERE u.ID_Uzivatel = qIdUzivatel;
+		SELECT 1 AS Zmeneno;
+	ELSE
+		SELECT 0 AS Zmeneno;
+	END IF;
+END" },
+            new string[] { "proc_AgendaPrvekSelect", "DROP PROCEDURE IF EXISTS proc_AgendaPrvekSelect", @"CREATE PROCEDURE proc_AgendaPrvekSelect(IN iAgenda int)
+SELECT s.ColumnAlias, s.ParentField, s.IdPrvek, s.Sort FROM AgendaStrom s WHERE s.IsPrvek = 1 AND s.IdAgenda = iAgenda ORDER BY s.Sort" },
+            new string[] { "proc_AgendaKorenSelect", "DROP PROCEDURE IF EXISTS proc_AgendaKorenSelect", @"CREATE PROCEDURE proc_AgendaKorenSelect(IN iAgenda int)
+BEGIN
+	-- kořen stromové agendy T: záznam, jehož odkaz na nadřízený záznam (sloupec ID_...Nad...) je prázdný
+	DECLARE vTabulka nvarchar(128);
+	DECLARE vSloupec nvarchar(128);
+	SET vTabulka = (SELECT a.Tabulka FROM Agenda a WHERE a.ID_Agenda = iAgenda);
+	SET vSloupec = (SELECT c.COLUMN_NAME FROM information_schema.COLUMNS c WHERE c.TABLE_SCHEMA = DATABASE() AND c.TABLE_NAME = vTabulka AND c.COLUMN_NAME LIKE 'ID\_%Nad%' LIMIT 1);
+	EXECUTE IMMEDIATE CONCAT('SELECT ID_', vTabulka, ' AS ID FROM ', vTabulka, ' WHERE ', vSloupec, ' IS NULL LIMIT 1');
+END" },
+            new string[] { "ConfigItem", "DROP TABLE IF EXISTS ConfigItem", @"CREATE TABLE ConfigItem
+(
+	ID_Uzivatel char(36) NOT NULL,
+	Identifier nvarchar(200) NOT NULL,
+	ItemValue nvarchar(4000) NULL,
+	CONSTRAINT PK_ConfigItem PRIMARY KEY (ID_Uzivatel, Identifier)
+)" },
+            new string[] { "proc_ConfigItemSelect", "DROP PROCEDURE IF EXISTS proc_ConfigItemSelect", @"CREATE PROCEDURE proc_ConfigItemSelect(IN qIdUzivatel char(36))
+SELECT c.Identifier, c.ItemValue FROM ConfigItem c WHERE c.ID_Uzivatel = qIdUzivatel" },
+            new string[] { "proc_ConfigItemUlozit", "DROP PROCEDURE IF EXISTS proc_ConfigItemUlozit", @"CREATE PROCEDURE proc_ConfigItemUlozit(IN qIdUzivatel char(36), IN sIdentifier nvarchar(200), IN sItemValue nvarchar(4000))
+INSERT INTO ConfigItem (ID_Uzivatel, Identifier, ItemValue) VALUES (qIdUzivatel, sIdentifier, sItemValue)
+ON DUPLICATE KEY UPDATE ItemValue = sItemValue" },
+            new string[] { "NavigatorNaposledy", "DROP TABLE IF EXISTS NavigatorNaposledy", @"CREATE TABLE NavigatorNaposledy
+(
+	ID_Uzivatel char(36) NOT NULL,
+	ID_Agenda int NOT NULL,
+	Pocet int NOT NULL,
+	CasZmeny datetime NOT NULL,
+	CONSTRAINT PK_NavigatorNaposledy PRIMARY KEY (ID_Uzivatel, ID_Agenda)
+)" },
+            new string[] { "proc_NavigatorSelect", "DROP PROCEDURE IF EXISTS proc_NavigatorSelect", @"CREATE PROCEDURE proc_NavigatorSelect(IN qIdUzivatel char(36))
+(SELECT s.KeyField, s.ParentField, s.ColumnAlias, s.ImageIndex, s.Sort, s.IsSkupina, s.IdSkupina, s.IdAgenda, CAST(NULL AS datetime) AS CasZmeny, CAST(NULL AS SIGNED) AS Pocet
+FROM AgendaStrom s WHERE s.IsSkupina = 1 OR s.IsAgenda = 1)
+UNION ALL
+(SELECT CONCAT('L', n.ID_Agenda), NULL, s.ColumnAlias, s.ImageIndex, 0, 0, 103, n.ID_Agenda, n.CasZmeny, n.Pocet
+FROM NavigatorNaposledy n JOIN AgendaStrom s ON s.IsAgenda = 1 AND s.IdAgenda = n.ID_Agenda WHERE n.ID_Uzivatel = qIdUzivatel)
+ORDER BY IsSkupina DESC, Sort" },
+            new string[] { "proc_NavigatorNaposledyDelete", "DROP PROCEDURE IF EXISTS proc_NavigatorNaposledyDelete", @"CREATE PROCEDURE proc_NavigatorNaposledyDelete(IN qIdUzivatel char(36))
+DELETE FROM NavigatorNaposledy WHERE ID_Uzivatel = qIdUzivatel" },
         };
 
         public UpdateGlobalService(BaseDataAccess dataAccess)

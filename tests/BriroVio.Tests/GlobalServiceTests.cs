@@ -62,6 +62,77 @@ namespace BriroVio.Tests
             Assert.Contains(new UzivatelClient().GetRecords(null), u => u.Login == "admin");
         }
 
+        [Fact]
+        public void UserPasswordConfigAndLicenceUpdateThroughCommon()
+        {
+            server.Register();
+            Guid? idOsoba;
+            Guid idAdmin = new UzivatelClient().LogInUser(new LoginInformation("admin", null, ""), new UserLogDetail("test", "localhost"), out idOsoba).IdRecord;
+            CommonClient client = new CommonClient();
+
+            Assert.False(client.UserPasswordChange(idAdmin, "wrong", "new"));
+            Assert.True(client.UserPasswordChange(idAdmin, "", "new"));
+            Assert.False(client.UserPasswordChange(idAdmin, "", "other"));
+            Assert.True(client.UserPasswordChange(idAdmin, "new", ""));
+
+            UserConfig config = new UserConfig();
+            config.GridPageSize = 42;
+            client.SetUserConfig(config, idAdmin);
+            Assert.Equal(42, client.GetUserConfig(idAdmin).GridPageSize);
+
+            List<string> outOfLimitParams;
+            Assert.Equal(LicenceExecResult.RequestError, client.LicenceUpdate(idAdmin, "123-456", LicenceDownlodType.OnlyXml, out outOfLimitParams));
+            Assert.Equal(LicenceExecResult.Corrupted, client.LicenceUpdate(idAdmin, "<License/>", LicenceDownlodType.LicAsXmlString, out outOfLimitParams));
+            Assert.Equal(LicenceExecResult.LicenceNotAvailable, client.LicenceCheck(out outOfLimitParams));
+            Assert.Contains("123-456", client.LicenceUpdateRequestString("123-456"));
+        }
+
+        [Fact]
+        public void RecordListReadsTheAgendaViewAndItsHistory()
+        {
+            server.Register();
+            Guid? idOsoba;
+            Guid idAdmin = new UzivatelClient().LogInUser(new LoginInformation("admin", null, ""), new UserLogDetail("test", "localhost"), out idOsoba).IdRecord;
+            RecordClient client = new RecordClient();
+            List<Column> columns = new List<Column> { new Column(4, "BASE", "Login", 0, 2, null) };
+            int count, rest;
+
+            List<ListRecord> list = client.GetList(true, Guid.NewGuid(), 4, columns, "Login = 'admin'", idAdmin, null, out count);
+            Assert.Equal(1, count);
+            Assert.Equal(idAdmin, list[0].IdRecord);
+            Assert.Equal("admin", list[0].GetColValue("BASE|Login"));
+
+            Guid threadId = Guid.NewGuid();
+            Assert.NotEmpty(client.GetList(true, threadId, 4, columns, null, idAdmin, idAdmin, null, out count));
+            Assert.Null(client.GetList(false, threadId, 4, columns, null, idAdmin, idAdmin, null, out rest));
+            List<ListRecord> history = client.GetListRecords(4, columns, list.ConvertAll(r => r.IdRecord), false);
+            Assert.Equal("admin", Assert.Single(history).GetColValue("BASE|Login"));
+        }
+
+        [Fact]
+        public void ConfigItemsAndNavigatorOfAUser()
+        {
+            server.Register();
+            Guid idUser = Guid.NewGuid();
+            ConfigManagerClient config = new ConfigManagerClient();
+            config.SetConfigItems(new List<ConfigItem> { new ConfigItem("Port", "COM3"), new ConfigItem("State", true) }, idUser);
+            ConfigItem state = new ConfigItem("State", false);
+            config.SetConfigItems(new List<ConfigItem> { state }, idUser);
+            List<ConfigItem> items = config.GetConfigItems(idUser);
+            Assert.Equal("COM3", items.Find(i => i.Identifier == "Port").ItemValue);
+            Assert.False(items.Find(i => i.Identifier == "State").ItemValueBOOL);
+
+            Guid? idOsoba;
+            Guid idAdmin = new UzivatelClient().LogInUser(new LoginInformation("admin", null, ""), new UserLogDetail("test", "localhost"), out idOsoba).IdRecord;
+            UserConfig userConfig = new UserConfig();
+            userConfig.NavigLayout = "layout";
+            new CommonClient().SetUserConfig(userConfig, idAdmin);
+            new NavigatorClient().ClearLastSection(idAdmin);
+            Navigator navigator = new NavigatorClient().Get(idAdmin);
+            Assert.Equal("layout", navigator.Config);
+            Assert.DoesNotContain(navigator.Items, i => i.Type == NavigatorItemType.Last);
+        }
+
         /// <summary>
         /// Starts the application server's kernel inside the server domain and gives its port.
         /// </summary>
@@ -118,6 +189,9 @@ namespace BriroVio.Tests
                 mask = "tcp://127.0.0.1:" + worker.Start() + "/{0}";
                 RemotingConfiguration.RegisterWellKnownClientType(typeof(CommonClient), string.Format(mask, "Common"));
                 RemotingConfiguration.RegisterWellKnownClientType(typeof(UzivatelClient), string.Format(mask, "Uzivatel"));
+                RemotingConfiguration.RegisterWellKnownClientType(typeof(RecordClient), string.Format(mask, "Record"));
+                RemotingConfiguration.RegisterWellKnownClientType(typeof(NavigatorClient), string.Format(mask, "Navigator"));
+                RemotingConfiguration.RegisterWellKnownClientType(typeof(ConfigManagerClient), string.Format(mask, "ConfigManager"));
             }
 
             public void Dispose()
