@@ -35,13 +35,13 @@ namespace BRILAVIO.BriroVio.Client.ImportExport
 		/// after the base constructor.
 		/// </summary>
 		public ImpExpDavka(Guid id)
-			:base(AgendaEnum.ImpExpDavka, id)
+			:base((int)KodAgenda.ImpExpDavka, id)
 		{
 			OnConstructor();
 		}
 		
 		public ImpExpDavka(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history)
-			: base(AgendaEnum.ImpExpDavka, id, casZmeny, idZmenil, zmenil, history)
+			: base((int)KodAgenda.ImpExpDavka, id, casZmeny, idZmenil, zmenil, history)
 		{
 			OnConstructor();
 		}

@@ -7,7 +7,7 @@ using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.ImportExport
 {
-    public partial class ImpExpDavkaClient : MarshalByRefObject
+    public partial class ImpExpDavkaClient : EditRecordClient<ImpExpDavka>
     {
 		#region - CRUDL virtual methods -
 
@@ -90,5 +90,15 @@ namespace BRILAVIO.BriroVio.Client.ImportExport
         }
 
 		#endregion
+
+        /// <summary>
+        /// Definice dávky v jejich pořadí; přepisuje ImpExpDavkaService.
+        /// </summary>
+        public virtual List<DavkaDefiniceItem> GetDefinice(ImpExpDavka davka) { throw new NotImplementedException(); }
+
+        /// <summary>
+        /// Dávky podle příznaku automatického spouštění, null = všechny; přepisuje ImpExpDavkaService.
+        /// </summary>
+        public virtual List<ImpExpDavka> GetAutomatRecords(bool? automat) { throw new NotImplementedException(); }
     }
 }

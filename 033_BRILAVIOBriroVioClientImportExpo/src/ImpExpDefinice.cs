@@ -70,13 +70,13 @@ namespace BRILAVIO.BriroVio.Client.ImportExport
         }
 
         public ImpExpDefinice(Guid id)
-            : base(AgendaEnum.ImpExpDefinice, id)
+            : base((int)KodAgenda.ImpExpDefinice, id)
         {
             OnConstructor();
         }
 
         public ImpExpDefinice(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history)
-            : base(AgendaEnum.ImpExpDefinice, id, casZmeny, idZmenil, zmenil, history)
+            : base((int)KodAgenda.ImpExpDefinice, id, casZmeny, idZmenil, zmenil, history)
         {
             OnConstructor();
         }

@@ -7,7 +7,7 @@ using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.ImportExport
 {
-    public partial class ImpExpDefiniceClient : MarshalByRefObject
+    public partial class ImpExpDefiniceClient : EditRecordClient<ImpExpDefinice>
     {
         #region - CRUDL virtual methods -
 

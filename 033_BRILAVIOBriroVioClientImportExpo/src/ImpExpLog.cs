@@ -72,15 +72,24 @@ namespace BRILAVIO.BriroVio.Client.ImportExport
         #region - Konstruktory -
 		
 		public ImpExpLog(Guid id)
-			:base(AgendaEnum.ImpExpLog, id)
+			:base((int)KodAgenda.ImpExpLog, id)
 		{
 			OnConstructor();
 		}
 		
 		public ImpExpLog(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history)
-			: base(AgendaEnum.ImpExpLog, id, casZmeny, idZmenil, zmenil, history)
+			: base((int)KodAgenda.ImpExpLog, id, casZmeny, idZmenil, zmenil, history)
 		{
 			OnConstructor();
+		}
+
+		/// <summary>
+		/// Nový záznam logu běhu s časem a autorem běhu (ImpExpModuleService, ImpExpAutomat).
+		/// </summary>
+		public ImpExpLog(Guid id, DateTime casZmeny, Guid idZmenil)
+			: this(id, casZmeny, idZmenil, null, false)
+		{
+			IsNew = true;
 		}
 
 		#endregion

@@ -7,7 +7,7 @@ using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.ImportExport
 {
-    public partial class ImpExpLogClient : MarshalByRefObject
+    public partial class ImpExpLogClient : EditRecordClient<ImpExpLog>
     {
         #region - CRUDL virtual methods -
 

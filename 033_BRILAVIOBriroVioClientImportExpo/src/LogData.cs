@@ -87,6 +87,9 @@ namespace BRILAVIO.BriroVio.Client.ImportExport
     { 
         ReadError = 1,
         WriteError = 2,
-        AmbiguousKey = 4
+        AmbiguousKey = 4,
+        Rozepsany = ReadError,
+        ExporVysledekChyba = WriteError,
+        DuplicityKlice = AmbiguousKey
     }
 }

@@ -102,9 +102,24 @@ namespace BRILAVIO.BriroVio.Client.ImportExport
         XML = 2
     }
 
+    /// <summary>
+    /// Význam sloupce (MapovaniSloupcuItem.Typ): hodnota vlastnosti, nebo typ záznamu, jehož texty
+    /// jsou v TypValues (0 beze změny, 1 nový, 2 změněný, 3 smazaný).
+    /// </summary>
+    public enum TypSloupce
+    {
+        Data = 0,
+        TypZaznamu = 1
+    }
+
     [Serializable]
     public class MapovaniSloupcuItem
     {
+        public enum MapovaniType
+        {
+            MapovaniIE = (int)TypSloupce.Data
+        }
+
         public MapovaniSloupcuItem() { }
 
         public MapovaniSloupcuItem(string doplnekClassName) 

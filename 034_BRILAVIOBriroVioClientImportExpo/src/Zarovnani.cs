@@ -8,6 +8,8 @@ namespace BRILAVIO.BriroVio.Client.ImportExportModules {
         /// </summary>
         Nalevo,
         Napravo,
-        Stred
+        Stred,
+        Zleva = Nalevo,
+        Doprava = Napravo
     }
 }
