@@ -8,8 +8,6 @@ namespace BRILAVIO.BriroVio.Client.ImportExportModules {
         /// </summary>
         Nalevo,
         Napravo,
-        Stred,
-        Zleva = Nalevo,
-        Doprava = Napravo
+        Stred
     }
 }

@@ -321,15 +321,15 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
                 result = result.Remove(doplnek.Delka);
             }
             int appendSpace = 0;
-            // Zleva puts half the padding in front. For example, Delka 6 with "ab" gives 2 fill
+            // Stred puts half the padding in front. For example, Delka 6 with "ab" gives 2 fill
             // characters before and 2 after.
-            if (doplnek.Zarovnani == Zarovnani.Zleva && doplnek.Delka > result.Length)
+            if (doplnek.Zarovnani == Zarovnani.Stred && doplnek.Delka > result.Length)
             {
                 appendSpace = (doplnek.Delka - result.Length) / 2;
             }
-            else if (doplnek.Zarovnani == Zarovnani.Doprava)
+            else if (doplnek.Zarovnani == Zarovnani.Napravo)
             {
-                // Doprava puts all the padding in front, aligning the value to the right.
+                // Napravo puts all the padding in front, aligning the value to the right.
                 appendSpace = doplnek.Delka - result.Length;
             }
             if (appendSpace > 0)
