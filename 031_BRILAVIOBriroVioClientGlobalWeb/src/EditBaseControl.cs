@@ -7,13 +7,8 @@ using DevExpress.Web.ASPxDataView;
 using DevExpress.Web.ASPxPopupControl;
 using DevExpress.Web.ASPxGridView;
 using DevExpress.Web.ASPxGridView.Export;
-using DevExpress.Web.ASPxGridView.Rendering;
 using DevExpress.Web.ASPxTabControl;
 using DevExpress.Web.ASPxHiddenField;
-using DevExpress.Web.ASPxScheduler;
-using DevExpress.Web.ASPxScheduler.Controls;
-using DevExpress.XtraScheduler;
-using DevExpress.Xpo;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 
@@ -24,15 +19,6 @@ using BRILAVIO.BriroVio.Server.GlobalService;
 using BRILAVIO.WebControls.DevExpr.ASPxMenu;
 using BRILAVIO.WebControls.DevExpr;
 using BRILAVIO.WebControls.DevExpr.ASPxEditors;
-using BRILAVIO.WebControls.DevExpr.ASPxDataView;
-using BRILAVIO.WebControls.DevExpr.ASPxPopupControl;
-using BRILAVIO.WebControls.DevExpr.ASPxGridView;
-using BRILAVIO.WebControls.DevExpr.ASPxGridView.Export;
-using BRILAVIO.WebControls.DevExpr.ASPxScheduler;
-using BRILAVIO.WebControls.DevExpr.ASPxScheduler.Controls;
-using BRILAVIO.WebControls.DevExpr.ASPxTreeList;
-using BRILAVIO.WebControls.DevExpr.ASPxTabControl;
-using BRILAVIO.WebControls.DevExpr.ASPxVerticalGrid;
 using MenuItem = BRILAVIO.WebControls.DevExpr.ASPxMenu.MenuItem;
 
 namespace BRILAVIO.BriroVio.Client.GlobalWeb

@@ -12,10 +12,8 @@ using DevExpress.Web.ASPxClasses;
 using DevExpress.Web.ASPxEditors;
 using DevExpress.Web.ASPxGridView;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.Global.Controls;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
 using BRILAVIO.BriroVio.Client.WebDataService;
-using BRILAVIO.WebControls.Common;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 
 namespace BRILAVIO.BriroVio.Client.GlobalWeb

@@ -10,10 +10,8 @@ using BRILAVIO.WebControls.DevExpr;
 using DevExpress.Web.ASPxClasses;
 using DevExpress.Web.ASPxGridView;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.Global.Controls;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
 using BRILAVIO.BriroVio.Client.WebDataService;
-using BRILAVIO.WebControls.Common;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 
 namespace BRILAVIO.BriroVio.Client.GlobalWeb

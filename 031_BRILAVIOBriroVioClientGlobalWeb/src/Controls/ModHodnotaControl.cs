@@ -2,15 +2,12 @@
 
 using System;
 using BRILAVIO.WebControls.DevExpr;
-using BRILAVIO.WebControls.ASPx.InfolistControl;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 using System.Drawing.Design;
 using BRILAVIO.BriroVio.Client.Global;
 using DevExpress.Web.ASPxEditors;
 using System.Data;
-using BRILAVIO.BriroVio.Client.BaseCache;
-using BRILAVIO.BriroVio.Client.Global.Widecode;
 using DevExpress.Web.ASPxHiddenField;
 using System.Collections.Generic;
 using System.Drawing;

@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 using DevExpress.Web.ASPxEditors;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.WebDataService.Messages;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.WebControls.DevExpr;
 using System.Web.UI.HtmlControls;

@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Web;
+using System.Web.UI;
+using DevExpress.Web.ASPxEditors;
+using DevExpress.Web.ASPxTreeList;
+
+using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
+using BRILAVIO.BriroVio.Server.GlobalService;
+using BRILAVIO.WebControls.DevExpr;
+
+namespace BRILAVIO.BriroVio.Client.GlobalWeb
+{
+    /// <summary>
+    /// Agenda webového klienta: záznamy agendy (čtení, nový, uložení, mazání), jejich editační prvky
+    /// a práva přihlášeného uživatele k agendě. Potomci dodávají služby své agendy.
+    /// </summary>
+    public abstract class Agenda
+    {
+        private List<AgendaPrvekItem> items;
+
+        protected Agenda(KodAgenda kodAgenda, int imageIndex, ListControlType listControlType)
+        {
+            KodAgenda = kodAgenda;
+            ImageIndex = imageIndex;
+            ListControlType = listControlType;
+        }
+
+        public KodAgenda KodAgenda { get; private set; }
+        public int ImageIndex { get; private set; }
+        public ListControlType ListControlType { get; private set; }
+        public string PresentCaption { get { return GetPresentCaption(); } }
+        public string HistoryCaption { get { return GetHistoryCaption(); } }
+        public string PresentCaptionRecord { get { return GetPresentCaptionRecord(); } }
+
+        protected abstract string GetPresentCaption();
+        protected abstract string GetHistoryCaption();
+        protected abstract string GetPresentCaptionRecord();
+
+        #region Záznamy
+
+        public abstract EditRecord GetNewRecord();
+        public abstract EditRecord GetEditRecord(Guid id, Guid idUzivatel, bool history);
+        public abstract EditRecord GetEditRecordFromListRecord(ListRecord listRecord);
+        public abstract string GetRecordDescriptionFromListRecord(ListRecord listRecord);
+        protected abstract List<EditRecord> GetEditRecords(List<Guid> idRecords);
+        protected abstract void DeleteById(Guid id, Guid idUzivatel);
+        protected abstract void ExecRecord(ExecRecordRequest request, out ExecRecordResponse response);
+        protected abstract void RestoreRecord(Guid idRecord, Guid idUser, out ExecRestoreRecordResult restoreResult, out List<string> subItems);
+        protected abstract object GetPropertyValue(EditRecord editRecord, string propertyName, out bool hasProperty);
+
+        protected virtual EditRecord GetNewRecordSpecial(EditRecord result) { return result; }
+        protected virtual EditRecord GetEditRecordSpecial(EditRecord result) { return result; }
+        protected virtual EditRecord GetEditRecordFromListRecordExtentd(ListRecord listRecord, EditRecord editRecord) { return editRecord; }
+
+        public virtual bool ValidateRecord(EditRecord record) { return true; }
+
+        /// <summary>
+        /// Agenda, která umí potíže při uložení vyřešit, vrací true (záznam se uloží znovu).
+        /// </summary>
+        public virtual bool ExecRecordTroublesSolve(EditRecord record, ExecRecordTroubles execTroubles) { return false; }
+
+        /// <summary>
+        /// Uloží záznam; false, když služba vyhodila výjimku (response pak nese jen výsledek Error).
+        /// </summary>
+        public bool ExecRecordTry(ExecRecordRequest request, out ExecRecordResponse response)
+        {
+            try
+            {
+                ExecRecord(request, out response);
+                return true;
+            }
+            catch (Exception err)
+            {
+                response = null;
+                WebMessageBox.Show(WebResourceManager.GetString("Echo_Error_BaseError") + "\n\n" + err.Message);
+                return false;
+            }
+        }
+
+        public bool DeleteRecordById(Guid id, Guid idUzivatel, out Exception exception)
+        {
+            exception = null;
+            try
+            {
+                DeleteById(id, idUzivatel);
+                return true;
+            }
+            catch (Exception err)
+            {
+                exception = err;
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Názvy povinných položek agendy, které záznam nemá vyplněné.
+        /// </summary>
+        public List<string> CheckRequiredProperties(EditRecord record)
+        {
+            List<string> losing = new List<string>();
+            foreach (AgendaPrvekItem item in GetItems(false))
+            {
+                if (!item.Required) { continue; }
+                bool hasProperty;
+                object value = GetPropertyValue(record, item.AliasColumn, out hasProperty);
+                if (hasProperty && (value == null || (value is string && ((string)value).Length == 0) || (value is Guid && (Guid)value == Guid.Empty)))
+                {
+                    losing.Add(item.AliasColumn);
+                }
+            }
+            return losing;
+        }
+
+        #endregion
+
+        #region Položky a jejich prvky
+
+        /// <summary>
+        /// Položky agendy ze služby; onlyColumns vynechá ty, které nejsou sloupcem seznamu.
+        /// </summary>
+        public List<AgendaPrvekItem> GetItems(bool onlyColumns)
+        {
+            if (items == null)
+            {
+                items = new CommonService().GetAgendaSloupecAll((int)KodAgenda, HttpContext.Current == null ? Guid.Empty : new WebDataService.SessionHandler().IdUser) ?? new List<AgendaPrvekItem>();
+            }
+            return onlyColumns ? items.FindAll(item => item.IsColumn) : items;
+        }
+
+        protected abstract IEditAble CreateControl(string aliasColumn, bool IsNewRecord, bool IsPostCallBack);
+
+        protected virtual IEditAble UpdateControlSpecial(IEditAble resultControl, string aliasColumn, bool isNewRecord, bool IsPostCallBack) { return resultControl; }
+
+        public virtual ListEditItem[] CreateListCollection(string aliasColumn, out Type valueType)
+        {
+            valueType = null;
+            return null;
+        }
+
+        /// <summary>
+        /// Editační prvek položky; uživatelský sloupec bez vlastního prvku agendy dostane textové pole.
+        /// </summary>
+        public IEditAble GetControl(string aliasColumn, UzivatelskySloupecDefinice userColumnDefinition, bool isNewRecord, bool isPostCallBack)
+        {
+            IEditAble control = CreateControl(aliasColumn, isNewRecord, isPostCallBack);
+            if (control == null && userColumnDefinition != null)
+            {
+                control = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxTextBox();
+            }
+            if (control != null)
+            {
+                control.AliasColumn = aliasColumn;
+            }
+            return control;
+        }
+
+        public virtual WebEmbeddedControl GetEmbeddedControl(string aliasColumn, Page page)
+        {
+            return WebModuleRegister.ObjectRegister.GetEmbeddedControl(aliasColumn, page);
+        }
+
+        public void FillControlsFromEditRecord(ControlCollection controls, EditRecord editRecord)
+        {
+            List<Control> list = new List<Control>();
+            foreach (Control control in controls) { list.Add(control); }
+            FillControls(list, editRecord);
+        }
+
+        /// <summary>
+        /// Plní prvky záznamu a ke každému dalšímu záznamu jeho sadu prvků (controlsOther[i] patří k editRecordsOther[i]).
+        /// </summary>
+        public void FillControlsFromEditRecord(List<Control> controls, EditRecord editRecord, List<List<Control>> controlsOther, List<EditRecord> editRecordsOther)
+        {
+            FillControls(controls, editRecord);
+            for (int i = 0; i < controlsOther.Count && i < editRecordsOther.Count; i++)
+            {
+                FillControls(controlsOther[i], editRecordsOther[i]);
+            }
+        }
+
+        private void FillControls(IEnumerable<Control> controls, EditRecord editRecord)
+        {
+            foreach (Control control in controls)
+            {
+                IEditAble editAble = control as IEditAble;
+                if (editAble == null || string.IsNullOrEmpty(editAble.AliasColumn)) { continue; }
+                bool hasProperty;
+                object value = GetPropertyValue(editRecord, editAble.AliasColumn, out hasProperty);
+                if (hasProperty) { editAble.EditValue = value; }
+            }
+        }
+
+        /// <summary>
+        /// Přenese hodnoty prvků do stejnojmenných vlastností záznamu.
+        /// </summary>
+        public void FillEditRecordFromControls(ControlCollection controls, EditRecord editRecord)
+        {
+            foreach (Control control in controls)
+            {
+                IEditAble editAble = control as IEditAble;
+                if (editAble == null || !editAble.EditAble || string.IsNullOrEmpty(editAble.AliasColumn)) { continue; }
+                PropertyInfo property = editRecord.GetType().GetProperty(editAble.AliasColumn);
+                if (property == null || !property.CanWrite) { continue; }
+                property.SetValue(editRecord, ConvertValue(editAble.EditValue, property.PropertyType), null);
+            }
+        }
+
+        private static object ConvertValue(object value, Type type)
+        {
+            Type target = Nullable.GetUnderlyingType(type) ?? type;
+            if (value == null || (value is string && ((string)value).Length == 0 && target != typeof(string)))
+            {
+                return (target.IsValueType && target == type) ? Activator.CreateInstance(target) : null;
+            }
+            if (target.IsInstanceOfType(value)) { return value; }
+            if (target == typeof(Guid)) { return new Guid(value.ToString()); }
+            if (target.IsEnum) { return Enum.ToObject(target, Convert.ToInt32(value)); }
+            return Convert.ChangeType(value, target);
+        }
+
+        public virtual object GetListRecordValue(ListRecord listRecord, AgendaPrvekItem prvek)
+        {
+            return listRecord.GetColValue(prvek.AliasColumn);
+        }
+
+        public virtual bool GetAllowSort(string aliasColumn) { return true; }
+        public virtual bool GetAllowGroup(string aliasColumn) { return true; }
+        public virtual bool GetAllowFilter(string aliasColumn) { return true; }
+
+        public virtual void TreeListUpdateHtmlRowSpecial(ListRecord listRecord, TreeListHtmlRowEventArgs args) { }
+
+        #endregion
+
+        #region Stránky
+
+        public virtual EditBaseControl GetEditControl(Page page)
+        {
+            return (EditBaseControl)page.LoadControl(EditBaseControl.PathOfASCX);
+        }
+
+        public virtual string UrlShowAgenda()
+        {
+            return "~/AgendaPage.aspx?ida=" + ((int)KodAgenda).ToString();
+        }
+
+        public virtual string UrlShowEditRecord(Guid id, string urlBack, Guid idUser)
+        {
+            return "~/EditPage.aspx?ida=" + ((int)KodAgenda).ToString() + "&idr=" + id.ToString() + "&redir=" + HttpUtility.UrlEncode(urlBack);
+        }
+
+        #endregion
+    }
+}
