@@ -4,24 +4,18 @@ using System.Resources;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
-using BRILAVIO.BriroVio.Client.GlobalWin.Resources;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.ViewInfo;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraNavBar.ViewInfo;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraTreeList.Helpers;
 using DevExpress.XtraTreeList.Nodes.Operations;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraLayout;
-using BRILAVIO.BriroVio.Client.Global.UCs;
 using System.IO;
-using BRILAVIO.BriroVio.Client.CommonBaseObjects.Interfaces;
-using BRILAVIO.BriroVio.CommonBaseObjects;
 
 
 namespace BRILAVIO.BriroVio.Client.GlobalWin

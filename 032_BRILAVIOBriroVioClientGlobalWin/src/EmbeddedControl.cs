@@ -11,11 +11,7 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using BRILAVIO.Controls.DevExpr.Interface;
-using BRILAVIO.BriroVio.Controls.Interfaces;
 using DevExpress.XtraLayout;
-using BRILAVIO.Global;
-using BRILAVIO.Logging;
-using ILocalize = BRILAVIO.BriroVio.Controls.Interfaces.ILocalize;
 
 
 namespace BRILAVIO.BriroVio.Client.GlobalWin

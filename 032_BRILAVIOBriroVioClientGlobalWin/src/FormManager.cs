@@ -940,10 +940,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             {
                 switch (form.LayoutInfo.LayoutType)
                 {
-                    case FormLayoutType.Dialog:
+                    case FormLayoutType.NameSpace:
                         LoadDialogLayout(form);
                         break;
-                    case FormLayoutType.ListOrEdit:
+                    case FormLayoutType.Agenda:
                         // This reloads the menu items from the server for every form with the same
                         // identifier, not just the one being constructed.
                         LoadListOrEditLayouts(form.LayoutInfo);
@@ -998,12 +998,12 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             {
                 switch (form.LayoutInfo.LayoutType)
                 {
-                    case FormLayoutType.Dialog:
+                    case FormLayoutType.NameSpace:
                         // Only dialog layouts are cached on close. List or edit views are saved
                         // only through the explicit save command.
                         SetDialogLayout(form);
                         break;
-                    case FormLayoutType.ListOrEdit:                        
+                    case FormLayoutType.Agenda:                        
                         break;
                 }
                 SetFormOption(form);

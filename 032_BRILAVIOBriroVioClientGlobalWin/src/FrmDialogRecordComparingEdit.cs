@@ -7,9 +7,6 @@ using DevExpress.XtraVerticalGrid.Rows;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister;
-using BRILAVIO.BriroVio.Client.Global.Data;
-using BRILAVIO.BriroVio.Client.Global.Data.Linq;
-using BRILAVIO.BriroVio.Client.Global.Data.Linq.Xsd;
 
 namespace BRILAVIO.BriroVio.Client.GlobalWin
 {

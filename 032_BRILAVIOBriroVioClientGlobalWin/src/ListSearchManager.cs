@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Repository;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.GlobalWin.Properties;
 
 namespace BRILAVIO.BriroVio.Client.GlobalWin
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BRILAVIO.BriroVio.Client.Controls;
 using BRILAVIO.BriroVio.Client.Global;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors.Controls;

@@ -15,7 +15,7 @@ using BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister;
 
 namespace BRILAVIO.BriroVio.Client.GlobalWin
 {
-	public class frmDialogRecordComparingList : frmDialog
+	public partial class frmDialogRecordComparingList : frmDialog
 	{
         #region Fields
 

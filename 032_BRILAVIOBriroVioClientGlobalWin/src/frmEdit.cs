@@ -13,8 +13,6 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.Controls;
 using BRILAVIO.Controls.DevExpr;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
-using BRILAVIO.Controls.DevExpr.XtraEditors.Controls;
-using BRILAVIO.Controls.DevExpr.Repository;
 using BRILAVIO.Controls.DevExpr.XtraBars.Ribbon;
 using BRILAVIO.Controls.DevExpr.Interface;
 using DevExpress.XtraLayout;

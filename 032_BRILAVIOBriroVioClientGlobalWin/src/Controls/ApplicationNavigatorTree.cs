@@ -2,15 +2,12 @@ using System;
 using System.Resources;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.Global.UCs;
-using BRILAVIO.BriroVio.Client.GlobalWin.Resources;
 using DevExpress.XtraNavBar;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraTreeList.Helpers;
 using DevExpress.XtraTreeList.Nodes.Operations;
 using DevExpress.XtraLayout;
 

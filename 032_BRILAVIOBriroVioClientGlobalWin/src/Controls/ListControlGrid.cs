@@ -10,7 +10,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.Utils;
 using System.Drawing;
 using BRILAVIO.BriroVio.Client.GlobalWin.Events;
-using BRILAVIO.BriroVio.Client.GlobalWin.Interface;
 
 
 namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls

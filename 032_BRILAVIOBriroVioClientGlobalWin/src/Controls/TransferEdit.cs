@@ -9,7 +9,6 @@ using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Drawing;
 using System.Windows.Forms;
-using DevExpress.Accessibility;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using BRILAVIO.BriroVio.Client.GlobalWin.Events;

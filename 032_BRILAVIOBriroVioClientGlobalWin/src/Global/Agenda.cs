@@ -1,0 +1,320 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraLayout;
+using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.GlobalWin;
+using BRILAVIO.Controls.DevExpr.Interface;
+
+namespace BRILAVIO.BriroVio.Client.Global
+{
+    /// <summary>
+    /// Agenda klienta WinForms: kód, obrázek a druh seznamu, její formuláře (seznam, editace),
+    /// záznamy (čtení, nový, uložení, mazání, obnovení), položky s jejich editačními prvky a práva
+    /// přihlášeného uživatele. Potomci v modulech dodávají služby své agendy; ModuleRegister je
+    /// najde v sestaveních modulů.
+    /// </summary>
+    public abstract class Agenda
+    {
+        private List<AgendaPrvekItem> items;
+        private List<AgendaPravoApplyItem> pravoApplyItems;
+
+        protected Agenda(KodAgenda kodAgenda, int imageIndex, ListControlType listControlType)
+        {
+            KodAgenda = kodAgenda;
+            ImageIndex = imageIndex;
+            PresentListType = listControlType;
+        }
+
+        public KodAgenda KodAgenda { get; private set; }
+        public int ImageIndex { get; private set; }
+        public ListControlType PresentListType { get; private set; }
+        public string PresentCaption { get { return GetPresentCaption(); } }
+        public string HistoryCaption { get { return GetHistoryCaption(); } }
+        public string PresentCaptionRecord { get { return GetPresentCaptionRecord(); } }
+
+        /// <summary>
+        /// Pohled a klíče agendy pro načtení seznamu; null = podle kódu agendy na serveru.
+        /// </summary>
+        public virtual AgendaInfoStruct? AgendaInfo { get { return null; } }
+
+        protected static GlobalWin.ResourceManager ObjectRM { get { return GlobalWin.ResourceManager.ObjectRM; } }
+
+        /// <summary>
+        /// Vyvolá se, když se změní práva uživatele k agendě (formuláře je znovu použijí).
+        /// </summary>
+        public event EventHandler CompetenceDataChanged;
+
+        protected virtual void ConstructorExtend() { }
+
+        protected abstract string GetPresentCaption();
+        protected abstract string GetHistoryCaption();
+        protected abstract string GetPresentCaptionRecord();
+
+        #region Formuláře
+
+        public virtual object ShowAgenda(ListFormShowState showState, Guid? startingLayoutId)
+        {
+            frmList list = new frmList(this, showState, startingLayoutId);
+            list.Show();
+            return list;
+        }
+
+        /// <summary>
+        /// Seznam historie záznamu.
+        /// </summary>
+        public virtual object ShowAgendaHistory(Guid idRecord)
+        {
+            frmList list = new frmList(this, idRecord);
+            list.Show();
+            return list;
+        }
+
+        public virtual frmList GetFormList(Agenda agenda, ListFormShowState showState, string condition)
+        {
+            return new frmList(agenda, showState, condition);
+        }
+
+        public virtual frmEdit GetFormEdit(Agenda agenda, EditRecord lastHistoryRecord)
+        {
+            return new frmEdit(agenda, lastHistoryRecord);
+        }
+
+        #endregion
+
+        #region Záznamy
+
+        public abstract EditRecord GetNewRecord();
+        public abstract EditRecord GetEditRecord(Guid id, Guid idUzivatel, bool history);
+        public abstract EditRecord GetEditRecordFromListRecord(ListRecord listRecord);
+        public abstract string GetRecordDescriptionFromListRecord(ListRecord listRecord);
+        protected abstract List<EditRecord> GetEditRecords(List<Guid> idRecords);
+        protected abstract void DeleteById(Guid id, Guid idUzivatel);
+        protected abstract void ExecRecord(ExecRecordRequest request, out ExecRecordResponse response);
+        protected abstract void RestoreRecord(Guid idRecord, Guid idUser, out ExecRestoreRecordResult restoreResult, out List<string> subItems);
+        protected abstract object GetPropertyValue(EditRecord editRecord, string propertyName, out bool hasProperty);
+
+        protected virtual EditRecord GetNewRecordSpecial(EditRecord result) { return result; }
+        protected virtual EditRecord GetEditRecordSpecial(EditRecord result) { return result; }
+        protected virtual EditRecord GetEditRecordFromListRecordExtentd(ListRecord listRecord, EditRecord editRecord) { return editRecord; }
+        protected virtual string SpecialDescription(ListRecord listRecord, string description) { return description; }
+
+        /// <summary>
+        /// Název sloupce seznamu, pod kterým je vlastnost záznamu.
+        /// </summary>
+        protected virtual string PropertyAlias(string propertyName) { return propertyName; }
+
+        public virtual bool ValidateRecord(EditRecord record) { return true; }
+
+        public virtual bool ValidateEmbeddedData(EditRecord record) { return true; }
+
+        /// <summary>
+        /// Agenda, která umí potíže při uložení vyřešit, vrací true (záznam se uloží znovu).
+        /// </summary>
+        public virtual bool ExecRecordTroublesSolve(EditRecord record, ExecRecordTroubles execTroubles) { return false; }
+
+        /// <summary>
+        /// Uloží záznam; false, když služba vyhodila výjimku (uživatel ji vidí ve zprávě).
+        /// </summary>
+        public bool ExecRecordTry(ExecRecordRequest request, out ExecRecordResponse response)
+        {
+            try
+            {
+                ExecRecord(request, out response);
+                return true;
+            }
+            catch (Exception err)
+            {
+                response = null;
+                DevExpress.XtraEditors.XtraMessageBox.Show(ObjectRM.GetString("Echo_Error_BaseError") + "\n\n" + err.Message,
+                    ObjectRM.GetString("ApplicationName"), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return false;
+            }
+        }
+
+        public bool DeleteRecordById(Guid id, Guid idUzivatel, out Exception exception)
+        {
+            exception = null;
+            try
+            {
+                DeleteById(id, idUzivatel);
+                return true;
+            }
+            catch (Exception err)
+            {
+                exception = err;
+                return false;
+            }
+        }
+
+        public void RestoreRecordById(Guid idRecord, Guid idUser, out ExecRestoreRecordResult restoreResult, out List<string> subItems)
+        {
+            RestoreRecord(idRecord, idUser, out restoreResult, out subItems);
+        }
+
+        public List<EditRecord> GetEditRecordsById(List<Guid> idRecords)
+        {
+            return GetEditRecords(idRecords);
+        }
+
+        /// <summary>
+        /// Záznam seznamu s hodnotami položek agendy vzatými z editačního záznamu.
+        /// </summary>
+        public ListRecord GetListRecordFromEditRecord(EditRecord editRecord)
+        {
+            ListRecord result = new ListRecord(editRecord.IdRecord, (int)KodAgenda);
+            bool hasProperty;
+            foreach (AgendaPrvekItem item in GetItems(false))
+            {
+                object value = GetPropertyValue(editRecord, item.AliasColumn, out hasProperty);
+                if (hasProperty)
+                    result.SetColValue(item.AliasColumn, value);
+            }
+            return result;
+        }
+
+        protected virtual bool CheckRequiredProperty(EditRecord record, string aliasColumn)
+        {
+            bool hasProperty;
+            object value = GetPropertyValue(record, aliasColumn, out hasProperty);
+            return !hasProperty || !(value == null || (value is string && ((string)value).Length == 0) || (value is Guid && (Guid)value == Guid.Empty));
+        }
+
+        protected virtual List<AgendaPrvekItem> FilterRequiredItems(List<AgendaPrvekItem> items, EditRecord record)
+        {
+            return items.FindAll(item => item.Required);
+        }
+
+        /// <summary>
+        /// Názvy povinných položek agendy, které záznam nemá vyplněné.
+        /// </summary>
+        public List<string> CheckRequiredProperties(EditRecord record)
+        {
+            List<string> losing = new List<string>();
+            foreach (AgendaPrvekItem item in FilterRequiredItems(GetItems(false), record))
+            {
+                if (!CheckRequiredProperty(record, item.AliasColumn))
+                    losing.Add(item.AliasColumn);
+            }
+            return losing;
+        }
+
+        #endregion
+
+        #region Položky a jejich prvky
+
+        /// <summary>
+        /// Položky agendy ze služby; onlyColumns vynechá ty, které nejsou sloupcem seznamu.
+        /// </summary>
+        public List<AgendaPrvekItem> GetItems(bool onlyColumns)
+        {
+            if (items == null)
+                items = new CommonClient().GetAgendaSloupecAll((int)KodAgenda, AppManager.ObjectAM.IdUser);
+            if (items == null)
+                return null;
+            return onlyColumns ? items.FindAll(item => item.IsColumn) : items;
+        }
+
+        protected abstract IEditAble CreateControl(string aliasColumn);
+
+        protected virtual IEditAble UpdateControlSpecial(IEditAble resultControl, string aliasColumn) { return resultControl; }
+
+        protected virtual RepositoryItem CreateRepository(string aliasColumn) { return null; }
+
+        /// <summary>
+        /// Editační prvek položky; uživatelský sloupec bez vlastního prvku agendy dostane textové pole.
+        /// </summary>
+        public IEditAble GetControl(string aliasColumn, UzivatelskySloupecDefinice userColumnDefinition)
+        {
+            IEditAble control = CreateControl(aliasColumn);
+            if (control == null && userColumnDefinition != null)
+            {
+                control = new BRILAVIO.Controls.DevExpr.XtraEditors.TextEdit();
+                control.UserControl.Name = aliasColumn;
+            }
+            return control;
+        }
+
+        public RepositoryItem GetRepository(string aliasColumn)
+        {
+            return CreateRepository(aliasColumn);
+        }
+
+        public virtual EmbeddedControl GetEmbeddedControl(string aliasColumn)
+        {
+            return GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetEmbeddedControl(aliasColumn);
+        }
+
+        /// <summary>
+        /// Popisek prvku položky z prostředků: "AgendaItem_{agenda}_{položka}".
+        /// </summary>
+        public virtual void LocalizeControl(string aliasColumn, Control control)
+        {
+        }
+
+        /// <summary>
+        /// Formát zobrazení hodnoty položky (datum a čas změny se ukazují celé).
+        /// </summary>
+        public virtual DevExpress.Utils.FormatInfo GetFormat(string aliasColumn)
+        {
+            DevExpress.Utils.FormatInfo format = new DevExpress.Utils.FormatInfo();
+            format.FormatType = DevExpress.Utils.FormatType.DateTime;
+            format.FormatString = "d.M.yyyy HH:mm:ss";
+            return format;
+        }
+
+        public virtual void BindControlsToEditRecord(LayoutControl layoutControl, EditRecord editRecord) { }
+
+        public virtual void DisplayCellFormat(GridView view, RowCellCustomDrawEventArgs e) { }
+
+        public virtual object GetListRecordValue(ListRecord listRecord, AgendaPrvekItem prvek)
+        {
+            return listRecord.GetColValue(prvek.AliasColumn);
+        }
+
+        public virtual bool GetAllowSort(string aliasColumn) { return true; }
+        public virtual bool GetAllowGroup(string aliasColumn) { return true; }
+        public virtual bool GetAllowFilter(string aliasColumn) { return true; }
+
+        #endregion
+
+        #region Práva
+
+        /// <summary>
+        /// Práva přihlášeného uživatele k agendě, načtená ze služby při prvním čtení.
+        /// </summary>
+        public List<AgendaPravoApplyItem> PravoApplyItems
+        {
+            get
+            {
+                if (pravoApplyItems == null)
+                    pravoApplyItems = new CommonClient().GetAgendaPravoApply((int)KodAgenda, AppManager.ObjectAM.IdUser) ?? new List<AgendaPravoApplyItem>();
+                return pravoApplyItems;
+            }
+        }
+
+        /// <summary>
+        /// Právo daného druhu: null, když agenda takové právo uživateli nedává ani neodnímá.
+        /// </summary>
+        public bool? GetPravoApplyType(OptionTypeAgenda optionType)
+        {
+            AgendaPravoApplyItem item = PravoApplyItems.Find(pravo => pravo.IdPravoTyp == (int)optionType);
+            return item == null ? (bool?)null : item.Option;
+        }
+
+        /// <summary>
+        /// Zahodí načtená práva a oznámí formulářům, že se změnila.
+        /// </summary>
+        public void RefreshCompetenceData()
+        {
+            pravoApplyItems = null;
+            if (CompetenceDataChanged != null)
+                CompetenceDataChanged(this, EventArgs.Empty);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
+using BRILAVIO.BriroVio.Client.GlobalWin.Events;
+using DevExpress.XtraEditors;
+
+namespace BRILAVIO.BriroVio.Client.GlobalWin
+{
+    /// <summary>
+    /// Hlavní okno klienta: navigátor agend vlevo, formuláře agend jako okna MDI, přihlášený
+    /// uživatel ve stavovém řádku. Program je vytvoří po přihlášení; cancel je true, když se má
+    /// okno spustit.
+    /// </summary>
+    public class frmMain : XtraForm
+    {
+        public event EventHandler OnConstruct;
+
+        private FormLayoutInfo layoutInfo;
+        private ApplicationNavigator navigator;
+        private StatusStrip statusStrip;
+
+        /// <summary>
+        /// Spojení s aplikačním serverem se ztratilo: při zavření se už nic neukládá.
+        /// </summary>
+        public bool ConnectionLost { get; set; }
+
+        /// <summary>
+        /// Uživatel se odhlásil a chce se přihlásit znovu.
+        /// </summary>
+        public bool ReLogin { get; private set; }
+
+        public FormLayoutInfo LayoutInfo
+        {
+            get
+            {
+                if (layoutInfo == null) layoutInfo = new FormLayoutInfo(typeof(frmMain));
+                return layoutInfo;
+            }
+        }
+
+        public frmMain(string userName, out bool cancel)
+        {
+            cancel = false;
+            IsMdiContainer = true;
+            Text = ResourceManager.ObjectRM.GetString("ApplicationName");
+            WindowState = FormWindowState.Maximized;
+
+            statusStrip = new StatusStrip();
+            statusStrip.Items.Add(new ToolStripStatusLabel(userName));
+            Controls.Add(statusStrip);
+
+            navigator = new ApplicationNavigator();
+            navigator.Dock = DockStyle.Left;
+            navigator.Width = 220;
+            navigator.AgendaInvoked += new AgendaInvokedEventHandler(navigator_AgendaInvoked);
+            Controls.Add(navigator);
+            navigator.DataSource = new NavigatorClient().Get(AppManager.ObjectAM.IdUser);
+
+            FormManager.ObjectFM.MainForm = this;
+            if (OnConstruct != null) OnConstruct(this, EventArgs.Empty);
+            cancel = true;
+        }
+
+        public FormLayoutDefinition GetLayout()
+        {
+            return null;
+        }
+
+        public void SetLayout(FormLayoutDefinition layoutDefinition)
+        {
+        }
+
+        /// <summary>
+        /// Odhlásí uživatele a zavře okno; Program pak ukáže znovu přihlášení.
+        /// </summary>
+        public void LogOut()
+        {
+            ReLogin = true;
+            Close();
+        }
+
+        private void navigator_AgendaInvoked(object sender, AgendaInvokedEventArgs e)
+        {
+            object form = e.Agenda.ShowAgenda(ListFormShowState.None, e.IdLayout);
+            if (form is Form && ((Form)form).MdiParent == null && !((Form)form).Modal)
+                ((Form)form).MdiParent = this;
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (!ConnectionLost)
+                navigator.PropertiesFromNavigatorToDataSource();
+            base.OnFormClosing(e);
+        }
+    }
+}
