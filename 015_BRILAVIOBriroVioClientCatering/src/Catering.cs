@@ -806,6 +806,11 @@ namespace BRILAVIO.BriroVio.Client.Catering
         }
 
         /// <summary>
+        /// Pokrmy skupiny (načítá je serverový balík skupiny).
+        /// </summary>
+        public List<Pokrm> Polozky { get; set; }
+
+        /// <summary>
         /// Description built from Nazev only.
         /// </summary>
         public override string GetDescription()

@@ -3,13 +3,12 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.SqlClient;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.Commands;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.Catering.Data.ClassesClient;
 
 namespace BRILAVIO.BriroVio.Client.Catering
 {
-	public partial class DruhJidlaClient : MarshalByRefObject
+	public partial class DruhJidlaClient : EditRecordClient<DruhJidla>
 	{
 		/// <summary>
 		/// The hooks below do nothing by default. An override may reject an operation by throwing,

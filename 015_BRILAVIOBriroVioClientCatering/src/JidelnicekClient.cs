@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.SqlClient;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.Catering.Data.ClassesLocal;
 using BRILAVIO.BriroVio.Client.Catering.Data.ClassesClient;
-using BRILAVIO.BriroVio.Client.Commands;
 using BRILAVIO.BriroVio.Client.Global;
  
 namespace BRILAVIO.BriroVio.Client.Catering
 {
-    public partial class JidelnicekClient : MarshalByRefObject
+    public partial class JidelnicekClient : EditRecordClient<Jidelnicek>
     {
 		/// <summary>
 		/// The hooks below are no-ops by default. Overrides can throw to block an operation or

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.EDU;
 
 
 

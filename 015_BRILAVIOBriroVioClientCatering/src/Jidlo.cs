@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.EDU;
 
 
 

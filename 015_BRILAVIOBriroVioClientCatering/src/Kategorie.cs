@@ -1,7 +1,6 @@
 using System;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.EDU;
 
 
 namespace BRILAVIO.BriroVio.Client.Catering

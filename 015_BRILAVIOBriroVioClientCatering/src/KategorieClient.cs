@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.Catering
     /// <summary>
     /// Třída proxy pro komponentu Kategorie.
     /// </summary>
-    public partial class KategorieClient : MarshalByRefObject
+    public partial class KategorieClient : EditRecordClient<Kategorie>
     {
         /// <summary>
         /// Provádí kontroly před smazáním záznamu.

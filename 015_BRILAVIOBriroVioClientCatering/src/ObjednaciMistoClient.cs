@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.Catering
     /// <summary>
     /// Třída proxy pro komponentu Objednací místo.
     /// </summary>
-    public partial class ObjednaciMistoClient : MarshalByRefObject
+    public partial class ObjednaciMistoClient : EditRecordClient<ObjednaciMisto>
     {
         /// <summary>
         /// Provádí kontroly před smazáním záznamu.

@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.Catering
     /// <summary>
     /// Třída proxy pro komponentu Pokrm.
     /// </summary>
-    public partial class PokrmClient : MarshalByRefObject
+    public partial class PokrmClient : EditRecordClient<Pokrm>
     {
         /// <summary>
         /// Provádí kontroly před smazáním záznamu.

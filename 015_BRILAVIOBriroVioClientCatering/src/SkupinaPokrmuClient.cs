@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.Catering
     /// <summary>
     /// Třída proxy pro komponentu SkupinaPokrmu.
     /// </summary>
-    public partial class SkupinaPokrmuClient : MarshalByRefObject
+    public partial class SkupinaPokrmuClient : EditRecordClient<SkupinaPokrmu>
     {
         /// <summary>
         /// Provádí kontroly před smazáním záznamu.

@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.Catering
     /// <summary>
     /// Třída proxy pro komponentu TypJidla.
     /// </summary>
-    public partial class TypJidlaClient : MarshalByRefObject
+    public partial class TypJidlaClient : EditRecordClient<TypJidla>
     {
         /// <summary>
         /// Provádí kontroly před smazáním záznamu.

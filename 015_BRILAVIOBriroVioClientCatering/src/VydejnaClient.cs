@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.Catering
     /// <summary>
     /// Třída proxy pro komponentu Vydejna.
     /// </summary>
-    public partial class VydejnaClient : MarshalByRefObject
+    public partial class VydejnaClient : EditRecordClient<Vydejna>
     {
         /// <summary>
         /// Provádí kontroly před smazáním záznamu.

@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.Catering
     /// <summary>
     /// Třída proxy pro komponentu VydejniMisto.
     /// </summary>
-    public partial class VydejniMistoClient : MarshalByRefObject
+    public partial class VydejniMistoClient : EditRecordClient<VydejniMisto>
     {
         /// <summary>
         /// Provádí kontroly před smazáním záznamu.

@@ -18,7 +18,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
     {
         #region "--- Private members"
         
-        private const int agendaId = 33;
+        internal const int agendaId = 33;
         private BaseDataAccess dataAccess;
 
         #endregion
@@ -62,6 +62,18 @@ namespace BRILAVIO.BriroVio.Server.CateringService
             cena = (CenaStrukturovana)dataPack.Data;
 
             return cena;
+        }
+
+        /// <summary>
+        /// Pokrmy zařazené do skupiny.
+        /// </summary>
+        internal List<Pokrm> GetBySkupinaPokrmu(SkupinaPokrmu skupinaPokrmu)
+        {
+            List<Guid> ids = new List<Guid>();
+            DbCommand command = dataAccess.CreateCommandProc("proc_SkupinaPokrmuPokrmSelect");
+            dataAccess.CreateParameter(command, "ID_Parent", BaseDbType.Guid, ParameterDirection.Input, false, skupinaPokrmu.IdRecord);
+            dataAccess.ExecuteReader(command, delegate(RowDataReader reader) { ids.Add(reader.Get<Guid>("ID_Pokrm")); });
+            return GetRecords(ids);
         }
 
         public override Guid GetPokrmId(string nazevPokrmu)

@@ -22,7 +22,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
         public override Type ParentType { get { return typeof(SkupinaPokrmu); } }
         public override Global.ServerDataPack.Direction LoadDirection { get { return Global.ServerDataPack.Direction.Detail; } }
 
-        private BaseDataAccess dataAccess;
+        private BaseDataAccess dataAccess = BaseDataAccess.DataAccess;
 
         override protected void Load()
         {
@@ -52,8 +52,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
         public override List<Pokrm> GetPokrmy(SkupinaPokrmu skupinaPorkmu)
         {
             List<Pokrm> pokrmy = new List<Pokrm>();
-            // The pack is created without setting its data access field, so the dish service
-            // inside it receives whatever that field holds.
+            // The pack uses the shared data access.
             SkupinaPokrmuPokrmyServerDataPack dataPack = new SkupinaPokrmuPokrmyServerDataPack();
             dataPack.ParentRecord = skupinaPorkmu;
             dataPack.LoadData();

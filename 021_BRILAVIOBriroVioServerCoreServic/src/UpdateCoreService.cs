@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
+using BRILAVIO.BriroVio.Server.GlobalService;
 using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.Global;
 
@@ -12,7 +13,7 @@ namespace BRILAVIO.BriroVio.Server.CoreService
     /// Schema modulu Core (MariaDB, sql_mode MSSQL): tabulky agend s historii (Hist*), jejich procedury
     /// a vychozi data; zaklada se pri startu serveru (AutoCreateDb). Verze objektu jsou v ObjectVersion.
     /// </summary>
-    public class UpdateCoreService : UpdateDataObjects
+    public class UpdateCoreService : UpdateAgendaObjects
     {
         /// <summary>
         /// Agendy s historii: tabulka, sloupce dat (jmeno = parametr procedur) a omezeni navic.
@@ -219,102 +220,5 @@ VALUES (@id, @jmeno, @login, '', 0, NULL, NULL, '', @typ, 0, @blokace, @id, NOW(
 SELECT UUID(), u.ID_Uzivatel, u.Jmeno, u.Login, u.Password, u.Overovani_NT, u.PlatnostOd, u.PlatnostDo, u.Poznamka, u.SystemTyp, u.AutoLogin, u.Blokace, u.ID_Zmenil, u.CasZmeny FROM Uzivatel u WHERE u.ID_Uzivatel = @id", "id", id);
         }
 
-        private void DbCommandText(string sql, params object[] parametry)
-        {
-            System.Data.Common.DbCommand command = DataAccess.CreateCommandText(sql);
-            for (int i = 0; i < parametry.Length; i += 2)
-            {
-                DataAccess.CreateParameter(command, (string)parametry[i], parametry[i + 1]);
-            }
-            DataAccess.ExecuteNonQuery(command);
-        }
-
-        /// <summary>
-        /// Zalozi objekt, ktery dosud nema verzi (procedura nebo funkce se nejdriv zrusi).
-        /// </summary>
-        private void Zalozit(string jmeno, string sql)
-        {
-            if (GetObjectVersion(jmeno) >= 0)
-            {
-                return;
-            }
-            if (sql.StartsWith("CREATE PROCEDURE"))
-            {
-                DataAccess.ExecuteNonQuery("DROP PROCEDURE IF EXISTS " + jmeno);
-            }
-            else if (sql.StartsWith("CREATE FUNCTION"))
-            {
-                DataAccess.ExecuteNonQuery("DROP FUNCTION IF EXISTS " + jmeno);
-            }
-            DataAccess.ExecuteNonQuery(sql);
-            UpdateObjectVersion(jmeno, 0);
-        }
-
-        /// <summary>
-        /// Tabulka agendy T a jeji historie HistT (kazda verze zaznamu, smazani s priznakem Storno) a procedury
-        /// proc_TSelect, proc_TSelectList, proc_TInsert, proc_TUpdate, proc_TDelete (-2: zaznam jiz neexistuje).
-        /// </summary>
-        private static IEnumerable<KeyValuePair<string, string>> AgendaObjekty(string t, string[] sloupce, string omezeni)
-        {
-            string id = "ID_" + t;
-            string[] jmena = sloupce.Select(s => s.Split(' ')[0]).ToArray();
-            string seznam = string.Join(", ", jmena);
-            string seznamT = string.Join(", ", jmena.Select(j => "t." + j));
-            string parametry = string.Join(", ", sloupce.Select(s => "IN " + s.Split(' ')[0] + " " + s.Split(' ')[1]));
-            string doHistorie = string.Format("INSERT INTO Hist{0} (ID_Hist{0}, {1}, {2}, ID_Zmenil, CasZmeny, Storno) SELECT {{0}}, t.{1}, {3}, {{1}}, {{2}}, {{3}} FROM {0} t WHERE t.{1} = {1};",
-                t, id, seznam, seznamT);
-
-            yield return Pair(t, string.Format("CREATE TABLE {0} ({1} CHAR(36) NOT NULL PRIMARY KEY, {2}, ID_Zmenil CHAR(36) NOT NULL, CasZmeny datetime(3) NOT NULL{3})",
-                t, id, string.Join(", ", sloupce), omezeni == null ? "" : ", " + omezeni));
-            yield return Pair("Hist" + t, string.Format("CREATE TABLE Hist{0} (ID_Hist{0} CHAR(36) NOT NULL PRIMARY KEY, {1} CHAR(36) NOT NULL, {2}, ID_Zmenil CHAR(36) NOT NULL, CasZmeny datetime(3) NOT NULL, Storno BOOLEAN NOT NULL DEFAULT 0, INDEX IX_Hist{0} ({1}, CasZmeny))",
-                t, id, string.Join(", ", sloupce.Select(s => s.Replace(" NOT NULL", " NULL")))));
-            yield return Pair("proc_" + t + "Select", string.Format(@"CREATE PROCEDURE proc_{0}Select(IN {1} CHAR(36), IN ID_Zmenil CHAR(36), IN History BOOLEAN)
-BEGIN
-	IF History THEN
-		SELECT t.ID_Hist{0}, t.{1}, {2}, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny, t.Storno FROM Hist{0} t WHERE t.ID_Hist{0} = {1};
-	ELSE
-		SELECT t.{1}, {2}, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny FROM {0} t WHERE t.{1} = {1};
-	END IF;
-END", t, id, seznamT));
-            yield return Pair("proc_" + t + "SelectList", string.Format(@"CREATE PROCEDURE proc_{0}SelectList(IN Podminka LONGTEXT)
-SELECT t.{1}, {2}, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny FROM {0} t WHERE Podminka IS NULL OR FIND_IN_SET(t.{1}, Podminka) > 0", t, id, seznamT));
-            yield return Pair("proc_" + t + "Insert", string.Format(@"CREATE PROCEDURE proc_{0}Insert(IN {1} CHAR(36), IN ID_Zmenil CHAR(36), {2}, INOUT RETURN_VALUE int)
-BEGIN
-	INSERT INTO {0} ({1}, {3}, ID_Zmenil, CasZmeny) VALUES ({1}, {3}, ID_Zmenil, NOW(3));
-	{4}
-	SET RETURN_VALUE = 0;
-END", t, id, parametry, seznam, string.Format(doHistorie, "UUID()", "t.ID_Zmenil", "t.CasZmeny", "0")));
-            yield return Pair("proc_" + t + "Update", string.Format(@"CREATE PROCEDURE proc_{0}Update(IN {1} CHAR(36), IN ID_Zmenil CHAR(36), {2}, INOUT RETURN_VALUE int)
-BEGIN
-	IF NOT EXISTS (SELECT 1 FROM {0} t WHERE t.{1} = {1}) THEN
-		SET RETURN_VALUE = -2;
-	ELSE
-		UPDATE {0} t SET {3}, t.ID_Zmenil = ID_Zmenil, t.CasZmeny = NOW(3) WHERE t.{1} = {1};
-		{4}
-		SET RETURN_VALUE = 0;
-	END IF;
-END", t, id, parametry, string.Join(", ", jmena.Select(j => "t." + j + " = " + j)), string.Format(doHistorie, "UUID()", "t.ID_Zmenil", "t.CasZmeny", "0")));
-            yield return Pair("proc_" + t + "Delete", string.Format(@"CREATE PROCEDURE proc_{0}Delete(IN {1} CHAR(36), IN ID_Zmenil CHAR(36), INOUT RETURN_VALUE int)
-BEGIN
-	DECLARE vHist CHAR(36) DEFAULT UUID();
-	DECLARE EXIT HANDLER FOR SQLEXCEPTION
-	BEGIN
-		DELETE h FROM Hist{0} h WHERE h.ID_Hist{0} = vHist;
-		RESIGNAL;
-	END;
-	IF NOT EXISTS (SELECT 1 FROM {0} t WHERE t.{1} = {1}) THEN
-		SET RETURN_VALUE = -2;
-	ELSE
-		{2}
-		DELETE t FROM {0} t WHERE t.{1} = {1};
-		SET RETURN_VALUE = 0;
-	END IF;
-END", t, id, string.Format(doHistorie, "vHist", "ID_Zmenil", "NOW(3)", "1")));
-        }
-
-        private static KeyValuePair<string, string> Pair(string jmeno, string sql)
-        {
-            return new KeyValuePair<string, string>(jmeno, sql);
-        }
     }
 }

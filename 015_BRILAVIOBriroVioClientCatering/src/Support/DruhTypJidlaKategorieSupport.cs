@@ -2,14 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.Catering.Persistence;
-using BRILAVIO.BriroVio.Client.Support;
-using BRILAVIO.MDExt.DataBaseAccess;
-using BRILAVIO.MDExt.Enums;
-using BRILAVIO.MDExt.Exceptions;
-using BRILAVIO.MDExt.Global;
-using BRILAVIO.MDExt.Helper;
-using Application = BRILAVIO.MDExt.Global.Application;
 
 namespace BRILAVIO.BriroVio.Client.Catering.Support
 {
