@@ -234,6 +234,24 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
         }
 
         /// <summary>
+        /// Smí uživatel smazat objekt (osobu, vozidlo) id? Výsledné právo objektu dává proc_ObjektPravoApply
+        /// (jako ObjektPravoService.GetObjektPravoResult); objekt bez výsledného práva omezen není.
+        /// </summary>
+        public bool HasPravoObjektDelete(Guid idUzivatel, Guid id)
+        {
+            DbCommand command = dataAccess.CreateCommandProc("proc_ObjektPravoApply");
+            dataAccess.CreateParameter(command, "qIdUzivatel", BaseDbType.Guid, ParameterDirection.Input, false, idUzivatel);
+            dataAccess.CreateParameter(command, "qIdObjekt", BaseDbType.Guid, ParameterDirection.Input, false, id);
+
+            bool result = true;
+            dataAccess.ExecuteReader(command, delegate(RowDataReader reader)
+            {
+                result = reader.Get<bool>("OptionDelete");
+            });
+            return result;
+        }
+
+        /// <summary>
         /// Smazaný záznam id agendy lze obnovit, když už neexistuje a je v historii; idHistorie je
         /// jeho poslední verze v historii.
         /// </summary>

@@ -9,7 +9,7 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
 {
     /// <summary>
     /// Schéma GlobalService (MariaDB): licence, agendy (modul, tabulka, pravidlo duplicity) a procedury
-    /// CommonService, EditOperations a LicenseChecker. Tabulka agendy T má klíč ID_T, historie HistT
+    /// CommonService, EditOperations, LicenseChecker a FormManagerService. Tabulka agendy T má klíč ID_T, historie HistT
     /// má ID_HistT, ID_T a CasZmeny; uživatelské sloupce jsou sloupce T.
     /// </summary>
     public class UpdateGlobalService : UpdateDataObjects
@@ -130,6 +130,89 @@ FROM NavigatorNaposledy n JOIN AgendaStrom s ON s.IsAgenda = 1 AND s.IdAgenda = 
 ORDER BY IsSkupina DESC, Sort" },
             new string[] { "proc_NavigatorNaposledyDelete", "DROP PROCEDURE IF EXISTS proc_NavigatorNaposledyDelete", @"CREATE PROCEDURE proc_NavigatorNaposledyDelete(IN qIdUzivatel char(36))
 DELETE FROM NavigatorNaposledy WHERE ID_Uzivatel = qIdUzivatel" },
+            new string[] { "ListOrEditLayout", "DROP TABLE IF EXISTS ListOrEditLayout", @"CREATE TABLE ListOrEditLayout
+(
+	ID_Layout char(36) NOT NULL,
+	ID_Agenda int NOT NULL,
+	List BOOLEAN NOT NULL,
+	History BOOLEAN NOT NULL,
+	Name nvarchar(1000) NOT NULL,
+	VisibleForAll BOOLEAN NOT NULL,
+	Basic BOOLEAN NULL, -- NULL: není základní, 0: základní pro autora, 1: pro každého, kdo pohled vidí
+	ID_Uzivatel char(36) NOT NULL,
+	Value longblob NULL,
+	CasZmeny datetime NOT NULL,
+	CONSTRAINT PK_ListOrEditLayout PRIMARY KEY (ID_Layout)
+)" },
+            new string[] { "proc_ListOrEditLayoutSelect", "DROP PROCEDURE IF EXISTS proc_ListOrEditLayoutSelect", @"CREATE PROCEDURE proc_ListOrEditLayoutSelect(IN iAgenda int, IN bList BOOLEAN, IN bHistory BOOLEAN, IN qIdUzivatel char(36))
+SELECT l.ID_Layout, l.Name, l.VisibleForAll, l.Basic, l.ID_Uzivatel FROM ListOrEditLayout l
+WHERE l.ID_Agenda = iAgenda AND l.List = bList AND l.History = bHistory AND (l.ID_Uzivatel = qIdUzivatel OR l.VisibleForAll = 1)
+ORDER BY l.ID_Uzivatel = qIdUzivatel DESC, l.Name" },
+            new string[] { "proc_ListOrEditLayoutValueSelect", "DROP PROCEDURE IF EXISTS proc_ListOrEditLayoutValueSelect", @"CREATE PROCEDURE proc_ListOrEditLayoutValueSelect(IN qIdLayout char(36))
+SELECT l.Value FROM ListOrEditLayout l WHERE l.ID_Layout = qIdLayout" },
+            new string[] { "proc_ListOrEditLayoutUlozit", "DROP PROCEDURE IF EXISTS proc_ListOrEditLayoutUlozit", @"CREATE PROCEDURE proc_ListOrEditLayoutUlozit(IN qIdLayout char(36), IN qIdLayoutEdit char(36), IN iAgenda int, IN bList BOOLEAN, IN bHistory BOOLEAN,
+	IN sName nvarchar(1000), IN bVisibleForAll BOOLEAN, IN bBasic BOOLEAN, IN qIdUzivatel char(36), IN bValue longblob, INOUT RETURN_VALUE int)
+BEGIN
+	-- cizí pohled přepsat nelze (-100); jiný vlastní pohled téhož jména už je (2627); základní je jen jeden pohled autora
+	IF EXISTS (SELECT 1 FROM ListOrEditLayout l WHERE l.ID_Layout = qIdLayoutEdit AND l.ID_Uzivatel <> qIdUzivatel) THEN
+		SET RETURN_VALUE = -100;
+	ELSEIF EXISTS (SELECT 1 FROM ListOrEditLayout l WHERE l.ID_Agenda = iAgenda AND l.List = bList AND l.History = bHistory AND l.ID_Uzivatel = qIdUzivatel
+		AND l.Name = sName AND l.ID_Layout <> COALESCE(qIdLayoutEdit, '')) THEN
+		SET RETURN_VALUE = 2627;
+	ELSE
+		IF bBasic IS NOT NULL THEN
+			UPDATE ListOrEditLayout l SET l.Basic = NULL WHERE l.ID_Agenda = iAgenda AND l.List = bList AND l.History = bHistory AND l.ID_Uzivatel = qIdUzivatel;
+		END IF;
+		IF EXISTS (SELECT 1 FROM ListOrEditLayout l WHERE l.ID_Layout = qIdLayoutEdit) THEN
+			UPDATE ListOrEditLayout l SET l.Name = sName, l.VisibleForAll = bVisibleForAll, l.Basic = bBasic, l.Value = bValue, l.CasZmeny = NOW()
+			WHERE l.ID_Layout = qIdLayoutEdit;
+		ELSE
+			INSERT INTO ListOrEditLayout (ID_Layout, ID_Agenda, List, History, Name, VisibleForAll, Basic, ID_Uzivatel, Value, CasZmeny)
+			VALUES (qIdLayout, iAgenda, bList, bHistory, sName, bVisibleForAll, bBasic, qIdUzivatel, bValue, NOW());
+		END IF;
+	END IF;
+END" },
+            new string[] { "proc_ListOrEditLayoutDelete", "DROP PROCEDURE IF EXISTS proc_ListOrEditLayoutDelete", @"CREATE PROCEDURE proc_ListOrEditLayoutDelete(IN qIdLayout char(36), IN qIdUzivatel char(36), INOUT RETURN_VALUE int)
+BEGIN
+	-- cizí pohled smazat nelze (-100)
+	IF EXISTS (SELECT 1 FROM ListOrEditLayout l WHERE l.ID_Layout = qIdLayout AND l.ID_Uzivatel <> qIdUzivatel) THEN
+		SET RETURN_VALUE = -100;
+	ELSE
+		DELETE FROM ListOrEditLayout WHERE ID_Layout = qIdLayout;
+	END IF;
+END" },
+            new string[] { "proc_TiskovaSestavaAgendaSelect", "DROP PROCEDURE IF EXISTS proc_TiskovaSestavaAgendaSelect", @"CREATE PROCEDURE proc_TiskovaSestavaAgendaSelect(IN iAgenda int)
+SELECT t.ID_TiskovaSestava, t.Nazev FROM TiskovaSestava t WHERE t.Agenda = iAgenda ORDER BY t.Nazev" },
+            new string[] { "DialogLayout", "DROP TABLE IF EXISTS DialogLayout", @"CREATE TABLE DialogLayout
+(
+	ID_Uzivatel char(36) NOT NULL,
+	LayoutType nvarchar(200) NOT NULL,
+	Value longblob NULL,
+	CONSTRAINT PK_DialogLayout PRIMARY KEY (ID_Uzivatel, LayoutType)
+)" },
+            new string[] { "proc_DialogLayoutSelect", "DROP PROCEDURE IF EXISTS proc_DialogLayoutSelect", @"CREATE PROCEDURE proc_DialogLayoutSelect(IN qIdUzivatel char(36), IN sLayoutType nvarchar(200))
+SELECT d.Value FROM DialogLayout d WHERE d.ID_Uzivatel = qIdUzivatel AND d.LayoutType = sLayoutType" },
+            new string[] { "proc_DialogLayoutUlozit", "DROP PROCEDURE IF EXISTS proc_DialogLayoutUlozit", @"CREATE PROCEDURE proc_DialogLayoutUlozit(IN qIdUzivatel char(36), IN sLayoutType nvarchar(200), IN bValue longblob)
+INSERT INTO DialogLayout (ID_Uzivatel, LayoutType, Value) VALUES (qIdUzivatel, sLayoutType, bValue)
+ON DUPLICATE KEY UPDATE Value = bValue" },
+            new string[] { "FormOption", "DROP TABLE IF EXISTS FormOption", @"CREATE TABLE FormOption
+(
+	ID_Uzivatel char(36) NOT NULL,
+	Identifier nvarchar(200) NOT NULL,
+	WindowState int NOT NULL,
+	X int NOT NULL,
+	Y int NOT NULL,
+	Width int NOT NULL,
+	Height int NOT NULL,
+	CONSTRAINT PK_FormOption PRIMARY KEY (ID_Uzivatel, Identifier)
+)" },
+            new string[] { "proc_FormOptionSelect", "DROP PROCEDURE IF EXISTS proc_FormOptionSelect", @"CREATE PROCEDURE proc_FormOptionSelect(IN qIdUzivatel char(36), IN sIdentifier nvarchar(200))
+SELECT f.WindowState, f.X, f.Y, f.Width, f.Height FROM FormOption f WHERE f.ID_Uzivatel = qIdUzivatel AND f.Identifier = sIdentifier" },
+            new string[] { "proc_FormOptionUlozit", "DROP PROCEDURE IF EXISTS proc_FormOptionUlozit", @"CREATE PROCEDURE proc_FormOptionUlozit(IN qIdUzivatel char(36), IN sIdentifier nvarchar(200), IN iWindowState int, IN iX int, IN iY int, IN iWidth int, IN iHeight int)
+INSERT INTO FormOption (ID_Uzivatel, Identifier, WindowState, X, Y, Width, Height) VALUES (qIdUzivatel, sIdentifier, iWindowState, iX, iY, iWidth, iHeight)
+ON DUPLICATE KEY UPDATE WindowState = iWindowState, X = iX, Y = iY, Width = iWidth, Height = iHeight" },
+            new string[] { "proc_FormOptionDelete", "DROP PROCEDURE IF EXISTS proc_FormOptionDelete", @"CREATE PROCEDURE proc_FormOptionDelete(IN qIdUzivatel char(36))
+DELETE FROM FormOption WHERE ID_Uzivatel = qIdUzivatel" },
         };
 
         public UpdateGlobalService(BaseDataAccess dataAccess)

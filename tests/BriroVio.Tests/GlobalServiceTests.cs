@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.IO;
 using System.Runtime.Remoting;
 using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.AppServer;
+using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.GlobalService;
 using Xunit;
 
@@ -13,7 +15,8 @@ namespace BriroVio.Tests
     /// <summary>
     /// GlobalService and the application server: the return codes of EditOperations, and over remoting against
     /// a server started in its own domain on a free loopback port (DB from BRIROVIO_TEST_DB): the licence
-    /// answer without a licence and the login.
+    /// answer without a licence, the login, and the form manager's layouts, print reports and window settings;
+    /// the object delete right on a database of its own.
     /// </summary>
     public class GlobalServiceTests : IClassFixture<GlobalServiceTests.ServerFixture>
     {
@@ -133,6 +136,78 @@ namespace BriroVio.Tests
             Assert.DoesNotContain(navigator.Items, i => i.Type == NavigatorItemType.Last);
         }
 
+        [Fact]
+        public void ObjectDeleteRightIsTheProcedureResultAndFreeWithoutOne()
+        {
+            server.Register();
+            Guid idUzivatel = Guid.NewGuid(), zakazano = Guid.NewGuid(), povoleno = Guid.NewGuid();
+            Assert.Equal(new[] { false, true, true }, server.Worker.HasPravoObjektDelete(idUzivatel, zakazano, povoleno, Guid.NewGuid()));
+        }
+
+        [Fact]
+        public void LayoutsAreSavedOverwrittenAndDeletedOnlyByTheirAuthor()
+        {
+            server.Register();
+            FormManagerClient client = new FormManagerClient();
+            Guid autor = Guid.NewGuid(), jiny = Guid.NewGuid();
+            ListOrEditLayoutItem item = new ListOrEditLayoutItem(Guid.NewGuid(), 4, true, false, "Pohled", false, false, autor, new byte[] { 1 });
+
+            Assert.Equal(ExecListOrEditLayoutResult.Ok, client.SaveListOrEditLayoutItem(item, Guid.Empty));
+            Assert.Equal(ExecListOrEditLayoutResult.AlreadyExists, client.SaveListOrEditLayoutItem(new ListOrEditLayoutItem(Guid.NewGuid(), 4, true, false, "Pohled", false, null, autor, null), Guid.Empty));
+            ListOrEditLayoutItem saved = Assert.Single(client.GetListOrEditLayoutItems(4, true, false, autor));
+            Assert.True(saved.IsBasicForUser(autor));
+            Assert.Empty(client.GetListOrEditLayoutItems(4, true, false, jiny));
+            Assert.Empty(client.GetListOrEditLayoutItems(4, false, false, autor));
+
+            ListOrEditLayoutItem cizi = new ListOrEditLayoutItem(Guid.NewGuid(), 4, true, false, "Pohled", true, null, jiny, new byte[] { 9 });
+            Assert.Equal(ExecListOrEditLayoutResult.ForbiddenEditing, client.SaveListOrEditLayoutItem(cizi, item.IdLayout));
+            Assert.Equal(ExecListOrEditLayoutResult.ExecNotEditable, client.DeleteListOrEditLayoutItem(item.IdLayout, jiny));
+            Assert.Equal(new byte[] { 1 }, client.GetListOrEditLayoutValue(item.IdLayout));
+
+            Assert.Equal(ExecListOrEditLayoutResult.Ok, client.SaveListOrEditLayoutItem(new ListOrEditLayoutItem(Guid.NewGuid(), 4, true, false, "Pohled", true, null, autor, new byte[] { 2 }), item.IdLayout));
+            Assert.Equal(new byte[] { 2 }, client.GetListOrEditLayoutValue(item.IdLayout));
+            Assert.Equal(item.IdLayout, Assert.Single(client.GetListOrEditLayoutItems(4, true, false, jiny)).IdLayout);
+            Assert.Equal(ExecListOrEditLayoutResult.Exec, client.DeleteListOrEditLayoutItem(item.IdLayout, autor));
+            Assert.Empty(client.GetListOrEditLayoutItems(4, true, false, autor));
+        }
+
+        [Fact]
+        public void PrintItemsAreThePrintReportsOfTheAgenda()
+        {
+            server.Register();
+            Guid? idOsoba;
+            Guid idAdmin = new UzivatelClient().LogInUser(new LoginInformation("admin", null, ""), new UserLogDetail("test", "localhost"), out idOsoba).IdRecord;
+            int agenda = new Random().Next(1000, int.MaxValue);
+            TiskovaSestava sestava = new TiskovaSestava(Guid.NewGuid()) { Nazev = "Sestava", Agenda = agenda, Definice = new byte[] { 7, 8 } };
+            ExecRecordResponse response;
+            new TiskovaSestavaClient().ExecRecord(new ExecRecordRequest(sestava, ExecRecordType.Insert, idAdmin), out response);
+            Assert.Equal(ExecRecordResult.OK, response.ExecResult);
+
+            FormManagerClient client = new FormManagerClient();
+            PrintItem item = Assert.Single(client.GetListPrintItems(agenda, idAdmin));
+            Assert.Equal("Sestava", item.Name);
+            Assert.Equal(new byte[] { 7, 8 }, client.GetListPrintValue(item.IdTiskovaSestava));
+        }
+
+        [Fact]
+        public void DialogLayoutsAndFormOptionsOfAUser()
+        {
+            server.Register();
+            FormManagerClient client = new FormManagerClient();
+            Guid idUser = Guid.NewGuid();
+            client.SaveDialogLayoutItems(new List<DialogLayoutItem> { new DialogLayoutItem(idUser, "Main", new byte[] { 1 }) });
+            client.SaveDialogLayoutItems(new List<DialogLayoutItem> { new DialogLayoutItem(idUser, "Main", new byte[] { 3 }) });
+            Assert.Equal(new byte[] { 3 }, client.GetDialogLayoutItem(idUser, "Main").Value);
+            Assert.Null(client.GetDialogLayoutItem(idUser, "Other"));
+
+            client.SetFormOptions(new List<FormOption> { new FormOption("frmList", 2, 10, 20, 300, 400) }, idUser);
+            FormOption option = client.GetFormOption("frmList", idUser);
+            Assert.Equal(2, option.WindowStateBase);
+            Assert.Equal(new System.Drawing.Rectangle(10, 20, 300, 400), new System.Drawing.Rectangle(option.Location, option.Size));
+            client.ClearFormOptions(idUser);
+            Assert.Null(client.GetFormOption("frmList", idUser));
+        }
+
         /// <summary>
         /// Starts the application server's kernel inside the server domain and gives its port.
         /// </summary>
@@ -144,6 +219,32 @@ namespace BriroVio.Tests
                 kernel.Start(0);
                 return kernel.Port;
             }
+
+            /// <summary>
+            /// EditOperations.HasPravoObjektDelete on its own database (BRIROVIO_TEST_DB + "_objektpravo"), whose
+            /// proc_ObjektPravoApply stands in for BaseService's: it gives the OptionDelete stored for user and object.
+            /// </summary>
+            public bool[] HasPravoObjektDelete(Guid idUzivatel, Guid zakazano, Guid povoleno, Guid bezPrava)
+            {
+                MySqlConnector.MySqlConnectionStringBuilder builder = new MySqlConnector.MySqlConnectionStringBuilder(BaseDataAccess.DataAccess.Configuration.ConnectionString);
+                string database = builder.Database;
+                builder.Database += "_objektpravo";
+                BaseDataAccess.DataAccess.ExecuteNonQuery("CREATE DATABASE IF NOT EXISTS " + builder.Database);
+                BaseDataAccess dataAccess = new BRILAVIO.BriroVio.Server.MariaDb.DataAccess("Default", builder.ConnectionString);
+                dataAccess.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS Pravo (ID_Uzivatel char(36) NOT NULL, ID_Objekt char(36) NOT NULL, OptionDelete BOOLEAN NOT NULL)");
+                dataAccess.ExecuteNonQuery(@"CREATE OR REPLACE PROCEDURE proc_ObjektPravoApply(IN qIdUzivatel char(36), IN qIdObjekt char(36))
+SELECT p.ID_Objekt, p.OptionDelete FROM Pravo p WHERE p.ID_Uzivatel = qIdUzivatel AND p.ID_Objekt = qIdObjekt");
+                foreach (Guid id in new[] { zakazano, povoleno })
+                {
+                    DbCommand command = dataAccess.CreateCommandText("INSERT INTO Pravo (ID_Uzivatel, ID_Objekt, OptionDelete) VALUES (@u, @o, @d)");
+                    dataAccess.CreateParameter(command, "u", idUzivatel);
+                    dataAccess.CreateParameter(command, "o", id);
+                    dataAccess.CreateParameter(command, "d", id == povoleno);
+                    dataAccess.ExecuteNonQuery(command);
+                }
+                EditOperations operations = new EditOperations(dataAccess);
+                return new[] { operations.HasPravoObjektDelete(idUzivatel, zakazano), operations.HasPravoObjektDelete(idUzivatel, povoleno), operations.HasPravoObjektDelete(idUzivatel, bezPrava) };
+            }
         }
 
         public class ServerFixture : IDisposable
@@ -151,6 +252,8 @@ namespace BriroVio.Tests
             private AppDomain domain;
             private string configFile;
             private string mask;
+
+            public ServerWorker Worker { get; private set; }
 
             /// <summary>
             /// Starts the server in its own domain (its config names the database) once, and points the
@@ -185,13 +288,15 @@ namespace BriroVio.Tests
                     ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
                     ConfigurationFile = configFile
                 });
-                ServerWorker worker = (ServerWorker)domain.CreateInstanceAndUnwrap(typeof(ServerWorker).Assembly.FullName, typeof(ServerWorker).FullName);
-                mask = "tcp://127.0.0.1:" + worker.Start() + "/{0}";
+                Worker = (ServerWorker)domain.CreateInstanceAndUnwrap(typeof(ServerWorker).Assembly.FullName, typeof(ServerWorker).FullName);
+                mask = "tcp://127.0.0.1:" + Worker.Start() + "/{0}";
                 RemotingConfiguration.RegisterWellKnownClientType(typeof(CommonClient), string.Format(mask, "Common"));
                 RemotingConfiguration.RegisterWellKnownClientType(typeof(UzivatelClient), string.Format(mask, "Uzivatel"));
                 RemotingConfiguration.RegisterWellKnownClientType(typeof(RecordClient), string.Format(mask, "Record"));
                 RemotingConfiguration.RegisterWellKnownClientType(typeof(NavigatorClient), string.Format(mask, "Navigator"));
                 RemotingConfiguration.RegisterWellKnownClientType(typeof(ConfigManagerClient), string.Format(mask, "ConfigManager"));
+                RemotingConfiguration.RegisterWellKnownClientType(typeof(FormManagerClient), string.Format(mask, "FormManager"));
+                RemotingConfiguration.RegisterWellKnownClientType(typeof(TiskovaSestavaClient), string.Format(mask, "TiskovaSestava"));
             }
 
             public void Dispose()
