@@ -1,5 +1,6 @@
 using System;
 using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.Base
 {
@@ -102,5 +103,29 @@ namespace BRILAVIO.BriroVio.Client.Base
         public string Nazev { get; private set; }
         public int? ImageIndex { get; private set; }
         public bool ChildNodesApply { get; private set; }
+    }
+    /// <summary>
+    /// Potíže organizační struktury: mazání kořene, nebo neplatná nadřízená struktura (jméno do {0} textu GetErrorDetail).
+    /// </summary>
+    [Serializable]
+    public class OrganizacniStrukturaExecRecordTroubles : ExecRecordTroubles
+    {
+        public OrganizacniStrukturaExecRecordTroubles(bool rootDelete)
+        {
+            RootDelete = rootDelete;
+        }
+
+        public OrganizacniStrukturaExecRecordTroubles(string invalidNadstrukturaNazev)
+        {
+            InvalidNadstrukturaNazev = invalidNadstrukturaNazev;
+        }
+
+        public bool RootDelete { get; private set; }
+        public string InvalidNadstrukturaNazev { get; private set; }
+
+        public override string GetErrorDetail()
+        {
+            return RootDelete ? "OrganizacniStruktura_RootDelete" : "OrganizacniStruktura_InvalidNadStruktura";
+        }
     }
 }

@@ -2,7 +2,6 @@ using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.Global.WinUtils;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 

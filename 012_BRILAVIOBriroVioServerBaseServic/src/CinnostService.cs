@@ -5,7 +5,6 @@ using System.Data.Common;
 using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.Global.WinUtils.Forms.ListForm;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 using BRILAVIO.BriroVio.Server.GlobalService;
@@ -360,7 +359,7 @@ namespace BRILAVIO.BriroVio.Server.BaseService
             {
                 // The history copy gets the original id back before it is inserted, so the
                 // restored record keeps its identity.
-                Insert(obj.CopyId(id), idUzivatel, serverEmbDataPack);
+                Insert((Cinnost)obj.CopyId(id), idUzivatel, serverEmbDataPack);
                 subItems = null;
                 restoreResult = ExecRestoreRecordResult.Ok;
             }
@@ -391,7 +390,7 @@ namespace BRILAVIO.BriroVio.Server.BaseService
             DbCommand command = dataAccess.CreateCommandProc("proc_CinnostInsert");
 
             dataAccess.CreateParameterReturn(command);
-            dataAccess.CreateParameter(command, "ID_Cinnost", BaseDbType.Guid, ParameterDirection.Input, false, ((CinnostClient)obj).IdRecord);
+            dataAccess.CreateParameter(command, "ID_Cinnost", BaseDbType.Guid, ParameterDirection.Input, false, obj.IdRecord);
             dataAccess.CreateParameter(command, "ID_Zmenil", BaseDbType.Guid, ParameterDirection.Input, false, idUzivatel);
             // Null strings are sent as empty strings; the lengths 18, 1000 and 4000 bound the
             // parameter sizes.
@@ -403,9 +402,9 @@ namespace BRILAVIO.BriroVio.Server.BaseService
             // default in effect.
             if (obj.Typ != null)
             {
-                dataAccess.CreateParameter(command, "ID_CinnostTyp", BaseDbType.Guid, ParameterDirection.Input, false, ((CinnostTypClient)obj.Typ).IdRecord);
+                dataAccess.CreateParameter(command, "ID_CinnostTyp", BaseDbType.Guid, ParameterDirection.Input, false, obj.Typ.IdRecord);
             }
-            dataAccess.CreateParameterString(command, "Poznamka", BaseDbType.String, 4000, ParameterDirection.Input, false, ((CinnostClient)obj).Poznamka == null ? String.Empty : ((CinnostClient)obj).Poznamka);
+            dataAccess.CreateParameterString(command, "Poznamka", BaseDbType.String, 4000, ParameterDirection.Input, false, obj.Poznamka == null ? String.Empty : obj.Poznamka);
 
             dataAccess.CreateParameter(command, "ObnovaZaznamu", BaseDbType.Boolean, ParameterDirection.Input, false, true);
             
@@ -434,7 +433,7 @@ namespace BRILAVIO.BriroVio.Server.BaseService
             DbCommand command = dataAccess.CreateCommandProc("proc_CinnostInsert");
 
             dataAccess.CreateParameterReturn(command);
-            dataAccess.CreateParameter(command, "ID_Cinnost", BaseDbType.Guid, ParameterDirection.Input, false, ((CinnostClient)obj).IdRecord);
+            dataAccess.CreateParameter(command, "ID_Cinnost", BaseDbType.Guid, ParameterDirection.Input, false, obj.IdRecord);
             dataAccess.CreateParameter(command, "ID_Zmenil", BaseDbType.Guid, ParameterDirection.Input, false, request.IdUzivatel);
             dataAccess.CreateParameterString(command, "Cislo", BaseDbType.String, 18, ParameterDirection.Input, false, obj.Cislo == null ? String.Empty : obj.Cislo);
             dataAccess.CreateParameterString(command, "Popis", BaseDbType.String, 1000, ParameterDirection.Input, true, obj.Popis == null ? String.Empty : obj.Popis);
@@ -442,9 +441,9 @@ namespace BRILAVIO.BriroVio.Server.BaseService
             dataAccess.CreateParameter(command, "DatumDo", BaseDbType.DateTime, ParameterDirection.Input, true, obj.DatumDo);
             if (obj.Typ != null)
             {
-                dataAccess.CreateParameter(command, "ID_CinnostTyp", BaseDbType.Guid, ParameterDirection.Input, false, ((CinnostTypClient)obj.Typ).IdRecord);
+                dataAccess.CreateParameter(command, "ID_CinnostTyp", BaseDbType.Guid, ParameterDirection.Input, false, obj.Typ.IdRecord);
             }
-            dataAccess.CreateParameterString(command, "Poznamka", BaseDbType.String, 4000, ParameterDirection.Input, false, ((CinnostClient)obj).Poznamka == null ? String.Empty : ((CinnostClient)obj).Poznamka);
+            dataAccess.CreateParameterString(command, "Poznamka", BaseDbType.String, 4000, ParameterDirection.Input, false, obj.Poznamka == null ? String.Empty : obj.Poznamka);
             
             // Event CinnostServiceParameterModify
             command = this.ParameterModify(command, obj, MethodType.InsertUpdate);
@@ -473,7 +472,7 @@ namespace BRILAVIO.BriroVio.Server.BaseService
             DbCommand command = dataAccess.CreateCommandProc("proc_CinnostUpdate");
 
             dataAccess.CreateParameterReturn(command);
-            dataAccess.CreateParameter(command, "ID_Cinnost", BaseDbType.Guid, ParameterDirection.Input, false, ((CinnostClient)obj).IdRecord);
+            dataAccess.CreateParameter(command, "ID_Cinnost", BaseDbType.Guid, ParameterDirection.Input, false, obj.IdRecord);
             dataAccess.CreateParameter(command, "ID_Zmenil", BaseDbType.Guid, ParameterDirection.Input, false, request.IdUzivatel);
             dataAccess.CreateParameterString(command, "Cislo", BaseDbType.String, 18, ParameterDirection.Input, false, obj.Cislo == null ? String.Empty : obj.Cislo);
             dataAccess.CreateParameterString(command, "Popis", BaseDbType.String, 1000, ParameterDirection.Input, true, obj.Popis == null ? String.Empty : obj.Popis);
@@ -481,9 +480,9 @@ namespace BRILAVIO.BriroVio.Server.BaseService
             dataAccess.CreateParameter(command, "DatumDo", BaseDbType.DateTime, ParameterDirection.Input, true, obj.DatumDo);
             if (obj.Typ != null)
             {
-                dataAccess.CreateParameter(command, "ID_CinnostTyp", BaseDbType.Guid, ParameterDirection.Input, false, ((CinnostTypClient)obj.Typ).IdRecord);
+                dataAccess.CreateParameter(command, "ID_CinnostTyp", BaseDbType.Guid, ParameterDirection.Input, false, obj.Typ.IdRecord);
             }
-            dataAccess.CreateParameterString(command, "Poznamka", BaseDbType.String, 4000, ParameterDirection.Input, false, ((CinnostClient)obj).Poznamka == null ? String.Empty : ((CinnostClient)obj).Poznamka);
+            dataAccess.CreateParameterString(command, "Poznamka", BaseDbType.String, 4000, ParameterDirection.Input, false, obj.Poznamka == null ? String.Empty : obj.Poznamka);
 
             // Event CinnostServiceParameterModify
             command = this.ParameterModify(command, obj, MethodType.Update);

@@ -22,7 +22,7 @@ namespace BRILAVIO.BriroVio.Server.BaseService
         /// including an empty one, overwrites the stored PIN.
         /// </summary>
         const string PINConst = "X@X@";
-        const int agendaId = (int)Agenda.Osoby;
+        const int agendaId = (int)KodAgenda.Osoby;
 
         private BaseDataAccess dataAccess;
         /// <summary>
@@ -33,7 +33,7 @@ namespace BRILAVIO.BriroVio.Server.BaseService
         /// <summary>
         /// Identifikace agendy.
         /// </summary>
-        public int ID_Agenda { get { return (int)Agenda.Osoby; } }
+        public int ID_Agenda { get { return (int)KodAgenda.Osoby; } }
 
         /// <summary>
         /// Konstruktor.
@@ -118,7 +118,7 @@ namespace BRILAVIO.BriroVio.Server.BaseService
             dataAccess.CreateParameter(comm, "ID_Zmenil", BaseDbType.Guid, ParameterDirection.Input, false, idUzivatel);
             dataAccess.CreateParameter(comm, "History", BaseDbType.Boolean, ParameterDirection.Input, false, history);
             List<Osoba> result = new List<Osoba>();
-            Dictionary<string, bool> u = new CommonService().GetUzivatelskeSloupce((int)Agenda.Osoby);
+            Dictionary<string, bool> u = new CommonService().GetUzivatelskeSloupce((int)KodAgenda.Osoby);
             dataAccess.ExecuteReader(comm, delegate(DbDataReader reader)
             {
                 RowDataReader datareader = new RowDataReader(reader);
@@ -192,7 +192,7 @@ namespace BRILAVIO.BriroVio.Server.BaseService
             Osoba obj;
             DbCommand comm = dataAccess.CreateCommandProc("proc_OsobaSelectList");
             dataAccess.CreateParameterString(comm, "Podminka", BaseDbType.String, Int32.MaxValue, ParameterDirection.Input, false, new CommonService().GetPodminka(idRecords));
-            Dictionary<string, bool> u = new CommonService().GetUzivatelskeSloupce((int)Agenda.Osoby);
+            Dictionary<string, bool> u = new CommonService().GetUzivatelskeSloupce((int)KodAgenda.Osoby);
             List<Osoba> result = new List<Osoba>();
             dataAccess.ExecuteReader(comm, delegate(DbDataReader reader)
             {
@@ -397,7 +397,7 @@ namespace BRILAVIO.BriroVio.Server.BaseService
 
             comm = ParameterModify(comm, obj, MethodType.Restore);
             EditOperations o = new EditOperations(dataAccess);
-            o.ExecInsert((int)Agenda.Osoby, comm, obj, idUzivatel, serverEmbDataPack);
+            o.ExecInsert((int)KodAgenda.Osoby, comm, obj, idUzivatel, serverEmbDataPack);
             AfterOperation(MethodType.Restore);
         }
 

@@ -7,8 +7,10 @@ using DevExpress.Web.ASPxEditors;
 using DevExpress.Web.ASPxTreeList;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
+using BRILAVIO.BriroVio.Server.CoreService;
 using BRILAVIO.BriroVio.Server.GlobalService;
 using BRILAVIO.WebControls.DevExpr;
 
@@ -21,6 +23,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
     public abstract class Agenda
     {
         private List<AgendaPrvekItem> items;
+        private readonly Dictionary<Guid, List<AgendaPravoApplyItem>> pravoApplyItems = new Dictionary<Guid, List<AgendaPravoApplyItem>>();
 
         protected Agenda(KodAgenda kodAgenda, int imageIndex, ListControlType listControlType)
         {
@@ -232,6 +235,66 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
         public virtual bool GetAllowFilter(string aliasColumn) { return true; }
 
         public virtual void TreeListUpdateHtmlRowSpecial(ListRecord listRecord, TreeListHtmlRowEventArgs args) { }
+
+        #endregion
+
+        #region Práva
+
+        /// <summary>
+        /// Práva přihlášeného uživatele k agendě, načtená při prvním čtení (agenda je jedna pro všechny uživatele webu).
+        /// </summary>
+        public List<AgendaPravoApplyItem> GetPravoApplyItems()
+        {
+            Guid idUser = new WebDataService.SessionHandler().IdUser;
+            List<AgendaPravoApplyItem> result;
+            lock (pravoApplyItems)
+            {
+                pravoApplyItems.TryGetValue(idUser, out result);
+            }
+            if (result == null && ReSelectPravoApplyItems())
+            {
+                lock (pravoApplyItems)
+                {
+                    pravoApplyItems.TryGetValue(idUser, out result);
+                }
+            }
+            return result ?? new List<AgendaPravoApplyItem>();
+        }
+
+        /// <summary>
+        /// Znovu načte práva přihlášeného uživatele (výsledná práva z jeho rolí a přímých práv); false, když se načíst nepodařila.
+        /// </summary>
+        public bool ReSelectPravoApplyItems()
+        {
+            Guid idUser = new WebDataService.SessionHandler().IdUser;
+            List<AgendaPravoApplyItem> result = new List<AgendaPravoApplyItem>();
+            try
+            {
+                foreach (AgendaPravoRealItem item in new UzivatelService().GetAgendaPravoReal(new Uzivatel(idUser)))
+                {
+                    if (item.IsPravo && item.IdAgenda == (int)KodAgenda && item.IdPravoTyp.HasValue && item.ResultState.HasValue)
+                    {
+                        result.Add(new AgendaPravoApplyItem(item.IdPravoTyp.Value, item.ResultState.Value));
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                lock (pravoApplyItems) { pravoApplyItems.Remove(idUser); }
+                return false;
+            }
+            lock (pravoApplyItems) { pravoApplyItems[idUser] = result; }
+            return true;
+        }
+
+        /// <summary>
+        /// Právo daného druhu: null, když agenda takové právo uživateli nedává ani neodnímá.
+        /// </summary>
+        public bool? GetPravoApplyType(OptionTypeAgenda optionType)
+        {
+            AgendaPravoApplyItem item = GetPravoApplyItems().Find(pravo => pravo.IdPravoTyp == (int)optionType);
+            return item == null ? (bool?)null : item.Option;
+        }
 
         #endregion
 

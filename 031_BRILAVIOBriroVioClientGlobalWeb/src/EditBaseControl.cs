@@ -459,9 +459,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
                         webControl.Control = control;
                         webControl.Caption = string.Format("{0}:", item.GetCaption());
                         webControl.Visible = item.Visible;
-                        // Editable.Value throws when Editable is null. History records are always
-                        // read-only.
-                        webControl.Enabled = item.Editable.Value;
+                        // History records are always read-only.
+                        webControl.Enabled = item.Editable;
                         webControl.Enabled = webControl.Enabled && !this.HistoryList;
                         webControl.ShowCaption = true;
                         webControl.IsRequired = item.Required == true;

@@ -113,7 +113,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
             {
                 // navigatorTree is not set anywhere in this class, so the empty catch keeps a
                 // failure here from skipping the config save below.
-                SessionHandler.UserConfig.NavigLayout = navigatorTree.ClientLayout;
+                SessionHandler.UserConfig.NavigLayout = Convert.ToBase64String(navigatorTree.ClientLayout);
             }
             catch
             { 
@@ -178,7 +178,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
                 {
                     NavigatorAgendaLastSort = NavigatorAgendaLastSortType.Name,
                     Navigator = new WebNavigatorService().Get(UserID),
-                    ClientLayout = SessionHandler.UserConfig.NavigLayout,
+                    ClientLayout = string.IsNullOrEmpty(SessionHandler.UserConfig.NavigLayout) ? null : Convert.FromBase64String(SessionHandler.UserConfig.NavigLayout),
                 });
 
                 placeHolder.Controls.Add(bar);

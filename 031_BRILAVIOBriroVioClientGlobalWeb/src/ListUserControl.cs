@@ -11,6 +11,7 @@ using DevExpress.Web.ASPxGridView;
 using DevExpress.Data;
 using DevExpress.Web.ASPxEditors;
 using DevExpress.Web.ASPxHiddenField;
+using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
 using BRILAVIO.BriroVio.Server.GlobalService;
@@ -107,7 +108,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
 					List<AgendaPrvekItem> agendaPrvky = this.ListItems;
 					foreach (AgendaPrvekItem apItem in agendaPrvky)
 					{
-						if (apItem.LoadData)
+						if (apItem.LoadData())
 						{
 							// Only items marked LoadData become columns requested from the
 							// service.

@@ -520,8 +520,18 @@ namespace DevExpress.Web.ASPxEditors
 	/// <summary>A number editor: the value is a decimal, rounded for Integer, kept within MinValue..MaxValue.</summary>
 	public class ASPxSpinEdit : ASPxButtonEdit
 	{
+		private readonly SpinEditProperties properties = new SpinEditProperties();
+
+		public SpinEditProperties Properties { get { return properties; } }
+		public string DisplayFormatString { get { return properties.DisplayFormatString; } set { properties.DisplayFormatString = value; } }
 		public SpinEditNumberType NumberType { get; set; }
 		public int DecimalPlaces { get; set; }
+
+		public override string Text
+		{
+			get { return properties.DisplayFormatInEditMode && Value != null ? properties.FormatValue(Value) : base.Text; }
+			set { base.Text = value; }
+		}
 		public decimal MinValue { get; set; }
 		public decimal MaxValue { get; set; }
 
@@ -545,6 +555,8 @@ namespace DevExpress.Web.ASPxEditors
 			decimal number;
 			if (posted.Trim().Length == 0)
 				return null;
+			if (properties.DisplayFormatInEditMode)
+				posted = Regex.Match(posted, @"[-+]?\d[\d\s.,]*").Value.Trim();
 			return decimal.TryParse(posted, NumberStyles.Number, CultureInfo.CurrentCulture, out number) ? (object)Limit(number) : Value;
 		}
 	}

@@ -59,11 +59,14 @@ namespace DevExpress.Web.ASPxEditors
 		public DateOnError DateOnError { get; set; }
 	}
 
+	public enum SpinEditNumberFormat { Number }
+
 	public class SpinEditProperties : EditPropertiesBase
 	{
 		public int DecimalPlaces { get; set; }
-		public string NumberFormat { get; set; }
-		public string DisplayFormatInEditMode { get; set; }
+		public SpinEditNumberFormat NumberFormat { get; set; }
+		/// <summary>The input shows the value formatted by DisplayFormatString while it is edited, too.</summary>
+		public bool DisplayFormatInEditMode { get; set; }
 	}
 }
 
