@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.Scanner;
 using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.Controls.ControlItems;
-using BRILAVIO.BriroVio.Client.Controls;
 
 namespace BRILAVIO.BriroVio.Client.Access
 {
@@ -15,7 +12,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// Exposes no members of its own. Deriving from MarshalByRefObject lets .NET Remoting hand
     /// callers a proxy instead of a serialized copy.
     /// </summary>
-    public class AccessCommonClient : MarshalByRefObject
+    public partial class AccessCommonClient : MarshalByRefObject
     {
     }
     
@@ -27,7 +24,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// Exposes no members of its own. It is a MarshalByRefObject, so remote callers work through a
     /// proxy to the instance.
     /// </summary>
-    public class AccessBaseClient : MarshalByRefObject
+    public partial class AccessBaseClient : MarshalByRefObject
     {
     }
     
@@ -39,7 +36,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// Exposes no members of its own. It is remoted by reference like the other client classes
     /// here.
     /// </summary>
-    public class AccessCoreClient : MarshalByRefObject
+    public partial class AccessCoreClient : MarshalByRefObject
     {
     }
     
@@ -47,7 +44,7 @@ namespace BRILAVIO.BriroVio.Client.Access
 
 #region Demo
 
-    public partial class DemoClient : MarshalByRefObject
+    public partial class DemoClient : EditRecordClient<Demo>
     {
         /// <summary>
         /// Returns the clock of the process that hosts this object. Through a remoting proxy that
@@ -173,7 +170,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     
 #region AdresovyBod
 
-    public partial class AdresovyBodClient : MarshalByRefObject
+    public partial class AdresovyBodClient : EditRecordClient<AdresovyBod>
     {
         #region ExecRecord overrides
 
@@ -269,7 +266,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     
 #region GlobalniHlaseni
 
-    public partial class GlobalniHlaseniClient : MarshalByRefObject
+    public partial class GlobalniHlaseniClient : EditRecordClient<GlobalniHlaseni>
     {
         #region ExecRecord overrides
 
@@ -362,7 +359,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     
 #region Hlaseni
 
-    public partial class HlaseniClient : MarshalByRefObject
+    public partial class HlaseniClient : EditRecordClient<Hlaseni>
     {
         #region ExecRecord overrides
 
@@ -448,7 +445,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     
 #region HwStruktura
 
-    public partial class HwStrukturaClient : MarshalByRefObject
+    public partial class HwStrukturaClient : EditRecordClient<HwStruktura>
     {
         #region ExecRecord overrides
 
@@ -534,7 +531,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     
 #region HwStrukturaFyzicka
 
-    public partial class HwStrukturaFyzickaClient : MarshalByRefObject
+    public partial class HwStrukturaFyzickaClient : EditRecordClient<HwStrukturaFyzicka>
     {
         #region ExecRecord overrides
 

@@ -2,8 +2,6 @@ using System;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Client.Core;
-using BRILAVIO.BriroVio.Client.Random;
-using BRILAVIO.BriroVio.Client.Scanner;
 
 namespace BRILAVIO.BriroVio.Client.Access
 {

@@ -1,5 +1,6 @@
 using System;
 using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.Access
 {
@@ -9,12 +10,12 @@ namespace BRILAVIO.BriroVio.Client.Access
     private string nazev;
     private KomunikacniLinka komunikacniLinka;
 
-    public AdresovyBod(Guid id): base(Classes.AdresovyBod, id)
+    public AdresovyBod(Guid id): base((int)KodAgenda.AdresovyBod, id)
     {
       this.OnConstructor();
     }
 
-    public AdresovyBod(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base(Classes.AdresovyBod, id, casZmeny, idZmenil, zmenil, history)
+    public AdresovyBod(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base((int)KodAgenda.AdresovyBod, id, casZmeny, idZmenil, zmenil, history)
     {
       this.OnConstructor();
     }

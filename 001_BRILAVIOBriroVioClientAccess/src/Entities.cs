@@ -1,7 +1,6 @@
 using System;
 using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.Resource;
 using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.Access
@@ -9,14 +8,14 @@ namespace BRILAVIO.BriroVio.Client.Access
     #region SkupinaOpravneni
 
     /// <summary>
-    /// Permission group record. Its object type code comes from ObjektTypDefinice and is passed to
+    /// Permission group record. Its object type code comes from KodAgenda and is passed to
     /// the EditRecord base.
     /// </summary>
     [Serializable()]
     public class SkupinaOpravneni : EditRecord
     {
         public SkupinaOpravneni(Guid id)
-            : base((int)ObjektTypDefinice.Schema.Client.Access.SkupinaOpravneni, id)
+            : base((int)KodAgenda.SkupinaOpravneni, id)
         {
             OnConstructor();
         }
@@ -26,7 +25,7 @@ namespace BRILAVIO.BriroVio.Client.Access
         /// flag.
         /// </summary>
         public SkupinaOpravneni(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history)
-            : base((int)ObjektTypDefinice.Schema.Client.Access.SkupinaOpravneni, id, casZmeny, idZmenil, zmenil, history)
+            : base((int)KodAgenda.SkupinaOpravneni, id, casZmeny, idZmenil, zmenil, history)
         {
             OnConstructor();
         }
@@ -76,13 +75,13 @@ namespace BRILAVIO.BriroVio.Client.Access
     public class SkupinaSnimacu : EditRecord
     {
         public SkupinaSnimacu(Guid id)
-            : base((int)ObjektTypDefinice.Schema.Client.Access.SkupinaSnimacu, id)
+            : base((int)KodAgenda.SkupinaSnimacu, id)
         {
             OnConstructor();
         }
 
         public SkupinaSnimacu(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history)
-            : base((int)ObjektTypDefinice.Schema.Client.Access.SkupinaSnimacu, id, casZmeny, idZmenil, zmenil, history)
+            : base((int)KodAgenda.SkupinaSnimacu, id, casZmeny, idZmenil, zmenil, history)
         {
             OnConstructor();
         }
@@ -129,13 +128,13 @@ namespace BRILAVIO.BriroVio.Client.Access
     public class SpravceZarizeni : EditRecord
     {
         public SpravceZarizeni(Guid id)
-            : base((int)ObjektTypDefinice.Schema.Client.Access.SpravceZarizeni, id)
+            : base((int)KodAgenda.SpravceZarizeni, id)
         {
             OnConstructor();
         }
 
         public SpravceZarizeni(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history)
-            : base((int)ObjektTypDefinice.Schema.Client.Access.SpravceZarizeni, id, casZmeny, idZmenil, zmenil, history)
+            : base((int)KodAgenda.SpravceZarizeni, id, casZmeny, idZmenil, zmenil, history)
         {
             OnConstructor();
         }
@@ -248,13 +247,13 @@ namespace BRILAVIO.BriroVio.Client.Access
     public class Zona : EditRecord
     {
         public Zona(Guid id)
-            : base((int)ObjektTypDefinice.Schema.Client.Access.Zona, id)
+            : base((int)KodAgenda.Zona, id)
         {
             OnConstructor();
         }
 
         public Zona(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history)
-            : base((int)ObjektTypDefinice.Schema.Client.Access.Zona, id, casZmeny, idZmenil, zmenil, history)
+            : base((int)KodAgenda.Zona, id, casZmeny, idZmenil, zmenil, history)
         {
             OnConstructor();
         }

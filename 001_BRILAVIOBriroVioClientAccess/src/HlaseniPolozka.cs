@@ -1,9 +1,6 @@
 using System;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.AgendaParts;
-using BRILAVIO.BriroVio.Client.UI;
-using BRILAVIO.BriroVio.Client.ComponentParts;
 
 
 namespace BRILAVIO.BriroVio.Client.Access

@@ -1,7 +1,6 @@
 using System;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.AgendaParts;
 
 namespace BRILAVIO.BriroVio.Client.Access
 {

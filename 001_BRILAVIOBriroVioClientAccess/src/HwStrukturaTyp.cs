@@ -1,6 +1,5 @@
 using System;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.AgendaParts;
 
 namespace BRILAVIO.BriroVio.Client.Access
 {

@@ -1,8 +1,6 @@
 using System;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.UI;
-using BRILAVIO.BriroVio.Client.AgendaParts;
 
 namespace BRILAVIO.BriroVio.Client.Access
 {

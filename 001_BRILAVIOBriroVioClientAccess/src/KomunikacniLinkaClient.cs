@@ -5,7 +5,7 @@ using System.Data.Common;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 namespace BRILAVIO.BriroVio.Client.Access
 {
-    public partial class KomunikacniLinkaClient : MarshalByRefObject
+    public partial class KomunikacniLinkaClient : EditRecordClient<KomunikacniLinka>
     {
         /// <summary>
         /// Hook for a partial class or subclass to reject a delete; the default does nothing, so

@@ -1,7 +1,7 @@
 namespace BRILAVIO.BriroVio.Client.Access
 {
     using System;
-    using BRILAVIO.BriroVio.Client.AgendaParts;
+    using BRILAVIO.BriroVio.Client.BaseObjects;
 
     #region Messenger: data class
 

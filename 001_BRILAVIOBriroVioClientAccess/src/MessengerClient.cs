@@ -5,7 +5,7 @@ using System.Data.Common;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 namespace BRILAVIO.BriroVio.Client.Access
 {
-    public partial class MessengerClient : MarshalByRefObject
+    public partial class MessengerClient : EditRecordClient<Messenger>
     {
         /// <summary>
         /// Returns the record from Get as an EditRecord, with no extra handling.

@@ -43,7 +43,7 @@ namespace BRILAVIO.BriroVio.Client.Access
 
         /// <summary>
         /// This throws when imageIndex is null. The constructor allows null for every typ except
-        /// VseStruktura.
+        /// HwStruktura.
         /// </summary>
         public int ImageIndex
         {
@@ -84,11 +84,11 @@ namespace BRILAVIO.BriroVio.Client.Access
         public MessengerDefiniceHwItem(Guid recordId, Guid? parentId, int? imageIndex, string nazev, MessengerDefiniceHwStrukturaTyp typ)
             : base()
         {
-            // Only VseStruktura nodes have an image index and may have a parent. Every other typ
+            // Only HwStruktura nodes have an image index and may have a parent. Every other typ
             // must come with a null imageIndex and a null parentId.
-            if ((typ == MessengerDefiniceHwStrukturaTyp.VseStruktura) && imageIndex == null || (typ != MessengerDefiniceHwStrukturaTyp.VseStruktura) && imageIndex != null)
+            if ((typ == MessengerDefiniceHwStrukturaTyp.HwStruktura) && imageIndex == null || (typ != MessengerDefiniceHwStrukturaTyp.HwStruktura) && imageIndex != null)
                 throw new Exception("Disharmony between 'typ' and 'imageIndex' parameters");
-            if ((typ != MessengerDefiniceHwStrukturaTyp.VseStruktura) && parentId != null)
+            if ((typ != MessengerDefiniceHwStrukturaTyp.HwStruktura) && parentId != null)
                 throw new Exception("Disharmony between 'typ' and 'parentId' parameters");
 
             this.recordId = recordId;
@@ -106,7 +106,7 @@ namespace BRILAVIO.BriroVio.Client.Access
         private void CheckOptionValue(int value)
         {
             // Option values: 0 and 1 are the node's own state, and 2 and 3 are the same states
-            // taken from the parent. A root, or any node not of type VseStruktura, cannot take a
+            // taken from the parent. A root, or any node not of type HwStruktura, cannot take a
             // value from a parent, so it is limited to 0 or 1.
             if (this.IdParent == null && value > 1)
                 throw new Exception(string.Format("Invalid value ({0}) of 'Option?' property. When 'IdParent == null', value can be 0 or 1.", value));
@@ -114,7 +114,7 @@ namespace BRILAVIO.BriroVio.Client.Access
             if (value < 0 || value > 3)
                 throw new Exception(string.Format("Invalid value ({0}) of 'Option?' property. Value can be 0, 1, 2 or 3.", value));
 
-            if (this.Typ != MessengerDefiniceHwStrukturaTyp.VseStruktura && value > 1)
+            if (this.Typ != MessengerDefiniceHwStrukturaTyp.HwStruktura && value > 1)
                 throw new Exception(string.Format("Invalid value ({0}) of 'Option?' property. When 'Typ != MessengerDefiniceHwStrukturaTyp.HwStruktura', value can be 0 or 1.", value));
         }
 

@@ -1,11 +1,12 @@
 using System;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.Access
 {
   /// <summary>
-  /// An editable record of kind ModImpl.Aktualizace, holding a name and a value.
+  /// An editable record of kind (int)KodAgenda.ModAktualizace, holding a name and a value.
   /// </summary>
   [Serializable]
   public class ModAktualizace : EditRecord
@@ -23,8 +24,8 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// The short form creates a new record. The long form also carries the change time, the
     /// changing user and the history flag.
     /// </summary>
-    public ModAktualizace(Guid id) : base(ModImpl.Aktualizace, id) { OnConstructor(); }
-    public ModAktualizace(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base(ModImpl.Aktualizace, id, casZmeny, idZmenil, zmenil, history) { OnConstructor(); }
+    public ModAktualizace(Guid id) : base((int)KodAgenda.ModAktualizace, id) { OnConstructor(); }
+    public ModAktualizace(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base((int)KodAgenda.ModAktualizace, id, casZmeny, idZmenil, zmenil, history) { OnConstructor(); }
 
     #endregion
 

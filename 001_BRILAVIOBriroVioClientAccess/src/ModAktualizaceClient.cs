@@ -5,7 +5,7 @@ using System.Data.Common;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 namespace BRILAVIO.BriroVio.Client.Access
 {
-    public partial class ModAktualizaceClient : MarshalByRefObject
+    public partial class ModAktualizaceClient : EditRecordClient<ModAktualizace>
     {
         /// <summary>
         /// Hook for a partial class or subclass to reject a delete; the default does nothing, so

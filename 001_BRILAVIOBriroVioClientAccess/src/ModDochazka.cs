@@ -1,11 +1,12 @@
 using System;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.Access
 {  
   /// <summary>
-  /// An editable record of kind ModImpl.Dochazka, holding a name and a value.
+  /// An editable record of kind (int)KodAgenda.ModDochazka, holding a name and a value.
   /// </summary>
   [Serializable]
   public class ModDochazka : EditRecord
@@ -23,8 +24,8 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// The short form creates a new record. The long form also carries the change time, the
     /// changing user and the history flag.
     /// </summary>
-    public ModDochazka(Guid id) : base(ModImpl.Dochazka, id) { OnConstructor(); }
-    public ModDochazka(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base(ModImpl.Dochazka, id, casZmeny, idZmenil, zmenil, history) { OnConstructor(); }
+    public ModDochazka(Guid id) : base((int)KodAgenda.ModDochazka, id) { OnConstructor(); }
+    public ModDochazka(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base((int)KodAgenda.ModDochazka, id, casZmeny, idZmenil, zmenil, history) { OnConstructor(); }
 
     #endregion
 

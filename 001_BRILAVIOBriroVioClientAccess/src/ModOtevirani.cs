@@ -1,11 +1,12 @@
 using System;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.Access
 {
   /// <summary>
-  /// An editable record of kind ModImpl.Otevirani, holding a name and a value.
+  /// An editable record of kind (int)KodAgenda.ModOtevirani, holding a name and a value.
   /// </summary>
   [Serializable]
   public class ModOtevirani : EditRecord
@@ -23,8 +24,8 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// The short form creates a new record. The long form also carries the change time, the
     /// changing user and the history flag.
     /// </summary>
-    public ModOtevirani(Guid id) : base(ModImpl.Otevirani, id) { OnConstructor(); }
-    public ModOtevirani(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base(ModImpl.Otevirani, id, casZmeny, idZmenil, zmenil, history) { OnConstructor(); }
+    public ModOtevirani(Guid id) : base((int)KodAgenda.ModOtevirani, id) { OnConstructor(); }
+    public ModOtevirani(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base((int)KodAgenda.ModOtevirani, id, casZmeny, idZmenil, zmenil, history) { OnConstructor(); }
  
     #endregion
 

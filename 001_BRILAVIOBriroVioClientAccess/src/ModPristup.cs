@@ -1,11 +1,12 @@
 using System;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.Access
 {
   /// <summary>
-  /// An editable record of kind ModImpl.Pristup, holding a name and a value.
+  /// An editable record of kind (int)KodAgenda.ModPristup, holding a name and a value.
   /// </summary>
   [Serializable]
   public class ModPristup : EditRecord
@@ -23,8 +24,8 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// The short form creates a new record. The long form also carries the change time, the
     /// changing user and the history flag.
     /// </summary>
-    public ModPristup(Guid id) : base(ModImpl.Pristup, id) { OnConstructor(); }
-    public ModPristup(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base(ModImpl.Pristup, id, casZmeny, idZmenil, zmenil, history) { OnConstructor(); }
+    public ModPristup(Guid id) : base((int)KodAgenda.ModPristup, id) { OnConstructor(); }
+    public ModPristup(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base((int)KodAgenda.ModPristup, id, casZmeny, idZmenil, zmenil, history) { OnConstructor(); }
  
     #endregion
 

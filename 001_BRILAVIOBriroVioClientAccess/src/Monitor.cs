@@ -3,11 +3,12 @@ using System.Collections.Generic;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Server.CommServer.Api;
+using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.Access
 {
   /// <summary>
-  /// The monitoring record, of kind ObjImpl.Monitor. It holds a list of SpravceZarizeniInfo
+  /// The monitoring record, of kind (int)KodAgenda.Monitor. It holds a list of SpravceZarizeniInfo
   /// entries.
   /// </summary>
   [Serializable]
@@ -38,8 +39,8 @@ namespace BRILAVIO.BriroVio.Client.Access
 
     #region Contructors
 
-    public Monitor(Guid id) : base(ObjImpl.Monitor, id) { OnConstructor(); }
-    public Monitor(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base(ObjImpl.Monitor, id, casZmeny, idZmenil, zmenil, history) { OnConstructor(); }
+    public Monitor(Guid id) : base((int)KodAgenda.Monitor, id) { OnConstructor(); }
+    public Monitor(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base((int)KodAgenda.Monitor, id, casZmeny, idZmenil, zmenil, history) { OnConstructor(); }
 
     #endregion
 

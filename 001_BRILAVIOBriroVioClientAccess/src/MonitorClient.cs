@@ -6,7 +6,7 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 using System.Threading;
 namespace BRILAVIO.BriroVio.Client.Access
 {
-    public partial class MonitorClient : MarshalByRefObject
+    public partial class MonitorClient : EditRecordClient<Monitor>
     {
         /// <summary>
         /// Hook for a partial class or subclass to reject a delete; the default does nothing, so

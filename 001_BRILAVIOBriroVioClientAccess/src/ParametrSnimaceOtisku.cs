@@ -1,11 +1,12 @@
 using System;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.Access
 {
   /// <summary>
-  /// Fingerprint scanner settings of kind ParImpl.ParametrSnimaceOtisku. Every device setting is a
+  /// Fingerprint scanner settings of kind (int)KodAgenda.ParametrSnimaceOtisku. Every device setting is a
   /// plain int, and no setter checks its range.
   /// </summary>
   [Serializable]
@@ -54,8 +55,8 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// The short form creates a new record. The long form also carries the change time, the
     /// changing user and the history flag.
     /// </summary>
-    public ParametrSnimaceOtisku(Guid id) : base(ParImpl.ParametrSnimaceOtisku, id) { OnConstructor(); }
-    public ParametrSnimaceOtisku(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base(ParImpl.ParametrSnimaceOtisku, id, casZmeny, idZmenil, zmenil, history) { OnConstructor(); }
+    public ParametrSnimaceOtisku(Guid id) : base((int)KodAgenda.ParametrSnimaceOtisku, id) { OnConstructor(); }
+    public ParametrSnimaceOtisku(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base((int)KodAgenda.ParametrSnimaceOtisku, id, casZmeny, idZmenil, zmenil, history) { OnConstructor(); }
 
     #endregion
 

@@ -5,7 +5,7 @@ using System.Data.Common;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 namespace BRILAVIO.BriroVio.Client.Access
 {
-    public partial class ParametrSnimaceOtiskuClient : MarshalByRefObject
+    public partial class ParametrSnimaceOtiskuClient : EditRecordClient<ParametrSnimaceOtisku>
     {
         /// <summary>
         /// Hook for a partial class or subclass to reject a delete; the default does nothing, so

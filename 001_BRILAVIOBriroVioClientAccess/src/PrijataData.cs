@@ -1,11 +1,12 @@
 using System;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.Access
 {
   /// <summary>
-  /// An event received from a device, of kind ModImpl.PrijataData. It is read-only apart from the
+  /// An event received from a device, of kind (int)KodAgenda.PrijataData. It is read-only apart from the
   /// identifier text and the event text.
   /// </summary>
   [Serializable]
@@ -33,7 +34,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     public PrijataData(Guid id, DateTime casZmeny, bool history, string hwStruktura, string adresovyBod, 
       string komunikacniLinka, string spravceZarizeni, string identifikator, string drzitel, string hlaseni, 
       int smer, int udalost, DateTime casUdalosti, string udalostText, string zona)
-      : base(ModImpl.PrijataData, id, casZmeny, Guid.Empty, string.Empty, history)
+      : base((int)KodAgenda.PrijataData, id, casZmeny, Guid.Empty, string.Empty, history)
     {
       this.hwStruktura = hwStruktura;
       this.adresovyBod = adresovyBod;

@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// <summary>
     /// <p class="descr">Přijatá data.</p>
     /// </summary>
-    public partial class PrijataDataClient: MarshalByRefObject
+    public partial class PrijataDataClient : EditRecordClient<PrijataData>
     {
 
         #region "Edit Methods"

@@ -46,8 +46,8 @@ namespace BRILAVIO.BriroVio.Client.Access
 
         public PristupPravoObjektTyp TypResult
         {
-            // Neurceno means no own type, and the parent's type is used in its place.
-            get { return Typ == PristupPravoObjektTyp.Neurceno ? TypParent : Typ; }
+            // DleNadrazeneUrovne means no own type, and the parent's type is used in its place.
+            get { return Typ == PristupPravoObjektTyp.DleNadrazeneUrovne ? TypParent : Typ; }
         }
 
         private string organizacniStrukturaAccess;

@@ -1,11 +1,12 @@
 using System;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.Access
 {
   /// <summary>
-  /// An access calendar record of kind ParImpl.PristupovyKalendar, with a name and a default flag.
+  /// An access calendar record of kind (int)KodAgenda.PristupovyKalendar, with a name and a default flag.
   /// </summary>
   [Serializable]
   public class PristupovyKalendar : EditRecord
@@ -24,8 +25,8 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// The short form creates a new record. The long form also carries the change time, the
     /// changing user and the history flag.
     /// </summary>
-    public PristupovyKalendar(Guid id) : base(ParImpl.PristupovyKalendar, id) { OnConstructor(); }
-    public PristupovyKalendar(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base(ParImpl.PristupovyKalendar, id, casZmeny, idZmenil, zmenil, history) { OnConstructor(); }
+    public PristupovyKalendar(Guid id) : base((int)KodAgenda.PristupovyKalendar, id) { OnConstructor(); }
+    public PristupovyKalendar(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history) : base((int)KodAgenda.PristupovyKalendar, id, casZmeny, idZmenil, zmenil, history) { OnConstructor(); }
 
     #endregion
 

@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// <summary>
     /// <p class="descr">Přístupový kalendář.</p>
     /// </summary>
-    public partial class PristupovyKalendarClient: MarshalByRefObject
+    public partial class PristupovyKalendarClient : EditRecordClient<PristupovyKalendar>
     {
 
         #region "PUT/POST"

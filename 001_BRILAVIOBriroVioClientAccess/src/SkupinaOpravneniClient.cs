@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// <summary>
     /// <p class="descr">Skupina oprávnění.</p>
     /// </summary>
-    public partial class SkupinaOpravneniClient: MarshalByRefObject
+    public partial class SkupinaOpravneniClient : EditRecordClient<SkupinaOpravneni>
     {
 
         #region "PUT/POST"

@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// <summary>
     /// <p class="descr">Skupina snímačů.</p>
     /// </summary>
-    public partial class SkupinaSnimacuClient: MarshalByRefObject
+    public partial class SkupinaSnimacuClient : EditRecordClient<SkupinaSnimacu>
     {
 
         #region "PUT/POST"

@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// <summary>
     /// <p class="descr">Správce zařízení.</p>
     /// </summary>
-    public partial class SpravceZarizeniClient: MarshalByRefObject
+    public partial class SpravceZarizeniClient : EditRecordClient<SpravceZarizeni>
     {
 
         #region "PUT/POST"

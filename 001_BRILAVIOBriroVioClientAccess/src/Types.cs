@@ -91,7 +91,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     public enum MessengerDefiniceZpusobZpracovaniPodminek
     {
         PrimeRizeniVystupu = 0,
-        GlobalniMessenger = 1
+        GlobalniMessenger = 1, CORCAND = GlobalniMessenger
     }
 
     /// <summary>
@@ -159,7 +159,7 @@ namespace BRILAVIO.BriroVio.Client.Access
 
     public enum MessengerDefiniceTypObjekt
     {
-        VseStruktura = 1,
+        VseStruktura = 1, VsechnoKRoleVeStrukture = VseStruktura,
         Osoby = 2,
         Vozidla = 3
     }
@@ -206,7 +206,7 @@ namespace BRILAVIO.BriroVio.Client.Access
         /// <summary>
         /// HW struktura
         /// </summary>
-        HwStruktura = 4
+        HwStruktura = 4, Zona = HwStruktura
     }
 
     /// <summary>
@@ -243,7 +243,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     public enum MessengerDefiniceAkceAdresovyBodAkce
     {
         Vypnout,
-        Zapnout,
+        Zapnout, Delej = Zapnout,
         Prepnout,
         AutomatickyRezimVypnout,
         AutomatickyRezimZapnout
@@ -293,22 +293,23 @@ namespace BRILAVIO.BriroVio.Client.Access
         /// <summary>
         /// dle nadřazené úrovně
         /// </summary>
-        DleNadrazeneUrovne = 0,
+        DleNadrazeneUrovne = 0, Unknown = DleNadrazeneUrovne, DleNadrazene = DleNadrazeneUrovne,
+        PristupdleNadrazeneURovne = DleNadrazeneUrovne, Zdedene = DleNadrazeneUrovne,
 
         /// <summary>
         /// ve vlastní struktuře
         /// </summary>
-        Vlastni = 1,
+        Vlastni = 1, OrganizacniStruktura = Vlastni,
 
         /// <summary>
         /// ve skupině opravnění
         /// </summary>
-        SkupinaOpravneni = 2,
+        SkupinaOpravneni = 2, SkupinyOpravneni = SkupinaOpravneni,
 
         /// <summary>
         /// do skupin snímačů
         /// </summary>
-        SkupinySnimacu = 3
+        SkupinySnimacu = 3, SkupinaSnimacu = SkupinySnimacu
     }
 
     /// <summary>

@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// <summary>
     /// <p class="descr">Bezpečnostní zóna.</p>
     /// </summary>
-    public partial class ZonaClient: MarshalByRefObject
+    public partial class ZonaClient : EditRecordClient<Zona>
     {
 
         #region "PUT/POST"

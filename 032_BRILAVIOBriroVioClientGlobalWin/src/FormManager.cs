@@ -378,7 +378,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             {
                 // The owning form is found through a ribbon manager first. If that cast fails, it
                 // falls back to a plain BarManager passed as sender.
-                form = (frmBase)((RibbonControl)e.Item.Manager.Form).FindForm();
+                form = (frmBase)((DevExpress.XtraBars.Ribbon.RibbonControl)e.Item.Manager.Form).FindForm();
             }
             catch
             {
@@ -1026,7 +1026,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
         private void LayoutBarItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            frmBase form = (frmBase)((RibbonControl)e.Item.Manager.Form).FindForm();
+            frmBase form = (frmBase)((DevExpress.XtraBars.Ribbon.RibbonControl)e.Item.Manager.Form).FindForm();
 
             if (e.Item.Name == layoutBarItemNameAddToCustom)
             {

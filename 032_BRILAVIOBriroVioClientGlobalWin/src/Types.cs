@@ -62,6 +62,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         public Guid? IdPrevious { get; private set; }
         public Guid? IdLast { get; private set; }
         public Guid? IdFirst { get; private set; }
+        public bool Next { get { return IdNext.HasValue; } }
+        public bool Previous { get { return IdPrevious.HasValue; } }
+        public bool Last { get { return IdLast.HasValue; } }
+        public bool First { get { return IdFirst.HasValue; } }
 
         public ListPositionInfo(Guid idRecord, Guid? idNext, Guid? idPrevious, Guid? idLast, Guid? idFirst)
         {

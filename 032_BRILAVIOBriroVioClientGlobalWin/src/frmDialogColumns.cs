@@ -562,7 +562,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
 		private void frmDialogColumn_Load(object sender, EventArgs e)
 		{
-			if (DialogActivePage == DialogColumnsPage.Trideni) { trlZobrazeni.Visible = true; }
+			if (DialogActivePage == DialogColumnsPage.Radit) { trlZobrazeni.Visible = true; }
 		}
 
 		private void frmDialogColumn_SizeChanged(object sender, EventArgs e)

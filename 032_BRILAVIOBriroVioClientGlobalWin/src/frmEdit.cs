@@ -444,7 +444,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
         protected override FormPrintInfo CreatePrintInfo()
         {
-            return new FormPrintInfo(FormType.EditForm, this.Agenda, this.bbiDataTisk, this.layoutControl);
+            return new FormPrintInfo(FormType.Edit, this.Agenda, this.bbiDataTisk, this.layoutControl);
         }
 
         /// <summary>

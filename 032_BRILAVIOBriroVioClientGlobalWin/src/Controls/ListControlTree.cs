@@ -857,22 +857,22 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
         {
             switch (exportType)
             {
-                case ControlExportType.Html:
+                case ControlExportType.HTML:
                     this.ExportToHtml(fileName);
                     break;
-                case ControlExportType.Mht:
+                case ControlExportType.MHT:
                     this.ExportToMht(fileName, new DevExpress.XtraPrinting.MhtExportOptions());
                     break;
-                case ControlExportType.Pdf:
+                case ControlExportType.PDF:
                     this.ExportToPdf(fileName);
                     break;
-                case ControlExportType.Rtf:
+                case ControlExportType.RTF:
                     this.ExportToRtf(fileName);
                     break;
-                case ControlExportType.Text:
+                case ControlExportType.TXT:
                     this.ExportToText(fileName);
                     break;
-                case ControlExportType.Xls:
+                case ControlExportType.XLS:
                     this.ExportToXls(fileName);
                         break;
                 default:

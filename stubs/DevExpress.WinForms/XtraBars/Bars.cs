@@ -137,7 +137,14 @@ namespace DevExpress.XtraBars
     public void Refresh() { foreach (var v in views.ToArray()) UpdateView(v, v.Tag is bool && (bool)v.Tag); }
   }
 
-  public class BarButtonItem : BarItem
+  /// <summary>The common base of the button and check items.</summary>
+  public class BarBaseButtonItem : BarItem
+  {
+    public BarBaseButtonItem() { }
+    public BarBaseButtonItem(BarManager manager, string caption) : base(manager, caption) { }
+  }
+
+  public class BarButtonItem : BarBaseButtonItem
   {
     private bool down;
     public BarButtonItem() { }
@@ -176,7 +183,7 @@ namespace DevExpress.XtraBars
     }
   }
 
-  public class BarCheckItem : BarItem
+  public class BarCheckItem : BarBaseButtonItem
   {
     private bool isChecked;
     public BarCheckItem() { }
@@ -266,7 +273,10 @@ namespace DevExpress.XtraBars
   }
 
   /// <summary>An item that opens a sub-menu of its own item links.</summary>
-  public class BarLinkContainerItem : BarLinksHolder
+  /// <summary>The common base of the items that open their own links (sub-items, link containers).</summary>
+  public class BarCustomContainerItem : BarLinksHolder { }
+
+  public class BarLinkContainerItem : BarCustomContainerItem
   {
     public event EventHandler Popup;
 
@@ -291,26 +301,47 @@ namespace DevExpress.XtraBars
     protected internal override ToolStripItem CreateView(BarItemLink link, bool inMenu, bool large) { return base.CreateView(link, true, large); }
   }
 
-  /// <summary>The list of the open MDI child forms of the manager's form; choosing one activates it.</summary>
+  /// <summary>The list of the visible MDI child forms of the manager's form; choosing one sets ItemIndex, which activates it.</summary>
   public class BarMdiChildrenListItem : BarItem
   {
+    private readonly List<ToolStripMenuItem> lists = new List<ToolStripMenuItem>();
+
+    /// <summary>The form whose MDI children are listed.</summary>
+    public Form Form { get { return Manager == null || Manager.Form == null ? null : Manager.Form as Form ?? Manager.Form.FindForm(); } }
+
+    private Form[] Children() { return Form == null ? new Form[0] : Array.FindAll(Form.MdiChildren, f => f.Visible); }
+
+    /// <summary>The index of the active child among the listed children; setting it activates that child.</summary>
+    public virtual int ItemIndex
+    {
+      get { return Form == null ? -1 : Array.IndexOf(Children(), Form.ActiveMdiChild); }
+      set { Form[] children = Children(); if (value >= 0 && value < children.Length) children[value].Activate(); }
+    }
+
+    /// <summary>Fills the shown lists again with the children.</summary>
+    protected void CreateItems() { foreach (var view in lists) Fill(view); }
+
+    private void Fill(ToolStripMenuItem view)
+    {
+      view.DropDownItems.Clear();
+      Form[] children = Children();
+      int active = ItemIndex;
+      for (int i = 0; i < children.Length; i++)
+      {
+        int index = i;
+        var item = new ToolStripMenuItem(children[i].Text, null, (a, b) => ItemIndex = index);
+        item.Checked = i == active;
+        view.DropDownItems.Add(item);
+      }
+    }
+
     protected internal override ToolStripItem CreateView(BarItemLink link, bool inMenu, bool large)
     {
       var view = new ToolStripMenuItem();
       view.DropDownItems.Add(new ToolStripMenuItem());
-      view.DropDownOpening += (s, e) =>
-      {
-        view.DropDownItems.Clear();
-        Form form = Manager == null ? null : Manager.Form as Form ?? (Manager.Form == null ? null : Manager.Form.FindForm());
-        if (form == null) return;
-        foreach (Form child in form.MdiChildren)
-        {
-          Form f = child;
-          var i = new ToolStripMenuItem(f.Text, null, (a, b) => f.Activate());
-          i.Checked = f == form.ActiveMdiChild;
-          view.DropDownItems.Add(i);
-        }
-      };
+      view.DropDownOpening += (s, e) => Fill(view);
+      lists.Add(view);
+      view.Disposed += (s, e) => lists.Remove(view);
       return Track(view, link, large);
     }
   }
@@ -323,7 +354,9 @@ namespace DevExpress.XtraBars
     public bool BeginGroup { get; set; }
     public string Caption { get { return Item.Caption; } set { Item.Caption = value; } }
     public BarItemPaintStyle PaintStyle { get; set; }
-    public bool Visible { get { return Item.Visibility != BarItemVisibility.Never; } }
+    private bool hidden;
+    /// <summary>Whether the link is shown: it may be hidden on its own, and is hidden with its item.</summary>
+    public bool Visible { get { return !hidden && Item.Visibility != BarItemVisibility.Never; } set { hidden = !value; } }
     public string KeyTip { get; set; }
     public BarItemLinkCollection Links { get; private set; }
     public void Focus() { }
@@ -337,6 +370,7 @@ namespace DevExpress.XtraBars
 
     public BarItemLink Add(BarItem item) { var l = new BarItemLink(item, this); base.Add(l); return l; }
     public BarItemLink Add(BarItem item, bool beginGroup) { var l = Add(item); l.BeginGroup = beginGroup; return l; }
+    public BarItemLink Add(BarItem item, string keyTip) { var l = Add(item); l.KeyTip = keyTip; return l; }
     /// <summary>Key tips are not shown by the stand-in.</summary>
     public BarItemLink Add(BarItem item, bool beginGroup, string keyTip, string dropDownKeyTip, bool userDefined) { return Add(item, beginGroup); }
     public BarItemLink Insert(int index, BarItem item) { var l = new BarItemLink(item, this); base.Insert(index, l); return l; }
@@ -353,6 +387,7 @@ namespace DevExpress.XtraBars
     {
       foreach (BarItemLink l in this)
       {
+        if (!l.Visible) continue;
         if (l.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
         ToolStripItem v = l.Item.CreateView(l, inMenu, large);
         if (l.Item.Alignment == BarItemLinkAlignment.Right) v.Alignment = ToolStripItemAlignment.Right;
@@ -569,13 +604,11 @@ namespace DevExpress.XtraBars
   }
 
   /// <summary>A pop-up menu of item links, shown as a Windows Forms context menu.</summary>
-  public class PopupMenu : Component
+  public class PopupMenu : BarLinksHolder
   {
-    private readonly BarItemLinkCollection itemLinks = new BarItemLinkCollection(null);
-    private readonly LinksInfo linksPersistInfo;
     private ContextMenuStrip menu;
 
-    public PopupMenu() { linksPersistInfo = new LinksInfo(itemLinks); }
+    public PopupMenu() { }
     public PopupMenu(IContainer container) : this() { if (container != null) container.Add(this); }
     public PopupMenu(BarManager manager) : this() { Manager = manager; }
 
@@ -583,17 +616,13 @@ namespace DevExpress.XtraBars
     public event EventHandler Popup;
     public event EventHandler CloseUp;
 
-    public BarManager Manager { get; set; }
+    public new BarManager Manager { get { return base.Manager; } set { base.Manager = value; } }
     public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
-    public string Name { get; set; }
-    public BarItemLinkCollection ItemLinks { get { return itemLinks; } }
-    public LinksInfo LinksPersistInfo { get { return linksPersistInfo; } }
     public bool Visible { get { return menu != null && menu.Visible; } }
 
-    public void AddItem(BarItem item) { itemLinks.Add(item); }
-    public void AddItems(BarItem[] items) { itemLinks.AddRange(items); }
+    public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
 
-    internal void FillMenu(ToolStripItemCollection target) { itemLinks.FillMenu(target); }
+    internal void FillMenu(ToolStripItemCollection target) { ItemLinks.FillMenu(target); }
 
     /// <summary>Opens the menu at a screen point.</summary>
     public void ShowPopup(Point point)

@@ -18,6 +18,8 @@ namespace DevExpress.XtraEditors
     public LabelAutoSizeMode AutoSizeMode { get { return AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None; } set { AutoSize = value != LabelAutoSizeMode.None && value != LabelAutoSizeMode.Vertical; } }
     public IStyleController StyleController { get; set; }
     public ImageList ImageList2 { get; set; }
+    /// <summary>Whether HTML tags in the text are rendered; the stand-in shows the text as it is.</summary>
+    public bool AllowHtmlString { get; set; }
     public new BorderStyles BorderStyle { get; set; }
   }
 
@@ -72,6 +74,10 @@ namespace DevExpress.XtraEditors
 
   public class XtraForm : Form
   {
+    /// <summary>Whether the form may be painted by the skin; skins change nothing in the stand-in.</summary>
+    protected virtual bool GetAllowSkin() { return false; }
+    /// <summary>Repaints the form after a skin change.</summary>
+    protected void UpdateSkinPainter() { Invalidate(true); }
     public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
   }
 

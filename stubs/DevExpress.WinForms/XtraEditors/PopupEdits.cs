@@ -123,7 +123,27 @@ namespace DevExpress.XtraEditors
     /// <summary>The value that choosing an item gives.</summary>
     protected virtual object ItemValue(object item) { return item; }
 
-    protected override Control CreatePopupControl() { return CreateListPopup(Properties.Items, SelectedItem); }
+    /// <summary>Lets the handler set the colours of each item of the drop-down list (or draw it itself).</summary>
+    public event ListBoxDrawItemEventHandler DrawItem;
+
+    protected override Control CreatePopupControl()
+    {
+      ListBox list = CreateListPopup(Properties.Items, SelectedItem);
+      if (DrawItem == null) return list;
+      list.DrawMode = DrawMode.OwnerDrawFixed;
+      list.DrawItem += (s, e) =>
+      {
+        bool selected = (e.State & DrawItemState.Selected) != 0;
+        DevExpress.Utils.AppearanceObject appearance = new DevExpress.Utils.AppearanceObject();
+        ListBoxDrawItemEventArgs args = new ListBoxDrawItemEventArgs(e.Graphics, appearance, e.Bounds, e.Index >= 0 ? list.Items[e.Index] : null, e.Index, e.State);
+        DrawItem(this, args);
+        if (args.Handled || e.Index < 0) return;
+        using (Brush back = new SolidBrush(selected ? SystemColors.Highlight : appearance.BackColor.IsEmpty ? list.BackColor : appearance.BackColor)) e.Graphics.FillRectangle(back, e.Bounds);
+        Color fore = selected ? SystemColors.HighlightText : appearance.ForeColor.IsEmpty ? list.ForeColor : appearance.ForeColor;
+        TextRenderer.DrawText(e.Graphics, list.GetItemText(list.Items[e.Index]), list.Font, e.Bounds, fore, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+      };
+      return list;
+    }
     protected override object GetPopupValue(Control popup) { var l = (ListBox)popup; return l.SelectedItem != null ? ItemValue(l.SelectedItem) : EditValue; }
 
     protected override string FormatValue(object value)

@@ -16,6 +16,7 @@ namespace DevExpress.XtraEditors
   public class TextBoxMaskBox : TextBox
   {
     public TextBoxMaskBox() { BorderStyle = System.Windows.Forms.BorderStyle.None; }
+    public TextBoxMaskBox(TextEdit owner) : this() { }
     public object EditValue { get { return Text; } }
   }
 
@@ -27,10 +28,11 @@ namespace DevExpress.XtraEditors
 
     public TextEdit()
     {
-      box = new TextBoxMaskBox();
+      box = CreateMaskBoxInstance();
       box.Dock = DockStyle.Fill;
       box.TextChanged += BoxTextChanged;
       ForwardEvents(box);
+      box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter && Properties.ValidateOnEnterKey) DoValidate(); };
       Controls.Add(box);
       Padding = new Padding(2);
       BackColor = SystemColors.Window;
@@ -41,6 +43,9 @@ namespace DevExpress.XtraEditors
     public override string EditorTypeName { get { return "TextEdit"; } }
     public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
     public TextBoxMaskBox MaskBox { get { return box; } }
+
+    /// <summary>The inner text box; called once by the constructor.</summary>
+    protected virtual TextBoxMaskBox CreateMaskBoxInstance() { return new TextBoxMaskBox(this); }
 
     [Browsable(true)]
     public override string Text { get { return box == null ? base.Text : box.Text; } set { if (box != null) box.Text = value; else base.Text = value; } }

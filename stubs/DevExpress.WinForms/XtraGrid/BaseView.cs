@@ -218,6 +218,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler RowCountChanged;
         public event EventHandler ShownEditor;
         public event CancelEventHandler ShowingEditor;
+        /// <summary>Raised when a filter editor is built for the view; the stand-in's column menu offers none.</summary>
+        public event DevExpress.XtraEditors.FilterControlEventHandler FilterEditorCreated;
 
         internal void RaiseColumnFilterChanged() { if (ColumnFilterChanged != null) ColumnFilterChanged(this, EventArgs.Empty); }
         internal bool HasCustomDrawCell { get { return CustomDrawCell != null; } }
@@ -723,6 +725,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 dc.Resizable = c.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
                 if (c.SortOrder != ColumnSortOrder.None) dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
                 t.Columns.Add(dc);
+                dc.Frozen = c.Fixed == FixedStyle.Left;
             }
             ApplyViewOptions(t);
             SyncControl();

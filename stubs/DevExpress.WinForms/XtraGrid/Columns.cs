@@ -11,6 +11,8 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Columns
 {
+    public enum FixedStyle { None, Left, Right }
+
     /// <summary>A column of a grid view: a field of the data source or an unbound column.</summary>
     public class GridColumn : Component
     {
@@ -58,6 +60,9 @@ namespace DevExpress.XtraGrid.Columns
         public UnboundColumnType UnboundType { get { return unboundType; } set { unboundType = value; Changed(); } }
 
         public int Width { get { return width; } set { width = value; Changed(); } }
+        private FixedStyle fixedStyle;
+        /// <summary>A column fixed to the left stays in place when the table scrolls sideways.</summary>
+        public FixedStyle Fixed { get { return fixedStyle; } set { fixedStyle = value; Changed(); } }
 
         public bool Visible
         {

@@ -48,7 +48,8 @@ namespace DevExpress.XtraGrid
     {
         private readonly GridControl owner;
         internal ViewRepositoryCollection(GridControl owner) { this.owner = owner; }
-        public BaseView this[int index] { get { return (BaseView)List[index]; } }
+        /// <summary>The views of the stand-in are all table views (GridView or BandedGridView).</summary>
+        public GridView this[int index] { get { return (GridView)List[index]; } }
         public int Add(BaseView view) { return List.Add(view); }
         public void AddRange(BaseView[] views) { foreach (BaseView v in views) if (!List.Contains(v)) Add(v); }
         public bool Contains(BaseView view) { return List.Contains(view); }

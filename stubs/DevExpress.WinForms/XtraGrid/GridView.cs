@@ -122,6 +122,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int ImageIndex { get; set; }
     }
 
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+    /// <summary>Lets the handler set the colours of one cell before it is shown.</summary>
+    public class RowCellStyleEventArgs : EventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance) { RowHandle = rowHandle; Column = column; Appearance = appearance; }
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public AppearanceObject Appearance { get; private set; }
+    }
+
     /// <summary>A table of rows and columns.</summary>
     public class GridView : ColumnView
     {
@@ -155,6 +165,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event GridMenuEventHandler ShowGridMenu;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
         public event RowFilterEventHandler CustomRowFilter;
+        public event RowCellStyleEventHandler RowCellStyle;
 
         /// <summary>Whether the row has a cell in a group footer: only grouped rows do, and this view groups none.</summary>
         public virtual bool IsExistAnyRowFooterCell(int RowHandle) { return false; }
@@ -191,7 +202,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!Appearance.FocusedRow.ForeColor.IsEmpty) t.DefaultCellStyle.SelectionForeColor = Appearance.FocusedRow.ForeColor;
         }
 
-        /// <summary>Colours a cell by the format conditions its row (or the cell) meets.</summary>
+        /// <summary>Colours a cell by the format conditions its row (or the cell) meets, then by the RowCellStyle handler.</summary>
         internal void ApplyConditions(int rowHandle, GridColumn column, DataGridViewCellStyle style)
         {
             foreach (StyleFormatCondition c in FormatConditions)
@@ -202,6 +213,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (c.Appearance.Options.UseBackColor) style.BackColor = c.Appearance.BackColor;
                 if (c.Appearance.Options.UseFont) style.Font = c.Appearance.Font;
             }
+            if (RowCellStyle == null) return;
+            RowCellStyleEventArgs e = new RowCellStyleEventArgs(rowHandle, column, new AppearanceObject());
+            RowCellStyle(this, e);
+            if (e.Appearance.Options.UseForeColor) style.ForeColor = e.Appearance.ForeColor;
+            if (e.Appearance.Options.UseBackColor) style.BackColor = e.Appearance.BackColor;
+            if (e.Appearance.Options.UseFont) style.Font = e.Appearance.Font;
         }
 
         private bool ConditionMet(StyleFormatCondition c, int rowHandle)

@@ -51,7 +51,7 @@ namespace DevExpress.XtraLayout
     public bool TextVisible { get { return textVisible; } set { textVisible = value; Relayout(); } }
     public Size TextSize { get; set; }
     public int TextToControlDistance { get; set; }
-    public TextLocation TextLocation { get; set; }
+    public Locations TextLocation { get; set; }
     public Point Location { get; set; }
     public Size Size { get; set; }
     public Size MinSize { get; set; }
@@ -83,10 +83,16 @@ namespace DevExpress.XtraLayout
     public LayoutControlItem(LayoutControl layoutControl, Control control) { Control = control; if (layoutControl != null) layoutControl.Root.AddItem(this); }
     public Control Control { get { return control; } set { control = value; Relayout(); } }
     public Image Image { get; set; }
+    /// <summary>Raised each time the layout shows the item's control.</summary>
+    public event EventHandler Shown;
+    /// <summary>Whether the item's control was shown by the last layout.</summary>
+    public bool Visible { get; internal set; }
 
     internal override void Arrange(Rectangle b, List<Control> shown, List<Label> labels)
     {
       if (control == null) return;
+      Visible = true;
+      if (Shown != null) Shown(this, EventArgs.Empty);
       Rectangle c = b;
       if (TextVisible && Text.Length > 0)
       {
@@ -94,7 +100,7 @@ namespace DevExpress.XtraLayout
         int h = TextSize.Height > 0 ? TextSize.Height : 13;
         var label = new Label { Text = Text, AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
         AppearanceItemCaption.ApplyTo(label);
-        if (TextLocation == TextLocation.Top) { label.Bounds = new Rectangle(b.X, b.Y, b.Width, h); c = new Rectangle(b.X, b.Y + h + TextToControlDistance, b.Width, Math.Max(0, b.Height - h - TextToControlDistance)); }
+        if (TextLocation == Locations.Top) { label.Bounds = new Rectangle(b.X, b.Y, b.Width, h); c = new Rectangle(b.X, b.Y + h + TextToControlDistance, b.Width, Math.Max(0, b.Height - h - TextToControlDistance)); }
         else { label.Bounds = new Rectangle(b.X, b.Y, w, Math.Min(b.Height, Math.Max(h, 20))); c = new Rectangle(b.X + w + TextToControlDistance + 5, b.Y, Math.Max(0, b.Width - w - TextToControlDistance - 5), b.Height); }
         labels.Add(label);
       }
@@ -130,11 +136,13 @@ namespace DevExpress.XtraLayout
     public bool GroupBordersVisible { get { return groupBordersVisible; } set { groupBordersVisible = value; Relayout(); } }
     public bool EnableIndentsWithoutBorders { get; set; }
     public bool ExpandButtonVisible { get; set; }
+    public GroupElementLocation ExpandButtonLocation { get; set; }
     public int CaptionImageIndex { get; set; }
     public Image CaptionImage { get; set; }
     public new LayoutControl Owner { get { return owner ?? (Parent == null ? null : Parent.Owner); } }
     public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; items.Add(i); return i; }
     public BaseLayoutItem AddItem(BaseLayoutItem item) { items.Add(item); return item; }
+    public void Add(BaseLayoutItem item) { items.Add(item); }
 
     internal override void Arrange(Rectangle b, List<Control> shown, List<Label> labels)
     {
@@ -158,9 +166,12 @@ namespace DevExpress.XtraLayout
     }
   }
 
-  public class LayoutControlGroup : LayoutGroup
+  public class LayoutControlGroup : LayoutGroup, ISupportInitialize
   {
     public LayoutControlGroup() { }
+    /// <summary>Holds back the owner's layout until EndInit.</summary>
+    public void BeginInit() { if (Owner != null) Owner.BeginInit(); }
+    public void EndInit() { if (Owner != null) Owner.EndInit(); }
   }
 
   public class LayoutTabPageChangedEventArgs : EventArgs
@@ -212,8 +223,15 @@ namespace DevExpress.XtraLayout
   }
 
   /// <summary>Lays out the controls of its Root group; a control of an item that is not shown is hidden.</summary>
-  public class LayoutControl : ContainerControl, ISupportInitialize
+  public class LayoutControl : ContainerControl, ISupportInitialize, DevExpress.XtraEditors.IStyleController
   {
+    private readonly AppearanceObject styleAppearance = new AppearanceObject();
+    AppearanceObject DevExpress.XtraEditors.IStyleController.Appearance { get { return styleAppearance; } }
+
+    /// <summary>Every item of the layout, groups and their items in order.</summary>
+    public List<BaseLayoutItem> Items { get { var all = new List<BaseLayoutItem>(); Collect(root, all); return all; } }
+    private static void Collect(LayoutGroup g, List<BaseLayoutItem> all) { foreach (BaseLayoutItem i in g.Items) { all.Add(i); var sub = i as LayoutGroup; if (sub != null) Collect(sub, all); } }
+
     private LayoutControlGroup root;
     private readonly List<Label> labels = new List<Label>();
     private int lockCount;
@@ -241,6 +259,7 @@ namespace DevExpress.XtraLayout
       foreach (var l in labels) { Controls.Remove(l); l.Dispose(); }
       labels.Clear();
       var shown = new List<Control>();
+      foreach (BaseLayoutItem i in Items) { var ci = i as LayoutControlItem; if (ci != null) ci.Visible = false; }
       root.Arrange(new Rectangle(0, 0, Width, Height), shown, labels);
       foreach (Control c in Controls) if (!shown.Contains(c) && !(c is Label && labels.Contains((Label)c))) c.Visible = false;
       foreach (var l in labels) Controls.Add(l);

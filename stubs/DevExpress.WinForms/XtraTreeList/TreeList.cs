@@ -55,6 +55,7 @@ namespace DevExpress.XtraTreeList
         public int Count { get { return nodes.Count; } }
         public TreeListNode this[int index] { get { return nodes[index]; } }
         public bool Contains(TreeListNode node) { return nodes.Contains(node); }
+        public void Add(IEnumerable nodes) { foreach (TreeListNode node in nodes) Add(node); }
         public void Add(TreeListNode node) { if (node != null && !nodes.Contains(node)) { if (!treeList.OptionsSelection.MultiSelect) nodes.Clear(); nodes.Add(node); treeList.OnSelectionChanged(); } }
         public void Remove(TreeListNode node) { if (nodes.Remove(node)) treeList.OnSelectionChanged(); }
         public void Clear() { if (nodes.Count > 0) { nodes.Clear(); treeList.OnSelectionChanged(); } }
@@ -74,6 +75,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowCheckBoxes { get; set; }
         public bool AutoWidth { get; set; }
         public bool ShowFocusedFrame { get; set; }
+        public bool ShowSummaryFooter { get; set; }
     }
 
     public class TreeListOptionsBehavior
@@ -85,6 +87,7 @@ namespace DevExpress.XtraTreeList
         public bool ExpandNodeOnDrag { get; set; }
         public bool CanCloneNodesOnDrop { get; set; }
         public bool AutoChangeParent { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
     }
 
     public class TreeListOptionsSelection
@@ -104,7 +107,16 @@ namespace DevExpress.XtraTreeList
 
     public class TreeListAppearanceCollection
     {
-        public TreeListAppearanceCollection() { FocusedRow = new AppearanceObject(); HideSelectionRow = new AppearanceObject(); }
+        public TreeListAppearanceCollection()
+        {
+            FocusedRow = new AppearanceObject(); HideSelectionRow = new AppearanceObject(); Row = new AppearanceObject(); SelectedRow = new AppearanceObject();
+            HeaderPanel = new AppearanceObject(); FooterPanel = new AppearanceObject(); GroupFooter = new AppearanceObject();
+        }
+        public AppearanceObject Row { get; private set; }
+        public AppearanceObject SelectedRow { get; private set; }
+        public AppearanceObject HeaderPanel { get; private set; }
+        public AppearanceObject FooterPanel { get; private set; }
+        public AppearanceObject GroupFooter { get; private set; }
         public AppearanceObject FocusedRow { get; private set; }
         public AppearanceObject HideSelectionRow { get; private set; }
     }
@@ -130,6 +142,14 @@ namespace DevExpress.XtraTreeList
     {
         public NodeEventArgs(TreeListNode node) { Node = node; }
         public TreeListNode Node { get; private set; }
+    }
+
+    /// <summary>The caption a column header is drawn with (the tree list's column headers are not custom drawn by the stand-in).</summary>
+    public class CustomDrawColumnHeaderEventArgs : EventArgs
+    {
+        public CustomDrawColumnHeaderEventArgs(TreeListColumn column, string caption) { Column = column; Caption = caption; }
+        public TreeListColumn Column { get; private set; }
+        public string Caption { get; set; }
     }
 
     public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
@@ -295,6 +315,45 @@ namespace DevExpress.XtraTreeList
         public object StateImageList { get; set; }
         public object MenuManager { get; set; }
         public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; tree.AllowDrop = value; } }
+        public int AllNodesCount { get { int n = 0; foreach (TreeListNode node in AllNodes()) n++; return n; } }
+
+        /// <summary>The nodes as the tree shows them: shown by the filter, under expanded parents, in order.</summary>
+        private List<TreeListNode> VisibleNodes()
+        {
+            List<TreeListNode> result = new List<TreeListNode>();
+            AddVisible(Nodes, result);
+            return result;
+        }
+
+        private void AddVisible(TreeListNodes nodes, List<TreeListNode> result)
+        {
+            foreach (TreeListNode node in nodes)
+            {
+                if (!IsShown(node)) continue;
+                result.Add(node);
+                if (node.Expanded) AddVisible(node.Nodes, result);
+            }
+        }
+
+        public int GetVisibleIndexByNode(TreeListNode node) { return node == null ? -1 : VisibleNodes().IndexOf(node); }
+        public TreeListNode GetNodeByVisibleIndex(int index) { List<TreeListNode> v = VisibleNodes(); return index >= 0 && index < v.Count ? v[index] : null; }
+
+        /// <summary>The visible index of the focused node; setting it focuses the node shown there.</summary>
+        public int FocusedRowIndex
+        {
+            get { return GetVisibleIndexByNode(FocusedNode); }
+            set { TreeListNode node = GetNodeByVisibleIndex(value); if (node != null) FocusedNode = node; }
+        }
+
+        /// <summary>The column sorted at the given place of the sort order, or null.</summary>
+        public TreeListColumn GetSortColumn(int sortIndex)
+        {
+            List<TreeListColumn> sorted = new List<TreeListColumn>();
+            foreach (TreeListColumn c in Columns) if (c.SortOrder != ColumnSortOrder.None) sorted.Add(c);
+            sorted.Sort((a, b) => a.SortIndex.CompareTo(b.SortIndex));
+            return sortIndex >= 0 && sortIndex < sorted.Count ? sorted[sortIndex] : null;
+        }
+
         public int VisibleNodesCount { get { int n = 0; foreach (TreeListNode node in AllNodes()) if (IsShown(node)) n++; return n; } }
         public Control ActiveEditor { get { return null; } }
 
@@ -313,6 +372,8 @@ namespace DevExpress.XtraTreeList
 
         #region events
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+        public event EventHandler StartSorting;
+        public event EventHandler EndSorting;
         public event EventHandler SelectionChanged;
         public event NodeEventHandler AfterCheckNode;
         public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
@@ -584,7 +645,12 @@ namespace DevExpress.XtraTreeList
             List<TreeListColumn> sorted = new List<TreeListColumn>();
             foreach (TreeListColumn c in Columns) if (c.SortOrder != ColumnSortOrder.None) sorted.Add(c);
             sorted.Sort((a, b) => a.SortIndex.CompareTo(b.SortIndex));
-            if (sorted.Count > 0) Nodes.Sort(CompareNodes(sorted));
+            if (sorted.Count > 0)
+            {
+                if (StartSorting != null) StartSorting(this, EventArgs.Empty);
+                Nodes.Sort(CompareNodes(sorted));
+                if (EndSorting != null) EndSorting(this, EventArgs.Empty);
+            }
             building = true;
             tree.BeginUpdate();
             try
@@ -824,6 +890,8 @@ namespace DevExpress.XtraTreeList.Menu
     public class TreeListColumnMenu : TreeListMenu
     {
         public TreeListColumnMenu(TreeList treeList) : base(treeList, TreeListMenuType.Column) { }
+        /// <summary>The column whose header was clicked.</summary>
+        public DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; internal set; }
     }
 }
 

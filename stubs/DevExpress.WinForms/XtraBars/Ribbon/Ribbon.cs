@@ -136,6 +136,9 @@ namespace DevExpress.XtraBars.Ribbon
     public int MaxItemId { get { return manager.MaxItemId; } set { manager.MaxItemId = value; } }
     public RibbonStatusBar StatusBar { get; set; }
     public PopupMenu ApplicationButtonDropDownControl { get; set; }
+    public string ApplicationButtonKeyTip { get; set; }
+    public Bitmap ApplicationIcon { get; set; }
+    public bool AutoSizeItems { get; set; }
     public string ApplicationButtonText { get; set; }
     public bool ShowPageHeadersMode { get; set; }
     public bool ShowToolbarCustomizeItem { get; set; }

@@ -197,6 +197,8 @@ namespace DevExpress.XtraEditors.Controls
     public LookUpColumnInfo(string fieldName) : this() { FieldName = fieldName; Caption = fieldName; }
     public LookUpColumnInfo(string fieldName, string caption) : this(fieldName) { Caption = caption; }
     public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
+    public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
+      : this(fieldName, caption, width) { FormatType = formatType; FormatString = formatString; Visible = visible; }
     public string FieldName { get; set; }
     public string Caption { get; set; }
     public int Width { get; set; }

@@ -12,6 +12,8 @@ namespace DevExpress.XtraEditors.Registrator
     {
       Name = name; EditorType = editorType; PropertiesType = propertiesType;
     }
+    public EditorClassInfo(string name, Type editorType, Type propertiesType, Type viewInfoType, object painter, bool designTimeVisible, System.Drawing.Image image, Type accessibleType)
+      : this(name, editorType, propertiesType, viewInfoType, painter, designTimeVisible) { }
     public string Name { get; private set; }
     public Type EditorType { get; private set; }
     public Type PropertiesType { get; private set; }
@@ -74,6 +76,8 @@ namespace DevExpress.XtraEditors.Registrator
 namespace DevExpress.XtraEditors.ViewInfo
 {
   public class BaseSpinEditViewInfo { }
+  public class ComboBoxViewInfo { }
+  public class PopupEditAccessible { }
 }
 
 namespace DevExpress.XtraEditors.Drawing

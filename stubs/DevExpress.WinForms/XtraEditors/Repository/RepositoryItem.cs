@@ -123,6 +123,8 @@ namespace DevExpress.XtraEditors.Repository
     private readonly MaskProperties mask;
     public RepositoryItemTextEdit() { mask = new MaskProperties(); }
     public override string EditorTypeName { get { return "TextEdit"; } }
+    /// <summary>Whether Enter validates the typed text at once (as leaving the editor does).</summary>
+    public bool ValidateOnEnterKey { get; set; }
     public virtual MaskProperties Mask { get { return mask; } }
     public int MaxLength { get; set; }
     public char PasswordChar { get; set; }
@@ -442,6 +444,8 @@ namespace DevExpress.XtraEditors.Repository
     private readonly RadioGroupItemCollection items = new RadioGroupItemCollection();
     public override string EditorTypeName { get { return "RadioGroup"; } }
     public RadioGroupItemCollection Items { get { return items; } }
+    /// <summary>Number of columns the buttons are put in (0: all in one row).</summary>
+    public int Columns { get; set; }
     public event EventHandler SelectedIndexChanged;
     internal void RaiseSelectedIndexChanged(object sender) { if (SelectedIndexChanged != null) SelectedIndexChanged(sender, EventArgs.Empty); }
 
@@ -470,6 +474,7 @@ namespace DevExpress.XtraEditors.Repository
   {
     public RepositoryItemProgressBar() { Maximum = 100; }
     public override string EditorTypeName { get { return "ProgressBarControl"; } }
+    public bool ShowTitle { get; set; }
     public int Minimum { get; set; }
     public int Maximum { get; set; }
     public int Step { get; set; }

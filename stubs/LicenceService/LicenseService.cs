@@ -1,5 +1,5 @@
-// Stand-in for the online licence web service client (the web reference "wsLicense"): no licence
-// service is reachable from here, so every request is refused.
+// Stand-in for the online licence web service (the web reference "wsLicense" of the Windows client): no
+// licence service is reachable from here, so it always refuses: every request throws and no licence is made.
 using System;
 
 namespace BRILAVIO.BriroVio.Client.GlobalWin.wsLicense
