@@ -5,7 +5,7 @@ namespace BRILAVIO.BriroVio.Client.Attendance
     /// Marshals by reference for remoting and has no members, so any shared attendance calls live
     /// in another part.
     /// </summary>
-    public class AttendanceCommonClient : MarshalByRefObject
+    public partial class AttendanceCommonClient : MarshalByRefObject
     {
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BRILAVIO.BriroVio.Client.Models;
 
 namespace BRILAVIO.BriroVio.Client.Attendance
 {

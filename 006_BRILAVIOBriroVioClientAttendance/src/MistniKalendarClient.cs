@@ -7,7 +7,7 @@ using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.Attendance
 {
-    public partial class MistniKalendarClient : MarshalByRefObject
+    public partial class MistniKalendarClient : EditRecordClient<MistniKalendar>
     {
         //-- protected methods
         protected virtual void CheckBeforeDelete(Guid id, Guid idUzivatel)

@@ -6,7 +6,7 @@ using System.Data.Common;
 
 namespace BRILAVIO.BriroVio.Client.Attendance
 {
-    public partial class ModelPracovniDobyClient : MarshalByRefObject
+    public partial class ModelPracovniDobyClient : EditRecordClient<ModelPracovniDoby>
     {
         protected virtual void CheckBeforeDelete(Guid id, Guid idUzivatel)
         { }

@@ -5,7 +5,7 @@ using BRILAVIO.BriroVio.Client.Global;
 using System.Data.Common;
 namespace BRILAVIO.BriroVio.Client.Attendance
 {
-    public partial class MzdovaSlozkaClient : MarshalByRefObject
+    public partial class MzdovaSlozkaClient : EditRecordClient<MzdovaSlozka>
     {
         /// <summary>
         /// Hook run before a delete. The base body does nothing, so a delete is never blocked here

@@ -1,7 +1,4 @@
 using System;
-using BRILAVIO.BriroVio.Client.Base.BaseEditControl;
-using BRILAVIO.BriroVio.Client.Attendance.Layout;
-using BRILAVIO.BriroVio.Client.Attendance.Datova_vrstva.Ciselniky;
 
 namespace BRILAVIO.BriroVio.Client.Attendance
 {
@@ -90,8 +87,8 @@ namespace BRILAVIO.BriroVio.Client.Attendance
         /// Starts as null; unlike the other properties, the setter always assigns and is virtual,
         /// so a subclass may override it.
         /// </summary>
-        private TypSouctoveSlozky typSouctoveSlozky = null;
-        public virtual TypSouctoveSlozky TypSouctoveSlozky
+        private TypSouctoveSlozky? typSouctoveSlozky = null;
+        public virtual TypSouctoveSlozky? TypSouctoveSlozky
         {
             get
             {

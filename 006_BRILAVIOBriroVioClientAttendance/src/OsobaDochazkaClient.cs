@@ -8,7 +8,7 @@ namespace BRILAVIO.BriroVio.Client.Attendance
     /// Marshals by reference, so remoting callers hold a proxy to this object rather than a copy.
     /// It declares no members of its own.
     /// </summary>
-    public class OsobaDochazkaClient : MarshalByRefObject
+    public partial class OsobaDochazkaClient : MarshalByRefObject
     {
     }
 }

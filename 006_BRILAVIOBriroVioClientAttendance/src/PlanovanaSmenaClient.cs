@@ -6,7 +6,7 @@ using System.Data.Common;
 
 namespace BRILAVIO.BriroVio.Client.Attendance
 {
-    public partial class PlanovanaSmenaClient : MarshalByRefObject
+    public partial class PlanovanaSmenaClient : EditRecordClient<PlanovanaSmena>
     {
         protected virtual void CheckBeforeDelete(Guid id, Guid idUzivatel)
         { }

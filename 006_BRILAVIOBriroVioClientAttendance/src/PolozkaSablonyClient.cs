@@ -6,7 +6,7 @@ using System.Data.Common;
 
 namespace BRILAVIO.BriroVio.Client.Attendance
 {
-    public partial class PolozkaSablonyClient : MarshalByRefObject
+    public partial class PolozkaSablonyClient : EditRecordClient<PolozkaSablony>
     {
         protected virtual void CheckBeforeDelete(Guid id, Guid idUzivatel)
         { }

@@ -6,7 +6,7 @@ using System.Data.Common;
 
 namespace BRILAVIO.BriroVio.Client.Attendance
 {
-    public partial class SablonaKalendareClient : MarshalByRefObject
+    public partial class SablonaKalendareClient : EditRecordClient<SablonaKalendare>
     {
         protected virtual void CheckBeforeDelete(Guid id, Guid idUzivatel)
         { }

@@ -6,7 +6,7 @@ using System.Data.Common;
 
 namespace BRILAVIO.BriroVio.Client.Attendance
 {
-    public partial class SmenaClient : MarshalByRefObject
+    public partial class SmenaClient : EditRecordClient<Smena>
     {
         protected virtual void CheckBeforeDelete(Guid id, Guid idUzivatel)
         { }

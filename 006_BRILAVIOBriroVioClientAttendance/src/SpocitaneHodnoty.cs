@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BRILAVIO.BriroVio.Client.Base;
 using System.Data.Common;
-using BRILAVIO.BriroVio.Client.Base.Interfaces;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 
 namespace BRILAVIO.BriroVio.Client.Attendance

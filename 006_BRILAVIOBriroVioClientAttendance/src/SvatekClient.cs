@@ -6,7 +6,7 @@ using System.Data.Common;
 
 namespace BRILAVIO.BriroVio.Client.Attendance
 {
-    public partial class SvatekClient : MarshalByRefObject
+    public partial class SvatekClient : EditRecordClient<Svatek>
     {
         protected virtual void CheckBeforeDelete(Guid id, Guid idUzivatel)
         { }

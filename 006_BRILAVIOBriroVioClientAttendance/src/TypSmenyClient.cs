@@ -6,7 +6,7 @@ using System.Data.Common;
 
 namespace BRILAVIO.BriroVio.Client.Attendance
 {
-    public partial class TypSmenyClient : MarshalByRefObject
+    public partial class TypSmenyClient : EditRecordClient<TypSmeny>
     {
         protected virtual void CheckBeforeDelete(Guid id, Guid idUzivatel)
         { }

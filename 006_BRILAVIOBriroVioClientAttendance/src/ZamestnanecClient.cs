@@ -6,7 +6,7 @@ using System.Data.Common;
 
 namespace BRILAVIO.BriroVio.Client.Attendance
 {
-    public partial class ZamestnanecClient : MarshalByRefObject
+    public partial class ZamestnanecClient : EditRecordClient<Zamestnanec>
     {
         protected virtual void CheckBeforeDelete(Guid id, Guid idUzivatel)
         { }

@@ -75,5 +75,10 @@ namespace BRILAVIO.BriroVio.Client.Global
         /// Prvek externího uživatelského sloupce.
         /// </summary>
         public bool ExternUserColumn { get { return UserColumnDefinition != null && UserColumnDefinition.Externi; } }
+
+        /// <summary>
+        /// Sloupec, jehož data seznam načítá: základní prvek, viditelný nebo řazený sloupec.
+        /// </summary>
+        public bool LoadData { get { return IsBaseItem || Visible || SortIndex >= 0; } }
     }
 }

@@ -157,12 +157,5 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
         {
             return string.Format("AgendaItemPrvek_{0}_{1}", ((KodAgenda)prvekItem.Agenda).ToString(), prvekItem.AliasColumn);
         }
-        /// <summary>
-        /// Sloupec, jehož data seznam načítá: základní prvek, viditelný nebo řazený sloupec.
-        /// </summary>
-        public static bool LoadData(this AgendaPrvekItem prvekItem)
-        {
-            return prvekItem.IsBaseItem || prvekItem.Visible || prvekItem.SortIndex >= 0;
-        }
     }
 }

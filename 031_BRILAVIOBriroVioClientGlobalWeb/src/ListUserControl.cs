@@ -108,7 +108,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
 					List<AgendaPrvekItem> agendaPrvky = this.ListItems;
 					foreach (AgendaPrvekItem apItem in agendaPrvky)
 					{
-						if (apItem.LoadData())
+						if (apItem.LoadData)
 						{
 							// Only items marked LoadData become columns requested from the
 							// service.

@@ -80,7 +80,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
     /// <summary>
     /// Společné rozhraní seznamu agendy: mřížka (ListControlGrid) nebo strom (ListControlTree).
     /// </summary>
-    public interface IListControl
+    public interface IListControl : DevExpress.XtraPrinting.IPrintable
     {
         bool Visible { get; set; }
         Form FindForm();
@@ -140,6 +140,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         event MouseEventHandler MouseRightButtonUpInRow;
         event ListControlColumnMenuEventHandler ShowColumnMenu;
         event EventHandler FocusedRecordChanged;
+        event EventHandler Row_CountSelectionFilter_Changed;
         event MouseWheelZoomEventHandler MouseWheelZoom;
     }
 }

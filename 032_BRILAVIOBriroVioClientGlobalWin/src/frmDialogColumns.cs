@@ -256,7 +256,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 				{
 					// The combo maps AliasColumn values to captions and images. Only items with
 					// IsColumn set get an entry, and the same editor serves both grids.
-					cmi1 = new ImageComboBoxItem(item.GetCaptionColumn(), item.AliasColumn, item.ImageIndex);
+					cmi1 = new ImageComboBoxItem(item.GetCaptionColumn(), item.AliasColumn, item.ImageIndex ?? -1);
 					cmb1.Items.Add(cmi1);
 				}
 			}

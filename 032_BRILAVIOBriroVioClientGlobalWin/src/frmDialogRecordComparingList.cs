@@ -45,13 +45,11 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
                     if (history)
                     {
-                        // The flag is read through Value, so an item with no value set throws
-                        // here.
-                        list = Items.Where(item => item.IsColumn && item.Visible && (item.ShowInHistoryList.Value == true)).ToList();
+                        list = Items.Where(item => item.IsColumn && item.Visible && item.ShowInHistoryList).ToList();
                     }
                     else
                     {
-                        list = Items.Where(item => item.IsColumn && item.Visible && (item.ShowInPresentList.Value == true)).ToList();
+                        list = Items.Where(item => item.IsColumn && item.Visible && item.ShowInPresentList).ToList();
                     }
 
                     foreach (AgendaPrvekItem item in list)
@@ -193,7 +191,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                     // designer, so this only allows the editor to render.
                     row.Properties.ReadOnly = false;
                     row.Properties.RowEdit = outputColumn.ColumnEdit();
-                    row.Properties.UnboundType = BaseObjects.TypeConvert.GridTypes[outputColumn.Type.Value];
+                    row.Properties.UnboundType = (DevExpress.Data.UnboundColumnType)BaseObjects.TypeConvert.GridTypes[outputColumn.Type.Value];
                     row.Tag = outputColumn;
                     row.OptionsRow.ShowInCustomizationForm = false;
                     row.OptionsRow.AllowFocus = false;
@@ -228,7 +226,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             AgendaPrvekItem parentItem = GetParentItem(item);
             row.Name = parentItem.Alias;
             row.Properties.Caption = parentItem.GetCaption();
-            row.Properties.ImageIndex = parentItem.ImageIndex;
+            row.Properties.ImageIndex = parentItem.ImageIndex ?? -1;
             row.Properties.FieldName = parentItem.Alias;
             // Base groups open expanded; the others start collapsed.
             row.Expanded = parentItem.IsBaseItem;

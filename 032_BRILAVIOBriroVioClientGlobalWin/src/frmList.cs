@@ -1430,11 +1430,11 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         {
           columnsForLoad = new List<Column>();
           List<AgendaPrvekItem> fields = ListControl.Items;
-          foreach (AgendaPrvekItem field in fields)
+          foreach (AgendaPrvekItem @field in fields)
           {
-            if (field.LoadData)
+            if (@field.LoadData)
             {
-              columnsForLoad.Add(new Column(field.Agenda, field.AliasJoin, field.AliasColumn, field.SortIndex, field.SortOrder, field.UserColumnDefinition));
+              columnsForLoad.Add(new Column(@field.Agenda, @field.AliasJoin, @field.AliasColumn, @field.SortIndex, @field.SortOrder, @field.UserColumnDefinition));
             }
           }
         }

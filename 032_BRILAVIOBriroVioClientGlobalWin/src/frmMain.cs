@@ -64,6 +64,41 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             cancel = true;
         }
 
+        /// <summary>
+        /// Formuláře agend jsou okna MDI, ne záložky.
+        /// </summary>
+        public bool IsTabMDI { get { return false; } }
+
+        /// <summary>
+        /// Plocha okna MDI, ve které se formuláře seznamů kaskádují.
+        /// </summary>
+        public Rectangle GetWorkingArea()
+        {
+            foreach (Control control in Controls)
+                if (control is MdiClient)
+                    return control.ClientRectangle;
+            return ClientRectangle;
+        }
+
+        /// <summary>
+        /// Překreslí stavový řádek (počty záznamů aktivního seznamu jsou v jeho okně).
+        /// </summary>
+        public void StatusBarRefresh()
+        {
+            statusStrip.Refresh();
+            if (ActiveMdiChild != null)
+                ActiveMdiChild.Refresh();
+        }
+
+        /// <summary>
+        /// Překreslí pás karet aktivního formuláře (tlačítka podle jeho stavu).
+        /// </summary>
+        public void RibbonRefresh()
+        {
+            if (ActiveMdiChild != null)
+                ActiveMdiChild.Invalidate(true);
+        }
+
         public FormLayoutDefinition GetLayout()
         {
             return null;

@@ -8,5 +8,7 @@ namespace BRILAVIO.Controls.DevExpr.Interface
     void Cut();
     void Copy();
     void Paste();
+    void DeleteSelection();
+    void SelectAll();
   }
 }

@@ -57,7 +57,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
         public ApplicationNavigator()
         {
             // The value is not used. Only the read of ObjectRegister.Agendy happens here.
-            Agendy agendy = ModuleRegister.ModuleRegister.ObjectRegister.Agendy;
+            List<Agenda> agendy = ModuleRegister.ModuleRegister.ObjectRegister.Agendy;
             // Keeps the external splitter shown only while the pane itself is visible.
             VisibleChanged += ApplicationNavigator_VisibleChanged;
         }
@@ -1054,7 +1054,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
                 TreeListColumn columnSort = new TreeListColumn();
                 columnSort.FieldName = "Sort";
                 columnSort.VisibleIndex = -1;
-                columnSort.SortOrder = SortOrder.Ascending;
+                columnSort.SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
                 tree.Columns.AddRange(new TreeListColumn[] { columnSort });
             }
 

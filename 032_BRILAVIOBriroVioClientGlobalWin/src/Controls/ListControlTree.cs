@@ -769,7 +769,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
                         column.Caption = item.GetCaption();
                         column.VisibleIndex = item.VisibleIndex;
                         column.SortIndex = item.SortIndex;
-                        column.SortOrder = (System.Windows.Forms.SortOrder)item.SortOrder;
+                        column.SortOrder = (DevExpress.Data.ColumnSortOrder)item.SortOrder;
                         column.FieldName = item.Alias;
                         // item.Type must have a value and be a key in TypeConvert.GridTypes, or
                         // this throws. The unbound type chosen here also decides how

@@ -75,17 +75,20 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Events
     public class ListDataRangeLoadedEventArgs : EventArgs
     {
         public int CountTotal { get; private set; }
-        public int CountLoaded { get; private set; }
+        /// <summary>
+        /// Záznamy, které služba ještě nevydala (0 u poslední dávky).
+        /// </summary>
+        public int CountRest { get; private set; }
 
         public int ProcLoaded
         {
-            get { return CountTotal <= 0 ? 100 : (int)((long)CountLoaded * 100 / CountTotal); }
+            get { return CountTotal <= 0 ? 100 : (int)((long)(CountTotal - CountRest) * 100 / CountTotal); }
         }
 
-        public ListDataRangeLoadedEventArgs(int countTotal, int countLoaded)
+        public ListDataRangeLoadedEventArgs(int countTotal, int countRest)
         {
             CountTotal = countTotal;
-            CountLoaded = countLoaded;
+            CountRest = countRest;
         }
     }
     public delegate void ListDataRangeLoadedEventHandler(object sender, ListDataRangeLoadedEventArgs e);

@@ -54,6 +54,14 @@ namespace BRILAVIO.BriroVio.Client.Global
         protected abstract string GetHistoryCaption();
         protected abstract string GetPresentCaptionRecord();
 
+        /// <summary>
+        /// Název záznamu agendy, u daného záznamu doplněný jeho popisem.
+        /// </summary>
+        public string GetPresentCaptionRecord(EditRecord record)
+        {
+            return record == null ? PresentCaptionRecord : string.Format("{0} - {1}", PresentCaptionRecord, record.GetDescription());
+        }
+
         #region Formuláře
 
         public virtual object ShowAgenda(ListFormShowState showState, Guid? startingLayoutId)
@@ -165,13 +173,13 @@ namespace BRILAVIO.BriroVio.Client.Global
         /// </summary>
         public ListRecord GetListRecordFromEditRecord(EditRecord editRecord)
         {
-            ListRecord result = new ListRecord(editRecord.IdRecord, (int)KodAgenda);
+            ListRecord result = new ListRecord((int)KodAgenda, editRecord.IdRecord, ImageIndex);
             bool hasProperty;
             foreach (AgendaPrvekItem item in GetItems(false))
             {
                 object value = GetPropertyValue(editRecord, item.AliasColumn, out hasProperty);
                 if (hasProperty)
-                    result.SetColValue(item.AliasColumn, value);
+                    result.AddColValue(item.AliasColumn, value);
             }
             return result;
         }
@@ -284,14 +292,22 @@ namespace BRILAVIO.BriroVio.Client.Global
         #region Práva
 
         /// <summary>
-        /// Práva přihlášeného uživatele k agendě, načtená ze služby při prvním čtení.
+        /// Práva přihlášeného uživatele k agendě (výsledná práva z jeho rolí a přímých práv), načtená
+        /// ze služby při prvním čtení.
         /// </summary>
         public List<AgendaPravoApplyItem> PravoApplyItems
         {
             get
             {
                 if (pravoApplyItems == null)
-                    pravoApplyItems = new CommonClient().GetAgendaPravoApply((int)KodAgenda, AppManager.ObjectAM.IdUser) ?? new List<AgendaPravoApplyItem>();
+                {
+                    pravoApplyItems = new List<AgendaPravoApplyItem>();
+                    foreach (Core.AgendaPravoRealItem item in new Core.UzivatelClient().GetAgendaPravoReal(new Core.Uzivatel(AppManager.ObjectAM.IdUser)))
+                    {
+                        if (item.IsPravo && item.IdAgenda == (int)KodAgenda && item.IdPravoTyp.HasValue && item.ResultState.HasValue)
+                            pravoApplyItems.Add(new AgendaPravoApplyItem(item.IdPravoTyp.Value, item.ResultState.Value));
+                    }
+                }
                 return pravoApplyItems;
             }
         }

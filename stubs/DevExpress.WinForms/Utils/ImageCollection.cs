@@ -30,8 +30,10 @@ namespace DevExpress.Utils
     public Image[] Images;
   }
 
-  public class ImageCollection : Component
+  public class ImageCollection : Component, ISupportInitialize
   {
+    void ISupportInitialize.BeginInit() { }
+    void ISupportInitialize.EndInit() { }
     private readonly Images images = new Images();
 
     public ImageCollection() { ImageSize = new Size(16, 16); }

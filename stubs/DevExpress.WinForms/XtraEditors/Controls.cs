@@ -39,6 +39,21 @@ namespace DevExpress.XtraEditors
     public bool AllowFocus { get { return TabStop; } set { TabStop = value; } }
     public SuperToolTip SuperTip { get; set; }
     public string ToolTip { get; set; }
+    private object imageList;
+    /// <summary>An ImageCollection or a Windows Forms ImageList; ImageIndex picks from it.</summary>
+    public new object ImageList
+    {
+      get { return imageList; }
+      set
+      {
+        imageList = value;
+        var c = value as ImageCollection;
+        if (c == null) { base.ImageList = value as ImageList; return; }
+        var l = new ImageList { ImageSize = c.ImageSize, ColorDepth = ColorDepth.Depth32Bit };
+        foreach (Image i in c.Images) l.Images.Add(i);
+        base.ImageList = l;
+      }
+    }
   }
 
   public class PanelControl : Panel

@@ -124,7 +124,8 @@ namespace DevExpress.XtraGrid.Columns
     {
         public OptionsColumn()
         {
-            AllowEdit = AllowFocus = AllowMove = AllowSize = AllowSort = AllowGroup = AllowIncrementalSearch = true;
+            AllowEdit = AllowFocus = AllowMove = AllowSize = AllowIncrementalSearch = true;
+            AllowSort = AllowGroup = DevExpress.Utils.DefaultBoolean.Default;
             AllowMoveToCustomizationForm = ShowInCustomizationForm = true;
         }
 
@@ -132,8 +133,9 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFocus { get; set; }
         public bool AllowMove { get; set; }
         public bool AllowSize { get; set; }
-        public bool AllowSort { get; set; }
-        public bool AllowGroup { get; set; }
+        /// <summary>False forbids; True and Default allow (as the view's options do).</summary>
+        public DevExpress.Utils.DefaultBoolean AllowSort { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowGroup { get; set; }
         public bool AllowIncrementalSearch { get; set; }
         public bool AllowMoveToCustomizationForm { get; set; }
         public bool ShowInCustomizationForm { get; set; }

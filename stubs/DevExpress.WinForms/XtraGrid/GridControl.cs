@@ -275,7 +275,7 @@ namespace DevExpress.XtraGrid
         {
             GridView v = View as GridView;
             GridColumn c = ColumnAt(e.ColumnIndex);
-            if (v == null || c == null || e.Button != MouseButtons.Left || !v.OptionsCustomization.AllowSort || !c.OptionsColumn.AllowSort) return;
+            if (v == null || c == null || e.Button != MouseButtons.Left || !v.OptionsCustomization.AllowSort || c.OptionsColumn.AllowSort == DevExpress.Utils.DefaultBoolean.False) return;
             ColumnSortOrder order = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
             v.BeginSort();
             if ((ModifierKeys & Keys.Control) == 0) foreach (GridColumn other in v.Columns) if (other != c) other.SortOrder = ColumnSortOrder.None;

@@ -343,7 +343,7 @@ namespace DevExpress.XtraGrid.Menu
         public GridViewColumnMenu(GridView view, GridColumn column) : base(view)
         {
             Column = column;
-            bool sortable = view.OptionsCustomization.AllowSort && column.OptionsColumn.AllowSort;
+            bool sortable = view.OptionsCustomization.AllowSort && column.OptionsColumn.AllowSort != DevExpress.Utils.DefaultBoolean.False;
             Add(GridStringId.MenuColumnSortAscending, sortable, (s, e) => Sort(ColumnSortOrder.Ascending));
             Add(GridStringId.MenuColumnSortDescending, sortable, (s, e) => Sort(ColumnSortOrder.Descending));
             Add(GridStringId.MenuColumnClearSorting, sortable && column.SortOrder != ColumnSortOrder.None, (s, e) => Sort(ColumnSortOrder.None));

@@ -223,8 +223,20 @@ namespace DevExpress.XtraLayout
   }
 
   /// <summary>Lays out the controls of its Root group; a control of an item that is not shown is hidden.</summary>
-  public class LayoutControl : ContainerControl, ISupportInitialize, DevExpress.XtraEditors.IStyleController
+  public class LayoutControl : ContainerControl, ISupportInitialize, DevExpress.XtraEditors.IStyleController, DevExpress.XtraPrinting.IPrintable
   {
+    /// <summary>Prints one line per shown item: its caption and its control's text.</summary>
+    void DevExpress.XtraPrinting.IPrintable.AddToDocument(DevExpress.XtraPrinting.PrintingSystem printingSystem)
+    {
+      foreach (BaseLayoutItem i in Items)
+      {
+        var item = i as LayoutControlItem;
+        if (i.IsHidden) continue;
+        if (item == null) { if (i is LayoutGroup && i.TextVisible && i.Text.Length > 0) printingSystem.AddLine(i.Text); continue; }
+        printingSystem.AddLine((item.TextVisible ? item.Text + ": " : string.Empty) + (item.Control == null ? string.Empty : item.Control.Text));
+      }
+    }
+
     private readonly AppearanceObject styleAppearance = new AppearanceObject();
     AppearanceObject DevExpress.XtraEditors.IStyleController.Appearance { get { return styleAppearance; } }
 

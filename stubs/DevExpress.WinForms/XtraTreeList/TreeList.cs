@@ -400,6 +400,10 @@ namespace DevExpress.XtraTreeList
 
         /// <summary>Builds the nodes from the list again (key and parent fields), keeping the expanded and focused keys.</summary>
         public void RefreshDataSource() { DataBind(); }
+        /// <summary>Position of the node among its siblings.</summary>
+        public int GetNodeIndex(TreeListNode node) { return node == null ? -1 : node.Owner.IndexOf(node); }
+        /// <summary>Moves the node to the given position among its siblings.</summary>
+        public void SetNodeIndex(TreeListNode node, int index) { if (node == null || index < 0) return; node.Owner.MoveNode(node, index); RefreshView(); }
         public void ForceInitialize() { if (lockUpdate == 0) RefreshView(); }
 
         private void DataBind()

@@ -105,6 +105,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public void Clear() { list.Clear(); treeList.RefreshView(); }
         public void Remove(TreeListNode node) { if (list.Remove(node)) treeList.RefreshView(); }
         internal void AddNode(TreeListNode node) { list.Add(node); }
+        internal void MoveNode(TreeListNode node, int index) { if (list.Remove(node)) list.Insert(Math.Max(0, Math.Min(index, list.Count)), node); }
         internal void Sort(Comparison<TreeListNode> comparison) { list.Sort(comparison); foreach (TreeListNode n in list) n.Nodes.Sort(comparison); }
         public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }

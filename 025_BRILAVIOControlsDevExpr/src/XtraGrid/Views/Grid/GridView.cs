@@ -156,11 +156,11 @@ namespace BRILAVIO.Controls.DevExpr.XtraGrid.Views.Grid {
 			NewColumn.ColumnEdit = Column.ColumnEdit;
 			NewColumn.Tag = Column.Tag;
 			NewColumn.Width = Column.Width;
-			NewColumn.OptionsColumn.AllowSort = Column.AllowSort;
+			NewColumn.OptionsColumn.AllowSort = Column.AllowSort ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
 			NewColumn.OptionsColumn.AllowFocus = Column.AllowFocus;
 			NewColumn.OptionsColumn.AllowMove= Column.AllowMove;
 			NewColumn.OptionsColumn.AllowSize = Column.AllowSize;
-			NewColumn.OptionsColumn.AllowGroup = Column.AllowGroup;
+			NewColumn.OptionsColumn.AllowGroup = Column.AllowGroup ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
 			// One AllowFilter flag sets column filtering, auto-filter and incremental search
 			// together.
 			NewColumn.OptionsFilter.AllowFilter = NewColumn.OptionsFilter.AllowAutoFilter = NewColumn.OptionsColumn.AllowIncrementalSearch = Column.AllowFilter;
@@ -183,7 +183,7 @@ namespace BRILAVIO.Controls.DevExpr.XtraGrid.Views.Grid {
 			ListColumn[] Result = new ListColumn[Columns.Count];
 			for (int i = 0; i < Columns.Count; i++) {
 				Result[i] = new ListColumn(Columns[i].Name, Columns[i].FieldName, Columns[i].Caption, Columns[i].DisplayFormat,
-					Columns[i].OptionsColumn.AllowSort, Columns[i].SortIndex, Columns[i].SortOrder, Columns[i].ColumnEdit, Columns[i].Tag);
+					Columns[i].OptionsColumn.AllowSort != DevExpress.Utils.DefaultBoolean.False, Columns[i].SortIndex, Columns[i].SortOrder, Columns[i].ColumnEdit, Columns[i].Tag);
 				Result[i].ShowInCustomizationForm = Columns[i].OptionsColumn.ShowInCustomizationForm;
 			}
 			return Result;
