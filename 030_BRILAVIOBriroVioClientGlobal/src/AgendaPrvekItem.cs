@@ -12,6 +12,11 @@ namespace BRILAVIO.BriroVio.Client.Global
     [Serializable]
     public class AgendaPrvekItem : BaseObject
     {
+        /// <summary>
+        /// For the XML form of an import/export column mapping (MapovaniSloupcuItem.AgPrItem).
+        /// </summary>
+        public AgendaPrvekItem() { }
+
         public AgendaPrvekItem(string alias, string aliasJoin, int? type, int agenda, int? idPrvek, int width, int visibleIndex,
             int? sortIndex, string parentAlias, bool isColumn, bool visible)
             : this(alias, aliasJoin, type, agenda, idPrvek, width, visibleIndex, sortIndex, parentAlias, null, isColumn, null, visible, null) { }
@@ -38,15 +43,15 @@ namespace BRILAVIO.BriroVio.Client.Global
             UserColumnCaption = userColumnCaption;
         }
 
-        public string Alias { get; private set; }
-        public string AliasJoin { get; private set; }
+        public string Alias { get; set; }
+        public string AliasJoin { get; set; }
         public string AliasColumn { get; set; }
         /// <summary>
         /// Datový typ prvku (Enums.EAttrTyp).
         /// </summary>
-        public int? Type { get; private set; }
-        public int Agenda { get; private set; }
-        public int? IdPrvek { get; private set; }
+        public int? Type { get; set; }
+        public int Agenda { get; set; }
+        public int? IdPrvek { get; set; }
         public int Width { get; set; }
         public int VisibleIndex { get; set; }
         public int SortIndex { get; set; }
@@ -54,12 +59,12 @@ namespace BRILAVIO.BriroVio.Client.Global
         /// Směr řazení: 0 bez řazení, 1 vzestupně, 2 sestupně.
         /// </summary>
         public int SortOrder { get; set; }
-        public string ParentAlias { get; private set; }
-        public bool IsBaseItem { get; private set; }
-        public bool IsColumn { get; private set; }
-        public UzivatelskySloupecDefinice UserColumnDefinition { get; private set; }
+        public string ParentAlias { get; set; }
+        public bool IsBaseItem { get; set; }
+        public bool IsColumn { get; set; }
+        public UzivatelskySloupecDefinice UserColumnDefinition { get; set; }
         public bool Visible { get; set; }
-        public string UserColumnCaption { get; private set; }
+        public string UserColumnCaption { get; set; }
     
         /// <summary>
         /// Nastavení prvku pro uživatele a seznamy (plní je služba).

@@ -100,12 +100,12 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
             ImpExpDavka davka = autoDavky.FirstOrDefault(
                 delegate(ImpExpDavka item)
                 {
-                    // A batch qualifies when its start time is still ahead today, it has not
-                    // already run (PosledniDatum is null or later than today), its day bit matches
-                    // today, and it has tries left.
-                    if (item.SpousteniCas.TimeOfDay >= DateTime.Now.TimeOfDay &&
-                        !(item.PosledniDatum != null && !(item.PosledniDatum.Value.Date > DateTime.Today)) &&
-                        (item.SpousteniDen & (int)DateTime.Today.DayOfWeek) > 0)
+                    // A batch qualifies when its start time has come today, it has not run today
+                    // yet (PosledniDatum is null or before today), today's day bit (Monday = 1 up
+                    // to Sunday = 64) is set, and it has tries left.
+                    if (item.SpousteniCas.TimeOfDay <= DateTime.Now.TimeOfDay &&
+                        !(item.PosledniDatum != null && !(item.PosledniDatum.Value.Date < DateTime.Today)) &&
+                        (item.SpousteniDen & (1 << ((int)DateTime.Today.DayOfWeek + 6) % 7)) > 0)
                     {
                         return item.Opakovano > 0;
                     }
@@ -141,7 +141,7 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
                         ImpExpLog log = new ImpExpLog(Guid.NewGuid(), DateTime.Now, idAutor);
                         log.DpImpExpDavka = davka;
                         log.CelkovaChyba = Properties.Resources.NeprovedenaDavka;
-                        ImpExpLogClient client = new ImpExpLogClient();
+                        ImpExpLogClient client = new ImpExpLogService();
                         client.ExecRecord(new ExecRecordRequest(log, ExecRecordType.New, idAutor), out response);
                     }
                 }

@@ -31,7 +31,7 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
                 // Modules are found by loading this file from the application base directory.
                 // Every subclass of SemiBaseImportExport in it is created through its
                 // parameterless constructor, so each module needs one.
-                Assembly currentAssembly = Assembly.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ImportExportModulesService.dll"));
+                Assembly currentAssembly = Assembly.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BRILAVIO.BriroVio.Server.ImportExportModulesService.dll"));
                 foreach (Type assType in currentAssembly.GetTypes())
                 {
                     // The base type itself is not listed.

@@ -3,7 +3,7 @@ using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.ImportExport;
 using BRILAVIO.BriroVio.Client.ImportExportModules;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
-using BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister;
+using ServerModuleRegister = BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister;
 using System;
 using System.Collections;
 using System.Collections.Generic;

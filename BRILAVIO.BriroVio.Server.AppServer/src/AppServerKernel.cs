@@ -27,6 +27,7 @@ namespace BRILAVIO.BriroVio.Server.AppServer
         public void Start(WriteLogHandler writeLog)
         {
             Start(Int32.Parse(ConfigurationManager.AppSettings["Port"]));
+            BRILAVIO.BriroVio.Server.ImportExportModulesService.ImpExpAutomat.RestartAutomat();
             writeLog(string.Format("Listening on tcp://127.0.0.1:{0}/", Port), EventLogEntryType.Information);
         }
 
@@ -60,6 +61,7 @@ namespace BRILAVIO.BriroVio.Server.AppServer
 
         public void Stop()
         {
+            BRILAVIO.BriroVio.Server.ImportExportModulesService.ImpExpAutomat.StopAutomat();
             if (channel != null)
             {
                 channel.StopListening(null);

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Server.BaseDbObjects;
 
 namespace BRILAVIO.BriroVio.Server.GlobalService
 {
@@ -11,6 +13,10 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
     public interface IAgendaService
     {
         int ID_Agenda { get; }
+
+        BaseDataAccess DataAccess { get; set; }
+
+        void ExecRecord(ExecRecordRequest request, out ExecRecordResponse response);
 
         EditRecord GetEditRecord(Guid id, Guid idUzivatel, bool history);
 

@@ -40,13 +40,14 @@ namespace BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister
         private List<Type> requestStatValues = new List<Type>();
 
         /// <summary>
-        /// Adresář se sestavami modulů (web: bin); volá se před prvním použitím registru.
+        /// Adresář se sestavami modulů (web: bin); volá se před prvním použitím registru. Bez adresáře
+        /// se registr načte znovu z dosavadního.
         /// </summary>
-        public static void Initialize(string path)
+        public static void Initialize(string path = null)
         {
             lock (lockObject)
             {
-                modulePath = path;
+                modulePath = path ?? modulePath;
                 register = null;
             }
         }
@@ -152,10 +153,17 @@ namespace BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister
             return agendaServices.TryGetValue(agenda, out t) ? (IAgendaService)Activator.CreateInstance(t) : null;
         }
 
+        /// <summary>
+        /// Záznam id agendy; záznam, který ještě neexistuje (import), jako nová instance typu záznamu služby.
+        /// </summary>
         public EditRecord GetEditRecord(int agenda, Guid id)
         {
             IAgendaService service = GetAgendaServiceObject(agenda);
-            return service == null ? null : service.GetEditRecord(id, Guid.Empty, false);
+            EditRecord record = service == null ? null : service.GetEditRecord(id, Guid.Empty, false);
+            Type t = service == null ? null : service.GetType();
+            while (record == null && t != null && !(t.IsGenericType && typeof(EditRecord).IsAssignableFrom(t.GetGenericArguments()[0])))
+                t = t.BaseType;
+            return record ?? (t == null ? null : (EditRecord)Activator.CreateInstance(t.GetGenericArguments()[0], id));
         }
 
         public IServerEmbeddedDataPack GetServerEmbeddedDataPack(string prvekAlias)

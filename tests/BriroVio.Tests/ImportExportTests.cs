@@ -1,0 +1,289 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Client.ImportExport;
+using BRILAVIO.BriroVio.Client.ImportExportModules;
+using BRILAVIO.BriroVio.Server.BaseDbObjects;
+using BRILAVIO.BriroVio.Server.GlobalService;
+using BRILAVIO.BriroVio.Server.ImportExportModulesService;
+using BRILAVIO.BriroVio.Server.ImportExportService;
+using MySqlConnector;
+using Xunit;
+
+namespace BriroVio.Tests
+{
+    /// <summary>
+    /// Import/export (035/036): the text module's rules, and batches of text definitions run by ImpExpModuleService
+    /// against the catering agenda Vydejna on the schema the services create in a fresh database
+    /// (BRIROVIO_TEST_DB + "_impexp").
+    /// </summary>
+    public class ImportExportTests : IClassFixture<ImportExportTests.Fixture>
+    {
+        private readonly Fixture fixture;
+
+        public ImportExportTests(Fixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        [Fact]
+        public void TextExportPadsCutsAndAlignsEachColumnAndEndsItWithTheSeparator()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                ImpExpDefinice definice = Worker.Definice(file, false, true,
+                    Worker.Sloupec("Kod", "KOD", 6, Zarovnani.Napravo, '0'),
+                    Worker.Sloupec("Nazev", "NAZEV", 4, Zarovnani.Nalevo, ' '),
+                    Worker.Sloupec("Poznamka", "POZN", 6, Zarovnani.Stred, '*'));
+                TextModule module = new TextModule(definice);
+                ListRecord record = new ListRecord(34, Guid.NewGuid(), null);
+                record.AddColValue("BASE|Kod", "V1");
+                record.AddColValue("BASE|Nazev", "Jídelna");
+                record.AddColValue("BASE|Poznamka", "ab");
+                Assert.Equal("0000V1|Jíde|**ab**|", module.Export(record));
+                Assert.Equal(new[] { "KOD|NAZEV|POZN|", "0000V1|Jíde|**ab**|" }, File.ReadAllLines(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TextImportMatchesCellsToColumnsByTheHeaderAndTrimsThem()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(file, "NAZEV ; KOD\n Bufet ;V2\n");
+                ImpExpDefinice definice = Worker.Definice(file, false, true,
+                    Worker.Sloupec("Kod", "KOD", 0, Zarovnani.Nalevo, ' '), Worker.Sloupec("Nazev", "NAZEV", 0, Zarovnani.Nalevo, ' '));
+                definice.Setting.Parametry = new ImpExpTextParametry { Kodovani = 65001, Oddelovac = ';' };
+                Assert.Equal(new[] { "V2", "Bufet" }, new TextModule(definice).Import());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [ServerBaseTests.DbFact]
+        public void ABatchImportsATextFileAndAnotherExportsTheRecordsEachWithItsLog()
+        {
+            Assert.Equal(new[] { "run", "V1:Jídelna,V2:Bufet", "I:2:0:", "run", "V1;Jídelna;|V2;Bufet;|", "E:2:0:" }, fixture.Worker.ImportThenExport());
+        }
+
+        [ServerBaseTests.DbFact]
+        public void AFileWithAColumnMoreThanItsHeaderFailsTheRunUndoesItAndLogsTheError()
+        {
+            string[] result = fixture.Worker.ImportMissingColumn();
+            Assert.Equal("not run", result[0]);
+            Assert.Equal("", result[1]);
+            Assert.StartsWith("I:0:0:Index was out of range", result[2]);
+        }
+
+        /// <summary>
+        /// The text module with its protected steps opened for the rules' tests.
+        /// </summary>
+        private class TextModule : ImpExpTextModule
+        {
+            private readonly ImpExpDefinice definice;
+
+            public TextModule(ImpExpDefinice definice)
+                : base(definice, null, Guid.Empty)
+            {
+                this.definice = definice;
+            }
+
+            public string Export(ListRecord record)
+            {
+                ImpExpResult result;
+                OpenExport();
+                string line = InnerExport(record, out result);
+                CloseExport();
+                return line;
+            }
+
+            public string[] Import()
+            {
+                OpenImport(true);
+                FillImportMap();
+                CloseImport();
+                return definice.Setting.Data.Select(item => (string)item.TempValue).ToArray();
+            }
+        }
+
+        public class Fixture : IDisposable
+        {
+            private AppDomain domain;
+            private string configFile;
+            private Worker worker;
+
+            public Worker Worker
+            {
+                get
+                {
+                    if (worker == null)
+                    {
+                        MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder(Environment.GetEnvironmentVariable(ServerBaseTests.DbFixture.Variable));
+                        builder.Database += "_impexp";
+                        builder.GuidFormat = MySqlGuidFormat.Char36;
+                        MySqlConnectionStringBuilder server = new MySqlConnectionStringBuilder(builder.ConnectionString) { Database = "" };
+                        using (MySqlConnection connection = new MySqlConnection(server.ConnectionString))
+                        {
+                            connection.Open();
+                            new MySqlCommand("DROP DATABASE IF EXISTS `" + builder.Database + "`", connection).ExecuteNonQuery();
+                        }
+                        configFile = Path.GetTempFileName();
+                        File.WriteAllText(configFile, string.Format(@"<?xml version=""1.0"" encoding=""utf-8""?>
+<configuration>
+  <configSections>
+    <section name=""dataAccess"" type=""BRILAVIO.BriroVio.Server.BaseDbObjects.ConfigDataAccessSection, BRILAVIO.BriroVio.Server.BaseDbObjects"" />
+  </configSections>
+  <dataAccess>
+    <instances>
+      <add key=""Default"" connectionString=""{0}"" dbAssembly=""BRILAVIO.BriroVio.Server.MariaDb.dll"" autoCreateDb=""true"">
+        <add assembly=""BRILAVIO.BriroVio.Server.GlobalService"" />
+        <add assembly=""BRILAVIO.BriroVio.Server.CoreService"" />
+        <add assembly=""BRILAVIO.BriroVio.Server.CateringService"" />
+        <add assembly=""BRILAVIO.BriroVio.Server.ImportExportService"" />
+        <add assembly=""BRILAVIO.BriroVio.Server.ImportExportModulesService"" />
+      </add>
+    </instances>
+  </dataAccess>
+</configuration>", System.Security.SecurityElement.Escape(builder.ConnectionString)));
+                        domain = AppDomain.CreateDomain("ImportExportTests", null, new AppDomainSetup
+                        {
+                            ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                            ConfigurationFile = configFile
+                        });
+                        worker = (Worker)domain.CreateInstanceAndUnwrap(typeof(Worker).Assembly.FullName, typeof(Worker).FullName);
+                    }
+                    return worker;
+                }
+            }
+
+            public void Dispose()
+            {
+                if (domain != null)
+                    AppDomain.Unload(domain);
+                if (configFile != null)
+                    File.Delete(configFile);
+            }
+        }
+
+        /// <summary>
+        /// Works in the fixture's domain and answers in strings.
+        /// </summary>
+        public class Worker : MarshalByRefObject
+        {
+            private static readonly Guid admin = SystemUsers.GetSystemUserId(UzivatelTypSystem.SystemovyUzivatel);
+            private static bool prvky;
+
+            /// <summary>
+            /// Column propertyName of Vydejna as text column ieName: width, alignment and fill.
+            /// </summary>
+            public static MapovaniSloupcuItem Sloupec(string propertyName, string ieName, int delka, Zarovnani zarovnani, char vypln)
+            {
+                MapovaniSloupcuItem item = new MapovaniSloupcuItem(BaseImportExport.GetTypeName(typeof(ImpExpTextDoplnek)));
+                item.Alias = "BASE|" + propertyName;
+                item.IEName = ieName;
+                item.Typ = (byte)TypSloupce.Data;
+                item.PropertyType = typeof(string).FullName;
+                item.Doplnek = new ImpExpTextDoplnek { Delka = delka, Zarovnani = zarovnani, Vypln = vypln };
+                return item;
+            }
+
+            /// <summary>
+            /// Text definition over Vydejna (agenda 34) reading or writing file, with the header, '|' as separator
+            /// for an export and ';' for an import.
+            /// </summary>
+            public static ImpExpDefinice Definice(string file, bool import, bool hlavicka, params MapovaniSloupcuItem[] sloupce)
+            {
+                ImpExpDefinice definice = new ImpExpDefinice(Guid.NewGuid()) { Nazev = file, Cesta = file, Agenda = (int)KodAgenda.Vydejna, Zdroj = typeof(ImpExpTextModule).FullName, VcetneHlavicky = hlavicka, Poznamka = "" };
+                definice.Setting.VcetneHlavicky = hlavicka;
+                definice.Setting.ParametryClassName = BaseImportExport.GetTypeName(typeof(ImpExpTextParametry));
+                definice.Setting.Parametry = new ImpExpTextParametry { Kodovani = 65001, Oddelovac = import ? ';' : '|' };
+                definice.Setting.Data.AddRange(sloupce);
+                return definice;
+            }
+
+            /// <summary>
+            /// Stores the definitions and a batch of them (direction by the definition) and runs it.
+            /// </summary>
+            private static string Run(params ImpExpDefinice[] definice)
+            {
+                if (!prvky)
+                {
+                    // the columns of Vydejna in the agenda tree (the list of an agenda and import/export read them)
+                    BaseDataAccess dataAccess = BaseDataAccess.DataAccess;
+                    foreach (string sloupec in new[] { "Kod", "Nazev" })
+                    {
+                        System.Data.Common.DbCommand command = dataAccess.CreateCommandText(
+                            "INSERT INTO AgendaStrom (KeyField, ColumnAlias, IsPrvek, IdSkupina, IdAgenda) VALUES (@k, @s, 1, 0, 34)");
+                        dataAccess.CreateParameter(command, "k", "34|" + sloupec);
+                        dataAccess.CreateParameter(command, "s", sloupec);
+                        dataAccess.ExecuteNonQuery(command);
+                    }
+                    prvky = true;
+                }
+                ExecRecordResponse response;
+                List<DavkaDefiniceItem> items = new List<DavkaDefiniceItem>();
+                foreach (ImpExpDefinice item in definice)
+                {
+                    new ImpExpDefiniceService().ExecRecord(new ExecRecordRequest(item, ExecRecordType.Insert, admin), out response);
+                    items.Add(new DavkaDefiniceItem(item, item.Cesta.EndsWith(".in") ? 'I' : 'E', items.Count == 0, items.Count));
+                }
+                ImpExpDavka davka = new ImpExpDavka(Guid.NewGuid()) { Nazev = "Dávka", Poznamka = "", SpousteniDen = 127 };
+                davka.AddEmbeddedDataPack(new ImpExpDavkaDefiniceDataPack { Data = items });
+                new ImpExpDavkaService().ExecRecord(new ExecRecordRequest(davka, ExecRecordType.Insert, admin), out response);
+                return new ImpExpModuleService().RunDavka(new ImpExpDavkaService().Get(davka.IdRecord, admin, false), admin) == null ? "not run" : "run";
+            }
+
+            private static string Vydejny()
+            {
+                return string.Join(",", new RecordService().LoadData(34, new List<Column> { new Column(34, "BASE", "Kod"), new Column(34, "BASE", "Nazev") }, null, null, admin)
+                    .Select(r => r.GetColValue("BASE|Kod") + ":" + r.GetColValue("BASE|Nazev")).OrderBy(s => s));
+            }
+
+            /// <summary>
+            /// The logs of the definition: direction, records, errors and the error of the run.
+            /// </summary>
+            private static string Log(ImpExpDefinice definice)
+            {
+                return string.Join(",", new ImpExpLogService().GetRecords(null).Where(l => l.DpImpExpDefiniceDavky != null && l.DpImpExpDefiniceDavky.IdRecord == definice.IdRecord)
+                    .Select(l => (definice.Cesta.EndsWith(".in") ? "I:" : "E:") + l.PocetZaznamu + ":" + l.PocetChyby + ":" + l.CelkovaChyba));
+            }
+
+            public string[] ImportThenExport()
+            {
+                string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+                Directory.CreateDirectory(dir);
+                File.WriteAllText(Path.Combine(dir, "vydejny.in"), "KOD;NAZEV\nV1;Jídelna\nV2;Bufet\n", Encoding.UTF8);
+                ImpExpDefinice import = Definice(Path.Combine(dir, "vydejny.in"), true, true, Sloupec("Kod", "KOD", 0, Zarovnani.Nalevo, ' '), Sloupec("Nazev", "NAZEV", 0, Zarovnani.Nalevo, ' '));
+                List<string> result = new List<string> { Run(import), Vydejny(), Log(import) };
+
+                ImpExpDefinice export = Definice(Path.Combine(dir, "out", "vydejny.txt"), true, false, Sloupec("Kod", "KOD", 0, Zarovnani.Nalevo, ' '), Sloupec("Nazev", "NAZEV", 0, Zarovnani.Nalevo, ' '));
+                result.Add(Run(export));
+                result.Add(string.Join("|", File.ReadAllLines(export.Cesta).OrderBy(s => s)) + "|");
+                result.Add(Log(export));
+                Directory.Delete(dir, true);
+                return result.ToArray();
+            }
+
+            public string[] ImportMissingColumn()
+            {
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".in");
+                File.WriteAllText(file, "KOD\nV3;Výdej\n", Encoding.UTF8);
+                ImpExpDefinice import = Definice(file, true, true, Sloupec("Kod", "KOD", 0, Zarovnani.Nalevo, ' '), Sloupec("Nazev", "NAZEV", 0, Zarovnani.Nalevo, ' '));
+                string[] result = { Run(import), string.Join(",", Vydejny().Split(',').Where(v => v.StartsWith("V3"))), Log(import) };
+                File.Delete(file);
+                return result;
+            }
+        }
+    }
+}
