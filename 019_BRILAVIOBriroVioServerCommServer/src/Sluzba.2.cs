@@ -91,7 +91,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer
                                     writeLog(string.Format("V centralní databázi nebyl nalezen správce zařízení s id {0}", spravceZarizeniId), EventLogEntryType.Warning);
                                 }
                             }
-                            catch (SocketException ex)
+                            catch (Exception ex) when (ex is SocketException || ex is RemotingException)
                             {
                                 writeLog("Pokus o komunikaci a Bravavel.NEXT serverem selhal. " + ex.Message, EventLogEntryType.Warning);
                             }

@@ -15,6 +15,8 @@ namespace BRILAVIO.BriroVio.Server.CommServer
 	/// </summary>
 	static class KernelContainer
 	{
+		internal const string ProductName = "BravavelNEXT Communication Server";
+
 		static IKernel kernel;
 		static EventLog eventLog;
 

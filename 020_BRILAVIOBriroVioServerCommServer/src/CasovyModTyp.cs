@@ -1,10 +1,11 @@
 namespace BRILAVIO.BriroVio.Server.CommServer.Api
 {
 	/// <summary>
-	/// Starts at 1, so the default value 0 names no mode type.
+	/// Time zones are type 0 (CasovyMod.Typ = 0, as the identifiers' time zones are read).
 	/// </summary>
 	public enum CasovyModTyp
 	{
+		CasovaZona = 0,
 		ModAktualizace = 1,
 		ModOtevirani = 2,
 		ModDochazky = 3,

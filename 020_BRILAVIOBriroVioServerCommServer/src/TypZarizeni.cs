@@ -28,6 +28,43 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Api
 		/// <summary>
 		/// 0x14 to 0x17 are not named; such bytes still pass through as raw numbers.
 		/// </summary>
-		PPT = 0x18
+		PPT = 0x18,
+		// Druhy zarizeni spravce (volba souboru firmware podle prefixu).
+		Neurceno = 0x0,
+		KPC = 0x19,
+		KPCB = 0x1A,
+		KMC = 0x1B,
+		KMCB = 0x1C,
+		KMEB = 0x1D,
+		KMED = 0x1E,
+		SSN33 = 0x1F,
+		KSL = 0x20,
+		Aperio = 0x21,
+		AperioST3 = 0x22,
+		AperioST3v3 = 0x23,
+		AperioLCK = 0x24,
+		S2000ISGW = 0x25,
+		// Druhy terminalu a modulu, jak je cte komunikacni server (konfigurace uzlu, vypis RAM).
+		KP_1 = 0x26,
+		KP_2 = 0x27,
+		KP_G = 0x28,
+		KP_PX = 0x29,
+		KP_SK = 0x2A,
+		KP_SSC = 0x2B,
+		KP_Sem = 0x2C,
+		KF_I = 0x2D,
+		KF_O = 0x2E,
+		KMC_KAD = 0x2F,
+		KMC_KL = 0x30,
+		HD = 0x31,
+		HD_KAD = 0x32,
+		HD_KAD_KL = 0x33,
+		ATC_IO = 0x34,
+		ATC_KM = 0x35,
+		ATC_KP_FP = 0x36,
+		ATC_KP_G = 0x37,
+		ATC_KP_S = 0x38,
+		Konfigurace = 0xFE,
+		Nedostupna = 0xFF
 	}
 }

@@ -6,6 +6,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Api
 	public enum UpdateTyp
 	{
 		Firmware = 0,
-		Zavadec = 1
+		Zavadec = 1,
+		Aplikace = Firmware
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net.Sockets;
 
 using BRILAVIO.BriroVio.Server.CommServer.Api;
 using Aperio.Messages;
@@ -125,7 +126,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 					// That is the key format for the identifier lookup.
 					String numToString = cMessage.CardNumber.ToString("D13");
 					IdentifikatorRow ident = TempDBWorker.DejIdentifikator(this.Id, numToString, 1);
-					AccessDecision dec = AccessDecision.No;
+					AccessDecision dec = AccessDecision.AccessDenied;
 					Boolean isLater = false;
 					if (ident != null && ident.PristupS[0])//pokud je bod povolen, kontroluje se platnost a časový režim jako u Access :)
 					{
@@ -138,7 +139,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 							// be present in the zone-values dictionary, or the indexer throws.
 							if (ident.IdModS[0] == Guid.Empty || aktualniHodnotaZony(TempDBWorker.DejHodnotyCasovychZon(this.Id)[ident.IdModS[0]]) == 0)
 							{
-								dec = AccessDecision.Yes;
+								dec = AccessDecision.AccessAllowed;
 							}
 						}
 						else
@@ -148,7 +149,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 
 						// A Restriction opening mode on the reader overrides an otherwise granted
 						// decision.
-						if (dec == AccessDecision.Yes)//identifikátor je platný a je v platnosti i režim, ale mohl by tu být ještě spec. režim
+						if (dec == AccessDecision.AccessAllowed)//identifikátor je platný a je v platnosti i režim, ale mohl by tu být ještě spec. režim
 						{
 							String spec = TempDBWorker.DejCasovyMod(this.Info.Snimac[0].ModOtevirani);
 							if (String.IsNullOrEmpty(spec) == false)
@@ -156,14 +157,14 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 								ModyOtevirani mod = (ModyOtevirani)aktualniHodnotaZony(spec);
 								if (mod == ModyOtevirani.Restriction)
 								{
-									dec = AccessDecision.No;
+									dec = AccessDecision.AccessDenied;
 								}
 							}
 						}
 					}
 					else
 					{
-						dec = AccessDecision.NoKey;
+						dec = AccessDecision.UnknownCardNumber;
 					}
 
 					UdalostInfo udi = new UdalostInfo();
@@ -172,13 +173,13 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 					udi.Smer = (Smer)this.Info.Snimac[0].SmerPruchodu;
 					switch (dec)
 					{
-						case AccessDecision.Yes:
+						case AccessDecision.AccessAllowed:
 							udi.TypUdalosti = 67;
 							break;
-						case AccessDecision.No:
+						case AccessDecision.AccessDenied:
 							udi.TypUdalosti = isLater ? (byte)73 : (byte)70;
 							break;
-						case AccessDecision.NoKey:
+						case AccessDecision.UnknownCardNumber:
 							udi.TypUdalosti = 69;
 							break;
 						default:
@@ -202,17 +203,17 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 					udi.CasUdalosti = DateTime.Now;
 					switch (eMessage.EventType)
 					{
-						case EventType.Motion:
+						case EventType.BatteryLow:
 							udi.TypUdalosti = 42;
 							break;
-						case EventType.DoorsForcedOpen:
+						case EventType.BatteryOK:
 							udi.TypUdalosti = 36;
 							break;
-						case EventType.DoorClosedAfterOpenError:
-						case EventType.DoorsOpenNotification:
-						case EventType.DoorsOpenNoClosedConfirmation:
-						case EventType.AlarmExitConfirmation:
-						case EventType.DoorClosedAfterForcedOpenError:
+						case EventType.DeviceRestarted:
+						case EventType.DeviceOffline:
+						case EventType.DeviceOnline:
+						case EventType.RadioDisturbanceDetected:
+						case EventType.RadioDisturbanceCleared:
 							udi.TypUdalosti = 109;
 							// Event code and device code as hex, e.g. type 5 with code 0x1A
 							// becomes "05-001A".
@@ -227,7 +228,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 
 				//Event parametrů (cas)
 				ParameterMessage pMessage = args.Message as ParameterMessage;
-				if (pMessage != null && pMessage.Type == ParameterType.Time)
+				if (pMessage != null && pMessage.Type == ParameterType.RealTimeClock)
 				{
 					// The lock reports a two-digit year and five further bytes. A value out of
 					// range makes the DateTime constructor throw here.
@@ -327,13 +328,13 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 
 		public override void Reset()
 		{
-			module.AddCommandToQueue(hwAdresa, new ResetCommand(ResetType.Hardware));
-			module.AddCommandToQueue(hwAdresa, new ResetCommand(ResetType.MemoryClean));
+			module.AddCommandToQueue(hwAdresa, new ResetCommand(ResetType.ResetHub));
+			module.AddCommandToQueue(hwAdresa, new ResetCommand(ResetType.ResetCylinder));
 		}
 
 		public override DateTime DejCas()
 		{
-			module.AddCommandToQueue(hwAdresa, new GetParameterCommand(ParameterType.Time));
+			module.AddCommandToQueue(hwAdresa, new GetParameterCommand(ParameterType.RealTimeClock));
 			// Waits at most 2 s. On timeout the previously read time is returned.
 			dejCas_waitLock.WaitOne(2000);
 			return dejCas_value;
@@ -343,7 +344,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 		{
 			// The year is sent as an offset from 2000 in one byte, matching the decoding of the
 			// time reply.
-			module.AddCommandToQueue(hwAdresa, new SetParameterCommand(ParameterType.Time, new Byte[6] { (Byte)(time.Year - 2000), (Byte)time.Month, (Byte)time.Day, (Byte)time.Hour, (Byte)time.Minute, (Byte)time.Second }));
+			module.AddCommandToQueue(hwAdresa, new SetParameterCommand(ParameterType.RealTimeClock, new Byte[6] { (Byte)(time.Year - 2000), (Byte)time.Month, (Byte)time.Day, (Byte)time.Hour, (Byte)time.Minute, (Byte)time.Second }));
 		}
 
 		public override StavAdresovehoBodu Stav
@@ -407,11 +408,11 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 						}
 					}
 				}
-				catch (SocketException)
+				catch (Exception ex) when (ex is SocketException || ex is System.Runtime.Remoting.RemotingException)
 				{
 					ZapisDiagnostickeUdalosti(DiagnostickyStav.KomunikaceSAplikacnimServerem, false);
-					if(this.Stav.AktualniStav != StavAktualizace.Idle)
-						this.Stav.AktualniStav = StavAktualizace.Error;
+					if(this.Stav.AktualniStav != StavAktualizace.OK)
+						this.Stav.AktualniStav = StavAktualizace.Chyba_SiteSpravceServer;
 				}
 				finally
 				{
@@ -433,7 +434,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 		#region Casti aktualizace
 		private void castecnaAktualizace()
 		{
-			stav.AktualniStav = StavAktualizace.PartialUpdate;
+			stav.AktualniStav = StavAktualizace.Probiha_CastecnaAktualizace;
 			try
 			{
 				DateTime? casOdKterehoStahovat = TempDBWorker.DejCasPosledniSynchronizace(Id);
@@ -450,7 +451,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 						ZapisDiagnostickeUdalosti(DiagnostickyStav.CastecnaAktualizace, true);
 					}
 				}
-				stav.AktualniStav = StavAktualizace.Idle;
+				stav.AktualniStav = StavAktualizace.OK;
 				stav.CasPosledniAktualizace = DateTime.Now;
 			}
 			catch (Exception e)
@@ -542,7 +543,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 		#region Cas aktualizace
 		private void plnaAktualizace()
 		{
-			stav.AktualniStav = StavAktualizace.FullUpdate;
+			stav.AktualniStav = StavAktualizace.Probiha_PlnaAktualizace;
 			try
 			{
 				vynutitPlnouAktualizaci = false;
@@ -552,7 +553,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 
 				Boolean snimacOtisku = false; //protoze aperio nemá (snad nemá? doufam!)
 				Boolean podmineneKarty = this.Info.Snimac[0].PodmineneKarty;
-				GetIdentifiersResult centralDBData = Linka.ServerConnector.GetIdentifiersForAP(this.Id, false, podmineneKarty, snimacOtisku);
+				GetIdentifiersResult centralDBData = Linka.ServerConnector.GetIdentifiersForAP(this.Id, false, podmineneKarty, snimacOtisku, null);
 				stav.Prubeh_AktualniPozice++;
 				
 				TempDBWorker.AktualizujCasoveMody(Linka.ServerConnector.DejCasoveMody(CasovyModTyp.CasovaZona), CasovyModTyp.CasovaZona);
@@ -568,7 +569,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 
 				stav.Prubeh_AktualniPozice++;
 
-				stav.AktualniStav = StavAktualizace.Idle;
+				stav.AktualniStav = StavAktualizace.OK;
 				stav.CasPosledniAktualizace = DateTime.Now;
 
 				ZapisDiagnostickeUdalosti(DiagnostickyStav.PlnaAktualizace, true);

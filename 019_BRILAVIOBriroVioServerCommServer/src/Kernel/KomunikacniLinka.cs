@@ -167,7 +167,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel
         /// <param name="hwAdresa">Adresa osoby nebo mastera pro který se hledá master.</param>
         /// <returns>Objekt mastera, je-li to master ve správné adrese a je-li opravdu aktivní. V opačném
         /// případě je vrácen null.</returns>
-        public AdresovyBod GetMaster(byte hwAdresa)
+        public AdresovyBod GetMaster(int hwAdresa)
         {
             // Clears the low four bits to get the first address of the 16-address group. For
             // example, 0x27 gives 0x20.

@@ -1,7 +1,6 @@
 using System.Security.Cryptography;
 using BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody;
 using BRILAVIO.BriroVio.Server.CommServer.Kernel.Struktury;
-using BRILAVIO.BriroVio.Server.CommServer.Api.AdresoveBody;
 
 namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
 {

@@ -229,28 +229,28 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                         }
                     }
                 }
-                catch (System.Net.Sockets.SocketException)
+                catch (Exception ex) when (ex is System.Net.Sockets.SocketException || ex is System.Runtime.Remoting.RemotingException)
                 {
-                    if (this.Stav.AktualniStav != StavAktualizace.Ceka)
+                    if (this.Stav.AktualniStav != StavAktualizace.OK)
                     {
-                        this.Stav.AktualniStav = StavAktualizace.ChybaKomunikaceAplikacniServer;
+                        this.Stav.AktualniStav = StavAktualizace.Chyba_SiteSpravceServer;
                     }
                     this.ZapisDiagnostickeUdalosti(DiagnostickyStav.KomunikaceSAplikacnimServerem, false);
                 }
                 catch (TerminalException ex)
                 {
-                    if (this.Stav.AktualniStav != StavAktualizace.Ceka)
+                    if (this.Stav.AktualniStav != StavAktualizace.OK)
                     {
-                        this.Stav.AktualniStav = StavAktualizace.ChybaZarizeni;
+                        this.Stav.AktualniStav = StavAktualizace.Chyba_AdresovehoBodu;
                     }
                     this.Stav.StavPosledniKomunikace = ex;
                     this.ZapisDiagnostickeUdalosti(DiagnostickyStav.KomunikaceSeZarizenim, false);
                 }
                 catch (TerminalNetworkException ex)
                 {
-                    if (this.Stav.AktualniStav != StavAktualizace.Ceka)
+                    if (this.Stav.AktualniStav != StavAktualizace.OK)
                     {
-                        this.Stav.AktualniStav = StavAktualizace.ChybaKomunikaceZarizeni;
+                        this.Stav.AktualniStav = StavAktualizace.Chyba_SiteAdresovyBodSpravce;
                     }
                     this.Stav.StavPosledniKomunikace = ex;
                     this.ZapisDiagnostickeUdalosti(DiagnostickyStav.KomunikaceSeZarizenim, false);
@@ -270,11 +270,11 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                 TempDBWorker.VymazUdalosti(this.Id, udalosti);
                 this.ZapisDiagnostickeUdalosti(DiagnostickyStav.KomunikaceSAplikacnimServerem, true);
             }
-            catch (System.Net.Sockets.SocketException)
+            catch (Exception ex) when (ex is System.Net.Sockets.SocketException || ex is System.Runtime.Remoting.RemotingException)
             {
-                if (this.Stav.AktualniStav != StavAktualizace.Ceka)
+                if (this.Stav.AktualniStav != StavAktualizace.OK)
                 {
-                    this.Stav.AktualniStav = StavAktualizace.ChybaKomunikaceAplikacniServer;
+                    this.Stav.AktualniStav = StavAktualizace.Chyba_SiteSpravceServer;
                 }
                 this.ZapisDiagnostickeUdalosti(DiagnostickyStav.KomunikaceSAplikacnimServerem, false);
             }
@@ -315,7 +315,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
         /// </summary>
         private void castecnaAktualizace()
         {
-            Stav.AktualniStav = StavAktualizace.Ukladani;
+            Stav.AktualniStav = StavAktualizace.Probiha_CastecnaAktualizace;
             try
             {
                 bool zmena = false;
@@ -378,7 +378,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                 this.SendMessageRecording(DOKONCENI_CASTECNE_AKTUALIZACE, new byte[0]);
                 this.FlushRecords();
 
-                Stav.AktualniStav = StavAktualizace.Ceka;
+                Stav.AktualniStav = StavAktualizace.OK;
                 Stav.CasPosledniAktualizace = DateTime.Now;
                 //logování diagnostické událost při změně dat
                 if (zmena)
@@ -640,7 +640,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                 case TypAdresovehoBodu.ATC_KP:
                 case TypAdresovehoBodu.ATC_KPA:
                 case TypAdresovehoBodu.HD_KAD:
-                    OtiskRow[] otisky = TempDBWorker.DejOtiskyDrzitele(row.ID_Drzitel, this.Id);
+                    OtiskRow[] otisky = TempDBWorker.DejOtiskyDrzitele(row.ID_Drzitel, this.Id).ToArray();
 
                     foreach (OtiskRow otisk in otisky)
                     {
@@ -840,7 +840,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                     ui.TypUdalosti = (byte)udalost.TypUdalosti;
                     // Smer is mapped by name, so the device and server enums must share member
                     // names. An unknown name throws.
-                    ui.Smer = (Smer)Enum.Parse(typeof(Smer), udalost.Smer.ToString());
+                    ui.Smer = (Api.Smer)Enum.Parse(typeof(Api.Smer), udalost.Smer.ToString());
                     udalostiInfo[index++] = ui;
                 }
                 if (udalostiInfo.Length > 0)
@@ -872,7 +872,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
             int zbase, bloky;
             if (this.najdiParametryAktualizace(konfig.TypZarizeni, konfig.VerzeSW, out zbase, out bloky))
             {
-                this.Stav.AktualniStav = StavAktualizace.ProbihaInstalaceFirmware;
+                this.Stav.AktualniStav = StavAktualizace.Probiha_AktualizaceFirmware;
                 this.nastaveniTextu(TypTextu.Text_na_treti_radek, "Probíhá upgrade...", false);
 
                 if (updateInfo.UpdateTyp == UpdateTyp.Firmware)
@@ -884,7 +884,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                     this.zavadecUpdate(updateInfo.UpdateHexa, zbase, bloky);
                 }
 
-                this.Stav.AktualniStav = StavAktualizace.Ceka;
+                this.Stav.AktualniStav = StavAktualizace.OK;
 
                 this.VynutitPlnouAktualizaci();
             }
@@ -960,7 +960,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
         private void automatickaAktualizaceFirmware(int zbase, int bloky, TypZarizeni typZarizeni, String verzeSW)
         {
             List<FirmwareUpdateInfo> upgradeInfoPlan = Linka.ServerConnector.DejUpdatovaciPlan(typZarizeni, verzeSW);
-            Stav.AktualniStav = StavAktualizace.ProbihaInstalaceFirmware;
+            Stav.AktualniStav = StavAktualizace.Probiha_AktualizaceFirmware;
 
             foreach (FirmwareUpdateInfo upgradeInfo in upgradeInfoPlan)
             {
@@ -976,7 +976,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                 }
             }
 
-            Stav.AktualniStav = StavAktualizace.Ceka;
+            Stav.AktualniStav = StavAktualizace.OK;
             VynutitPlnouAktualizaci();
         }
         /// <summary>
@@ -1402,7 +1402,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
         /// </summary>
         public byte[] DejVypisRAM()
         {
-            this.stav.AktualniStav = StavAktualizace.ZapisujeDataZeZarizeni;
+            this.stav.AktualniStav = StavAktualizace.Probiha_NacitaniRAM;
             try
             {
                 int min_adresa, max_adresa;
@@ -1466,7 +1466,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
             }
             finally
             {
-                this.stav.AktualniStav = StavAktualizace.Ceka;
+                this.stav.AktualniStav = StavAktualizace.OK;
             }
         }
         public override void Reset()
@@ -3578,9 +3578,9 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                                 break;
                             }
                         }
-                        if (this.Stav.AktualniStav != StavAktualizace.Ceka)
+                        if (this.Stav.AktualniStav != StavAktualizace.OK)
                         {
-                            this.Stav.AktualniStav = StavAktualizace.ChybaZarizeni;
+                            this.Stav.AktualniStav = StavAktualizace.Chyba_AdresovehoBodu;
                         }
                         this.ZapisDiagnostickeUdalosti(DiagnostickyStav.KomunikaceSeZarizenim, false);
 
@@ -3595,9 +3595,9 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                     }
                     catch (TerminalNetworkException terminalNetworkException)
                     {
-                        if (this.Stav.AktualniStav != StavAktualizace.Ceka)
+                        if (this.Stav.AktualniStav != StavAktualizace.OK)
                         {
-                            this.Stav.AktualniStav = StavAktualizace.ChybaKomunikaceZarizeni;
+                            this.Stav.AktualniStav = StavAktualizace.Chyba_SiteAdresovyBodSpravce;
                         }
                         this.ZapisDiagnostickeUdalosti(DiagnostickyStav.KomunikaceSeZarizenim, false);
 

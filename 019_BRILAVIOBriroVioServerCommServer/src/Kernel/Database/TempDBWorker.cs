@@ -385,6 +385,16 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.Database
             }
         }
 
+        /// <summary>
+        /// Conditional cards come among the identifiers of the address point (the server adds
+        /// them when the point uses them); no separate mark is kept here, so they are counted
+        /// with the identifiers.
+        /// </summary>
+        public static int DejPocetPodminenychKaret( Guid adresovyBodId )
+        {
+            return DejPocetIdentifikatoru( adresovyBodId );
+        }
+
         internal static IdentifikatorRow DejIdentifikator( Guid adresovyBodId, string interniCislo, int pocetSnimacu )
         {
             using( SqlCeConnection conn = new SqlCeConnection( Properties.Settings.Default.TempDBConnectionString ) )
@@ -1165,7 +1175,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.Database
 
                             udalost.CasUdalosti = (DateTime)reader["casUdalosti"];
                             udalost.IdKarty = reader["idKarty"] as string;
-                            udalost.Smer = (Smer)reader["smer"];
+                            udalost.Smer = (Api.Smer)reader["smer"];
                             // The column is read as int and narrowed, so values above 255 wrap.
                             udalost.TypUdalosti = (Byte)(Int32)reader["typUdalosti"];
 
@@ -1210,7 +1220,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.Database
         #endregion udalosti
 
         #region nestandardni dny
-        internal static IEnumerable<NestandardniDenInfo> DejNestandardniDny(Guid kalendarId)
+        internal static NestandardniDenInfo[] DejNestandardniDny(Guid kalendarId)
         {
             List<NestandardniDenInfo> result = new List<NestandardniDenInfo>();
 

@@ -18,7 +18,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.Struktury
         /// <param name="vstup">Tlapkovaný řetězec</param>
         /// <param name="smer">Směr tlapkování.</param>
         /// <returns>Tlapkovaný řetězec</returns>
-        public static string AlignString(string vstup, AlignSmer smer)
+        public static string AlignString(this string vstup, AlignSmer smer = AlignSmer.Center)
         {
             // Lines are aligned to a width of 20 characters. A longer input is never shortened.
             int MAXLINELENGTH = 20;

@@ -90,7 +90,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLiky.BRILAVIO
             }
         }
 
-        private byte countCRC(int commandNumber, byte[] data, int dataLength)
+        internal static byte countCRC(int commandNumber, byte[] data, int dataLength)
         {
             // Checksum is the XOR of the length's high and low bytes, the command and each data
             // byte, then negated modulo 256. With no data and command 0x10: 0x10 ^ 0xff = 0xEF,
@@ -103,7 +103,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLiky.BRILAVIO
             return crc;
         }
 
-        private bool checkCRC(byte[] data, int packetLength, int commandNumber)
+        internal static bool checkCRC(byte[] data, int packetLength, int commandNumber)
         {
             if (packetLength == 0) return false;
             byte x;
@@ -131,18 +131,18 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLiky.BRILAVIO
         {
             switch (comPortSpeed)
             {
-                case COMportSpeeds.B115200: return 115200;
-                case COMportSpeeds.B57600: return 57600;
-                case COMportSpeeds.B38400: return 38400;
-                case COMportSpeeds.B28800: return 28800;
-                case COMportSpeeds.B23040: return 23040;
-                case COMportSpeeds.B19200: return 19200;
-                case COMportSpeeds.B16457: return 16457;
-                case COMportSpeeds.B14400: return 14400;
-                case COMportSpeeds.B12800: return 12800;
-                case COMportSpeeds.B11520: return 11520;
-                case COMportSpeeds.B10473: return 10473;
-                case COMportSpeeds.B9600: return 9600;
+                case COMportSpeeds.speed_115200: return 115200;
+                case COMportSpeeds.speed_57600: return 57600;
+                case COMportSpeeds.speed_38400: return 38400;
+                case COMportSpeeds.speed_28800: return 28800;
+                case COMportSpeeds.speed_23040: return 23040;
+                case COMportSpeeds.speed_19200: return 19200;
+                case COMportSpeeds.speed_16457: return 16457;
+                case COMportSpeeds.speed_14400: return 14400;
+                case COMportSpeeds.speed_12800: return 12800;
+                case COMportSpeeds.speed_11520: return 11520;
+                case COMportSpeeds.speed_10473: return 10473;
+                case COMportSpeeds.speed_9600: return 9600;
                 // Speeds not listed here throw.
                 default: throw new NotImplementedException(comPortSpeed.ToString());
             }

@@ -1,0 +1,181 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Linq;
+using System.Threading;
+using Aperio.Commands;
+using Aperio.Messages;
+using BRILAVIO.BriroVio.Server.CommServer.Api.KomunikacniLinky.UdpLinky;
+using BRILAVIO.BriroVio.Server.CommServer.Kernel.Exceptions;
+using BRILAVIO.BriroVio.Server.CommServer.Kernel.Struktury;
+using Xunit;
+
+namespace BriroVio.Tests
+{
+    /// <summary>
+    /// Protocol rules of the communication server (019): the terminal frame and its checksums, the
+    /// status reply with its events, card numbers, person records, BCD and display alignment, and the
+    /// Aperio command bytes.
+    /// </summary>
+    public class CommServerTests
+    {
+        private static readonly Assembly commServer = typeof(IDKarty).Assembly;
+        private static readonly BindingFlags vse = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+
+        private static object volej(Type typ, string metoda, object instance, params object[] args)
+        {
+            try
+            {
+                return typ.GetMethod(metoda, vse).Invoke(instance, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        private static byte crc(byte command, byte[] data)
+        {
+            return (byte)volej(commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLiky.BRILAVIO.SeriovaLinka"), "countCRC", null, (int)command, data, data == null ? 0 : data.Length);
+        }
+
+        // A terminal on 127.0.0.1 answering one frame with the given error code and data.
+        private static byte[] odpovezJednou(UdpClient terminal, byte chyba, byte[] data, bool pokazitCrc)
+        {
+            IPEndPoint od = new IPEndPoint(IPAddress.Any, 0);
+            byte[] paket = terminal.Receive(ref od);
+            byte[] ven = new byte[data.Length + 7];
+            ven[0] = 0x55; ven[1] = 0xAA; ven[2] = paket[2]; ven[3] = (byte)data.Length; ven[4] = paket[4]; ven[5] = chyba;
+            Array.Copy(data, 0, ven, 6, data.Length);
+            byte c = (byte)(paket[4] ^ chyba);
+            foreach (byte b in data) c ^= b;
+            ven[ven.Length - 1] = (byte)(((c ^ 0xff) + 1) + (pokazitCrc ? 1 : 0));
+            terminal.Send(ven, ven.Length, od);
+            return paket;
+        }
+
+        [Fact]
+        public void ChecksumIsTheNegatedXorOfLengthCommandAndData()
+        {
+            Assert.Equal(0xF0, crc(0x10, null));
+            // 2 ^ 0x1B ^ 0x01 ^ 0x02 = 0x1A, negated 0xE6
+            Assert.Equal(0xE6, crc(0x1B, new byte[] { 0x01, 0x02 }));
+        }
+
+        [Fact]
+        public void UdpLineFramesTheCommandAndReturnsTheReplyDataOrTheTerminalsError()
+        {
+            Type ovladani = commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.OvladaniSpravce");
+            ovladani.GetField("DataProSpravceRemUrl", vse).SetValue(null, "tcp://127.0.0.1:1/DataProSpravce");
+            using (UdpClient terminal = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                Type typLinky = commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLiky.BRILAVIO.UdpLinky.EthernetLinka");
+                object linka = Activator.CreateInstance(typLinky, true);
+                EthernetLinkaInfo info = new EthernetLinkaInfo { Id = Guid.NewGuid(), IPAddress = IPAddress.Loopback, Port = ((IPEndPoint)terminal.Client.LocalEndPoint).Port, AdresoveBody = new BRILAVIO.BriroVio.Server.CommServer.Api.AdresovyBodInfo[0] };
+                volej(typLinky, "Synchronize", linka, info);
+                try
+                {
+                    byte[] odeslano = null;
+                    Thread t = new Thread(() => odeslano = odpovezJednou(terminal, 0, new byte[] { 7, 8 }, false));
+                    t.Start();
+                    byte[] vysledek = (byte[])volej(typLinky, "SendMessage", linka, (byte)25, new byte[] { 0x01, 0x02 }, (byte)3);
+                    t.Join();
+                    Assert.Equal(new byte[] { 0x55, 0xAA, 3, 2, 25, 0x01, 0x02, crc(25, new byte[] { 0x01, 0x02 }) }, odeslano);
+                    Assert.Equal(new byte[] { 7, 8 }, vysledek);
+
+                    t = new Thread(() => odpovezJednou(terminal, 5, new byte[0], false));
+                    t.Start();
+                    TerminalException chyba = Assert.Throws<TerminalException>(() => volej(typLinky, "SendMessage", linka, (byte)7, null, (byte)3));
+                    t.Join();
+                    Assert.Equal(5, chyba.ErrorCode);
+
+                    t = new Thread(() => odpovezJednou(terminal, 0, new byte[] { 1 }, true));
+                    t.Start();
+                    Assert.Throws<TerminalNetworkException>(() => volej(typLinky, "SendMessage", linka, (byte)7, null, (byte)3));
+                    t.Join();
+                }
+                finally
+                {
+                    volej(commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.KomunikacniLinky.BRILAVIOKomunikacniLinka"), "Dispose", linka);
+                }
+            }
+        }
+
+        [Fact]
+        public void StatusReplyReadsBigEndianCountsAndOnlyTheReturnedEvents()
+        {
+            // 13.12.2026 17:05:09, arrival: year 26 and century 20 spread over the upper bits.
+            byte[] data = { 1, 2, 4, 0x01, 0x2C, 0x00, 0x07, 1,
+                            0x00, 0x00, 0x12, 0xD6, 0x87,
+                            0x40 | 9, 5 | (2 << 6), 17 | (6 << 5), 13, 12 | (20 << 3),
+                            67,
+                            0xFF, 0xFF };
+            StavTerminalu stav = StavTerminalu.FromBytes(data);
+            Assert.Equal(300, stav.PocetOsob);
+            Assert.Equal(7, stav.PocetUdalosti);
+            Assert.Single(stav.Udalosti);
+            Udalost u = stav.Udalosti[0];
+            Assert.Equal("1234567", u.IDKarty.ToString());
+            Assert.Equal("13/12/2026 17:05:09", u.CasUdalosti);
+            Assert.Equal(TypUdalosti.Pruchod, u.TypUdalosti);
+            Assert.Equal(Smer.Prichod, u.Smer);
+        }
+
+        [Fact]
+        public void EventWithBothDirectionBitsIsADeparture()
+        {
+            int cursor = 0;
+            Udalost u = Udalost.FromBytes(new byte[] { 0, 0, 0, 0, 1, 0xC0, 0, 0, 1, 1, 69 }, ref cursor);
+            Assert.Equal(Smer.Odchod, u.Smer);
+            Assert.Equal(11, cursor);
+        }
+
+        [Fact]
+        public void CardNumberIsFiveBytesBigEndianAndLosesHigherBits()
+        {
+            byte[] buffer = new byte[5];
+            int cursor = 0;
+            IDKarty.Parse("1108152157446").ToBytes(buffer, ref cursor); // 0x10203040506
+            Assert.Equal(new byte[] { 0x02, 0x03, 0x04, 0x05, 0x06 }, buffer);
+            cursor = 0;
+            Assert.Equal("8640529670", IDKarty.FromBytes(buffer, ref cursor).ToString());
+            Assert.Throws<FormatException>(() => IDKarty.Parse("12A"));
+        }
+
+        [Fact]
+        public void PersonRecordGrowsWithNamesConditionalCardsAndFingerprints()
+        {
+            ZaznamOsoby z = new ZaznamOsoby { IDKarty = IDKarty.Parse("1"), CasovePasmoS1 = 3, CasovePasmoS2 = 2, Pin = 1234, Jmeno = "Novak", PlatnostOdS1 = new DateTime(2026, 12, 13), SkupinaPodminenychKaret = 0x0102, IdOtisku = 0x0A0B0C0D };
+            byte[] zaklad = z.GetBytes(false, false, false);
+            Assert.Equal(16, zaklad.Length);
+            Assert.Equal(new byte[] { 0, 0, 0, 0, 1, 0x23, 0x12, 0x34, (12 << 5 | 13) & 0xFF, (1 << 7) + 26 }, zaklad.Take(10));
+            Assert.Equal(35, z.GetBytes(true, false, false).Length);
+            byte[] vse = z.GetBytes(false, false, true);
+            Assert.Equal(41, vse.Length);
+            Assert.Equal(new byte[] { 0x02, 0x01, 0x0A, 0x0B, 0x0C, 0x0D }, vse.Skip(35));
+            z.Pin = 10000;
+            Assert.Throws<ArgumentOutOfRangeException>(() => z.GetBytes(false, false, false));
+        }
+
+        [Fact]
+        public void BcdAndDisplayAlignment()
+        {
+            Assert.Equal(0x42, Util.GetBCDCode(42));
+            Assert.Throws<ArgumentOutOfRangeException>(() => Util.GetBCDCode(100));
+            Assert.Equal(new string(' ', 8) + "abc" + new string(' ', 9), "abc".AlignString(Util.AlignSmer.Center));
+            Assert.Equal(new string(' ', 17) + "abc", "abc".AlignString(Util.AlignSmer.Right));
+            Assert.Equal(new string('x', 25), new string('x', 25).AlignString(Util.AlignSmer.Left));
+        }
+
+        [Fact]
+        public void AperioResetAndParameterCommandBytes()
+        {
+            Func<AperioCommand, byte[]> bajty = c => (byte[])volej(typeof(AperioCommand), "ToTransportData", c);
+            Assert.Equal(new byte[] { 0x30, 0x01 }, bajty(new ResetCommand(ResetType.ResetCylinder)));
+            Assert.Equal(new byte[] { 0x71, 0x00 }, bajty(new GetParameterCommand(ParameterType.RealTimeClock)));
+            Assert.Equal(new byte[] { 0x70, 0x10, 5 }, bajty(new SetParameterCommand(ParameterType.UnlockTime, 5)));
+            Assert.Throws<ArgumentNullException>(() => new SetParameterCommand(ParameterType.UnlockTime, null));
+        }
+    }
+}
