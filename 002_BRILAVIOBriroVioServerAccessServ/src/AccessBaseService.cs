@@ -46,7 +46,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         /// Vrací Objeket Identifikátor všech automobilů dané osoby
         /// </summary>
         /// <param name="osoba">konrétní osoba</param>
-        public override ObjektIdentifikator GetObjektIdentifikator(Base.Osoba osoba)
+        public override ObjektIdentifikator GetObjektIdentifikator(Client.Base.Osoba osoba)
         {
             // A new data pack is built per call, so no loaded state is shared between calls.
             ObjektIdentifikatorServerDataPack serverDataPack = new ObjektIdentifikatorServerDataPack();
@@ -63,7 +63,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         /// Vrací Objeket Identifikátor daného automobilu
         /// </summary>
         /// <param name="vozidlo">konrétní automobil</param>
-        public override ObjektIdentifikator GetObjektIdentifikator(Base.Vozidlo vozidlo)
+        public override ObjektIdentifikator GetObjektIdentifikator(Client.Base.Vozidlo vozidlo)
         {
             ObjektIdentifikatorServerDataPack serverDataPack = new ObjektIdentifikatorServerDataPack();
             // Same flow as the person overload, with the vehicle as the parent record.

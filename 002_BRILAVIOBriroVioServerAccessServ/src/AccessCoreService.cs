@@ -45,7 +45,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         /// Metoda vrací List položek celkových hardwarových oprávnění v systému AccessControlSystem přihlášeného uživatele
         /// </summary>
         /// <returns></returns>
-        public override List<PristupPravoHwItem> GetPristupPravoHW(Core.Uzivatel uzivatel)
+        public override List<PristupPravoHwItem> GetPristupPravoHW(Client.Core.Uzivatel uzivatel)
         {
             PristupPravoHwServerDataPack serverDataPack = new PristupPravoHwServerDataPack();
             // The pack loads rights according to its parent record type; here it is the user.
@@ -61,7 +61,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         /// </summary>
         /// <param name="role">Role</param>
         /// <returns></returns>
-        public override List<PristupPravoHwItem> GetPristupPravoHW(Core.Role role)
+        public override List<PristupPravoHwItem> GetPristupPravoHW(Client.Core.Role role)
         {
             PristupPravoHwServerDataPack serverDataPack = new PristupPravoHwServerDataPack();
             // The same pack type serves the role overload, with the role as parent record.
@@ -75,7 +75,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         /// Metoda vrací List položek celkových hardwarových oprávnění v systému AccessControlSystem daného Uživatele
         /// </summary>
         /// <returns></returns>
-        public override List<PristupPravoHwItem> GetRealPristupPravoHW(Core.Uzivatel uzivatel)
+        public override List<PristupPravoHwItem> GetRealPristupPravoHW(Client.Core.Uzivatel uzivatel)
         {
             PristupPravoHwServerDataPack serverDataPack = new PristupPravoHwServerDataPack();
             // LoadData is not called here; GetHwStructPravaReal builds the result from the parent

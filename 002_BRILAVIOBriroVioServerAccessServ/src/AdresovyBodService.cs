@@ -11,7 +11,7 @@ using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.GlobalService;
 using BRILAVIO.BriroVio.Server.AccessService;
-using BRILAVIO.BriroVio.Server.GlobalService.LicenseChecker;
+using static BRILAVIO.BriroVio.Server.GlobalService.LicenseChecker;
 using BRILAVIO.BriroVio.Server.Global;
 
 namespace BRILAVIO.BriroVio.Server.AccessService

@@ -5,9 +5,9 @@ using BRILAVIO.BriroVio.Server.CommServer.Api;
 using System.Net;
 using BRILAVIO.BriroVio.Server.CommServer.Api.KomunikacniLinky;
 using BRILAVIO.BriroVio.Server.CommServer.Api.KomunikacniLinky.UdpLinky;
-using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseDataAccess;
 using System.IO;
 using System.Data;
+using static BRILAVIO.BriroVio.Server.BaseDbObjects.BaseDataAccess;
 
 namespace BRILAVIO.BriroVio.Server.AccessService
 {

@@ -9,7 +9,6 @@ using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.GlobalService;
-using BRILAVIO.BriroVio.Server.GlobalService.Consts;
 
 
 namespace BRILAVIO.BriroVio.Server.AccessService

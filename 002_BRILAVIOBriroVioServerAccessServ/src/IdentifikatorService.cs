@@ -9,7 +9,7 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 using BRILAVIO.BriroVio.Server.BaseService;
 using BRILAVIO.BriroVio.Server.GlobalService;
-using BRILAVIO.BriroVio.Server.GlobalService.LicenseChecker;
+using static BRILAVIO.BriroVio.Server.GlobalService.LicenseChecker;
 using BRILAVIO.BriroVio.Server.AccessService;
 
 

@@ -7,7 +7,6 @@ using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 using System.Data.Common;
 using System.Data;
-using BRILAVIO.BriroVio.Client.BaseObjects.BaseClientObjects;
 using BRILAVIO.BriroVio.Server.GlobalService;
 using BRILAVIO.BriroVio.Client.Global;
 

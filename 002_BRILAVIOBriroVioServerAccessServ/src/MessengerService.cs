@@ -117,7 +117,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                 dataAccess.CreateParameterReturn(cmd);
                 dataAccess.CreateParameter(cmd, "qIdMessenger", BaseDbType.Guid, ParameterDirection.Input, false, id);
                 dataAccess.CreateParameter(cmd, "qIdZmenil", BaseDbType.Guid, ParameterDirection.Input, false, idUzivatel);
-                new EditOperations(dataAccess).ExecDelete(cmd);
+                new EditOperations(dataAccess).ExecDelete(cmd, new Messenger(id), idUzivatel);
 
                 if (canComitOrRollback)
                 {
@@ -597,7 +597,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                         // the source record instead of being lost.
                         if (!curAliasNames.Contains(alias) || dictCurEDP[alias].Data == null)
                         {
-                            serverEmbDataPack = ServerModuleRegister.ServerModuleRegister.ObjectRegister
+                            serverEmbDataPack = GlobalService.ServerModuleRegister.ServerModuleRegister.ObjectRegister
                                 .GetServerEmbeddedDataPack(alias);
 
                             if (serverEmbDataPack != null)

@@ -8,7 +8,6 @@ using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
-using BRILAVIO.BriroVio.Server.Common;
 using BRILAVIO.BriroVio.Server.GlobalService;
 using BRILAVIO.BriroVio.Server.CoreService;
 

@@ -3,7 +3,6 @@ using System.Data.Common;
 using BRILAVIO.BriroVio.Server.AccessService;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Base;
-using BRILAVIO.BriroVio.Client.Base.BaseException;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
-using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseServerObjects;
 using BRILAVIO.BriroVio.Server.GlobalService;
 
 namespace BRILAVIO.BriroVio.Server.AccessService

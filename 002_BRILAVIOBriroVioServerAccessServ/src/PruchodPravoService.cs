@@ -8,7 +8,6 @@ using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
-using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseServerObjects;
 
 namespace BRILAVIO.BriroVio.Server.AccessService
 {

@@ -7,7 +7,6 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.Access;
 
-using BRILAVIO.BriroVio.Server.Base;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 using BRILAVIO.BriroVio.Server.GlobalService;

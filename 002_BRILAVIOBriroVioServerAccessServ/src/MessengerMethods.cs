@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+
+using BRILAVIO.BriroVio.Client.Access;
+using BRILAVIO.BriroVio.Server.BaseDbObjects;
+
+namespace BRILAVIO.BriroVio.Server.AccessService
+{
+    /// <summary>
+    /// Čtení částí definice messengeru (události, logické vazby vstupů, objekty, zóny, HW, adresové body,
+    /// správci zařízení) a adresových bodů pro akce; tabulky MessengerDefinice* podle ID_Messenger.
+    /// </summary>
+    public class MessengerMethods
+    {
+        private BaseDataAccess dataAccess = BaseDataAccess.DataAccess;
+
+        public List<MessengerDefiniceUdalostItem> GetDefiniceUdalosti(Guid idMessenger, Guid idUzivatel)
+        {
+            return Cist(idMessenger, "SELECT d.ID_Polozka, d.ID_Parent, d.Nazev, d.Typ, d.Kod, d.Oblast, d.NodeCode, d.IsList, d.OptionValue FROM MessengerDefiniceUdalost d WHERE d.ID_Messenger = @id",
+                r => new MessengerDefiniceUdalostItem(r.Get<Guid>("ID_Polozka"), r.Get<Guid?>("ID_Parent"), r.Get<string>("Nazev"), (MessengerDefiniceUdalostTyp)r.Get<int>("Typ"),
+                    r.Get<int?>("Kod"), (MessengerDefiniceUdalostOblast?)r.Get<int?>("Oblast"), r.Get<string>("NodeCode"), r.Get<bool>("IsList"), r.Get<bool?>("OptionValue")));
+        }
+
+        public List<MessengerDefiniceLogickeVazbyVstupuItem> GetDefiniceLogickeVazbyVstupu(Guid idMessenger, Guid idUzivatel)
+        {
+            return Cist(idMessenger, "SELECT d.ID_AdresovyBod, d.Vstup, d.Negace FROM MessengerDefiniceLvv d WHERE d.ID_Messenger = @id",
+                r => new MessengerDefiniceLogickeVazbyVstupuItem(r.Get<Guid>("ID_AdresovyBod"), (MessengerDefiniceLvvVstup?)r.Get<int?>("Vstup"), r.Get<bool>("Negace")));
+        }
+
+        public List<MessengerDefiniceObjektItem> GetDefiniceObjekty(Guid idMessenger, Guid idUzivatel)
+        {
+            return Cist(idMessenger, "SELECT d.ID_Polozka, d.ID_Parent, d.ImageIndex, d.Nazev, d.Typ, d.OptionValue FROM MessengerDefiniceObjekt d WHERE d.ID_Messenger = @id",
+                r => Option(new MessengerDefiniceObjektItem(r.Get<Guid>("ID_Polozka"), r.Get<Guid?>("ID_Parent"), r.Get<int?>("ImageIndex"), r.Get<string>("Nazev"), (MessengerDefiniceTypObjekt)r.Get<int>("Typ")),
+                    (i, o) => i.Option = o, r));
+        }
+
+        public List<MessengerDefiniceZonaItem> GetDefiniceZony(Guid idMessenger, Guid idUzivatel)
+        {
+            return Cist(idMessenger, "SELECT d.ID_Zona, z.Nazev, d.Vstup, d.Vystup, d.Operator, d.Pocet FROM MessengerDefiniceZona d JOIN Zona z ON z.ID_Zona = d.ID_Zona WHERE d.ID_Messenger = @id",
+                r => new MessengerDefiniceZonaItem(r.Get<Guid>("ID_Zona"), r.Get<string>("Nazev"), r.Get<bool>("Vstup"), r.Get<bool>("Vystup"), (MessengerDefiniceZonaOperator?)r.Get<int?>("Operator"), r.Get<int>("Pocet")));
+        }
+
+        public List<MessengerDefiniceHwItem> GetDefiniceHw(Guid idMessenger, Guid idUzivatel)
+        {
+            return Cist(idMessenger, "SELECT d.ID_Polozka, d.ID_Parent, d.ImageIndex, d.Nazev, d.Typ, d.OptionValue FROM MessengerDefiniceHw d WHERE d.ID_Messenger = @id",
+                r => Option(new MessengerDefiniceHwItem(r.Get<Guid>("ID_Polozka"), r.Get<Guid?>("ID_Parent"), r.Get<int?>("ImageIndex"), r.Get<string>("Nazev"), (MessengerDefiniceHwStrukturaTyp)r.Get<int>("Typ")),
+                    (i, o) => i.Option = o, r));
+        }
+
+        public List<MessengerDefiniceAdresovyBodItem> GetDefiniceAdresoveBody(Guid idMessenger, Guid idUzivatel)
+        {
+            return Cist(idMessenger, "SELECT d.ID_Polozka, d.ID_Parent, d.Nazev, d.Typ, d.TypSnimac, d.OptionValue FROM MessengerDefiniceAdresovyBod d WHERE d.ID_Messenger = @id",
+                r => Option(new MessengerDefiniceAdresovyBodItem(r.Get<Guid>("ID_Polozka"), r.Get<Guid?>("ID_Parent"), r.Get<string>("Nazev"), (MessengerDefiniceAdresovyBodTyp)r.Get<int>("Typ"), (SnimacTyp?)r.Get<int?>("TypSnimac")),
+                    (i, o) => i.Option = o, r));
+        }
+
+        public List<MessengerDefiniceSpravceZarizeniItem> GetDefiniceSpravciZarizeni(Guid idMessenger, Guid idUzivatel)
+        {
+            return Cist(idMessenger, "SELECT d.ID_Polozka, d.ID_Parent, d.ImageIndex, d.Nazev, d.OptionValue FROM MessengerDefiniceSpravceZarizeni d WHERE d.ID_Messenger = @id",
+                r => Option(new MessengerDefiniceSpravceZarizeniItem(r.Get<Guid>("ID_Polozka"), r.Get<Guid?>("ID_Parent"), r.Get<int>("ImageIndex"), r.Get<string>("Nazev")),
+                    (i, o) => i.Option = o, r));
+        }
+
+        public List<MessengerAbRecord> GetAbRecords(Guid idUzivatel)
+        {
+            List<MessengerAbRecord> list = new List<MessengerAbRecord>();
+            dataAccess.ExecuteReader(dataAccess.CreateCommandText(@"SELECT a.ID_AdresovyBod, a.ID_KomunikacniLinka, a.Nazev, a.Typ, a.Adresa, a.SpolecneDvere, a.Snimac1, a.Snimac2, a.Vvr3 FROM AdresovyBod a ORDER BY a.Nazev"),
+                delegate(RowDataReader r)
+                {
+                    list.Add(new MessengerAbRecord(r.Get<Guid>("ID_AdresovyBod"), r.Get<Guid?>("ID_KomunikacniLinka"), r.Get<string>("Nazev"), (AdresovyBodTyp?)r.Get<int?>("Typ"),
+                        r.Get<int?>("Adresa"), r.Get<bool>("SpolecneDvere"), r.Get<bool>("Snimac1"), r.Get<bool>("Snimac2"), r.Get<bool>("Vvr3")));
+                });
+            return list;
+        }
+
+        private static T Option<T>(T item, Action<T, int> nastavit, RowDataReader r)
+        {
+            int? option = r.Get<int?>("OptionValue");
+            if (option.HasValue)
+                nastavit(item, option.Value);
+            return item;
+        }
+
+        private List<T> Cist<T>(Guid idMessenger, string sql, Func<RowDataReader, T> radek)
+        {
+            List<T> list = new List<T>();
+            System.Data.Common.DbCommand command = dataAccess.CreateCommandText(sql);
+            dataAccess.CreateParameter(command, "id", idMessenger);
+            dataAccess.ExecuteReader(command, delegate(RowDataReader r) { list.Add(radek(r)); });
+            return list;
+        }
+    }
+}
