@@ -370,7 +370,7 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
         {
             ModelMzdovaSlozkaServerDataPack dataPack = new ModelMzdovaSlozkaServerDataPack();
             dataPack.ParentRecord = model;
-            dataPack.idUser = idUser;
+            dataPack.IdUzivatel = idUser;
             dataPack.LoadData();
 
             // The cast requires the data pack to expose a List<DataPropojeniMzdovaSlozka>.

@@ -383,7 +383,7 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
           dataAccess.CreateParameter(command, "MaxPredSmenou", BaseDbType.Int, ParameterDirection.Input, true, pruchod.MaxPredSmenou == null ? (int?)null : (int)pruchod.MaxPredSmenou.Value.TotalMinutes);
           dataAccess.CreateParameter(command, "MaxPoSmene", BaseDbType.Int, ParameterDirection.Input, true, pruchod.MaxPoSmene == null ? (int?)null : (int)pruchod.MaxPoSmene.Value.TotalMinutes);
           dataAccess.CreateParameter(command, "JednotliveMin", BaseDbType.Int, ParameterDirection.Input, true, pruchod.JednotliveMin == null ? (int?)null : (int)pruchod.JednotliveMin.Value.TotalMinutes);
-          dataAccess.CreateParameter(command, "JednotiliveMax", BaseDbType.Int, ParameterDirection.Input, true, (pruchod.JednotliveMax == null ? (int?)null : (int)pruchod.JednotliveMax.Value.TotalMinutes));
+          dataAccess.CreateParameter(command, "JednotliveMax", BaseDbType.Int, ParameterDirection.Input, true, (pruchod.JednotliveMax == null ? (int?)null : (int)pruchod.JednotliveMax.Value.TotalMinutes));
           dataAccess.CreateParameter(command, "ZaokrZacatku", BaseDbType.Int, ParameterDirection.Input, true, (pruchod.ZaokrZacatku == null ? (int?)null : (int)pruchod.ZaokrZacatku.Value.TotalMinutes));
           dataAccess.CreateParameter(command, "ZaokrKonce", BaseDbType.Int, ParameterDirection.Input, true, (pruchod.ZaokrKonce == null ? (int?)null : (int)pruchod.ZaokrKonce.Value.TotalMinutes));
           dataAccess.CreateParameter(command, "JednotliveZaokrouhleni", BaseDbType.Int, ParameterDirection.Input, true, (pruchod.JednotliveZaokrouhleni == null ? (int?)null : (int)pruchod.JednotliveZaokrouhleni.Value.TotalMinutes));

@@ -242,6 +242,17 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
         }
 
         /// <summary>
+        /// Mzdové složky plánované směny (balík DpPlanovanaSmenaMzdovaSlozka).
+        /// </summary>
+        public override List<DataPropojeniMzdovaSlozka> GetMzdoveSlozky(PlanovanaSmena planovanaSmena)
+        {
+            PlanovanaSmenaMzdovaSlozkaServerDataPack dataPack = new PlanovanaSmenaMzdovaSlozkaServerDataPack();
+            dataPack.ParentRecord = planovanaSmena;
+            dataPack.LoadData();
+            return (List<DataPropojeniMzdovaSlozka>)dataPack.Data;
+        }
+
+        /// <summary>
         /// Získá seznam záznamù
         /// </summary>
         public override List<PlanovanaSmena> GetRecords(List<Guid> idRecords)

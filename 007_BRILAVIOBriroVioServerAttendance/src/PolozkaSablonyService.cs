@@ -111,7 +111,7 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
             // exactly that type or the cast throws.
             PolozkaSablonyMzdovaSlozkaServerDataPack serverEmbDataPack = new PolozkaSablonyMzdovaSlozkaServerDataPack();
             serverEmbDataPack.ParentRecord = polozkaSablony;
-            serverEmbDataPack.idUser = idUser;
+            serverEmbDataPack.IdUzivatel = idUser;
             serverEmbDataPack.LoadData();
             dataPropojeni = (List<DataPropojeniMzdovaSlozka>)serverEmbDataPack.Data;
             return dataPropojeni;

@@ -30,7 +30,7 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
             List<PolozkaSablony> polozky = new List<PolozkaSablony>();
             SablonaPolozkaSablonyServerDataPack dataPack = new SablonaPolozkaSablonyServerDataPack();
             dataPack.ParentRecord = sablona;
-            dataPack.IdUzivetel = idUser;
+            dataPack.IdUzivatel = idUser;
             dataPack.LoadData();
             polozky = (List<PolozkaSablony>)dataPack.Data;
             return polozky;

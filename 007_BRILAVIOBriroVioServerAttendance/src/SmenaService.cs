@@ -482,7 +482,7 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
         public override List<DataPropojeniMzdovaSlozka> GetMzdoveSlozky(Smena smena, Guid idUser)
         {
             List<DataPropojeniMzdovaSlozka> lst = new List<DataPropojeniMzdovaSlozka>();
-            SmenaMzdovaSlozkaServerDataPack ssds = new SmenaMzdovaSlozkaServerDataPack() { ParentRecord = smena, idUser = idUser };
+            SmenaMzdovaSlozkaServerDataPack ssds = new SmenaMzdovaSlozkaServerDataPack() { ParentRecord = smena, IdUzivatel = idUser };
             ssds.LoadData();
             lst = (List<DataPropojeniMzdovaSlozka>)ssds.Data;
             

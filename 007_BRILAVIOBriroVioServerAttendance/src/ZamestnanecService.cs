@@ -233,6 +233,80 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
 			}
 		}
 
+		/// <summary>
+		/// Zaměstnanec je osoba (pohled Zamestnanec nad tabulkou Osoba, stejné id): záznam se zakládá
+		/// a mění jako jeho osoba.
+		/// </summary>
+		private void Insert(ExecRecordRequest request, out ExecRecordResponse response)
+		{
+			Zamestnanec obj = (Zamestnanec)request.Record;
+			response = CheckBeforeInsert(obj, request.IdUzivatel, null);
+			if (response != null)
+				return;
+
+			ExecOsoba(request, obj, out response);
+			AfterOperation(MethodType.Insert);
+		}
+
+		private void Update(ExecRecordRequest request, out ExecRecordResponse response)
+		{
+			response = new EditOperations().CheckBeforeModifyOperations(this, request);
+			if (response != null)
+				return;
+
+			Zamestnanec obj = (Zamestnanec)request.Record;
+			response = CheckBeforeUpdate(obj, request.IdUzivatel, null);
+			if (response != null)
+				return;
+
+			ExecOsoba(request, obj, out response);
+			AfterOperation(MethodType.Update);
+		}
+
+		private void Delete(ExecRecordRequest request, out ExecRecordResponse response)
+		{
+			response = new EditOperations().CheckBeforeModifyOperations(this, request);
+			if (response != null)
+				return;
+
+			try
+			{
+				DeleteById(request.IdRecordForExec, request.IdUzivatel);
+				response = new ExecRecordResponse(ExecRecordResult.Ok);
+			}
+			catch (ExecTroublesException e)
+			{
+				response = new ExecRecordResponse(ExecRecordResult.OkButExistsAnotherRecordsByRelation, e.Troubles);
+				return;
+			}
+			catch (Exception)
+			{
+				response = new ExecRecordResponse(ExecRecordResult.OperationCanceled);
+				return;
+			}
+			AfterOperation(MethodType.Delete);
+		}
+
+		/// <summary>
+		/// Obnova zaměstnance je obnova jeho osoby z historie.
+		/// </summary>
+		private void Insert(Zamestnanec obj, Guid idUzivatel, List<IServerEmbeddedDataPack> serverEmbDataPack)
+		{
+			CheckBeforeInsert(obj, idUzivatel);
+
+			ExecRestoreRecordResult result;
+			List<string> subItems;
+			new OsobaService(dataAccess).RestoreRecord(obj.IdRecord, idUzivatel, out result, out subItems);
+			if (result != ExecRestoreRecordResult.Ok)
+				throw new Exception("Duplicity");
+			AfterOperation(MethodType.InsertRestore);
+		}
+
+		private void ExecOsoba(ExecRecordRequest request, Zamestnanec obj, out ExecRecordResponse response)
+		{
+			new OsobaService(dataAccess).ExecRecord(new ExecRecordRequest(obj.Osoba, request.ExecType, request.IdUzivatel, request.ExecTroubles, request.CheckDuplicity, request.CheckTime), out response);
+		}
+
 		protected override Zamestnanec AfterSelect(Zamestnanec obj, MethodType typ, DbDataReader reader)
 		{
 			return obj;
