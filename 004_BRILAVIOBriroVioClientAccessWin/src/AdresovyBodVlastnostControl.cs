@@ -17,7 +17,6 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
     using BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
     using BRILAVIO.Controls.DevExpr.XtraTreeList;
     using System.Linq;
     using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
@@ -358,7 +357,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 ((RepositoryItemSpinEdit)repository_item).IsFloatValue = false;
                 ((RepositoryItemSpinEdit)repository_item).DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
                 ((RepositoryItemSpinEdit)repository_item).Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph) });
-                ((RepositoryItemSpinEdit)repository_item).Buttons[1].Caption = ObjectRM.GetString("Access_PeriodaEditor_UnitsButtonCaption");
+                ((RepositoryItemSpinEdit)repository_item).Buttons[1].Caption = ResourceManager.ObjectRM.GetString("Access_PeriodaEditor_UnitsButtonCaption");
                 ((RepositoryItemSpinEdit)repository_item).Buttons[1].Enabled = false;
                 ((RepositoryItemSpinEdit)repository_item).ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.SpinPeriodaEditor_ButtonClick);
                 ((RepositoryItemSpinEdit)repository_item).Mask.EditMask = GetSpinPeriodaEditMask(adresovyBodVlastnost.Hodnota);
@@ -384,7 +383,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 repository_item = new RepositoryItemImageComboBox();
                 ((RepositoryItemImageComboBox)repository_item).AutoHeight = false;
                 ((RepositoryItemImageComboBox)repository_item).Items.AddRange(this.GetImageComboBoxItems(adresovyBodVlastnost));
-                ((RepositoryItemImageComboBox)repository_item).SmallImages = ((adresovyBodVlastnost.Kod == "v3020" || adresovyBodVlastnost.Kod == "v4020") ? ObjectRM.SmallImages : null);
+                ((RepositoryItemImageComboBox)repository_item).SmallImages = ((adresovyBodVlastnost.Kod == "v3020" || adresovyBodVlastnost.Kod == "v4020") ? ResourceManager.ObjectRM.SmallImages : null);
             }
             else if (buttonEditors.Contains(adresovyBodVlastnost.Kod))
             {
@@ -515,7 +514,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     minValue = 0;
                     if (adresovyBodTyp >= 6 && adresovyBodTyp <= 13)
                     {
-                        maxValue = actualUnit == PeriodaJednotka.Sekund ? 127 : 54;
+                        maxValue = actualUnit == PeriodaJednotka.s ? 127 : 54;
                     }
                     else
                     {
@@ -534,7 +533,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     // and the limit is 255.
                     if (adresovyBodTyp >= 6)
                     {
-                        maxValue = actualUnit == PeriodaJednotka.Sekund ? 127 : 54;
+                        maxValue = actualUnit == PeriodaJednotka.s ? 127 : 54;
                     }
                     else
                     {
@@ -571,7 +570,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 repositoryImageComboBox.Items.AddRange(GetImageComboBoxItems(adresovyBodVlastnost));
                 imageComboBox.Properties.Items.AddRange(GetImageComboBoxItems(adresovyBodVlastnost));
 
-                repositoryImageComboBox.SmallImages = imageComboBox.Properties.SmallImages = (adresovyBodVlastnost.Kod == "v3020" || adresovyBodVlastnost.Kod == "v4020") ? ObjectRM.SmallImages : null;
+                repositoryImageComboBox.SmallImages = imageComboBox.Properties.SmallImages = (adresovyBodVlastnost.Kod == "v3020" || adresovyBodVlastnost.Kod == "v4020") ? ResourceManager.ObjectRM.SmallImages : null;
 
                 // Indexes shift after each RemoveAt. With four items [0,1,2,3]: types 0/8/10/11/12
                 // leave [1], types 2–5 leave [0,1,2], types 1/9/13 leave [0], and types 14/15
@@ -663,9 +662,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 switch (actualUnit)
                 {
-                    case PeriodaJednotka.Sekund: { unit = ObjectRM.GetString("Access_PeriodaEditor_UnitSecond"); break; }
-                    case PeriodaJednotka.Minut: { unit = ObjectRM.GetString("Access_PeriodaEditor_UnitMinute"); break; }
-                    case PeriodaJednotka.Milisekund: { unit = ObjectRM.GetString("Access_PeriodaEditor_UnitHour"); break; }
+                    case PeriodaJednotka.s: { unit = ResourceManager.ObjectRM.GetString("Access_PeriodaEditor_UnitSecond"); break; }
+                    case PeriodaJednotka.m: { unit = ResourceManager.ObjectRM.GetString("Access_PeriodaEditor_UnitMinute"); break; }
+                    case PeriodaJednotka.h: { unit = ResourceManager.ObjectRM.GetString("Access_PeriodaEditor_UnitHour"); break; }
                 }
             }
             return String.Format("###0 {0}", unit);
@@ -683,15 +682,15 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 imageComboBoxItems = new ImageComboBoxItem[]{
                     #region AdresovyBodTyp
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodTyp_Item6"), AdresovyBodTyp.SnimacDveZony, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodTyp_Item7"), AdresovyBodTyp.ZamekSDohledemDveri, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodTyp_Item8"), AdresovyBodTyp.ZamekStyl2, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodTyp_Item9"), AdresovyBodTyp.ZamekStyl3, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodTyp_Item10"), AdresovyBodTyp.ZamekStyl4, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodTyp_Item11"), AdresovyBodTyp.PritomnostTlakoveRohoze, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodTyp_Item12"), AdresovyBodTyp.ZamekStyl5, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodTyp_Item13"), AdresovyBodTyp.ZamekStyl6, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodTyp_Item100"), AdresovyBodTyp.Hikvision, -1)
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item6"), AdresovyBodTyp.SnimacDveZony, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item7"), AdresovyBodTyp.ZamekSDohledemDveri, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item8"), AdresovyBodTyp.ZamekStyl2, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item9"), AdresovyBodTyp.ZamekStyl3, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item10"), AdresovyBodTyp.ZamekStyl4, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item11"), AdresovyBodTyp.PritomnostTlakoveRohoze, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item12"), AdresovyBodTyp.ZamekStyl5, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item13"), AdresovyBodTyp.ZamekStyl6, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item100"), AdresovyBodTyp.Hikvision, -1)
                     #endregion
 
                 };
@@ -700,10 +699,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 imageComboBoxItems = new ImageComboBoxItem[]{
                     #region AdresovyBodSnimacTyp
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item0"), SnimacTyp.NeboToNeniZamek, 84),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item1"), SnimacTyp.NeboToJeZamek, 85),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item2"), SnimacTyp.NeboToNeniZamekANovaOpakovaciPerioda, 86),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item3"), SnimacTyp.NeboToJeZamekANovaOpakovaciPerioda, 87)
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item0"), SnimacTyp.NeboToNeniZamek, 84),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item1"), SnimacTyp.NeboToJeZamek, 85),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item2"), SnimacTyp.NeboToNeniZamekANovaOpakovaciPerioda, 86),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item3"), SnimacTyp.NeboToJeZamekANovaOpakovaciPerioda, 87)
                     #endregion
                 };
             }
@@ -711,9 +710,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 imageComboBoxItems = new ImageComboBoxItem[]{
                     #region AdresovyBodSnimacSmerPruchodu
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item0"), SmerPruchodu.Vstup, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item1"), SmerPruchodu.Vystup, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item2"), SmerPruchodu.VstupAVystup, -1)
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item0"), SmerPruchodu.Vstup, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item1"), SmerPruchodu.Vystup, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item2"), SmerPruchodu.VstupAVystup, -1)
                     #endregion
                 };
             }
@@ -727,13 +726,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 imageComboBoxItems = new ImageComboBoxItem[]{
                     #region AdresovyBodSnimacFormat
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item0"), SnimacFormat.PrevodnikNeboSwg, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item1"), SnimacFormat.Wiegand26bit, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item2"), SnimacFormat.Wiegand36bit, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item3"), SnimacFormat.Wiegand56bit, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item4"), SnimacFormat.Wiegand66bit, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item5"), SnimacFormat.Magnet, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item6"), SnimacFormat.Generic, -1)
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item0"), SnimacFormat.PrevodnikNeboSwg, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item1"), SnimacFormat.Wiegand26bit, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item2"), SnimacFormat.Wiegand36bit, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item3"), SnimacFormat.Wiegand56bit, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item4"), SnimacFormat.Wiegand66bit, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item5"), SnimacFormat.Magnet, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item6"), SnimacFormat.Generic, -1)
                     #endregion
                 };
             }
@@ -741,8 +740,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 imageComboBoxItems = new ImageComboBoxItem[]{
                     #region Vycitani
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodVycitani_Item0"), Vycitani.KeyDatabase, -1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_AdresovyBodVycitani_Item1"), Vycitani.Stranka, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodVycitani_Item0"), Vycitani.KeyDatabase, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodVycitani_Item1"), Vycitani.Stranka, -1),
                     #endregion
                 };
             }
@@ -1610,12 +1609,12 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                             Int32 maxValMinutes = iAdresovyBodTyp >= 6 && iAdresovyBodTyp <= 13 ? 54 : -1;
                             switch (perioda.Jednotka)
                             {
-                                case PeriodaJednotka.Sekund:
+                                case PeriodaJednotka.s:
                                     {
                                         if (perioda.Hodnota > maxValBase) perioda.Hodnota = maxValBase;
                                         break;
                                     }
-                                case PeriodaJednotka.Minut:
+                                case PeriodaJednotka.m:
                                     {
                                         if (testVal1)
                                         {
@@ -1624,7 +1623,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                                         else
                                         {
                                             perioda.Hodnota = perioda.SecondsValue > maxValBase ? maxValBase : perioda.SecondsValue;
-                                            perioda.Jednotka = PeriodaJednotka.Sekund;
+                                            perioda.Jednotka = PeriodaJednotka.s;
                                         }
                                         break;
                                     }
@@ -1642,12 +1641,12 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                                 Int32 maxValMinutes = iAdresovyBodTyp >= 6 ? 54 : -1;
                                 switch (perioda.Jednotka)
                                 {
-                                    case PeriodaJednotka.Sekund:
+                                    case PeriodaJednotka.s:
                                         {
                                             if (perioda.Hodnota > maxValBase) perioda.Hodnota = maxValBase;
                                             break;
                                         }
-                                    case PeriodaJednotka.Minut:
+                                    case PeriodaJednotka.m:
                                         {
                                             if (testVal1)
                                             {
@@ -1656,7 +1655,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                                             else
                                             {
                                                 perioda.Hodnota = perioda.SecondsValue > maxValBase ? maxValBase : perioda.SecondsValue;
-                                                perioda.Jednotka = PeriodaJednotka.Sekund;
+                                                perioda.Jednotka = PeriodaJednotka.s;
                                             }
                                             break;
                                         }
@@ -2147,7 +2146,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         {
             // Uses the localized caption and falls back to the alias when the resource is missing.
             string retVal = String.Format("AgendaItemPrvek_AdresovyBod_{0}", this.GetPrvekAlias());
-            retVal = ObjectRM.GetString(retVal);
+            retVal = ResourceManager.ObjectRM.GetString(retVal);
             if (retVal == null)
             {
                 retVal = this.GetPrvekAlias();

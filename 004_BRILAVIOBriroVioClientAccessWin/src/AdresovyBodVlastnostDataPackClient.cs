@@ -6,7 +6,6 @@ using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {
@@ -88,15 +87,15 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
             if (toValidate.Count > 0)
             {
-                message = ObjectRM.GetString("Access_Validation_AdresovyBod_Required");
+                message = ResourceManager.ObjectRM.GetString("Access_Validation_AdresovyBod_Required");
 
                 foreach (string s in toValidate)
                 {
-                    message += Environment.NewLine + ObjectRM.GetString(s) + ",";
+                    message += Environment.NewLine + ResourceManager.ObjectRM.GetString(s) + ",";
                 }
                 // Removes the trailing comma after the last listed item.
                 message = message.Substring(0, message.Length - 1);
-                XtraMessageBox.Show(message, ObjectRM.GetString("ApplicationName"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                XtraMessageBox.Show(message, ResourceManager.ObjectRM.GetString("ApplicationName"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
 
             return toValidate.Count <= 0;

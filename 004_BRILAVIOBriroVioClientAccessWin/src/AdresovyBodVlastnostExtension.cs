@@ -1,6 +1,5 @@
 using System.Text;
 using BRILAVIO.BriroVio.Client.Access;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {
@@ -16,13 +15,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             if (string.IsNullOrEmpty(adresovyBodVlastnost.Nazev))
             {
                 nazev = string.Format("AgendaItemPrvek_AdresovyBod_{0}_Detail", adresovyBodVlastnost.Kod);
-                nazev = ObjectRM.GetString(nazev);
+                nazev = GlobalWin.ResourceManager.ObjectRM.GetString(nazev);
                 // The plain key is tried only when the detail resource returns null. An empty
                 // string from the detail resource is kept as the name.
                 if (nazev == null)
                 {
                     nazev = string.Format("AgendaItemPrvek_AdresovyBod_{0}", adresovyBodVlastnost.Kod);
-                    nazev = ObjectRM.GetString(nazev);
+                    nazev = GlobalWin.ResourceManager.ObjectRM.GetString(nazev);
                 }
             }
             else

@@ -14,7 +14,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using System.Windows.Forms;
-using DevExpress.XtraScheduler.Drawing;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.Controls.DevExpr.Interface;
 

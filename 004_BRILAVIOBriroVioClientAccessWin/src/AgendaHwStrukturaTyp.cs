@@ -4,13 +4,8 @@ using System.Text;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
-using Export = BRILAVIO.Common.Export;
-using BRILAVIO.BriroVio.Client.GlobalWin.Dialog;
 using System.Windows.Forms;
-using BRILAVIO.BriroVio.Client.GlobalWin.Dialog.Select;
 using System.Data;
-using BRILAVIO.BriroVio.Client.GlobalWin.OuterApp.Building;
 using System.Reflection;
 
 using BRILAVIO.Controls.DevExpr.Interface;

@@ -11,7 +11,6 @@ using System.Reflection;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList.Columns;

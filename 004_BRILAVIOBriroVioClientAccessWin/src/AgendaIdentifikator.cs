@@ -10,7 +10,6 @@ using BRILAVIO.BriroVio.Client.Access;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList.Columns;
@@ -20,6 +19,7 @@ using BRILAVIO.Controls.DevExpr.Interface;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
 using DevExpress.XtraEditors;
 using TextEdit = BRILAVIO.Controls.DevExpr.XtraEditors.TextEdit;
+using XtraMessageBox = DevExpress.XtraEditors.XtraMessageBox;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {

@@ -21,7 +21,6 @@ using BRILAVIO.Controls.DevExpr.XtraTreeList;
 
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using Win = BRILAVIO.BriroVio.Client.BaseWin.ResourceManager;
 
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.Access;

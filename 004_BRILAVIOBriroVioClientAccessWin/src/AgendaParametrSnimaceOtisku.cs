@@ -22,8 +22,6 @@ using BRILAVIO.Controls.DevExpr.XtraGrid.Views;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
 
 using System.Collections.Generic;
-using BRILAVIO.BriroVio.Client.Global.DataAccess;
-using BRILAVIO.BriroVio.Client.Global.Api;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -513,9 +511,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 		/// The record from the client still goes through GetEditRecordSpecial before it is
 		/// returned.
 		/// </summary>
-		public override Base.EditRecord GetEditRecord(Guid id, Guid idUzivatel, bool history)
+		public override EditRecord GetEditRecord(Guid id, Guid idUzivatel, bool history)
 		{
-			Base.EditRecord resultEditRecord;
+			EditRecord resultEditRecord;
 
 			Client.ParametrSnimaceOtiskuClient client = new Client.ParametrSnimaceOtiskuClient();
 			resultEditRecord = client.GetEditRecord(id, idUzivatel, history);
@@ -533,14 +531,14 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 		/// Builds an edit record from a list row without another server call. Returns null when no
 		/// row is given.
 		/// </summary>
-		public override Base.EditRecord GetEditRecordFromListRecord(Global.ListRecord listRecord)
+		public override EditRecord GetEditRecordFromListRecord(Global.ListRecord listRecord)
 		{
 			if (listRecord == null)
 				return null;
 
 			// The list row carries no user id for the last change, so Guid.Empty is passed and
 			// only the name of who changed it is kept.
-			Base.EditRecord resultEditRecord =
+			EditRecord resultEditRecord =
 				new Client.ParametrSnimaceOtisku(
 					listRecord.IdRecord,
 					(DateTime)listRecord.GetColValue(PropertyAlias("CasZmeny")),
@@ -741,7 +739,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 		}
 
 		// vrati prazdny zaznam
-		public override Base.EditRecord GetNewRecord()
+		public override EditRecord GetNewRecord()
 		{
 			// A fresh id is made for every new record.
 			Client.ParametrSnimaceOtisku resultEditRecord = new Client.ParametrSnimaceOtisku(System.Guid.NewGuid());

@@ -6,7 +6,6 @@ using System.Security.Permissions;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.BriroVio.Client.GlobalWin.AppObjects;
 using BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 

@@ -14,8 +14,6 @@ using BRILAVIO.BriroVio.Client.Access;
 using System.Reflection;
 using BRILAVIO.Controls.DevExpr.XtraLayout;
 using System.Windows.Forms;
-using Suprema.UFScanner;
-using Suprema.UFMatcher;
 using ClientBaseObjectsTypes = BRILAVIO.BriroVio.Client.BaseObjects;
 using TextEdit = BRILAVIO.Controls.DevExpr.XtraEditors.TextEdit;
 using MemoEdit = BRILAVIO.Controls.DevExpr.XtraEditors.MemoEdit;

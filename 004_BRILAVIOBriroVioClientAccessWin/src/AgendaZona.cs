@@ -17,8 +17,6 @@ using DevExpress.XtraLayout;
 using BRILAVIO.BriroVio.Client.Access;
 using System.Reflection;
 using System.Windows.Forms;
-using Suprema.UFScanner;
-using Suprema.UFMatcher;
 using ClientBaseObjectsTypes = BRILAVIO.BriroVio.Client.BaseObjects;
 using DevExpress.XtraGrid.Columns;
 using TextEdit = BRILAVIO.Controls.DevExpr.XtraEditors.TextEdit;

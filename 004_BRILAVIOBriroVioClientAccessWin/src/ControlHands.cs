@@ -68,16 +68,16 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // Each finger control is nested inside the previous one, all the same size at 0,0.
             // They cover the hand completely, and the last one created (the little finger) lies on
             // top.
-            this.fingers[0] = new Finger(FingerType.LT, this.CreateFingerControl(this.pceLeftHand, this.pceLeftHand));
-            this.fingers[1] = new Finger(FingerType.LI, this.CreateFingerControl(this.Fingers[0].Control, this.pceLeftHand));
-            this.fingers[2] = new Finger(FingerType.LM, this.CreateFingerControl(this.Fingers[1].Control, this.pceLeftHand));
-            this.fingers[3] = new Finger(FingerType.LR, this.CreateFingerControl(this.Fingers[2].Control, this.pceLeftHand));
-            this.fingers[4] = new Finger(FingerType.LS, this.CreateFingerControl(this.Fingers[3].Control, this.pceLeftHand));
-            this.fingers[5] = new Finger(FingerType.RT, this.CreateFingerControl(this.pceRightHand, this.pceRightHand));
-            this.fingers[6] = new Finger(FingerType.RI, this.CreateFingerControl(this.Fingers[5].Control, this.pceRightHand));
-            this.fingers[7] = new Finger(FingerType.RM, this.CreateFingerControl(this.Fingers[6].Control, this.pceRightHand));
-            this.fingers[8] = new Finger(FingerType.RR, this.CreateFingerControl(this.Fingers[7].Control, this.pceRightHand));
-            this.fingers[9] = new Finger(FingerType.RS, this.CreateFingerControl(this.Fingers[8].Control, this.pceRightHand));
+            this.fingers[0] = new Finger(FingerType.LevyPalec, this.CreateFingerControl(this.pceLeftHand, this.pceLeftHand));
+            this.fingers[1] = new Finger(FingerType.LevyUkazovacek, this.CreateFingerControl(this.Fingers[0].Control, this.pceLeftHand));
+            this.fingers[2] = new Finger(FingerType.LevyProstrednicek, this.CreateFingerControl(this.Fingers[1].Control, this.pceLeftHand));
+            this.fingers[3] = new Finger(FingerType.LevyPrstenicek, this.CreateFingerControl(this.Fingers[2].Control, this.pceLeftHand));
+            this.fingers[4] = new Finger(FingerType.LevyMalicek, this.CreateFingerControl(this.Fingers[3].Control, this.pceLeftHand));
+            this.fingers[5] = new Finger(FingerType.PravyPalec, this.CreateFingerControl(this.pceRightHand, this.pceRightHand));
+            this.fingers[6] = new Finger(FingerType.PravyUkazovacek, this.CreateFingerControl(this.Fingers[5].Control, this.pceRightHand));
+            this.fingers[7] = new Finger(FingerType.PravyProstrednicek, this.CreateFingerControl(this.Fingers[6].Control, this.pceRightHand));
+            this.fingers[8] = new Finger(FingerType.PravyPrstenicek, this.CreateFingerControl(this.Fingers[7].Control, this.pceRightHand));
+            this.fingers[9] = new Finger(FingerType.PravyMalicek, this.CreateFingerControl(this.Fingers[8].Control, this.pceRightHand));
         }
 
         /// <summary>Erzeugt ein Picture-Box-Steuerelement mit Größe, Position, Parent und Hand (Property Tag), setzt Methoden-Handler für Click- und MouseMove-Events.</summary>

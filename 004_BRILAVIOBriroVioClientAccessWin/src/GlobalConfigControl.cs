@@ -7,11 +7,11 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BRILAVIO.BriroVio.Client.Access;
-using BRILAVIO.BriroVio.Client.Access.Api;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.GlobalWin.Events;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
+using XtraMessageBox = DevExpress.XtraEditors.XtraMessageBox;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {

@@ -3,7 +3,6 @@ using System.Text;
 using DevExpress.XtraEditors.Repository;
 using BRILAVIO.BriroVio.Client.Access;
 using DevExpress.XtraEditors.Controls;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {
@@ -36,45 +35,45 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     // The values are not contiguous: 1-3, 49-66 and 90-107. A stored key outside
                     // these has no matching item, so the editor cannot show a caption for it.
                     klavesaRepository.Items.AddRange(new ImageComboBoxItem[] {
-                        new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa1"), 1),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa2"), 2),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa3"), 3),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa49"), 49),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa50"), 50),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa51"), 51),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa52"), 52),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa53"), 53),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa54"), 54),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa55"), 55),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa56"), 56),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa57"), 57),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa58"), 58),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa59"), 59),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa60"), 60),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa61"), 61),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa62"), 62),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa63"), 63),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa64"), 64),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa65"), 65),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa66"), 66),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa90"), 90),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa91"), 91),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa92"), 92),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa93"), 93),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa94"), 94),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa95"), 95),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa96"), 96),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa97"), 97),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa98"), 98),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa99"), 99),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa100"), 100),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa101"), 101),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa102"), 102),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa103"), 103),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa104"), 104),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa105"), 105),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa106"), 106),
-	                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa107"), 107)});
+                        new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa1"), 1),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa2"), 2),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa3"), 3),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa49"), 49),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa50"), 50),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa51"), 51),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa52"), 52),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa53"), 53),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa54"), 54),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa55"), 55),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa56"), 56),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa57"), 57),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa58"), 58),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa59"), 59),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa60"), 60),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa61"), 61),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa62"), 62),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa63"), 63),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa64"), 64),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa65"), 65),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa66"), 66),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa90"), 90),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa91"), 91),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa92"), 92),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa93"), 93),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa94"), 94),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa95"), 95),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa96"), 96),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa97"), 97),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa98"), 98),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa99"), 99),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa100"), 100),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa101"), 101),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa102"), 102),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa103"), 103),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa104"), 104),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa105"), 105),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa106"), 106),
+	                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Klavesa107"), 107)});
                 }
                 // Captions are read from resources only once, so a later change of UI culture does
                 // not update them.
@@ -96,9 +95,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     typRepository = new RepositoryItemImageComboBox();
 
                     typRepository.Items.AddRange(new ImageComboBoxItem[] {
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Typ1"), 1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Typ2"), 2),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Typ0"), 0)});
+                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Typ1"), 1),
+                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Typ2"), 2),
+                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Typ0"), 0)});
                 }
                 return typRepository;
             }
@@ -118,10 +117,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     smerRepository = new RepositoryItemImageComboBox();
 
                     smerRepository.Items.AddRange(new ImageComboBoxItem[] {
-	                new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Smer10"), HlaseniPolozkaSmer.DoPameti),
-	                new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Smer11"), HlaseniPolozkaSmer.OdPameti),
-	                new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Smer12"), HlaseniPolozkaSmer.Obousmerne),
-	                new ImageComboBoxItem(ObjectRM.GetString("Access_HlaseniPolozkaControl_Smer13"), HlaseniPolozkaSmer.LinkaPozor)});
+	                new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Smer10"), HlaseniPolozkaSmer.DoPameti),
+	                new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Smer11"), HlaseniPolozkaSmer.OdPameti),
+	                new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Smer12"), HlaseniPolozkaSmer.Obousmerne),
+	                new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Smer13"), HlaseniPolozkaSmer.LinkaPozor)});
                 }
                 return smerRepository;
             }
@@ -139,11 +138,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 {
                     jazykRepository = new RepositoryItemImageComboBox();
                     jazykRepository.Items.AddRange(new ImageComboBoxItem[] {
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_Hlaseni_ControlJazyk_Item1"), 0),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_Hlaseni_ControlJazyk_Item2"), 1),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_Hlaseni_ControlJazyk_Item3"), 2),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_Hlaseni_ControlJazyk_Item4"), 3),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_Hlaseni_ControlJazyk_Item5"), 4)});
+                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_Hlaseni_ControlJazyk_Item1"), 0),
+                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_Hlaseni_ControlJazyk_Item2"), 1),
+                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_Hlaseni_ControlJazyk_Item3"), 2),
+                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_Hlaseni_ControlJazyk_Item4"), 3),
+                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_Hlaseni_ControlJazyk_Item5"), 4)});
                 }
                 return jazykRepository; 
             }
@@ -161,8 +160,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 {
                     grafikaRepository = new RepositoryItemImageComboBox();
                     grafikaRepository.Items.AddRange(new ImageComboBoxItem[] {
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_Hlaseni_ControlGrafika_Item1"), 0),
-                    new ImageComboBoxItem(ObjectRM.GetString("Access_Hlaseni_ControlGrafika_Item2"), 1)});
+                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_Hlaseni_ControlGrafika_Item1"), 0),
+                    new ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_Hlaseni_ControlGrafika_Item2"), 1)});
                 }
                 return grafikaRepository; 
             }

@@ -4,7 +4,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using DevExpress.XtraEditors;
 using BRILAVIO.BriroVio.Client.GlobalWin.Events;
 using System.Threading;
@@ -277,28 +276,28 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
       switch (stav.AktualniStav) 
       {
         case StavAktualizace.Ok:
-          node.SetValue(columnStavPosledniAktualizace, ObjectRM.GetString("Access_MonitorControl_StavAktOK"));
+          node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_StavAktOK"));
           break;
         case StavAktualizace.ChybaZarizeni:
-          node.SetValue(columnStavPosledniAktualizace, ObjectRM.GetString("Access_MonitorControl_StavAktChybaZ"));
+          node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_StavAktChybaZ"));
           break;
         case StavAktualizace.ChybaSiteAdresovehoBodu:
-          node.SetValue(columnStavPosledniAktualizace, ObjectRM.GetString("Access_MonitorControl_StavAktChybaSitAdrBod"));
+          node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_StavAktChybaSitAdrBod"));
           break;
         case StavAktualizace.ChybaSiteServeru:
-          node.SetValue(columnStavPosledniAktualizace, ObjectRM.GetString("Access_MonitorControl_StavAktChybaSitServer"));
+          node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_StavAktChybaSitServer"));
           break;
         case StavAktualizace.ProbihaCastecnaAktualizace:
-          node.SetValue(columnStavPosledniAktualizace, ObjectRM.GetString("Access_MonitorControl_StavAktProbihaCastAkt"));
+          node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_StavAktProbihaCastAkt"));
           break;
         case StavAktualizace.ProbihaPlnaAktualizace:
-          node.SetValue(columnStavPosledniAktualizace, ObjectRM.GetString("Access_MonitorControl_StavAktProbihaPlnaAkt"));
+          node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_StavAktProbihaPlnaAkt"));
           break;
         case StavAktualizace.Firmware:
-          node.SetValue(columnStavPosledniAktualizace, ObjectRM.GetString("Access_MonitorControl_StavAktFW"));
+          node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_StavAktFW"));
           break;
         case StavAktualizace.NacitaniRAMethernet:
-          node.SetValue(columnStavPosledniAktualizace, ObjectRM.GetString("Access_MonitorControl_NacitaniRAM"));
+          node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_NacitaniRAM"));
           break;
       }
 
@@ -370,7 +369,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         // An id that the server does not know stops the load with an exception. The tree has
         // already been cleared by then.
         if(infoSpravceZarizeni == null)
-          throw new Exception(ObjectRM.GetString("Access_MonitorControl_ExMessIdSpravce"));
+          throw new Exception(ResourceManager.ObjectRM.GetString("Access_MonitorControl_ExMessIdSpravce"));
 
         // zprovozni spojeni 
         ovladaniSpravce = otevriSpojeni(infoSpravceZarizeni);
@@ -380,7 +379,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
         foreach (KomunikacniLinkaInfo infoKomLinky in infoSpravceZarizeni.KomunikacniLinky)
         {
-          DevExpress.XtraTreeList.Nodes.TreeListNode nodeKomLinka = treeList1.AppendNode(new object[] { ObjectRM.GetString(infoKomLinky.NazevTypu) }, nodeSpravce);
+          DevExpress.XtraTreeList.Nodes.TreeListNode nodeKomLinka = treeList1.AppendNode(new object[] { ResourceManager.ObjectRM.GetString(infoKomLinky.NazevTypu) }, nodeSpravce);
 
 
           foreach (AdresovyBodInfo infoAdrBody in infoKomLinky.AdresoveBody)
@@ -430,7 +429,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
     }
     protected override string GetCaption()
     {
-      return ObjectRM.GetString("AgendaItemPrvek_Monitor_Control");
+      return ResourceManager.ObjectRM.GetString("AgendaItemPrvek_Monitor_Control");
     }
 
     public override FormLayoutDefinition GetLayout()

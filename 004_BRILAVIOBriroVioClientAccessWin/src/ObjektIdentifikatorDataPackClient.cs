@@ -1,10 +1,8 @@
 using System;
 using System.Text;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.BriroVio.Client.GlobalWin.EditorControl;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {
@@ -68,8 +66,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     // validation at the first bad item.
                     if (string.IsNullOrEmpty(itemIdentifikator.InterniCislo) || itemIdentifikator.InterniCislo.Length > 13)
                     {
-                        string text = string.Format(ObjectRM.GetString("Access_Identifikator_NeplatneInterniCislo"), itemIdentifikator.InterniCislo);
-                        DevExpress.XtraEditors.XtraMessageBox.Show(text, ObjectRM.GetString("ApplicationName"),
+                        string text = string.Format(ResourceManager.ObjectRM.GetString("Access_Identifikator_NeplatneInterniCislo"), itemIdentifikator.InterniCislo);
+                        DevExpress.XtraEditors.XtraMessageBox.Show(text, ResourceManager.ObjectRM.GetString("ApplicationName"),
                                             System.Windows.Forms.MessageBoxButtons.OK,
                                             System.Windows.Forms.MessageBoxIcon.Exclamation,
                                             System.Windows.Forms.MessageBoxDefaultButton.Button1);
@@ -91,8 +89,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                         && databaseIdentifikator.Stav == 1
                         && databaseIdentifikator.Drzitel.IdRecord != DataPack.ParentRecord.IdRecord)
                     {
-                        string text = string.Format(ObjectRM.GetString("Access_Identifikator_DuplicityInterniCisloError"), itemIdentifikator.InterniCislo);
-                        DevExpress.XtraEditors.XtraMessageBox.Show(text, ObjectRM.GetString("ApplicationName"),
+                        string text = string.Format(ResourceManager.ObjectRM.GetString("Access_Identifikator_DuplicityInterniCisloError"), itemIdentifikator.InterniCislo);
+                        DevExpress.XtraEditors.XtraMessageBox.Show(text, ResourceManager.ObjectRM.GetString("ApplicationName"),
                                             System.Windows.Forms.MessageBoxButtons.OK,
                                             System.Windows.Forms.MessageBoxIcon.Exclamation,
                                             System.Windows.Forms.MessageBoxDefaultButton.Button1);

@@ -1,6 +1,5 @@
 using System.Text;
 using BRILAVIO.BriroVio.Client.Access;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {
@@ -16,14 +15,14 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
             switch (perioda.Jednotka)
             {
-                case PeriodaJednotka.Sekunda:
-                    units = ObjectRM.GetString("Access_PeriodaEditor_UnitSecond");
+                case PeriodaJednotka.s:
+                    units = GlobalWin.ResourceManager.ObjectRM.GetString("Access_PeriodaEditor_UnitSecond");
                     break;
-                case PeriodaJednotka.Minuta:
-                    units = ObjectRM.GetString("Access_PeriodaEditor_UnitMinute");
+                case PeriodaJednotka.m:
+                    units = GlobalWin.ResourceManager.ObjectRM.GetString("Access_PeriodaEditor_UnitMinute");
                     break;
-                case PeriodaJednotka.Hodina:
-                    units = ObjectRM.GetString("Access_PeriodaEditor_UnitHour");
+                case PeriodaJednotka.h:
+                    units = GlobalWin.ResourceManager.ObjectRM.GetString("Access_PeriodaEditor_UnitHour");
                     // A unit not listed here leaves units null, and the result is then just the
                     // value followed by a trailing space.
                     break;

@@ -97,13 +97,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 			{
 				switch (EditValue.Jednotka)
 				{
-					case PeriodaJednotka.Sekunda:
+					case PeriodaJednotka.s:
 						unitStr = ResourceManager.ObjectRM.GetString("Access_PeriodaEditor_UnitSecond");
 						break;
-					case PeriodaJednotka.Minuta:
+					case PeriodaJednotka.m:
 						unitStr = ResourceManager.ObjectRM.GetString("Access_PeriodaEditor_UnitMinute");
 						break;
-					case PeriodaJednotka.Hodina:
+					case PeriodaJednotka.h:
 						unitStr = ResourceManager.ObjectRM.GetString("Access_PeriodaEditor_UnitHour");
 						break;
 				}
@@ -139,7 +139,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 			int jednotka = (int)EditValue.Jednotka;
 			// Cycles Sekunda, Minuta, Hodina and back to 0; this assumes the units are numbered
 			// consecutively from 0 in that order.
-			jednotka = (jednotka == (int)PeriodaJednotka.Hodina) ? 0 : jednotka + 1;
+			jednotka = (jednotka == (int)PeriodaJednotka.h) ? 0 : jednotka + 1;
 
 			EditValue = new Perioda(EditValue.Hodnota, (PeriodaJednotka)jednotka);
 			// Raised explicitly because only the unit changed and the spin value stays the same.

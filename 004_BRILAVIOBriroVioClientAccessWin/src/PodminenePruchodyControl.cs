@@ -7,7 +7,6 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
     using BRILAVIO.BriroVio.Client.Global;
     using BRILAVIO.BriroVio.Client.GlobalWin;
     using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
-    using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
     using BRILAVIO.Controls.DevExpr.Interface;
     using System;
     using System.Collections.Generic;
@@ -57,7 +56,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // Builds a resource key such as "AgendaItemPrvek_Uzivatel_PodminenePruchody" for the
             // default agenda, so the caption can differ per agenda.
             string format = string.Format("AgendaItemPrvek_{0}_{1}", this.Agenda.ToString(), this.GetPrvekAlias());
-            format = ObjectRM.GetString(format);
+            format = ResourceManager.ObjectRM.GetString(format);
             // With no localized entry for this agenda, the plain alias is shown instead of an
             // empty caption.
             if (format == null)

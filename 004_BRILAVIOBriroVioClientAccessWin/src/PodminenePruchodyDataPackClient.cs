@@ -1,6 +1,5 @@
 using System;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.BriroVio.Client.GlobalWin.EditorControl;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Access;
 

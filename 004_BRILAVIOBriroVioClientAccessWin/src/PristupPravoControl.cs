@@ -21,15 +21,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 	using BRILAVIO.BriroVio.Client.BaseObjects;
 	using BRILAVIO.BriroVio.Client.Global;
 	using BRILAVIO.BriroVio.Client.GlobalWin.Events;
-	using BRILAVIO.BriroVio.Client.GlobalWin.UDObjects;
-	using BRILAVIO.BriroVio.Client.GlobalWin.Manager;
-	using BRILAVIO.BriroVio.Client.GlobalWin.Structures;
-	using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
-	using BRILAVIO.BriroVio.Client.GlobalWin.Factory;
 	using BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister;
 	using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
-	using BRILAVIO.BriroVio.Client.GlobalWin.ServiceAgenda;
-	using BRILAVIO.BriroVio.Client.Base.TechnologyServices;
 
 
 	/// <summary>
@@ -260,7 +253,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem("_", 3, 3)
 																													});
 					this.rpsImageBoxPravo.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-					this.rpsImageBoxPravo.SmallImages = ObjectRM.RightImages;
+					this.rpsImageBoxPravo.SmallImages = ResourceManager.ObjectRM.RightImages;
 					this.rpsImageBoxPravo.Buttons.Clear();
 					this.rpsImageBoxPravo.EditValueChanged += new EventHandler(RepositoryItem_EditValueChanged);
 				}
@@ -314,10 +307,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 				{
 					this.rpsRezim = new BRILAVIO.Controls.DevExpr.XtraEditors.Repository.RepositoryItemImageComboBox();
 					this.rpsRezim.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
-																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_PristupPravoRezim_0"), PristupPravoRezim.NotActive, -1),
-																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_PristupPravoRezim_1"), PristupPravoRezim.Standard, -1),
-																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_PristupPravoRezim_2"), PristupPravoRezim.Number, -1),
-																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_PristupPravoRezim_3"), PristupPravoRezim.PinDeviceCard, -1)
+																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_0"), PristupPravoRezim.NotActive, -1),
+																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_1"), PristupPravoRezim.Standard, -1),
+																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_2"), PristupPravoRezim.Number, -1),
+																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_3"), PristupPravoRezim.PinDeviceCard, -1)
 																													});
 					this.rpsRezim.SmallImages = null;
 					this.rpsRezim.Buttons.Add(this.ButtonParent);
@@ -339,7 +332,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 		{
 			InitializeComponent();
 
-			this.trlPravoPristup.SelectImageList = ObjectRM.SmallImages;
+			this.trlPravoPristup.SelectImageList = ResourceManager.ObjectRM.SmallImages;
 			// The constructor runs after InitializeComponent. These key and parent field names
 			// override the ones set in the designer.
 			this.trlPravoPristup.KeyFieldName = "IdRecord";
@@ -356,19 +349,19 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 		private void Localize()
 		{
 			this.rpsModPristup.NullText = this.rpsPlatnost.NullText = this.rpsRezim.NullText =
-				ObjectRM.GetString("Access_PristupPravoControl_RepositoryItemNullText");
+				ResourceManager.ObjectRM.GetString("Access_PristupPravoControl_RepositoryItemNullText");
 			// Režim shows the NotActive text when empty, replacing the shared null text set just
 			// above.
-			this.rpsRezim.NullText = ObjectRM.GetString("Access_PristupPravoRezim_0");
+			this.rpsRezim.NullText = ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_0");
 
-			this.rpsModPristup.Buttons[0].ToolTip = ObjectRM.GetString("Access_PristupPravoControl_ButtonSelectToolTip");
-			this.ButtonParent.ToolTip = ObjectRM.GetString("Access_PristupPravoControl_ButtonParentToolTip");
-			this.ButtonDelete.ToolTip = ObjectRM.GetString("Access_PristupPravoControl_ButtonDeleteToolTip");
+			this.rpsModPristup.Buttons[0].ToolTip = ResourceManager.ObjectRM.GetString("Access_PristupPravoControl_ButtonSelectToolTip");
+			this.ButtonParent.ToolTip = ResourceManager.ObjectRM.GetString("Access_PristupPravoControl_ButtonParentToolTip");
+			this.ButtonDelete.ToolTip = ResourceManager.ObjectRM.GetString("Access_PristupPravoControl_ButtonDeleteToolTip");
 
-			this.rpsRezim.Items[0].Description = ObjectRM.GetString("Access_PristupPravoRezim_0");
-			this.rpsRezim.Items[1].Description = ObjectRM.GetString("Access_PristupPravoRezim_1");
-			this.rpsRezim.Items[2].Description = ObjectRM.GetString("Access_PristupPravoRezim_2");
-			this.rpsRezim.Items[3].Description = ObjectRM.GetString("Access_PristupPravoRezim_3");
+			this.rpsRezim.Items[0].Description = ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_0");
+			this.rpsRezim.Items[1].Description = ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_1");
+			this.rpsRezim.Items[2].Description = ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_2");
+			this.rpsRezim.Items[3].Description = ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_3");
 
 			// Aktuální nastavení editačního prvku - nebylo aktualizováno.
 			this.trlPravoPristup.Refresh();

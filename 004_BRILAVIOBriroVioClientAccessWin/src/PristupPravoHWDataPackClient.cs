@@ -2,7 +2,6 @@ using System;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.GlobalWin.EditorControl;
 using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.Core;
 

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
-using BRILAVIO.BriroVio.Localization;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
 using BRILAVIO.Controls.DevExpr.XtraEditors.Repository;
 using BRILAVIO.Controls.DevExpr.XtraTreeList;

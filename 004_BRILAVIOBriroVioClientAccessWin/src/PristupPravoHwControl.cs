@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
-using BRILAVIO.BriroVio.Localization;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
 using BRILAVIO.Controls.DevExpr.XtraEditors.Repository;
 using BRILAVIO.Controls.DevExpr.XtraTreeList;
@@ -86,7 +84,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem("_", 2, 2),
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem("_", 3, 3)});
           this.rpsImageBoxPravo.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-          this.rpsImageBoxPravo.SmallImages = ObjectRM.RightImages;
+          this.rpsImageBoxPravo.SmallImages = GlobalWin.ResourceManager.ObjectRM.RightImages;
           this.rpsImageBoxPravo.Buttons.Clear();
           this.rpsImageBoxPravo.EditValueChanged += RepositoryItem_EditValueChanged;
         }
@@ -103,7 +101,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
     {
       InitializeComponent();
 
-      trlPravoPristupHw.SelectImageList = ObjectRM.SmallImages;
+      trlPravoPristupHw.SelectImageList = GlobalWin.ResourceManager.ObjectRM.SmallImages;
       // Replaces the designer's key and parent field names; records link through IdRecord and
       // IdParent, and a null parent marks a root.
       trlPravoPristupHw.KeyFieldName = "IdRecord";

@@ -4,8 +4,6 @@ using DevExpress.XtraEditors;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Access;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
-using BRILAVIO.BriroVio.Client.GlobalWin.EditorControl;
 using System.Windows.Forms;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
@@ -81,8 +79,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             if (((PristupPravoObjekt)DataPack.Data).Info.Typ == PristupPravoObjektTyp.BezSlevy
                 && ((PristupPravoObjekt)DataPack.Data).Info.SkupinaOpravneni == null)
             {
-                XtraMessageBox.Show(ObjectRM.GetString("Base_Validation_PristupPravo_SkupinaOpravneni"),
-                                        ObjectRM.GetString("ApplicationName"), System.Windows.Forms.MessageBoxButtons.OK,
+                XtraMessageBox.Show(ResourceManager.ObjectRM.GetString("Base_Validation_PristupPravo_SkupinaOpravneni"),
+                                        ResourceManager.ObjectRM.GetString("ApplicationName"), System.Windows.Forms.MessageBoxButtons.OK,
                                         System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                 return false;
             }

@@ -14,7 +14,6 @@ using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {
@@ -127,7 +126,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             new ImageComboBoxItem("_", false, 0),
             new ImageComboBoxItem("_", true, 1)});
           rpsImageBoxPravo.ShowDropDown = ShowDropDown.Never;
-          rpsImageBoxPravo.SmallImages = ObjectRM.RightImages;
+          rpsImageBoxPravo.SmallImages = ResourceManager.ObjectRM.RightImages;
           rpsImageBoxPravo.Buttons.Clear();
           rpsImageBoxPravo.EditValueChanged += RepositoryItem_EditValueChanged;
         }
@@ -175,10 +174,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
           rpsRezim = new BRILAVIO.Controls.DevExpr.XtraEditors.Repository.RepositoryItemImageComboBox();
           // The order of these items must match the indices set in Localize.
           rpsRezim.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_PristupPravoRezim_0"), PristupPravoRezim.PovolitPokudNedojdeKZamitnuti),
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_PristupPravoRezim_1"), PristupPravoRezim.ZamitnoutPokudNedojdeKPovoleni),
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_PristupPravoRezim_2"), PristupPravoRezim.ProvestVSched),
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_PristupPravoRezim_3"), PristupPravoRezim.ZamitnoutPokudNedojdeKPovoleniOSezamceniDvere)});
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_0"), PristupPravoRezim.PovolitPokudNedojdeKZamitnuti),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_1"), PristupPravoRezim.ZamitnoutPokudNedojdeKPovoleni),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_2"), PristupPravoRezim.ProvestVSched),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_3"), PristupPravoRezim.ZamitnoutPokudNedojdeKPovoleniOSezamceniDvere)});
           rpsRezim.SmallImages = null;
           rpsRezim.EditValueChanged += new EventHandler(RepositoryItem_EditValueChanged);
         }
@@ -213,15 +212,15 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
     {
       // Reading these properties creates the editors if they do not exist yet.
       RpsModPristup.NullText =
-        RpsPlatnost.NullText = ObjectRM.GetString("Access_PristupPravoControl_RepositoryItemNullText");
-      RpsRezim.NullText = ObjectRM.GetString("Access_PristupPravoRezim_0");
-      RpsModPristup.Buttons[0].ToolTip = ObjectRM.GetString("Access_PristupPravoControl_ButtonSelectToolTip");
-      ButtonDelete.ToolTip = ObjectRM.GetString("Access_PristupPravoControl_ButtonDeleteToolTip");
+        RpsPlatnost.NullText = ResourceManager.ObjectRM.GetString("Access_PristupPravoControl_RepositoryItemNullText");
+      RpsRezim.NullText = ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_0");
+      RpsModPristup.Buttons[0].ToolTip = ResourceManager.ObjectRM.GetString("Access_PristupPravoControl_ButtonSelectToolTip");
+      ButtonDelete.ToolTip = ResourceManager.ObjectRM.GetString("Access_PristupPravoControl_ButtonDeleteToolTip");
 
-      RpsRezim.Items[0].Description = ObjectRM.GetString("Access_PristupPravoRezim_0");
-      RpsRezim.Items[1].Description = ObjectRM.GetString("Access_PristupPravoRezim_1");
-      RpsRezim.Items[2].Description = ObjectRM.GetString("Access_PristupPravoRezim_2");
-      RpsRezim.Items[3].Description = ObjectRM.GetString("Access_PristupPravoRezim_3");
+      RpsRezim.Items[0].Description = ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_0");
+      RpsRezim.Items[1].Description = ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_1");
+      RpsRezim.Items[2].Description = ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_2");
+      RpsRezim.Items[3].Description = ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_3");
     }
 
     private void RefreshEditor()

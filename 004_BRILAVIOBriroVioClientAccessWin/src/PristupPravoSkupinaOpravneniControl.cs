@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {
@@ -53,7 +52,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         {
             string key = String.Format("AgendaItemPrvek_SkupinaOpravneni_{0}", GetPrvekAlias());
             // A missing resource key yields null, and the raw alias is then used as the caption.
-            string caption = ObjectRM.GetString(key);
+            string caption = ResourceManager.ObjectRM.GetString(key);
             if (caption == null)
                 caption = GetPrvekAlias();
             return caption;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {
@@ -59,7 +58,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // The key carries both the reader-group prefix and the alias. When the resource
             // manager returns null, the raw alias is shown as the caption.
             string key = String.Format("AgendaItemPrvek_SkupinaSnimacu_{0}", GetPrvekAlias());
-            string caption = ObjectRM.GetString(key);
+            string caption = ResourceManager.ObjectRM.GetString(key);
             if (caption == null)
                 caption = GetPrvekAlias();
             return caption;

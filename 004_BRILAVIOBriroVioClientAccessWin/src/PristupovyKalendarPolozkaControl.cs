@@ -18,6 +18,7 @@ using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
+using XtraMessageBox = DevExpress.XtraEditors.XtraMessageBox;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {

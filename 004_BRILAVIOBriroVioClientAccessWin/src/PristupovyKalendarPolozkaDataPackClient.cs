@@ -4,8 +4,6 @@ using System.Linq;
 using System.Text;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using DevExpress.XtraEditors;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
-using BRILAVIO.BriroVio.Client.GlobalWin.EditorControl;
 using BRILAVIO.BriroVio.Client.Access;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
@@ -34,8 +32,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // All duplicate dates are reported in a single message.
             if (duplicityDate != string.Empty)
             {
-                XtraMessageBox.Show(string.Format(ObjectRM.GetString("Access_Validation_PristupovyKalendar_Polozky"), duplicityDate),
-                                        ObjectRM.GetString("ApplicationName"), System.Windows.Forms.MessageBoxButtons.OK,
+                XtraMessageBox.Show(string.Format(ResourceManager.ObjectRM.GetString("Access_Validation_PristupovyKalendar_Polozky"), duplicityDate),
+                                        ResourceManager.ObjectRM.GetString("ApplicationName"), System.Windows.Forms.MessageBoxButtons.OK,
                                         System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
             }
             // Valid only when no date occurs more than once.

@@ -14,7 +14,6 @@ using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 using RepositoryItemImageComboBox = BRILAVIO.Controls.DevExpr.XtraEditors.Repository.RepositoryItemImageComboBox;
 
@@ -193,8 +192,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     return;
 
                 this.typ = value;
-                this.bbiReal.Caption = this.Typ == PruchodPravoTyp.Right ? ObjectRM.GetString("Access_PruchodPravoControl_RealCaptionConditionGates") :
-                                                                           ObjectRM.GetString("Access_PruchodPravoControl_RealCaptionRealGates");
+                this.bbiReal.Caption = this.Typ == PruchodPravoTyp.Right ? ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_RealCaptionConditionGates") :
+                                                                           ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_RealCaptionRealGates");
             }
         }
 
@@ -276,7 +275,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     new ImageComboBoxItem("_",2,2),
                     new ImageComboBoxItem("_",3,3)});
                     rpsImageBoxPravo.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-                    rpsImageBoxPravo.SmallImages = ObjectRM.RightImages;
+                    rpsImageBoxPravo.SmallImages = ResourceManager.ObjectRM.RightImages;
                     rpsImageBoxPravo.Buttons.Clear();
                 }
 
@@ -300,7 +299,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     AgendaVozidlo vozidla = (AgendaVozidlo)ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Cars);
 
                     this.rpsTypObjekt.Items.AddRange(new ImageComboBoxItem[] {
-                     new ImageComboBoxItem(ObjectRM.GetString("Access_PruchodPravoControl_TypObjektVse"),PruchodPravoTypObjekt.Vse,59),
+                     new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_TypObjektVse"),PruchodPravoTypObjekt.Vse,59),
                      new ImageComboBoxItem(osoby.PresentCaption,PruchodPravoTypObjekt.Osoba,osoby.ImageIndex),
                      new ImageComboBoxItem(vozidla.PresentCaption,PruchodPravoTypObjekt.Vozidlo,vozidla.ImageIndex)});
 
@@ -310,7 +309,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     if(this.Typ == PruchodPravoTyp.Condition)
                         this.rpsTypObjekt.Items.RemoveAt(0);
 
-                    this.rpsTypObjekt.SmallImages = ObjectRM.SmallImages;
+                    this.rpsTypObjekt.SmallImages = ResourceManager.ObjectRM.SmallImages;
                 }
 
                 return rpsTypObjekt;
@@ -335,7 +334,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                      new ImageComboBoxItem(dotyky.PresentCaption,PruchodPravoTypOblast.DotykoveObrazovky,dotyky.ImageIndex),
                      new ImageComboBoxItem(snimace.PresentCaption,PruchodPravoTypOblast.SkupinaSnimacu,snimace.ImageIndex)});
 
-                    rpsTypOblast.SmallImages = ObjectRM.SmallImages;
+                    rpsTypOblast.SmallImages = ResourceManager.ObjectRM.SmallImages;
                 }
 
                 return rpsTypOblast;
@@ -352,7 +351,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 if(object.ReferenceEquals(this.rpsObjekt, null) == true)
                 {
                     this.rpsObjekt = new RepositoryItemImageComboBox();
-                    this.rpsObjekt.SmallImages = ObjectRM.SmallImages;
+                    this.rpsObjekt.SmallImages = ResourceManager.ObjectRM.SmallImages;
                 }
 
                 return this.rpsObjekt;
@@ -369,7 +368,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 if(object.ReferenceEquals(this.rpsOblast, null) == true)
                 {
                     this.rpsOblast = new RepositoryItemImageComboBox();
-                    this.rpsOblast.SmallImages = ObjectRM.SmallImages;
+                    this.rpsOblast.SmallImages = ResourceManager.ObjectRM.SmallImages;
                 }
 
                 return this.rpsOblast;
@@ -413,7 +412,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // caption stays as loaded from resources until Typ is changed to another value.
             this.Typ = PruchodPravoTyp.Right;
             this.TypObjekt = PruchodPravoTypObjekt.Vse;
-            this.barManager.Images = ObjectRM.SmallImages;
+            this.barManager.Images = ResourceManager.ObjectRM.SmallImages;
             // The field starts false, so this setter runs fully and enables the bar.
             this.EditAble = true;
         }
@@ -427,7 +426,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // must match how RpsTypObjekt was built.
             if(this.RpsTypObjekt.Items.Count == 3)
             {
-                this.RpsTypObjekt.Items[0].Description = ObjectRM.GetString("Access_PruchodPravoControl_TypObjektVse");
+                this.RpsTypObjekt.Items[0].Description = ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_TypObjektVse");
                 this.RpsTypObjekt.Items[1].Description = ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Workers).PresentCaption;
                 this.RpsTypObjekt.Items[2].Description = ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Cars).PresentCaption;
             }
@@ -667,8 +666,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // TypObjektItems holds only the keys that RpsTypObjekt contains.
             ImageComboBoxItem itemPodmineni = this.TypObjektItems[item.TypObjektPodmineni];
 
-            Icon icon1 = Icon.FromHandle(((Bitmap)((DevExpress.Utils.ImageCollection)ObjectRM.SmallImages).Images[item.ImageIndexObjekt]).GetHicon());
-            Icon icon2 = Icon.FromHandle(((Bitmap)((DevExpress.Utils.ImageCollection)ObjectRM.SmallImages).Images[itemPodmineni.ImageIndex]).GetHicon());
+            Icon icon1 = Icon.FromHandle(((Bitmap)((DevExpress.Utils.ImageCollection)ResourceManager.ObjectRM.SmallImages).Images[item.ImageIndexObjekt]).GetHicon());
+            Icon icon2 = Icon.FromHandle(((Bitmap)((DevExpress.Utils.ImageCollection)ResourceManager.ObjectRM.SmallImages).Images[itemPodmineni.ImageIndex]).GetHicon());
 
             // The result looks like "Name (type description)".
             string name = string.Format("{0} ({1})",e.DisplayText,itemPodmineni.Description);

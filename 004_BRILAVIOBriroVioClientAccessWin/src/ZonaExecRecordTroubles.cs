@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {
@@ -46,8 +45,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         public string GetEcho()
         {
             string _s = string.Empty;
-            string _zonaVstut = ObjectRM.GetString("Access_ZonaExecRecordTroubles_ZonaVstup");
-            string _zonaVystup = ObjectRM.GetString("Access_ZonaExecRecordTroubles_ZonaVystup");
+            string _zonaVstut = GlobalWin.ResourceManager.ObjectRM.GetString("Access_ZonaExecRecordTroubles_ZonaVstup");
+            string _zonaVystup = GlobalWin.ResourceManager.ObjectRM.GetString("Access_ZonaExecRecordTroubles_ZonaVystup");
 
             foreach (var item in TroubleItems)
             {

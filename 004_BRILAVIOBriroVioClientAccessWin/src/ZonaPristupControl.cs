@@ -7,7 +7,6 @@ using DevExpress.XtraTreeList;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using DevExpress.XtraEditors;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
@@ -24,7 +23,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 		{
 			this.InitializeComponent();
 			
-			trlZonaPristup.SelectImageList = ObjectRM.SmallImages;
+			trlZonaPristup.SelectImageList = ResourceManager.ObjectRM.SmallImages;
 			// Replaces the designer key and parent fields; the list is bound by IdRecord and
 			// IdParent, and rows with a null IdParent are roots.
 			trlZonaPristup.KeyFieldName = "IdRecord";
@@ -240,7 +239,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 			string caption = string.Format("AgendaItemPrvek_Zona_{0}", GetPrvekAlias());
 
 			// Falls back to the alias when no localized caption resource exists.
-			caption = ObjectRM.GetString(caption);
+			caption = ResourceManager.ObjectRM.GetString(caption);
 			if (caption == null)
 				caption = GetPrvekAlias();
 

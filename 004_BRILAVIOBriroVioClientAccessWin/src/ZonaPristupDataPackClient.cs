@@ -1,14 +1,12 @@
 using System;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.GlobalWin.EditorControl;
 using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.Global;
 using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.Base;
 
 
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.Access.Auxiliary;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using DevExpress.XtraEditors.Controls;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;

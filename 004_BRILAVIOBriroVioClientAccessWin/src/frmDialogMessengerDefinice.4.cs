@@ -18,7 +18,6 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
     using BRILAVIO.BriroVio.Client.GlobalWin;
     using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
     using BRILAVIO.BriroVio.Client.GlobalWin.Events;
-    using BRILAVIO.Common;
     using BRILAVIO.Controls.DevExpr.XtraEditors;
     using BRILAVIO.Controls.DevExpr.XtraGrid.Views.Grid;
     using BRILAVIO.Controls.DevExpr.XtraTab;
@@ -26,6 +25,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
+    using XtraMessageBox = DevExpress.XtraEditors.XtraMessageBox;
 
     public partial class frmDialogMessengerDefinice : frmDialog
     {

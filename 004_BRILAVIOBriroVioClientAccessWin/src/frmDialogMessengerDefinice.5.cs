@@ -1,9 +1,7 @@
 using System.IO.Ports;
 using DevExpress.XtraEditors;
-using BRILAVIO.BriroVio.Client.CommServer;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using System.Windows.Forms;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {

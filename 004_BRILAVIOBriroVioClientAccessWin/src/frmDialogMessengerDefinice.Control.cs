@@ -6,22 +6,16 @@ using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister;
-using BRILAVIO.DevExpress.Controls.Requests;
 using System.Windows.Forms;
-using BRILAVIO.DevExpress.Controls.Management;
 using DevExpress.XtraEditors;
-using BRILAVIO.DevExpress.Controls.Events;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList.Nodes;
 using System.Data;
 using DevExpress.XtraTreeList;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using BRILAVIO.BriroVio.Client.GlobalWin.GlobalActions;
 using BRILAVIO.BriroVio.Client.Core;
-using BRILAVIO.BriroVio.Client.Global.ClientConfig;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {
@@ -47,8 +41,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
                     this.rgZpusobZpracovani.Properties.Items.Clear();
                     this.rgZpusobZpracovani.Properties.Items.AddRange(new RadioGroupItem[] {
-                        new RadioGroupItem(MessengerDefiniceZpusobZpracovaniPodminek.Global, ObjectRM.GetString("Access_MessengerDefinice_ZpusobZpracovaniGlobalniMessenger")),
-                        new RadioGroupItem(MessengerDefiniceZpusobZpracovaniPodminek.OutputControl, ObjectRM.GetString("Access_MessengerDefinice_ZpusobZpracovaniPrimeRizeniVystupu"))});
+                        new RadioGroupItem(MessengerDefiniceZpusobZpracovaniPodminek.Global, ResourceManager.ObjectRM.GetString("Access_MessengerDefinice_ZpusobZpracovaniGlobalniMessenger")),
+                        new RadioGroupItem(MessengerDefiniceZpusobZpracovaniPodminek.OutputControl, ResourceManager.ObjectRM.GetString("Access_MessengerDefinice_ZpusobZpracovaniPrimeRizeniVystupu"))});
                     // Items are added before the binding so the bound ZpusobZpracovaniPodminek
                     // value already has a matching radio item when the first value is pushed into
                     // the editor.
@@ -63,7 +57,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     // ParentFieldName link the flat rows into a tree, and RootValue null makes
                     // every row with a null IdParent a top-level node. The DataSource is set only
                     // after these, so the first load already builds the hierarchy.
-                    this.trlUdalost.SelectImageList = ObjectRM.SmallImages;
+                    this.trlUdalost.SelectImageList = ResourceManager.ObjectRM.SmallImages;
                     this.trlUdalost.KeyFieldName = "IdRecord";
                     this.trlUdalost.ParentFieldName = "IdParent";
                     this.trlUdalost.RootValue = null;
@@ -77,17 +71,17 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 case 2:
                     #region Objekt
 
-                    this.trlObjekt.SelectImageList = ObjectRM.SmallImages;
+                    this.trlObjekt.SelectImageList = ResourceManager.ObjectRM.SmallImages;
                     this.trlObjekt.KeyFieldName = "IdRecord";
                     this.trlObjekt.ParentFieldName = "IdParent";
                     this.trlObjekt.RootValue = null;
-                    this.cbeTypObjekt.Properties.SmallImages = ObjectRM.SmallImages;
+                    this.cbeTypObjekt.Properties.SmallImages = ResourceManager.ObjectRM.SmallImages;
                     this.cbeTypObjekt.Properties.Items.Clear();
                     // The Object and DistribucniOblasti items take their caption and icon from the
                     // registered agenda, so they match that agenda's own module; only the "all"
                     // entry uses a fixed image index.
                     this.cbeTypObjekt.Properties.Items.AddRange(new ImageComboBoxItem[] {
-                        new ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_TypObjektVse"), MessengerDefiniceTypObjekt.All, 59),
+                        new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_TypObjektVse"), MessengerDefiniceTypObjekt.All, 59),
                         new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.ObjektovaHierarchie).PresentCaption, MessengerDefiniceTypObjekt.Object, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.ObjektovaHierarchie).ImageIndex),
                         new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.DistribucniOblasti).PresentCaption, MessengerDefiniceTypObjekt.DistribucniOblasti, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.DistribucniOblasti).ImageIndex)});
                     this.cbeTypObjekt.DataBindings.Add("EditValue", DataSource.Global, "TypObjekt", true, DataSourceUpdateMode.OnPropertyChanged);
@@ -106,11 +100,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 case 3:
                     #region Hw
 
-                    this.trlHW.SelectImageList = ObjectRM.SmallImages;
+                    this.trlHW.SelectImageList = ResourceManager.ObjectRM.SmallImages;
                     this.trlHW.KeyFieldName = "IdRecord";
                     this.trlHW.ParentFieldName = "IdParent";
                     this.trlHW.RootValue = null;
-                    this.cbeTypHW.Properties.SmallImages = ObjectRM.SmallImages;
+                    this.cbeTypHW.Properties.SmallImages = ResourceManager.ObjectRM.SmallImages;
                     this.cbeTypHW.Properties.Items.Clear();
                     this.cbeTypHW.Properties.Items.AddRange(new ImageComboBoxItem[] {
                         new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.HardwareckaStrukturaSite).PresentCaption, MessengerDefiniceHwStrukturaTyp.Group, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.HardwareckaStrukturaSite).ImageIndex),
@@ -137,7 +131,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 case 5:
                     #region AdresoveBody
 
-                    this.trlAdresovyBod.SelectImageList = ObjectRM.SmallImages;
+                    this.trlAdresovyBod.SelectImageList = ResourceManager.ObjectRM.SmallImages;
                     this.trlAdresovyBod.KeyFieldName = "IdRecord";
                     this.trlAdresovyBod.ParentFieldName = "IdParent";
                     this.trlAdresovyBod.RootValue = null;
@@ -150,7 +144,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 case 6:
                     #region SpravciZarizeni
 
-                    this.trlSpravceZarizeni.SelectImageList = ObjectRM.SmallImages;
+                    this.trlSpravceZarizeni.SelectImageList = ResourceManager.ObjectRM.SmallImages;
                     this.trlSpravceZarizeni.KeyFieldName = "IdRecord";
                     this.trlSpravceZarizeni.ParentFieldName = "IdParent";
                     this.trlSpravceZarizeni.RootValue = null;
@@ -170,17 +164,17 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     // Reordering, adding or removing items changes what a stored setting means.
                     this.clbCoDen.Items.AddRange(new CheckedListBoxItem[]
                     {
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenPondeli")),
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenUtery")),
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenStreda")),
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenCtvrtek")),
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenPatek")),
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenSobota")),
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenNedele")),
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenSvatek")),
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenS1")),
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenS2")),
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenS3"))
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenPondeli")),
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenUtery")),
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenStreda")),
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenCtvrtek")),
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenPatek")),
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenSobota")),
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenNedele")),
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenSvatek")),
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenS1")),
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenS2")),
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_DenTydenS3"))
                     });
 
                     // Each time restriction is a flag bound to its own field plus a from/to pair,
@@ -231,11 +225,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     // value, so the order of address point, start program, email, PC message and
                     // TCP data must not change.
                     this.clbAkce.Items.AddRange(new CheckedListBoxItem[] {
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_AkceNaAdresovyBod")),
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_AkceSpustitAplikaci")),
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_AkceZaslaniEmailu")),
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_AkceZaslaniZpravyNaPC")),
-                        new CheckedListBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_AkcePreposlaniDatPoTcpIp"))});
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_AkceNaAdresovyBod")),
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_AkceSpustitAplikaci")),
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_AkceZaslaniEmailu")),
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_AkceZaslaniZpravyNaPC")),
+                        new CheckedListBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_AkcePreposlaniDatPoTcpIp"))});
                     this.clbAkce.DataBindings.Add("EditValue", DataSource.Global.Akce, "DbValue", true, DataSourceUpdateMode.OnPropertyChanged);
 
                     #endregion
@@ -304,9 +298,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     // These items carry no image, which is why -1 is passed, and the editor gets
                     // no SmallImages list.
                     this.cbeAkceAplikaceSpustit.Properties.Items.AddRange(new ImageComboBoxItem[] {
-                        new ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_AkceAplikaceSpustitVNormalniOkno"), MessengerDefiniceAkceAplikaceSpustitV.NormalniOkno, -1),
-                        new ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_AkceAplikaceSpustitVMaximalizovaneOkno"), MessengerDefiniceAkceAplikaceSpustitV.MaximalizovaneOkno, -1),
-                        new ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_AkceAplikaceSpustitVMinimalizovaneOkno"), MessengerDefiniceAkceAplikaceSpustitV.MinimalizovaneOkno, -1)});
+                        new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_AkceAplikaceSpustitVNormalniOkno"), MessengerDefiniceAkceAplikaceSpustitV.NormalniOkno, -1),
+                        new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_AkceAplikaceSpustitVMaximalizovaneOkno"), MessengerDefiniceAkceAplikaceSpustitV.MaximalizovaneOkno, -1),
+                        new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_AkceAplikaceSpustitVMinimalizovaneOkno"), MessengerDefiniceAkceAplikaceSpustitV.MinimalizovaneOkno, -1)});
                     this.bteAkceAplikaceCil.DataBindings.Add("EditValue", DataSource.Global.AkceAplikace, "Cil", true, DataSourceUpdateMode.OnPropertyChanged);
                     this.txeAkceAplikaceSpustitV.DataBindings.Add("EditValue", DataSource.Global.AkceAplikace, "SpustitV", true, DataSourceUpdateMode.OnPropertyChanged);
                     this.cbeAkceAplikaceSpustit.DataBindings.Add("EditValue", DataSource.Global.AkceAplikace, "Spustit", true, DataSourceUpdateMode.OnPropertyChanged);

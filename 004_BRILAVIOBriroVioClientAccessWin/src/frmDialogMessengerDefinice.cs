@@ -9,8 +9,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars;
 
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.Global.ResourceManager;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Client.Access;
 
@@ -250,7 +248,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 // Built lazily and shared, so every grid or tree column that uses it changes
                 // together and fires the same handler. The four items map values 0 to 3 onto image
-                // indexes 0 to 3 of ObjectRM.RightImages, so that image list needs at least four
+                // indexes 0 to 3 of GlobalWin.ResourceManager.ObjectRM.RightImages, so that image list needs at least four
                 // images.
                 if (rpsImageBoxPravo == null)
                 {
@@ -269,7 +267,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                             new DevExpress.XtraEditors.Controls.ImageComboBoxItem("_", 3, 3)
                         });
                     rpsImageBoxPravo.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-                    rpsImageBoxPravo.SmallImages = ObjectRM.RightImages;
+                    rpsImageBoxPravo.SmallImages = GlobalWin.ResourceManager.ObjectRM.RightImages;
                     rpsImageBoxPravo.Buttons.Clear();
                     // Every repository item routes its edits to RepositoryItem_EditValueChanged,
                     // so a change made in a cell reaches the form as soon as the value changes
@@ -292,15 +290,15 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     // drawn, which matches SmallImages being null.
                     rpsZonaItemOperator.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
                             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(string.Empty, null),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorVseRovno"), MessengerDefiniceZonaOperator.VseRovno, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorVseMene"), MessengerDefiniceZonaOperator.VseMene, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorVseVice"), MessengerDefiniceZonaOperator.VseVice, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorOsobyRovno"), MessengerDefiniceZonaOperator.OsobyRovno, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorOsobyMene"), MessengerDefiniceZonaOperator.OsobyMene, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorOsobyVice"), MessengerDefiniceZonaOperator.OsobyVice, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorVozidlaRovno"), MessengerDefiniceZonaOperator.VozidlaRovno, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorVozidlaMene"), MessengerDefiniceZonaOperator.VozidlaMene, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorVozidlaVice"), MessengerDefiniceZonaOperator.VozidlaVice, -1)
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorVseRovno"), MessengerDefiniceZonaOperator.VseRovno, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorVseMene"), MessengerDefiniceZonaOperator.VseMene, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorVseVice"), MessengerDefiniceZonaOperator.VseVice, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorOsobyRovno"), MessengerDefiniceZonaOperator.OsobyRovno, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorOsobyMene"), MessengerDefiniceZonaOperator.OsobyMene, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorOsobyVice"), MessengerDefiniceZonaOperator.OsobyVice, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorVozidlaRovno"), MessengerDefiniceZonaOperator.VozidlaRovno, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorVozidlaMene"), MessengerDefiniceZonaOperator.VozidlaMene, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_ZonaItemOperatorVozidlaVice"), MessengerDefiniceZonaOperator.VozidlaVice, -1)
                         });
                     // No image list is assigned, so with the -1 image indexes the operator cells
                     // show text only.
@@ -322,22 +320,22 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     // value with no item shows up as unlisted in the cell.
                     rpsLvvVstup.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
                             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(string.Empty, null),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupVstup1"), MessengerDefiniceLvvVstup.Vstup1, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupVstup2"), MessengerDefiniceLvvVstup.Vstup2, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupVstup3"), MessengerDefiniceLvvVstup.Vstup3, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupVstup4"), MessengerDefiniceLvvVstup.Vstup4, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupVstup5"), MessengerDefiniceLvvVstup.Vstup5, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupPrunik"), MessengerDefiniceLvvVstup.Prunik, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupDobaOtevreni"), MessengerDefiniceLvvVstup.DobaOtevreni, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupPokusPruchod"), MessengerDefiniceLvvVstup.PokusVstupu, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupZapnuti"), MessengerDefiniceLvvVstup.Zapnuti, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupChybaRTC"), MessengerDefiniceLvvVstup.ChybaRTC, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupChybaTiskarna"), MessengerDefiniceLvvVstup.ChybaTiskarna, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupNatlakovyPIN"), MessengerDefiniceLvvVstup.NatlakovyPIN, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupChybnyPIN"), MessengerDefiniceLvvVstup.ChybnyPIN, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupSpecialniKarta"), MessengerDefiniceLvvVstup.SpecialniKarta, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupPruchod"), MessengerDefiniceLvvVstup.Pruchod, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupPlnaPamet"), MessengerDefiniceLvvVstup.PlnaPamet, -1)
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupVstup1"), MessengerDefiniceLvvVstup.Vstup1, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupVstup2"), MessengerDefiniceLvvVstup.Vstup2, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupVstup3"), MessengerDefiniceLvvVstup.Vstup3, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupVstup4"), MessengerDefiniceLvvVstup.Vstup4, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupVstup5"), MessengerDefiniceLvvVstup.Vstup5, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupPrunik"), MessengerDefiniceLvvVstup.Prunik, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupDobaOtevreni"), MessengerDefiniceLvvVstup.DobaOtevreni, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupPokusPruchod"), MessengerDefiniceLvvVstup.PokusVstupu, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupZapnuti"), MessengerDefiniceLvvVstup.Zapnuti, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupChybaRTC"), MessengerDefiniceLvvVstup.ChybaRTC, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupChybaTiskarna"), MessengerDefiniceLvvVstup.ChybaTiskarna, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupNatlakovyPIN"), MessengerDefiniceLvvVstup.NatlakovyPIN, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupChybnyPIN"), MessengerDefiniceLvvVstup.ChybnyPIN, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupSpecialniKarta"), MessengerDefiniceLvvVstup.SpecialniKarta, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupPruchod"), MessengerDefiniceLvvVstup.Pruchod, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupPlnaPamet"), MessengerDefiniceLvvVstup.PlnaPamet, -1)
                         });
                     // No image list is assigned, so the input cells show text only.
                     rpsLvvVstup.SmallImages = null;

@@ -6,9 +6,8 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using BRILAVIO.BriroVio.Client.Access;
-using BRILAVIO.BriroVio.Client.AccessWin.ResourceManager;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using ResourceManager = BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager.ResourceManager;
+using ResourceManager = BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using Suprema;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
@@ -411,10 +410,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // the slot label.
             LabelControl lbl = button == null ? new LabelControl() : (LabelControl)button.Tag;
 
-            TemplateCheckResult res = TemplateCheckResult.Ok;
+            TemplateCheckResult res = TemplateCheckResult.TemplateOK;
             CheckTemplate(Result, out res);
 
-            if (res == TemplateCheckResult.Ok)
+            if (res == TemplateCheckResult.TemplateOK)
             {
                 // A scan enters the table only when it passes every check. Rejected scans still
                 // colour the next slot red.
@@ -429,15 +428,15 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 {
                     // Low quality shows no message box. The percentage on the slot and the info
                     // text report it instead.
-                    case TemplateCheckResult.ScanQuality:
+                    case TemplateCheckResult.LowQuality:
                         break;
 
                     case TemplateCheckResult.WrongFinger:
                         sKeyMessageStr = "Access_FingerPrintTemplate_WrongFinger";
                         break;
 
-                    case TemplateCheckResult.OtiskExists:
-                    case TemplateCheckResult.OtiskGalvExists:
+                    case TemplateCheckResult.FingerExists:
+                    case TemplateCheckResult.TemplateExistsInDB:
                         sKeyMessageStr = "Access_FingerPrintTemplate_AlreadyExists";
                         break;
                 }
@@ -449,13 +448,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 }
             }
 
-            button.Appearance.BackColor = lbl.BackColor = res == TemplateCheckResult.Ok ? Color_LoadOk : Color_LoadKo;
+            button.Appearance.BackColor = lbl.BackColor = res == TemplateCheckResult.TemplateOK ? Color_LoadOk : Color_LoadKo;
             button.Appearance.Options.UseBackColor = true;
 
             lbl.Visible = true;
             // The percentage is shown only for accepted or low-quality scans, because the other
             // rejections are reported by a message box.
-            lbl.Text = res == TemplateCheckResult.Ok || res == TemplateCheckResult.ScanQuality ? string.Format("{0}%", Result.EnrollQuality) : string.Empty;
+            lbl.Text = res == TemplateCheckResult.TemplateOK || res == TemplateCheckResult.LowQuality ? string.Format("{0}%", Result.EnrollQuality) : string.Empty;
 
             lblInfo.Text = Result.EnrollQuality < iMinKvalita ? GetInfo(2) : GetInfo(1);
 
@@ -485,7 +484,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             //Check template quality
             if (otisk.EnrollQuality < iMinKvalita)
             {
-                res = TemplateCheckResult.ScanQuality;
+                res = TemplateCheckResult.LowQuality;
                 return;
             }
 
@@ -511,7 +510,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             //Check if the finger is already registered
             if (_ResultTable.Rows.Count == 0 && FingerAlreadyExists(otisk.Template))
             {
-                res = TemplateCheckResult.OtiskExists;
+                res = TemplateCheckResult.FingerExists;
                 return;
             }
 
@@ -519,11 +518,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // check.
             if (_ResultTable.Rows.Count == 0 && new AccessCommonClient().ExistsFingerPrint(otisk.Template))
             {
-                res = TemplateCheckResult.OtiskGalvExists;
+                res = TemplateCheckResult.TemplateExistsInDB;
                 return;
             }
 
-            res = TemplateCheckResult.Ok;
+            res = TemplateCheckResult.TemplateOK;
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using BRILAVIO.Controls.DevExpr.XtraEditors.Repository;
 using BRILAVIO.BriroVio.Client.Access;
-using BRILAVIO.BriroVio.Client.ClientBaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 

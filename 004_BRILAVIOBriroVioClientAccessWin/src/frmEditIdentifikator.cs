@@ -20,6 +20,7 @@ using DevExpress.XtraGrid;
 
 using ImageComboBoxEdit = BRILAVIO.Controls.DevExpr.XtraEditors.ImageComboBoxEdit;
 using TextEdit = BRILAVIO.Controls.DevExpr.XtraEditors.TextEdit;
+using XtraMessageBox = DevExpress.XtraEditors.XtraMessageBox;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {

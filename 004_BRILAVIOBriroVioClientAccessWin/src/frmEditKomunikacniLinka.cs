@@ -58,18 +58,18 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             if (komunikacniLinka.History == true) return;
 
             // Definice editovatelných položk
-            if (items["Com"] != null) items["Com"].SetEditAbleSystem(komunikacniLinka.Typ == KomunikacniLinkaTyp.LPT);
+            if (items["Com"] != null) items["Com"].SetEditAbleSystem(komunikacniLinka.Typ == KomunikacniLinkaTyp.PortCOM);
             // The LPT type uses port and speed; every other type uses the network address fields
             // instead.
-            if (items["Speed"] != null) items["Speed"].SetEditAbleSystem(komunikacniLinka.Typ == KomunikacniLinkaTyp.LPT);
+            if (items["Speed"] != null) items["Speed"].SetEditAbleSystem(komunikacniLinka.Typ == KomunikacniLinkaTyp.PortCOM);
 
-            if (items["IpAddress"] != null) items["IpAddress"].SetEditAbleSystem(komunikacniLinka.Typ != KomunikacniLinkaTyp.LPT);
-            if (items["Port"] != null) items["Port"].SetEditAbleSystem(komunikacniLinka.Typ != KomunikacniLinkaTyp.LPT);
-            if (items["IpAddressRouter"] != null) items["IpAddressRouter"].SetEditAbleSystem(komunikacniLinka.Typ != KomunikacniLinkaTyp.LPT);
-            if (items["PortRouter"] != null) items["PortRouter"].SetEditAbleSystem(komunikacniLinka.Typ != KomunikacniLinkaTyp.LPT);
+            if (items["IpAddress"] != null) items["IpAddress"].SetEditAbleSystem(komunikacniLinka.Typ != KomunikacniLinkaTyp.PortCOM);
+            if (items["Port"] != null) items["Port"].SetEditAbleSystem(komunikacniLinka.Typ != KomunikacniLinkaTyp.PortCOM);
+            if (items["IpAddressRouter"] != null) items["IpAddressRouter"].SetEditAbleSystem(komunikacniLinka.Typ != KomunikacniLinkaTyp.PortCOM);
+            if (items["PortRouter"] != null) items["PortRouter"].SetEditAbleSystem(komunikacniLinka.Typ != KomunikacniLinkaTyp.PortCOM);
             
             // CBC applies only to non-LPT lines, and Refresh is editable only while CBC is set.
-            if (items["CBC"] != null) items["CBC"].SetEditAbleSystem(komunikacniLinka.Typ != KomunikacniLinkaTyp.LPT);
+            if (items["CBC"] != null) items["CBC"].SetEditAbleSystem(komunikacniLinka.Typ != KomunikacniLinkaTyp.PortCOM);
 
             if (items["Refresh"] != null) items["Refresh"].SetEditAbleSystem((komunikacniLinka.CBC == true));
         }
