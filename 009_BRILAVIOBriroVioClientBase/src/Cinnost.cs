@@ -45,6 +45,8 @@ namespace BRILAVIO.BriroVio.Client.Base
         public const int AgendaId = 27;
 
         private string nazev;
+        private string popis, zkratka;
+        private bool datumOd, datumDo;
 
         public CinnostTyp(Guid id) : base(AgendaId, id) { }
 
@@ -52,6 +54,12 @@ namespace BRILAVIO.BriroVio.Client.Base
             : base(AgendaId, id, casZmeny, idZmenil, zmenil, history) { }
 
         public string Nazev { get { return nazev; } set { if (nazev != value) { nazev = value; PropertyChanged("Nazev"); } } }
+        public string Popis { get { return popis; } set { if (popis != value) { popis = value; PropertyChanged("Popis"); } } }
+        public string Zkratka { get { return zkratka; } set { if (zkratka != value) { zkratka = value; PropertyChanged("Zkratka"); } } }
+        /// <summary>Činnost tohoto typu má datum od (webový editor je jinak nepovolí).</summary>
+        public bool DatumOd { get { return datumOd; } set { if (datumOd != value) { datumOd = value; PropertyChanged("DatumOd"); } } }
+        /// <summary>Činnost tohoto typu má datum do.</summary>
+        public bool DatumDo { get { return datumDo; } set { if (datumDo != value) { datumDo = value; PropertyChanged("DatumDo"); } } }
 
         public override string GetDescription()
         {
@@ -109,6 +117,7 @@ namespace BRILAVIO.BriroVio.Client.Base
         public Cinnost Cinnost { get; set; }
         public Guid IdCinnost { get { return Cinnost.IdRecord; } }
         public string CinnostCislo { get { return Cinnost == null ? null : Cinnost.Cislo; } }
+        public string CinnostPopis { get { return Cinnost == null ? null : Cinnost.Popis; } }
         public string Stornoval { get; set; }
         public Guid? IdStornoval { get { return idStornoval; } set { if (idStornoval != value) { idStornoval = value; Changed = true; } } }
         public DateTime? StornoCas { get { return stornoCas; } set { if (stornoCas != value) { stornoCas = value; Changed = true; } } }

@@ -14,9 +14,38 @@ namespace BRILAVIO.BriroVio.Client.Base
         {
             OnConstructor();
             DirectOptions = new List<ObjektPravoItem>();
+            FilterOptions = new List<ObjektPravoPodminkaItem>();
         }
 
         public List<ObjektPravoItem> DirectOptions { get; set; }
+        /// <summary>Práva k objektům vybraným podmínkou (filtrem nad seznamem objektů).</summary>
+        public List<ObjektPravoPodminkaItem> FilterOptions { get; set; }
+    }
+
+    /// <summary>
+    /// Podmínka výběru objektů (text filtru seznamu osob nebo vozidel), ke které se dávají práva.
+    /// </summary>
+    [Serializable]
+    public class ObjektPravoPodminkaItem : BaseObject
+    {
+        private string podminka;
+
+        public ObjektPravoPodminkaItem(Guid idRecord)
+        {
+            OnConstructor();
+            IdRecord = idRecord;
+        }
+
+        public Guid IdRecord { get; private set; }
+        public string Podminka { get { return podminka; } set { if (podminka != value) { podminka = value; PropertyChanged("Podminka"); } } }
+
+        /// <summary>Nová podmínka (nové Id) se stejným textem.</summary>
+        public ObjektPravoPodminkaItem CopyNew()
+        {
+            ObjektPravoPodminkaItem result = new ObjektPravoPodminkaItem(Guid.NewGuid());
+            result.Podminka = Podminka;
+            return result;
+        }
     }
 
     /// <summary>
@@ -36,13 +65,38 @@ namespace BRILAVIO.BriroVio.Client.Base
 
         public Guid IdRecord { get; private set; }
         public string Nazev { get; set; }
-        public int OptionShow { get { return optionShow; } set { if (optionShow != value) { optionShow = value; Changed = true; } } }
-        public int OptionNew { get { return optionNew; } set { if (optionNew != value) { optionNew = value; Changed = true; } } }
-        public int OptionEdit { get { return optionEdit; } set { if (optionEdit != value) { optionEdit = value; Changed = true; } } }
-        public int OptionDelete { get { return optionDelete; } set { if (optionDelete != value) { optionDelete = value; Changed = true; } } }
-        public int OptionEditStructure { get { return optionEditStructure; } set { if (optionEditStructure != value) { optionEditStructure = value; Changed = true; } } }
-        public int OptionEditAccess { get { return optionEditAccess; } set { if (optionEditAccess != value) { optionEditAccess = value; Changed = true; } } }
-        public int OptionWatchData { get { return optionWatchData; } set { if (optionWatchData != value) { optionWatchData = value; Changed = true; } } }
+        public int OptionShow { get { return optionShow; } set { if (optionShow != value) { optionShow = value; PropertyChanged("OptionShow"); } } }
+        public int OptionNew { get { return optionNew; } set { if (optionNew != value) { optionNew = value; PropertyChanged("OptionNew"); } } }
+        public int OptionEdit { get { return optionEdit; } set { if (optionEdit != value) { optionEdit = value; PropertyChanged("OptionEdit"); } } }
+        public int OptionDelete { get { return optionDelete; } set { if (optionDelete != value) { optionDelete = value; PropertyChanged("OptionDelete"); } } }
+        public int OptionEditStructure { get { return optionEditStructure; } set { if (optionEditStructure != value) { optionEditStructure = value; PropertyChanged("OptionEditStructure"); } } }
+        public int OptionEditAccess { get { return optionEditAccess; } set { if (optionEditAccess != value) { optionEditAccess = value; PropertyChanged("OptionEditAccess"); } } }
+        public int OptionWatchData { get { return optionWatchData; } set { if (optionWatchData != value) { optionWatchData = value; PropertyChanged("OptionWatchData"); } } }
+        /// <summary>Nadřízený uzel stromu práv (null u kořene).</summary>
+        public Guid? IdParent { get; set; }
+        /// <summary>Uzel organizační struktury (ne osoba ani vozidlo).</summary>
+        public bool IsStructure { get; set; }
+
+        /// <summary>
+        /// Volby 2 a 3 jsou zděděné (2 = zakázáno, 3 = povoleno podle nadřízeného); dědící volby převezmou
+        /// platnou hodnotu nadřízeného. Vrací true, změnila-li se některá volba.
+        /// </summary>
+        public bool SetByParent(ObjektPravoItem parent)
+        {
+            int show = Zdedit(optionShow, parent.OptionShow), nove = Zdedit(optionNew, parent.OptionNew), edit = Zdedit(optionEdit, parent.OptionEdit),
+                delete = Zdedit(optionDelete, parent.OptionDelete), structure = Zdedit(optionEditStructure, parent.OptionEditStructure),
+                access = Zdedit(optionEditAccess, parent.OptionEditAccess), watch = Zdedit(optionWatchData, parent.OptionWatchData);
+            bool zmena = show != optionShow || nove != optionNew || edit != optionEdit || delete != optionDelete
+                || structure != optionEditStructure || access != optionEditAccess || watch != optionWatchData;
+            OptionShow = show; OptionNew = nove; OptionEdit = edit; OptionDelete = delete;
+            OptionEditStructure = structure; OptionEditAccess = access; OptionWatchData = watch;
+            return zmena;
+        }
+
+        private static int Zdedit(int volba, int volbaRodice)
+        {
+            return volba > 1 ? 2 + (volbaRodice > 1 ? volbaRodice - 2 : volbaRodice) : volba;
+        }
     }
 
     /// <summary>
@@ -62,6 +116,10 @@ namespace BRILAVIO.BriroVio.Client.Base
             OptionEditAccess = optionEditAccess;
             OptionWatchData = optionWatchData;
         }
+
+        /// <summary>Všechny volby stejné (např. plná práva k novému záznamu).</summary>
+        public ObjektPravoResult(Guid idObjekt, bool option)
+            : this(idObjekt, option, option, option, option, option, option, option) { }
 
         public Guid IdObjekt { get; private set; }
         public bool OptionShow { get; private set; }

@@ -15,7 +15,6 @@ using BRILAVIO.BriroVio.Client.Global;
 
 using WebBases = BRILAVIO.WebControls.DevExpr;
 
-using IWM = BRILAVIO.WebControls.DevExpr.GridViewInlineEditingManager;
 
 using Service = BRILAVIO.BriroVio.Server.BaseService;
 

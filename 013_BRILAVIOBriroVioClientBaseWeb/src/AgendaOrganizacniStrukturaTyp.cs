@@ -12,7 +12,6 @@ using DevExpress.Web.ASPxTreeList;
 
 using BRILAVIO.WebControls.DevExpr;
 using BRILAVIO.WebControls.DevExpr.ASPxEditors;
-using BRILAVIO.WebControls.DevExpr.ASPxGridView;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.BaseWeb;

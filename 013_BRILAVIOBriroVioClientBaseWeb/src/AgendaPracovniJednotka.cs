@@ -12,13 +12,9 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 
 using BRILAVIO.BriroVio.Client.Base;
-using BaseDbObjects;
-using BRILAVIO.Core;
 using BRILAVIO.WebControls.DevExpr;
 
 using EP = BRILAVIO.BriroVio.Client.BaseWeb;
-using EF = BRILAVIO.BriroVio.Client.GlobalWeb.Forms;
-using EL = BRILAVIO.BriroVio.Client.GlobalWeb.WebControls;
 using ASPxTextBox = BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxTextBox;
 using ASPxMemoEdit = BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxMemoEdit;
 

@@ -5,7 +5,6 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Server.BaseService;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
-using DevExpress.Xpo;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 
 namespace BRILAVIO.BriroVio.Client.BaseWeb

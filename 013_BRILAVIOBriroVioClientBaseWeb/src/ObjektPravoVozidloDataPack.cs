@@ -4,7 +4,6 @@ using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Server.BaseService;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
-using DevExpress.Xpo;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 
 
@@ -25,9 +24,9 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb
         {
             ObjektPravo u = null;
             if (ParentRecord is Uzivatel)
-                u = ((ObjektPravoClient)(new ObjektPravoService())).GetObjektPravo((Uzivatel)ParentRecord, PravoObjektType.VOZIDLO);
+                u = ((ObjektPravoClient)(new ObjektPravoService())).GetObjektPravo((Uzivatel)ParentRecord, PravoObjektType.Vozidlo);
             if (ParentRecord is Role)
-                u = ((ObjektPravoClient)(new ObjektPravoService())).GetObjektPravo((Role)ParentRecord, PravoObjektType.VOZIDLO);
+                u = ((ObjektPravoClient)(new ObjektPravoService())).GetObjektPravo((Role)ParentRecord, PravoObjektType.Vozidlo);
             return u;
         }
     }

@@ -2,13 +2,9 @@ using BRILAVIO.WebControls.DevExpr;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 
 using BRILAVIO.BriroVio.Client.GlobalWeb;
-using BRILAVIO.BriroVio.Client.GlobalWeb.WebControls;
 using BRILAVIO.BriroVio.Client.Base;
-using BRILAVIO.Core;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.BaseWeb.WebControl;
 using DevExpress.Web.ASPxEditors;
-using BRILAVIO.BriroVio.Client.GlobalWeb.Forms;
 using DevExpress.Web.ASPxTreeList;
 using System.Web;
 
@@ -19,6 +15,11 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
     /// </summary>
     public class CinnostCtrl : System.Web.UI.UserControl
     {
+        public static string PathOfASCX
+        {
+            get { return @"~/App_Resource/BaseWeb.dll/BRILAVIO.BriroVio.Client.BaseWeb.Controls.CinnostCtrl.ascx"; }
+        }
+
         public CinnostCtrl()
         {
 

@@ -11,7 +11,7 @@ using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 using BRILAVIO.BriroVio.Server.GlobalService;
-using BRILAVIO.Tools;
+using ServerModuleRegister = BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister;
 using BRILAVIO.WebControls.DevExpr;
 
 using DevExpress.Web.ASPxMenu;
@@ -131,7 +131,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
 
 			// Bold label style only when the item is explicitly marked required; a null Required
 			// counts as optional.
-			string labelCss = ((!item.Required.HasValue) || (!item.Required.Value)) ? "edt-lbl" : "edt-lblb";
+			string labelCss = (item.Required != true) ? "edt-lbl" : "edt-lblb";
 
 			if (layoutWebControl.Visible)
 			{

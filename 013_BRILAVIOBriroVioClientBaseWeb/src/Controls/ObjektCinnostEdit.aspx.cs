@@ -8,7 +8,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using BRILAVIO.WebControls.DevExpr.ASPxGridView;
 using BRILAVIO.WebControls.DevExpr.ASPxEditors;
 using BRILAVIO.WebControls.DevExpr.ASPxMenu;
 using DevExpress.Web.ASPxClasses;
@@ -17,10 +16,7 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
-using BRILAVIO.BriroVio.Client.GlobalWeb.Pravo;
 using BRILAVIO.BriroVio.Client.Base;
-using BRILAVIO.BriroVio.Client.GlobalWeb.Printing;
-using BRILAVIO.BriroVio.Client.GlobalWeb.Items;
 using MenuItem = BRILAVIO.WebControls.DevExpr.ASPxMenu.MenuItem;
 using ASPxButton = DevExpress.Web.ASPxEditors.ASPxButton;
 

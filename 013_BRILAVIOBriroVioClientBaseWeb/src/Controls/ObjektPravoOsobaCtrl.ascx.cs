@@ -10,11 +10,8 @@ using System.Web.UI.WebControls.WebParts;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
-using BRILAVIO.BriroVio.Client.GlobalWeb.Printing;
 using BRILAVIO.WebControls.DevExpr;
-using BRILAVIO.WebControls.DevExpr.ASPxGridView;
 using BRILAVIO.WebControls.DevExpr.ASPxEditors;
-using BRILAVIO.BriroVio.Client.GlobalWeb.Items;
 using BRILAVIO.WebControls.DevExpr.ASPxMenu;
 
 using BRILAVIO.BriroVio.Client.BaseObjects;

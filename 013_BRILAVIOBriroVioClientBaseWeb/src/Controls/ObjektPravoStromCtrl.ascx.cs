@@ -27,7 +27,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
         private bool req;
         private string aliasColumn;
 
-        private List<ObjektPravoType> objektPravoTypes = new List<ObjektPravoType>() { ObjektPravoType.none, ObjektPravoType.Show, ObjektPravoType.New, ObjektPravoType.Edit, ObjektPravoType.Delete, ObjektPravoType.EditObject, ObjektPravoType.EditRights, ObjektPravoType.WatchData };
+        private List<ObjektPravoType> objektPravoTypes = new List<ObjektPravoType>() { ObjektPravoType.All, ObjektPravoType.Show, ObjektPravoType.New, ObjektPravoType.Edit, ObjektPravoType.Delete, ObjektPravoType.EditStructure, ObjektPravoType.EditAccess, ObjektPravoType.WatchData };
 
         public bool ShowOnlyPrava { get; set; }
 
@@ -98,7 +98,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
             TreeListDataColumn col;
             foreach (ObjektPravoType opType in objektPravoTypes)
             {
-                if (opType == ObjektPravoType.none)
+                if (opType == ObjektPravoType.All)
                     continue;
 
                 col = new TreeListDataColumn();
@@ -167,16 +167,16 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
                 case ObjektPravoType.Delete:
                     col.Caption = WebResourceManager.GetString("WebBase_ObjektPravo_ColDelete");
                     break;
-                case ObjektPravoType.EditObject:
+                case ObjektPravoType.EditStructure:
                     col.Caption = WebResourceManager.GetString("WebBase_ObjektPravo_ColEditStructure");
                     break;
-                case ObjektPravoType.EditRights:
+                case ObjektPravoType.EditAccess:
                     col.Caption = WebResourceManager.GetString("WebBase_ObjektPravo_ColEditAccess");
                     break;
                 case ObjektPravoType.WatchData:
                     col.Caption = WebResourceManager.GetString("WebBase_ObjektPravo_ColWatchData");
                     break;
-                case ObjektPravoType.none:
+                case ObjektPravoType.All:
                     break;
             }
         }

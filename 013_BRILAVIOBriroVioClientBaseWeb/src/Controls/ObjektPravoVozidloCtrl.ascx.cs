@@ -7,7 +7,6 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
     using BRILAVIO.BriroVio.Client.GlobalWeb;
     using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
     using BRILAVIO.WebControls.DevExpr;
-    using BRILAVIO.Tools;
 
 	public class ObjektPravoVozidloCtrl : WebEmbeddedControl
 	{
