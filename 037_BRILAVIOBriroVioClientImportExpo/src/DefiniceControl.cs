@@ -11,7 +11,7 @@ using BRILAVIO.BriroVio.Client.ImportExport;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.ImportExportModules;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
+using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.ImportExportWin
 {
@@ -171,16 +171,17 @@ namespace BRILAVIO.BriroVio.Client.ImportExportWin
                             break;
                         }
                     }
+                }
 
-                    DavkaDefiniceItem lastItem = null;
-                    for (int index = 0; index < gdvList.RowCount; index++)
+                // The edited row is replaced by the dialog's values, whether or not the order changed.
+                DavkaDefiniceItem lastItem = null;
+                for (int index = 0; index < gdvList.RowCount; index++)
+                {
+                    lastItem = (DavkaDefiniceItem)gdvList.GetRow(index);
+                    if (lastItem == selectedItem)
                     {
-                        lastItem = (DavkaDefiniceItem)gdvList.GetRow(index);
-                        if (lastItem == selectedItem)
-                        {
-                            lastItem = new DavkaDefiniceItem(item.Definice, item.Smer, item.JeMaster, item.Poradi);
-                            break;
-                        }
+                        DataSource[DataSource.IndexOf(lastItem)] = new DavkaDefiniceItem(item.Definice, item.Smer, item.JeMaster, item.Poradi);
+                        break;
                     }
                 }
             }

@@ -13,7 +13,6 @@ namespace BRILAVIO.BriroVio.Client.ImportExportWin
   using DevExpress.XtraBars;
   using DevExpress.XtraEditors;
   using DevExpress.XtraEditors.Controls;
-  using DevExpress.XtraEditors.DXErrorProvider;
   using DevExpress.XtraEditors.Repository;
   using DevExpress.XtraGrid.Views.Base;
   using ImportExportModulesWin;
@@ -147,7 +146,7 @@ namespace BRILAVIO.BriroVio.Client.ImportExportWin
 
       foreach (AgendaPrvekItem item in agendaColumnsAll)
       {
-        repository.Items.Add(new ImageComboBoxItem(item.GetToolTip(), 1, item.ImageIndex));
+        repository.Items.Add(new ImageComboBoxItem(item.GetToolTip(), 1, item.ImageIndex ?? -1));
       }
 
       return repository;

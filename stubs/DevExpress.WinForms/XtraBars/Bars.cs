@@ -156,6 +156,8 @@ namespace DevExpress.XtraBars
     public bool AllowAllUp { get; set; }
     public int GroupIndex { get; set; }
     public bool Down { get { return down; } set { down = value; Refresh(); } }
+    /// <summary>Whether a click closes the sub-menu; a tool strip menu closes on a click anyway.</summary>
+    public bool CloseSubMenuOnClick { get; set; }
     public event EventHandler DownChanged;
 
     protected override void OnClick(ItemClickEventArgs e)
@@ -417,6 +419,8 @@ namespace DevExpress.XtraBars
     private readonly BarItemLinkCollection links;
     internal LinksInfo(BarItemLinkCollection links) { this.links = links; }
     public void AddRange(LinkPersistInfo[] infos) { foreach (var i in infos) { var l = links.Add(i.Item, i.BeginGroup); l.PaintStyle = i.PaintStyle; } }
+    /// <summary>The links as they stand now, one LinkPersistInfo each.</summary>
+    public IEnumerator<LinkPersistInfo> GetEnumerator() { foreach (BarItemLink l in new List<BarItemLink>(links)) yield return new LinkPersistInfo(l.Item, l.BeginGroup); }
   }
 
   public class BarOptions
@@ -449,6 +453,7 @@ namespace DevExpress.XtraBars
     public BarDockStyle DockStyle { get; set; }
     public BarCanDockStyle CanDockStyle { get; set; }
     public Point FloatLocation { get; set; }
+    public Size FloatSize { get; set; }
     public BarOptions OptionsBar { get; private set; }
     public bool Visible { get; set; }
     public StandaloneBarDockControl StandaloneBarDockControl { get; set; }
@@ -526,8 +531,10 @@ namespace DevExpress.XtraBars
     public StandaloneBarDockControl() { DockStyle = BarDockStyle.Standalone; AutoSize = false; }
   }
 
-  public class BarAndDockingController : Component
+  public class BarAndDockingController : Component, ISupportInitialize
   {
+    void ISupportInitialize.BeginInit() { }
+    void ISupportInitialize.EndInit() { }
     public BarAndDockingController() { }
     public BarAndDockingController(IContainer container) { if (container != null) container.Add(this); }
     public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
@@ -604,8 +611,10 @@ namespace DevExpress.XtraBars
   }
 
   /// <summary>A pop-up menu of item links, shown as a Windows Forms context menu.</summary>
-  public class PopupMenu : BarLinksHolder
+  public class PopupMenu : BarLinksHolder, ISupportInitialize
   {
+    void ISupportInitialize.BeginInit() { }
+    void ISupportInitialize.EndInit() { }
     private ContextMenuStrip menu;
 
     public PopupMenu() { }
@@ -617,7 +626,13 @@ namespace DevExpress.XtraBars
     public event EventHandler CloseUp;
 
     public new BarManager Manager { get { return base.Manager; } set { base.Manager = value; } }
-    public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
+    private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;
+    /// <summary>A menu of a ribbon keeps its items in the ribbon's manager.</summary>
+    public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon
+    {
+      get { return ribbon; }
+      set { ribbon = value; if (value != null && base.Manager == null) base.Manager = value.Manager; }
+    }
     public bool Visible { get { return menu != null && menu.Visible; } }
 
     public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }

@@ -50,6 +50,8 @@ namespace DevExpress.XtraEditors
     public event EventHandler Modified;
 
     public virtual string EditorTypeName { get { return "BaseEdit"; } }
+    /// <summary>The bar manager whose menus the editor would use; kept only.</summary>
+    public object MenuManager { get; set; }
 
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
     public RepositoryItem Properties

@@ -36,6 +36,8 @@ namespace DevExpress.XtraEditors
     }
     public IStyleController StyleController { get { return styleController; } set { styleController = value; if (value != null) value.Appearance.ApplyTo(this); } }
     public BorderStyles ButtonStyle { get; set; }
+    /// <summary>Whether the button takes its own size in a layout control (AutoSize).</summary>
+    public bool AutoSizeInLayoutControl { get { return AutoSize; } set { AutoSize = value; } }
     public bool AllowFocus { get { return TabStop; } set { TabStop = value; } }
     public SuperToolTip SuperTip { get; set; }
     public string ToolTip { get; set; }
@@ -56,8 +58,11 @@ namespace DevExpress.XtraEditors
     }
   }
 
-  public class PanelControl : Panel
+  /// <summary>The designer brackets its set-up with BeginInit/EndInit; nothing waits for it.</summary>
+  public class PanelControl : Panel, ISupportInitialize
   {
+    void ISupportInitialize.BeginInit() { }
+    void ISupportInitialize.EndInit() { }
     private readonly AppearanceObject appearance = new AppearanceObject();
     public PanelControl() { appearance.Changed += (s, e) => appearance.ApplyTo(this); }
     public AppearanceObject Appearance { get { return appearance; } }

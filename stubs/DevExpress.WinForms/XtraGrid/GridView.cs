@@ -148,6 +148,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             GroupFooterShowMode = GroupFooterShowMode.VisibleIfExpanded;
         }
 
+        /// <summary>Where the tabs of detail views would stand; kept only (the stand-in shows no detail views).</summary>
+        public DevExpress.XtraTab.TabHeaderLocation DetailTabHeaderLocation { get; set; }
+
         public GridView(GridControl gridControl) : this() { GridControl = gridControl; }
 
         public GridOptionsView OptionsView { get; private set; }
@@ -158,6 +161,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridViewAppearances Appearance { get; private set; }
         public StyleFormatConditionCollection FormatConditions { get; private set; }
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
+        /// <summary>Text of the empty group panel; kept only (the group panel is not drawn).</summary>
+        public string GroupPanelText { get; set; }
+        /// <summary>Number of grouped columns set by the designer (this grid shows rows ungrouped).</summary>
+        public int GroupCount { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public int BestFitMaxRowCount { get; set; }
         public int RowHeight { get; set; }

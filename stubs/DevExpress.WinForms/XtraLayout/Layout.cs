@@ -38,8 +38,10 @@ namespace DevExpress.XtraLayout
     public AppearanceObject DisabledLayoutGroupCaption { get; private set; }
   }
 
-  public abstract class BaseLayoutItem : Component
+  public abstract class BaseLayoutItem : Component, ISupportInitialize
   {
+    void ISupportInitialize.BeginInit() { }
+    void ISupportInitialize.EndInit() { }
     private LayoutVisibility visibility = LayoutVisibility.Always;
     private string text = string.Empty;
     private bool textVisible = true;
@@ -83,6 +85,8 @@ namespace DevExpress.XtraLayout
     public LayoutControlItem(LayoutControl layoutControl, Control control) { Control = control; if (layoutControl != null) layoutControl.Root.AddItem(this); }
     public Control Control { get { return control; } set { control = value; Relayout(); } }
     public Image Image { get; set; }
+    /// <summary>False: the control keeps its own size within the item instead of filling it.</summary>
+    public bool FillControlToClientArea { get; set; } = true;
     /// <summary>Raised each time the layout shows the item's control.</summary>
     public event EventHandler Shown;
     /// <summary>Whether the item's control was shown by the last layout.</summary>
@@ -104,6 +108,9 @@ namespace DevExpress.XtraLayout
         else { label.Bounds = new Rectangle(b.X, b.Y, w, Math.Min(b.Height, Math.Max(h, 20))); c = new Rectangle(b.X + w + TextToControlDistance + 5, b.Y, Math.Max(0, b.Width - w - TextToControlDistance - 5), b.Height); }
         labels.Add(label);
       }
+      if (!FillControlToClientArea) c.Size = new Size(Math.Min(c.Width, control.Width), Math.Min(c.Height, control.Height));
+      // The layout places its controls itself; a docked control would cover the others.
+      control.Dock = DockStyle.None;
       control.Bounds = c;
       control.Visible = true;
       shown.Add(control);
@@ -126,6 +133,13 @@ namespace DevExpress.XtraLayout
     protected override void InsertItem(int index, BaseLayoutItem item) { item.Parent = group; base.InsertItem(index, item); }
   }
 
+  /// <summary>Whether items may be dragged out of / dropped into a group when the user customizes the layout.</summary>
+  public class LayoutGroupCustomizationOptions
+  {
+    public ItemDragDropMode AllowDrag { get; set; }
+    public ItemDragDropMode AllowDrop { get; set; }
+  }
+
   public abstract class LayoutGroup : BaseLayoutItem
   {
     private readonly LayoutGroupItemCollection items;
@@ -134,7 +148,8 @@ namespace DevExpress.XtraLayout
     protected LayoutGroup() { items = new LayoutGroupItemCollection(this); }
     public LayoutGroupItemCollection Items { get { return items; } }
     public bool GroupBordersVisible { get { return groupBordersVisible; } set { groupBordersVisible = value; Relayout(); } }
-    public bool EnableIndentsWithoutBorders { get; set; }
+    public DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+    public LayoutGroupCustomizationOptions OptionsCustomization { get; } = new LayoutGroupCustomizationOptions();
     public bool ExpandButtonVisible { get; set; }
     public GroupElementLocation ExpandButtonLocation { get; set; }
     public int CaptionImageIndex { get; set; }
@@ -152,7 +167,28 @@ namespace DevExpress.XtraLayout
         var caption = new Label { Text = Text, AutoSize = false, Bounds = new Rectangle(b.X, b.Y, b.Width, 18), Font = new Font(Control.DefaultFont, FontStyle.Bold) };
         labels.Add(caption);
       }
+      var shownItems = new List<BaseLayoutItem>();
+      foreach (BaseLayoutItem i in items) if (!i.IsHidden) shownItems.Add(i);
+      if (shownItems.Exists(i => i.Size.Height <= 0)) { Stack(b, shownItems, shown, labels); return; }
       ArrangeChildren(origin, shown, labels);
+    }
+
+    /// <summary>
+    /// Items added in code without a size: one under another across the whole width; items with a
+    /// height keep it, the others share the rest (below a group caption).
+    /// </summary>
+    private void Stack(Rectangle b, List<BaseLayoutItem> shownItems, List<Control> shown, List<Label> labels)
+    {
+      int top = b.Y + (groupBordersVisible && Parent != null && TextVisible && Text.Length > 0 ? 18 : 0);
+      int fixedHeight = 0, free = 0;
+      foreach (BaseLayoutItem i in shownItems) { if (i.Size.Height > 0) fixedHeight += i.Size.Height; else free++; }
+      int share = free == 0 ? 0 : Math.Max(0, (b.Bottom - top - fixedHeight) / free);
+      foreach (BaseLayoutItem i in shownItems)
+      {
+        int h = i.Size.Height > 0 ? i.Size.Height : share;
+        i.Arrange(new Rectangle(b.X, top, b.Width, h), shown, labels);
+        top += h;
+      }
     }
 
     /// <summary>Places every shown child at its own location, taken from the group's origin.</summary>
@@ -241,7 +277,7 @@ namespace DevExpress.XtraLayout
     AppearanceObject DevExpress.XtraEditors.IStyleController.Appearance { get { return styleAppearance; } }
 
     /// <summary>Every item of the layout, groups and their items in order.</summary>
-    public List<BaseLayoutItem> Items { get { var all = new List<BaseLayoutItem>(); Collect(root, all); return all; } }
+    public ReadOnlyItemCollection Items { get { var all = new ReadOnlyItemCollection(); Collect(root, all); return all; } }
     private static void Collect(LayoutGroup g, List<BaseLayoutItem> all) { foreach (BaseLayoutItem i in g.Items) { all.Add(i); var sub = i as LayoutGroup; if (sub != null) Collect(sub, all); } }
 
     private LayoutControlGroup root;
@@ -317,6 +353,11 @@ namespace DevExpress.XtraLayout
         var sub = i as LayoutGroup; if (sub != null) RestoreItems(sub, saved);
       }
     }
+  }
+  /// <summary>The items of a layout control; FindByName looks one up by its Name.</summary>
+  public class ReadOnlyItemCollection : List<BaseLayoutItem>
+  {
+    public BaseLayoutItem FindByName(string name) { return Find(i => i.Name == name); }
   }
 }
 

@@ -9,6 +9,8 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
+  public enum TabHeaderLocation { Top, Bottom, Left, Right }
+
   public class TabPageChangedEventArgs : EventArgs
   {
     public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
@@ -48,8 +50,10 @@ namespace DevExpress.XtraTab
     protected override void ClearItems() { base.ClearItems(); owner.ShowPages(); }
   }
 
-  public class XtraTabControl : TabControl
+  public class XtraTabControl : TabControl, ISupportInitialize
   {
+    void ISupportInitialize.BeginInit() { }
+    void ISupportInitialize.EndInit() { }
     private readonly XtraTabPageCollection pages;
     private XtraTabPage current;
     private bool showing;

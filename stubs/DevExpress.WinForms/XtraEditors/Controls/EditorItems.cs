@@ -31,6 +31,9 @@ namespace DevExpress.XtraEditors.Controls
     public EditorButton(ButtonPredefines kind, string caption) : this(kind) { Caption = caption; }
     public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image)
       : this(kind, caption) { Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; Image = image; }
+    public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image,
+      KeyShortcut shortcut, AppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
+      : this(kind, caption, width, enabled, visible, isLeft, imageLocation, image) { Shortcut = shortcut; ToolTip = toolTip; Tag = tag; SuperTip = superTip; }
     public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, HorzAlignment alignment, Image image)
       : this(kind, caption) { Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; Image = image; }
 
@@ -108,6 +111,7 @@ namespace DevExpress.XtraEditors.Controls
   {
     public event EventHandler CollectionChanged;
     public void AddRange(object[] items) { foreach (var i in items) Add(i); }
+    public void AddRange(System.Collections.ICollection items) { foreach (var i in new System.Collections.ArrayList(items)) Add(i); }
     public void BeginUpdate() { }
     public void EndUpdate() { }
     protected override void InsertItem(int index, object item) { base.InsertItem(index, item); OnChanged(); }
@@ -135,6 +139,7 @@ namespace DevExpress.XtraEditors.Controls
     public new ImageComboBoxItem this[int index] { get { return (ImageComboBoxItem)base[index]; } }
     public void Add(ImageComboBoxItem item) { base.Add(item); }
     public void AddRange(ImageComboBoxItem[] items) { foreach (var i in items) base.Add(i); }
+    public void AddRange(ImageComboBoxItemCollection items) { foreach (var i in items) base.Add(i); }
 
     /// <summary>The item whose Value equals the value (numbers compared by value); null if there is none.</summary>
     public ImageComboBoxItem GetItem(object value)

@@ -83,4 +83,10 @@ namespace DevExpress.XtraEditors.ViewInfo
 namespace DevExpress.XtraEditors.Drawing
 {
   public class ButtonEditPainter { }
+  public class BaseEditPainter { }
+}
+
+namespace DevExpress.Accessibility
+{
+  public class BaseSpinEditAccessible { }
 }

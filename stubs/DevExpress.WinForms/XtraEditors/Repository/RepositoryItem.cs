@@ -33,6 +33,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public event EventHandler EditValueChanged;
     public event ChangingEventHandler EditValueChanging;
+    public DevExpress.XtraEditors.Controls.EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
     public event CancelEventHandler Validating;
     public event EventHandler PropertiesChanged;
     public event EventHandler Click;
@@ -241,6 +242,9 @@ namespace DevExpress.XtraEditors.Repository
     public object SmallImages { get; set; }
     public object LargeImages { get; set; }
     public HorzAlignment GlyphAlignment { get; set; }
+    /// <summary>Whether a click moves to the next item; kept, the stand-in opens its list instead.</summary>
+    public bool CycleOnDblClick { get; set; }
+    public bool CycleOnSingleClick { get; set; }
     protected override ComboBoxItemCollection CreateItemCollection() { return new ImageComboBoxItemCollection(); }
 
     public override void Assign(RepositoryItem item)
@@ -392,6 +396,8 @@ namespace DevExpress.XtraEditors.Repository
   {
     public RepositoryItemTimeEdit() { DisplayFormat.FormatType = FormatType.DateTime; DisplayFormat.FormatString = "t"; EditFormat.FormatType = FormatType.DateTime; EditFormat.FormatString = "t"; }
     public override string EditorTypeName { get { return "TimeEdit"; } }
+    /// <summary>The time format the editor edits and shows (kept in Mask.EditMask, which TimeEdit reads).</summary>
+    public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
   }
 
   public class RepositoryItemCheckEdit : RepositoryItem
