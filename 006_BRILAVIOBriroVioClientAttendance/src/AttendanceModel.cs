@@ -46,6 +46,8 @@ namespace BRILAVIO.BriroVio.Client.Attendance
         private bool zapocistBezSalda;
         private bool zapocitatPrestavku;
         private byte maxPrestavek;
+        private TimeSpan? delkaPrestavky;
+        private TimeSpan? minCastPrestavky;
         private byte zpracovatSmenuPodle;
         private byte? zpracovatSmenuMesic;
         private byte? zpracovatSmenuNe;
@@ -88,6 +90,8 @@ namespace BRILAVIO.BriroVio.Client.Attendance
         public bool ZapocistBezSalda { get { return zapocistBezSalda; } set { if (zapocistBezSalda != value) { zapocistBezSalda = value; PropertyChanged("ZapocistBezSalda"); } } }
         public bool ZapocitatPrestavku { get { return zapocitatPrestavku; } set { if (zapocitatPrestavku != value) { zapocitatPrestavku = value; PropertyChanged("ZapocitatPrestavku"); } } }
         public byte MaxPrestavek { get { return maxPrestavek; } set { if (maxPrestavek != value) { maxPrestavek = value; PropertyChanged("MaxPrestavek"); } } }
+        public TimeSpan? DelkaPrestavky { get { return delkaPrestavky; } set { if (delkaPrestavky != value) { delkaPrestavky = value; PropertyChanged("DelkaPrestavky"); } } }
+        public TimeSpan? MinCastPrestavky { get { return minCastPrestavky; } set { if (minCastPrestavky != value) { minCastPrestavky = value; PropertyChanged("MinCastPrestavky"); } } }
         public byte ZpracovatSmenuPodle { get { return zpracovatSmenuPodle; } set { if (zpracovatSmenuPodle != value) { zpracovatSmenuPodle = value; PropertyChanged("ZpracovatSmenuPodle"); } } }
         public byte? ZpracovatSmenuMesic { get { return zpracovatSmenuMesic; } set { if (zpracovatSmenuMesic != value) { zpracovatSmenuMesic = value; PropertyChanged("ZpracovatSmenuMesic"); } } }
         public byte? ZpracovatSmenuNe { get { return zpracovatSmenuNe; } set { if (zpracovatSmenuNe != value) { zpracovatSmenuNe = value; PropertyChanged("ZpracovatSmenuNe"); } } }

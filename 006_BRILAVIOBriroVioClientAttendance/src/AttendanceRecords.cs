@@ -69,6 +69,26 @@ namespace BRILAVIO.BriroVio.Client.Attendance
         public int DelkaCyklu { get { return delkaCyklu; } set { if (delkaCyklu != value) { delkaCyklu = value; PropertyChanged("DelkaCyklu"); } } }
         public int VynechatDenVTydnu { get { return vynechatDenVTydnu; } set { if (vynechatDenVTydnu != value) { vynechatDenVTydnu = value; PropertyChanged("VynechatDenVTydnu"); } } }
         public int PreskocitDenVTydnu { get { return preskocitDenVTydnu; } set { if (preskocitDenVTydnu != value) { preskocitDenVTydnu = value; PropertyChanged("PreskocitDenVTydnu"); } } }
+
+        // Dny v PreskocitDenVTydnu a VynechatDenVTydnu: bit 0 pondělí ... bit 6 neděle, bit 7 svátek.
+        public bool PreskocitPondeli { get { return JeDen(preskocitDenVTydnu, 0); } }
+        public bool PreskocitUtery { get { return JeDen(preskocitDenVTydnu, 1); } }
+        public bool PreskocitStredu { get { return JeDen(preskocitDenVTydnu, 2); } }
+        public bool PreskocitCtvrtek { get { return JeDen(preskocitDenVTydnu, 3); } }
+        public bool PreskocitPatek { get { return JeDen(preskocitDenVTydnu, 4); } }
+        public bool PreskocitSobotu { get { return JeDen(preskocitDenVTydnu, 5); } }
+        public bool PreskocitNedeli { get { return JeDen(preskocitDenVTydnu, 6); } }
+        public bool PreskocitSvatek { get { return JeDen(preskocitDenVTydnu, 7); } }
+        public bool VynechatPondeli { get { return JeDen(vynechatDenVTydnu, 0); } }
+        public bool VynechatUtery { get { return JeDen(vynechatDenVTydnu, 1); } }
+        public bool VynechatStredu { get { return JeDen(vynechatDenVTydnu, 2); } }
+        public bool VynechatCtvrtek { get { return JeDen(vynechatDenVTydnu, 3); } }
+        public bool VynechatPatek { get { return JeDen(vynechatDenVTydnu, 4); } }
+        public bool VynechatSobotu { get { return JeDen(vynechatDenVTydnu, 5); } }
+        public bool VynechatNedeli { get { return JeDen(vynechatDenVTydnu, 6); } }
+        public bool VynechatSvatek { get { return JeDen(vynechatDenVTydnu, 7); } }
+
+        private static bool JeDen(int dny, int bit) { return (dny & (1 << bit)) != 0; }
         public MistniKalendar DpMistniKalendar { get { return dpMistniKalendar; } set { if (dpMistniKalendar != value) { dpMistniKalendar = value; PropertyChanged("DpMistniKalendar"); } } }
 
         public override string GetDescription() { return Nazev; }

@@ -6,7 +6,6 @@ using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.Controls.DevExpr;
 using BRILAVIO.Controls.DevExpr.Interface;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using BRILAVIO.BriroVio.Client.Global;
 using System.Reflection;

@@ -210,6 +210,10 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 		{
 			return null;
 		}
+
+		public override void SetLayout(FormLayoutDefinition layoutDefinition)
+		{
+		}
 		#endregion
 
 		public override bool EditAble

@@ -247,7 +247,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 		{
 		}
 
-		private void ListFormModPristup_OnRecordTransfer(GlobalWin.frmList sender, BRILAVIO.BriroVio.Client.GlobalWin.Events.RecordTransferEventArgs e)
+		private void ListFormModPristup_OnRecordTransfer(object sender, BRILAVIO.BriroVio.Client.GlobalWin.Events.RecordTransferEventArgs e)
 		{
 			// Only a single chosen wage item is applied; choosing none or several does nothing.
 			if (e.Records.Count != 1)

@@ -16,9 +16,7 @@ using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.Attendance;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.GlobalWin.Events;
-using BRILAVIO.BriroVio.Client.GlobalWin.ObjectPanels;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
-using BRILAVIO.BriroVio.Client.AccessWin;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 
 using BindingSource = System.Windows.Forms.BindingSource;
@@ -189,7 +187,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             }
         }
 
-        private void listForm_OnRecordTransfer(frmList sender, RecordTransferEventArgs e)
+        private void listForm_OnRecordTransfer(object sender, RecordTransferEventArgs e)
         {
             bool dataChanged = false;
 

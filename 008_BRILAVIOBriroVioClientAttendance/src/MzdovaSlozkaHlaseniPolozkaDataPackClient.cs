@@ -1,11 +1,6 @@
 using System;
-using BRILAVIO.BriroVio.Attendance;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.BriroVio.Global;
-using BRILAVIO.BriroVio.Common;
-using BRILAVIO.BriroVio.Core;
 using BRILAVIO.BriroVio.Client;
-using BRILAVIO.BriroVio.Client.AccessWin.Filters;
 
 namespace BRILAVIO.BriroVio.Client.AttendanceWin
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BRILAVIO.Controls.DevExpr.Interface;
 
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.BriroVio.Client.GlobalWin.Attendance;
 
 namespace BRILAVIO.BriroVio.Client.AttendanceWin
 {

@@ -3,17 +3,11 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 
-using Base;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.Controls.DevExpr.Interface;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
-using BRILAVIO.DataDirect.DXErrorProvider;
-using BRILAVIO.Wss;
-using BRILAVIO.Wss.Entity.Attendance;
-using BRILAVIO.DataDirect;
 
 namespace BRILAVIO.BriroVio.Client.AttendanceWin
 {

@@ -6,17 +6,12 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
 using BRILAVIO.Controls.DevExpr.Interface;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.Global.Param;
 using DevExpress.XtraEditors;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
-using BRILAVIO.BriroVio.Client.Attendance.WebService;
 using System.Xml.Serialization;
-using BRILAVIO.BriroVio.Client.Attendance.WebService.Setting;
 using DevExpress.XtraGrid.Views.Grid;
-using BRILAVIO.BriroVio.Client.Attendance.Settings;
 using DevExpress.XtraGrid.Columns;
-using BRILAVIO.BriroVio.Client.Global.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Repository;
 

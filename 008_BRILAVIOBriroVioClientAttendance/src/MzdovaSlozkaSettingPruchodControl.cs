@@ -4,14 +4,9 @@ using BRILAVIO.Controls.DevExpr.XtraEditors;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using BRILAVIO.Controls.DevExpr.Interface;
-using BRILAVIO.Controls.Interface;
-using BRILAVIO.Controls.DevExpr.Events;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Attendance;
-using BRILAVIO.BriroVio.Client.AccessWin;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.ClientBaseObjects;
-using BRILAVIO.Controls.Utils;
 using DevExpress.XtraLayout.Utils;
 
 namespace BRILAVIO.BriroVio.Client.AttendanceWin

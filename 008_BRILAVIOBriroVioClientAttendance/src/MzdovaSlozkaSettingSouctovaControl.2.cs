@@ -1,15 +1,11 @@
 using System;
 using System.Windows.Forms;
-using BRILAVIO.BriroVio.Client.BaseObjects.Customization;
-using BRILAVIO.BriroVio.Client.Components.Misc;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.Global.Utils;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using BRILAVIO.Controls.DevExpr;
 using BRILAVIO.Controls.DevExpr.Interface;
 using BRILAVIO.BriroVio.Client.Attendance;
-using BRILAVIO.BriroVio.Client.Attendance.Win;
 using BRILAVIO.Controls.DevExpr.XtraTreeList;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
 

@@ -8,8 +8,6 @@ using BRILAVIO.Controls.DevExpr;
 using BRILAVIO.Controls.DevExpr.Interface;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
 using CheckEdit = DevExpress.XtraEditors.CheckEdit;
-using BRILAVIO.Controls.DevExpr.XtraForm;
-using BRILAVIO.BriroVio.Client.Application;
 using BRILAVIO.BriroVio.Client.Attendance;
 using DevExpress.XtraLayout;
 namespace BRILAVIO.BriroVio.Client.AttendanceWin

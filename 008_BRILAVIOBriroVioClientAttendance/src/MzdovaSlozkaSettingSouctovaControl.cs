@@ -7,7 +7,6 @@ using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using BRILAVIO.BriroVio.Client.Attendance;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.Controls.DevExpr;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 
 namespace BRILAVIO.BriroVio.Client.AttendanceWin {

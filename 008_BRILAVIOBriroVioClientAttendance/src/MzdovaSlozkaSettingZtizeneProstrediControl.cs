@@ -5,17 +5,10 @@ using DevExpress.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using BRILAVIO.BriroVio.Client.Attendance;
-using BRILAVIO.BriroVio.Client.AttendanceWin.Soutez;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.BaseObjects.Edit;
-using BRILAVIO.BriroVio.Client.BaseObjects.Edit.Attribute;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.BriroVio.Client.GlobalWin.AgendaHelper;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
-using BRILAVIO.BriroVio.Client.GlobalWin.Filters;
-using BRILAVIO.BriroVio.Client.GlobalWin.Forms;
-using BRILAVIO.Controls.DevExpr.Forms.Foldable;
 using BRILAVIO.Controls.DevExpr.Interface;
 
 

@@ -1,8 +1,4 @@
-using BRILAVIO.BriroVio.Attendance;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.BriroVio.Global;
-using BRILAVIO.BriroVio.Common;
-using BRILAVIO.BriroVio.Core;
 using BRILAVIO.BriroVio.Client;
 
 namespace BRILAVIO.BriroVio.Client.AttendanceWin

@@ -15,7 +15,6 @@ using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister;
 using BRILAVIO.BriroVio.Client.GlobalWin.Events;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 
 
@@ -292,7 +291,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             RefreshButtons();
         }
 
-        private void ListForm_OnRecordTransfer(frmList sender, RecordTransferEventArgs e)
+        private void ListForm_OnRecordTransfer(object sender, RecordTransferEventArgs e)
         {
             // Records already in the list are dropped, so picking an existing item adds nothing.
             // An empty result exits before anything is loaded.

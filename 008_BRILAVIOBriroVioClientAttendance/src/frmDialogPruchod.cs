@@ -115,8 +115,8 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 // The direction byte and the component type come from the selected combo item and
                 // the chosen pay component; an empty component selection makes these casts fail
                 // before any record is set.
-                Access.Pruchod p = new Access.Pruchod(Guid.NewGuid(), idOsoby, transferMzdovaSlozka.EditValue.IdRecord, DateTime.Now, dt, (byte)((ImageComboBoxItem)cmbSmer.SelectedItem).Value, false, false, false, true, true, chckIgnorovatLimity.Checked, chckIgnorovatZarovnani.Checked, (short)((Access.MzdovaSlozka)(object)transferMzdovaSlozka.EditValue).Typ, 0, null, txtPoznamka.Text, null, AppManager.ObjectAM.IdUser, null, 0);
-                p.MzdovaSlozka = (Access.MzdovaSlozka)(object)transferMzdovaSlozka.EditValue;
+                Attendance.Pruchod p = new Attendance.Pruchod(Guid.NewGuid(), idOsoby, transferMzdovaSlozka.EditValue.IdRecord, DateTime.Now, dt, (byte)((ImageComboBoxItem)cmbSmer.SelectedItem).Value, false, false, false, true, true, chckIgnorovatLimity.Checked, chckIgnorovatZarovnani.Checked, (short)((Attendance.MzdovaSlozka)(object)transferMzdovaSlozka.EditValue).Typ, 0, null, txtPoznamka.Text, null, AppManager.ObjectAM.IdUser, null, 0);
+                p.MzdovaSlozka = (Attendance.MzdovaSlozka)(object)transferMzdovaSlozka.EditValue;
                 // This is an extra client call on every confirmed OK to store the current user's
                 // name on the record.
                 p.Zmenil = ((Uzivatel)new UzivatelClient().GetEditRecord(AppManager.ObjectAM.IdUser,AppManager.ObjectAM.IdUser,false)).Jmeno;

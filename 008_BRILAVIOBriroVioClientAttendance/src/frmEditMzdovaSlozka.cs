@@ -10,7 +10,6 @@ using BRILAVIO.Controls.DevExpr.XtraEditors;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using BRILAVIO.BriroVio.Client.GlobalWin.ComponentAgenda;
 using BRILAVIO.BriroVio.Client.GlobalWin.Events;
 using BRILAVIO.BriroVio.Client.Attendance;
 

@@ -11,16 +11,12 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking.Helpers;
 
-using BRILAVIO.BriroVio.Client.Access.Session;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.Util;
 using BRILAVIO.BriroVio.Client.BaseWin;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.AccessWin;
 using BRILAVIO.Controls.DevExpr;
 
-using BRILAVIO.BriroVio.Client.BaseGraph;
 using BRILAVIO.BriroVio.Client.Base;
 
 using BRILAVIO.BriroVio.Client.GlobalWin.Events;

@@ -27,8 +27,6 @@ using BRILAVIO.BriroVio.Client.BaseWin;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using BRILAVIO.BriroVio.Client.GlobalWin.Events;
-using BRILAVIO.BriroVio.Client.GlobalWin.Meta;
-using BRILAVIO.BriroVio.Client.GlobalWin.ExtEvents;
 using ResourceManager = BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.AttendanceWin

@@ -29,12 +29,12 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
         {
             KodAgenda = kodAgenda;
             ImageIndex = imageIndex;
-            ListControlType = listControlType;
+            PresentListType = listControlType;
         }
 
         public KodAgenda KodAgenda { get; private set; }
         public int ImageIndex { get; private set; }
-        public ListControlType ListControlType { get; private set; }
+        public ListControlType PresentListType { get; private set; }
         public string PresentCaption { get { return GetPresentCaption(); } }
         public string HistoryCaption { get { return GetHistoryCaption(); } }
         public string PresentCaptionRecord { get { return GetPresentCaptionRecord(); } }
@@ -58,6 +58,13 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
         protected virtual EditRecord GetNewRecordSpecial(EditRecord result) { return result; }
         protected virtual EditRecord GetEditRecordSpecial(EditRecord result) { return result; }
         protected virtual EditRecord GetEditRecordFromListRecordExtentd(ListRecord listRecord, EditRecord editRecord) { return editRecord; }
+        protected virtual string SpecialDescription(ListRecord listRecord, string description) { return description; }
+        protected virtual void ConstructorExtend() { }
+
+        /// <summary>
+        /// Název sloupce seznamu, pod kterým je vlastnost záznamu.
+        /// </summary>
+        protected virtual string PropertyAlias(string propertyName) { return propertyName; }
 
         public virtual bool ValidateRecord(EditRecord record) { return true; }
 
@@ -143,6 +150,14 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
             valueType = null;
             return null;
         }
+
+        public ListEditItem[] CreateListCollection(string aliasColumn)
+        {
+            Type valueType;
+            return CreateListCollection(aliasColumn, out valueType);
+        }
+
+        public virtual void DisplayCellFormat(DevExpress.Web.ASPxGridView.ASPxGridView view, DevExpress.Web.ASPxGridView.ASPxGridViewColumnDisplayTextEventArgs e) { }
 
         /// <summary>
         /// Editační prvek položky; uživatelský sloupec bez vlastního prvku agendy dostane textové pole.

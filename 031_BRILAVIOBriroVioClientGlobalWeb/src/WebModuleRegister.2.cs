@@ -94,7 +94,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
 
             // Only the application's own bin folder is searched; a library listed in solutionDLLs
             // but absent there is skipped silently, as fileName stays null.
-            string[] directoryDLL = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + @"bin\", @"*.dll");
+            string[] directoryDLL = Directory.GetFiles(System.Web.HttpRuntime.BinDirectory, @"*.dll");
 
             string fileName = null;
             Assembly tempAssembly = null;

@@ -39,6 +39,17 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
     }
 
     /// <summary>
+    /// Klíče textů menu seznamu.
+    /// </summary>
+    public enum WebResourceKeyEnum
+    {
+        FormMenuItem_bbiZaznamNovy,
+        FormMenuItem_bbiZaznamSmazat,
+        FormMenuItem_bbiZaznamObnovitData,
+        Web_GridLayout_ColSelect
+    }
+
+    /// <summary>
     /// Texty webového klienta (WebResourceManager.resx) a adresy ikon: malé ikony jsou soubory
     /// {index}.png ve ~/support/images/icons/Small/, ikony přístupu ve ~/support/images/icons/Access/.
     /// </summary>
@@ -65,6 +76,11 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
         public static string GetString(string key)
         {
             return key == null ? null : resources.GetString(key);
+        }
+
+        public static string GetString(WebResourceKeyEnum key)
+        {
+            return GetString(key.ToString());
         }
 
         /// <summary>

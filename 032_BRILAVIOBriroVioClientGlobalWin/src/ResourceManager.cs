@@ -190,6 +190,15 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         case ResourceStreamType.Betaversion:
           myStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("BRILAVIO.BriroVio.Client.GlobalWin.Images.Icons.beta.png");
           break;
+				case ResourceStreamType.FormMainBackground:
+					myStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("BRILAVIO.BriroVio.Client.GlobalWin.Images.Icons.FormMainBackground.png");
+					break;
+				case ResourceStreamType.NkodIcon:
+					myStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("BRILAVIO.BriroVio.Client.GlobalWin.Images.Icons.NkodIcon.ico");
+					break;
+				case ResourceStreamType.LogInMyAccess:
+					myStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("BRILAVIO.BriroVio.Client.GlobalWin.Images.Icons.LogInMyAccess.png");
+					break;
 			}
 			return myStream;
 		}

@@ -18,5 +18,13 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
         {
             get { return this; }
         }
+
+        /// <summary>
+        /// Datový záznam uzlu; null, když uzel není nebo záznam není T.
+        /// </summary>
+        public T GetNodeRecord<T>(DevExpress.XtraTreeList.Nodes.TreeListNode node) where T : class
+        {
+            return GetDataRecordByNode(node) as T;
+        }
     }
 }

@@ -162,4 +162,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Events
         }
     }
     public delegate void TextEditClipboardPasteEventHandler(object sender, TextEventArgs e);
+
+    /// <summary>Zobrazení hlášení v okně z jiného vlákna (Invoke).</summary>
+    public delegate void ShowMessageDelegate(string message);
 }

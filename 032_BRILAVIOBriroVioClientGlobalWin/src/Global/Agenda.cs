@@ -6,10 +6,10 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.GlobalWin;
+using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.Controls.DevExpr.Interface;
 
-namespace BRILAVIO.BriroVio.Client.Global
+namespace BRILAVIO.BriroVio.Client.GlobalWin
 {
     /// <summary>
     /// Agenda klienta WinForms: kód, obrázek a druh seznamu, její formuláře (seznam, editace),
@@ -161,6 +161,42 @@ namespace BRILAVIO.BriroVio.Client.Global
         public void RestoreRecordById(Guid idRecord, Guid idUser, out ExecRestoreRecordResult restoreResult, out List<string> subItems)
         {
             RestoreRecord(idRecord, idUser, out restoreResult, out subItems);
+        }
+
+        /// <summary>
+        /// Obnoví smazaný záznam; chybu vrátí v exception místo vyhození.
+        /// </summary>
+        public bool TryRestoreRecord(Guid idRecord, Guid idUser, out ExecRestoreRecordResult restoreResult, out List<string> subItems, out Exception exception)
+        {
+            exception = null;
+            restoreResult = default(ExecRestoreRecordResult);
+            subItems = null;
+            try
+            {
+                RestoreRecord(idRecord, idUser, out restoreResult, out subItems);
+                return true;
+            }
+            catch (Exception err)
+            {
+                exception = err;
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Výchozí šablona tiskové sestavy agendy: prázdná sestava.
+        /// </summary>
+        public virtual Report GetPrintOutTemplate()
+        {
+            return new Report();
+        }
+
+        /// <summary>
+        /// Data pro návrh tiskové sestavy: položky seznamu agendy (sloupce), záznamy žádné.
+        /// </summary>
+        public virtual object GetPrintOutDataSource()
+        {
+            return new List<ListRecord>();
         }
 
         public List<EditRecord> GetEditRecordsById(List<Guid> idRecords)

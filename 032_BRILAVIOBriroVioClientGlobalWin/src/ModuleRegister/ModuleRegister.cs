@@ -202,12 +202,12 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister
 
         private ModuleRegister()
         {
-            Type agendaType = typeof(BRILAVIO.BriroVio.Client.Global.Agenda);          //zde je vstupni bod do nacteni clane neceho co je Agenda - base Type
+            Type agendaType = typeof(BRILAVIO.BriroVio.Client.GlobalWin.Agenda);          //zde je vstupni bod do nacteni clane neceho co je Agenda - base Type
             Type embeddedControlType = typeof(BRILAVIO.BriroVio.Client.GlobalWin.EmbeddedControl);
             Type embeddedDataPackType = typeof(BRILAVIO.BriroVio.Client.BaseObjects.EmbeddedDataPack);
             Type embeddedDataPackClientType = typeof(BRILAVIO.BriroVio.Client.GlobalWin.EmbeddedDataPackClient);
 
-            BRILAVIO.BriroVio.Client.Global.Agenda agendaInstance = null;
+            BRILAVIO.BriroVio.Client.GlobalWin.Agenda agendaInstance = null;
 
             // Only the application base directory is searched, not subfolders.
             string[] DLLs = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll");
@@ -253,7 +253,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister
                         {
                             // Every matching type is instantiated once during the scan, so it
                             // needs a public parameterless constructor.
-                            agendaInstance = (BRILAVIO.BriroVio.Client.Global.Agenda)assembly.CreateInstance(t.FullName);
+                            agendaInstance = (BRILAVIO.BriroVio.Client.GlobalWin.Agenda)assembly.CreateInstance(t.FullName);
                             // Remove before Add, so a later assembly replaces an agenda with the
                             // same code instead of Add throwing on a duplicate key.
                             dictionaryAgendy.Remove(agendaInstance.KodAgenda);   //! nejdríve zahodím starý (kvuli pripoji navigace Hodiny v HDO)

@@ -78,6 +78,8 @@ namespace DevExpress.XtraBars
     public int Width { get; set; }
     public int SmallWithTextWidth { get; set; }
     public BarItemLinkCollection Links { get { return new BarItemLinkCollection(null); } }
+    /// <summary>The links that show this item (in bars, menus and groups).</summary>
+    internal readonly List<BarItemLink> links = new List<BarItemLink>();
 
     /// <summary>Raises ItemClick on the item and on its manager, as a click on any of its links does.</summary>
     public virtual void PerformClick() { PerformClick(null); }
@@ -380,9 +382,9 @@ namespace DevExpress.XtraBars
     public new void Remove(BarItemLink link) { base.Remove(link); }
     public void Remove(BarItem item) { for (int i = Count - 1; i >= 0; i--) if (this[i].Item == item) RemoveAt(i); }
 
-    protected override void InsertItem(int index, BarItemLink item) { base.InsertItem(index, item); if (changed != null) changed(); }
-    protected override void RemoveItem(int index) { base.RemoveItem(index); if (changed != null) changed(); }
-    protected override void ClearItems() { base.ClearItems(); if (changed != null) changed(); }
+    protected override void InsertItem(int index, BarItemLink item) { base.InsertItem(index, item); item.Item.links.Add(item); if (changed != null) changed(); }
+    protected override void RemoveItem(int index) { this[index].Item.links.Remove(this[index]); base.RemoveItem(index); if (changed != null) changed(); }
+    protected override void ClearItems() { foreach (BarItemLink l in this) l.Item.links.Remove(l); base.ClearItems(); if (changed != null) changed(); }
 
     /// <summary>Fills a tool strip (menu or bar) with a view of each link.</summary>
     internal void Fill(ToolStripItemCollection target, bool inMenu, bool large)
@@ -497,6 +499,8 @@ namespace DevExpress.XtraBars
     public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
     public BarItem this[string name] { get { foreach (var i in this) if (i.Name == name) return i; return null; } }
     protected override void InsertItem(int index, BarItem item) { item.Manager = manager; base.InsertItem(index, item); if (item.Id == 0 && manager != null) item.Id = manager.GetNewItemId(); }
+    /// <summary>An item taken from the manager leaves every bar and menu that showed it.</summary>
+    protected override void RemoveItem(int index) { BarItem item = this[index]; base.RemoveItem(index); foreach (BarItemLink l in item.links.ToArray()) l.Links.Remove(l); }
   }
 
   /// <summary>A strip of the form's edge where bars of one dock style are shown.</summary>
