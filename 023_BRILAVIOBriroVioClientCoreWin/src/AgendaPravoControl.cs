@@ -17,7 +17,7 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
+using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using DevExpress.XtraEditors.Repository;
 using BRILAVIO.BriroVio.Client.Core;
 using RepositoryItemImageComboBox = BRILAVIO.Controls.DevExpr.XtraEditors.Repository.RepositoryItemImageComboBox;

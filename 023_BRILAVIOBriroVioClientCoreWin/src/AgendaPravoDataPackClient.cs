@@ -93,7 +93,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
             if (AppManager.ObjectAM.IdUser != idParent || DataPack == null || DataPack.Data == null) { return true; }
 
             List<AgendaPravoItem> list = (DataPack.Data as List<AgendaPravoItem>).Where(item => item.IdAgenda == (int)KodAgenda.Uzivatele &&
-                                                                                                item.IdPravoTyp == (int)Global.KodPravoTyp.Editovat).ToList();
+                                                                                                item.IdPravoTyp == (int)Global.OptionTypeAgenda.Editovat).ToList();
 
             // Exactly one edit entry for the users agenda must exist, and it must be Tree or
             // TreeRole; anything else blocks the save.
@@ -105,7 +105,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
             }
 
             list = (DataPack.Data as List<AgendaPravoItem>).Where(item => item.IdAgenda == (int)KodAgenda.Uzivatele &&
-                                                                             item.IdPravoTyp == (int)Global.KodPravoTyp.Smazat).ToList();
+                                                                             item.IdPravoTyp == (int)Global.OptionTypeAgenda.Mazat).ToList();
 
             // The same rule applies to the delete right, with its own message.
             if (list.Count != 1 || (list[0].OptionResult != (int)Core.AgendaPravoOption.Tree && list[0].OptionResult != (int)Core.AgendaPravoOption.TreeRole))

@@ -18,6 +18,7 @@ using ImageComboBoxEdit = BRILAVIO.Controls.DevExpr.XtraEditors.ImageComboBoxEdi
 using DateEdit = BRILAVIO.Controls.DevExpr.XtraEditors.DateEdit;
 using MemoEdit = BRILAVIO.Controls.DevExpr.XtraEditors.MemoEdit;
 using CheckEdit = BRILAVIO.Controls.DevExpr.XtraEditors.CheckEdit;
+using XtraMessageBox = DevExpress.XtraEditors.XtraMessageBox;
 
 namespace BRILAVIO.BriroVio.Client.CoreWin
 {
@@ -376,7 +377,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
             restoreResult = default(ExecRestoreRecordResult);
             subItems = null;
             UzivatelClient client = new UzivatelClient();
-            client.RestoreRecord(idRecord, idUser, ref restoreResult, ref subItems);
+            client.RestoreRecord(idRecord, idUser, out restoreResult, out subItems);
         }
 
         protected override void ExecRecord(ExecRecordRequest request, out ExecRecordResponse response)

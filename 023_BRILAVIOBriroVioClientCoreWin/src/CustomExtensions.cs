@@ -76,7 +76,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
 
             if (agendaPrvekConfig.UserColumnDefinition == null)
             {
-                caption = string.Format("AgendaItemPrvek_{0}_{1}", ((Global.KodAgenda)agendaPrvekConfig.IdAgenda.Value).ToString(), agendaPrvekConfig.AliasColumn);
+                caption = string.Format("AgendaItemPrvek_{0}_{1}", ((Global.KodAgenda)agendaPrvekConfig.IdAgenda.Value).ToString(), agendaPrvekConfig.ColumnAlias);
                 caption = ResourceManager.ObjectRM.GetString(caption);
             }
             else
@@ -84,7 +84,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
                 caption = agendaPrvekConfig.UserColumnCaption;
             }
 
-            if (caption == null) { caption = agendaPrvekConfig.AliasColumn; }
+            if (caption == null) { caption = agendaPrvekConfig.ColumnAlias; }
 
             return caption;
         }

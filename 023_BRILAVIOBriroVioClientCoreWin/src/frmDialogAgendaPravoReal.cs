@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using BRILAVIO.Controls.DevExpr.XtraEditors.Repository;
 using System.ComponentModel;
 using BRILAVIO.Controls.DevExpr.XtraTreeList;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
+using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using DevExpress.XtraEditors.Controls;
 using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.Global;

@@ -2,15 +2,12 @@ using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using System.ComponentModel;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting.Preview;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.GlobalPrint.ModuleRegister;
-using BRILAVIO.BriroVio.Client.GlobalWin.Module;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraBars;
 using BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister;
@@ -45,7 +42,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
     {
       // With no stored layout yet, the chosen module's template is the starting point.
       Report report = this.tiskovaSestava.GetReport();
-      GlobalWin.Agenda agenda = ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda((KodAgenda)this.tiskovaSestava.Agenda);
+      GlobalWin.Agenda agenda = GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda((KodAgenda)this.tiskovaSestava.Agenda);
 
       if (report == null)
         report = agenda.GetPrintOutTemplate();

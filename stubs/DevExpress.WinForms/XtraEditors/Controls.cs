@@ -136,10 +136,13 @@ namespace DevExpress.XtraEditors
   public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
 
   /// <summary>A list box; DrawItem lets the caller paint the items.</summary>
-  public class ListBoxControl : ListBox
+  public class ListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
   {
     private readonly AppearanceObject appearance = new AppearanceObject();
     public ListBoxControl() { IntegralHeight = false; DrawMode = DrawMode.OwnerDrawFixed; }
+    /// <summary>Designer code brackets its settings with these; nothing waits for them.</summary>
+    public void BeginInit() { }
+    public void EndInit() { }
     public AppearanceObject Appearance { get { return appearance; } }
     public new event ListBoxDrawItemEventHandler DrawItem;
     public new object DataSource { get { return base.DataSource; } set { base.DataSource = value; } }

@@ -258,6 +258,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            // A list filled by a loading thread is shown on the grid's own thread.
+            if (GridControl != null && GridControl.IsHandleCreated && GridControl.InvokeRequired) { GridControl.BeginInvoke(new ListChangedEventHandler(OnListChanged), sender, e); return; }
             if (e.ListChangedType == ListChangedType.ItemChanged) { InvalidateRows(); return; }
             if (e.ListChangedType == ListChangedType.Reset) unboundValues.Clear();
             RefreshData();
@@ -710,6 +712,17 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             DataGridView t = Table;
             if (t == null || loading) return;
+            // The table's own width changes while its columns are rebuilt (fill mode) are not
+            // written back to the columns, or each would rebuild the table again.
+            syncing = true;
+            try { RebuildTableColumns(t); }
+            finally { syncing = false; }
+            ApplyViewOptions(t);
+            SyncControl();
+        }
+
+        private void RebuildTableColumns(DataGridView t)
+        {
             t.Columns.Clear();
             List<GridColumn> shown = VisibleColumns;
             foreach (GridColumn c in shown)
@@ -727,8 +740,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 t.Columns.Add(dc);
                 dc.Frozen = c.Fixed == FixedStyle.Left;
             }
-            ApplyViewOptions(t);
-            SyncControl();
         }
 
         internal virtual void ApplyViewOptions(DataGridView t)
