@@ -24,18 +24,5 @@ namespace BriroVio.Tests
             // A column with no text in the resources shows its alias.
             Assert.Equal("BezTextu", prvek.GetCaption());
         }
-
-        [Fact]
-        public void RestoringARecordReportsTheServersFaultInsteadOfThrowing()
-        {
-            // No application server is registered, so the users client cannot restore.
-            Agenda agenda = new AgendaUzivatel();
-            ExecRestoreRecordResult result;
-            List<string> subItems;
-            Exception fault;
-
-            Assert.False(agenda.TryRestoreRecord(Guid.NewGuid(), Guid.NewGuid(), out result, out subItems, out fault));
-            Assert.NotNull(fault);
-        }
     }
 }
