@@ -56,16 +56,16 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
             switch (aliasColumn)
             {
                 case "Nazev":
-                    resultControl = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxTextBox() { UserControl = { ID = aliasColumn, MaxLength = 100 } };
+                    resultControl = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxTextBox() { ID = aliasColumn, MaxLength = 100 };
                     break;
                 case "Poznamka":
-                    resultControl = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxMemoEdit() { UserControl = { ID = aliasColumn, Rows = 5 } };
+                    resultControl = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxMemoEdit() { ID = aliasColumn, Rows = 5 };
                     ((DevExpress.Web.ASPxEditors.ASPxMemo)resultControl.UserControl).ClientSideEvents.Init = "function(s, e) { return setMaxLength(s.GetInputElement(), 4000); }";
                     break;
                 case "KomunikacniLinka":
                     // The agenda restriction is set here and set again in UpdateControlSpecial,
                     // which runs on every created control.
-                    resultControl = new GlobalWeb.Controls.TransferEdit { UserControl = { ID = aliasColumn, IdTransfer = aliasColumn, KodAgenda = new List<Global.KodAgenda> { Global.KodAgenda.KomunikacniLinka } } };
+                    resultControl = new GlobalWeb.Controls.TransferEdit { ID = aliasColumn, IdTransfer = aliasColumn, KodAgenda = new List<Global.KodAgenda> { Global.KodAgenda.KomunikacniLinka } };
                     break;
             }
             // Columns not listed above reach UpdateControlSpecial with a null control, and it
@@ -383,10 +383,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
                 case "Stav":
                     valueType = typeof(int);
                     editItems = new ListEditItem[] {
-                new ListEditItem(WebResourceManager.GetString("Access_IdentifikatorStav_0"), (int)Client.Access.Constants.IdentifikatorStav.Vypnuto),
-                        new ListEditItem(WebResourceManager.GetString("Access_IdentifikatorStav_1"), (int)Client.Access.Constants.IdentifikatorStav.Zapnuto),
-                        new ListEditItem(WebResourceManager.GetString("Access_IdentifikatorStav_2"), (int)Client.Access.Constants.IdentifikatorStav.Prozatimni),
-                        new ListEditItem(WebResourceManager.GetString("Access_IdentifikatorStav_3"), (int)Client.Access.Constants.IdentifikatorStav.Klon)
+                new ListEditItem(WebResourceManager.GetString("Access_IdentifikatorStav_0"), 0),
+                        new ListEditItem(WebResourceManager.GetString("Access_IdentifikatorStav_1"), 1),
+                        new ListEditItem(WebResourceManager.GetString("Access_IdentifikatorStav_2"), 2),
+                        new ListEditItem(WebResourceManager.GetString("Access_IdentifikatorStav_3"), 3)
                     };
                     break;
                 case "v1010":
@@ -415,20 +415,20 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
                 case "v3020":
                     valueType = typeof(int);
                     editItems = new ListEditItem[] {
-                new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item0"), 0, WebResourceManager.GetIconWithRelativeUrl(WebIcons.NevidimyPes)),    
-                        new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item1"), 1, WebResourceManager.GetIconWithRelativeUrl(WebIcons.MalyPes)),    
-                        new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item2"), 2, WebResourceManager.GetIconWithRelativeUrl(WebIcons.StrednijPes)),    
-                        new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item3"), 3, WebResourceManager.GetIconWithRelativeUrl(WebIcons.Pes))
+                new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item0"), 0, WebResourceManager.GetAccessIconWithRelativeUrl(84)),    
+                        new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item1"), 1, WebResourceManager.GetAccessIconWithRelativeUrl(85)),    
+                        new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item2"), 2, WebResourceManager.GetAccessIconWithRelativeUrl(86)),    
+                        new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item3"), 3, WebResourceManager.GetAccessIconWithRelativeUrl(87))
                     };
                     break;
                 // This uses the same item set as v3020.
                 case "v4020":
                     valueType = typeof(int);
                     editItems = new ListEditItem[] {
-                        new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item0"), 0, WebResourceManager.GetIconWithRelativeUrl(WebIcons.NevidimyPes)),    
-                        new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item1"), 1, WebResourceManager.GetIconWithRelativeUrl(WebIcons.MalyPes)),    
-                        new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item2"), 2, WebResourceManager.GetIconWithRelativeUrl(WebIcons.StrednijPes)),    
-                        new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item3"), 3, WebResourceManager.GetIconWithRelativeUrl(WebIcons.Pes))
+                        new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item0"), 0, WebResourceManager.GetAccessIconWithRelativeUrl(84)),    
+                        new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item1"), 1, WebResourceManager.GetAccessIconWithRelativeUrl(85)),    
+                        new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item2"), 2, WebResourceManager.GetAccessIconWithRelativeUrl(86)),    
+                        new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item3"), 3, WebResourceManager.GetAccessIconWithRelativeUrl(87))
                     };
                     break;
                 case "v3120":

@@ -6,7 +6,6 @@ using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
 using BRILAVIO.WebControls.DevExpr;
 using BRILAVIO.WebControls.DevExpr.ASPxEditors;
-using BRILAVIO.WebControls.DevExpr.ASPxTreeList;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Server.AccessService;

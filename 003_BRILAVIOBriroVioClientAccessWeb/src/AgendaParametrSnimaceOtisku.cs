@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using BRILAVIO.BriroVio.Server.BaseTypes;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Server.AccessService;
 using BRILAVIO.WebControls.DevExpr.ASPxEditors;
-using BRILAVIO.WebControls.DevExpr.ASPxGridView;
 using System.Reflection;
 using BRILAVIO.WebControls.DevExpr;
 using DevExpress.Web.ASPxEditors;
@@ -67,7 +65,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
             switch (aliasColumn)
             {
                 // The 100-character limit is applied by the text box itself.
-                case ParametrSnimaceOtisku.ckNazev:
+                case nameof(ParametrSnimaceOtisku.Nazev):
 						resultControl = new ASPxTextBox();
 						resultControl.UserControl.ID = aliasColumn;
 						(resultControl.UserControl as ASPxTextBox).MaxLength = 100;
@@ -76,7 +74,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
                 // The textarea length limit of 4000 is applied on the client when the control
                 // initializes, through the setMaxLength script function, which the page must
                 // provide.
-                case ParametrSnimaceOtisku.ckPoznamka:
+                case nameof(ParametrSnimaceOtisku.Poznamka):
 						resultControl = new ASPxMemoEdit();
 						resultControl.UserControl.ID = aliasColumn;
 						(resultControl.UserControl as ASPxMemo).Rows = 5;
@@ -85,7 +83,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
  
                 // The caption is cleared so the check box shows no text of its own, leaving only
                 // the grid column caption.
-                case ParametrSnimaceOtisku.ckVychozi:
+                case nameof(ParametrSnimaceOtisku.Vychozi):
 						resultControl = new ASPxCheckBox();
 						resultControl.UserControl.ID = aliasColumn;
 						(resultControl.UserControl as ASPxCheckBox).Text = "";
@@ -95,7 +93,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
                 // from CreateListCollection, TypeOfValues is set to that type so posted values are
                 // typed to match the record property, and an item's image is added only when it
                 // has a non-empty ImageUrl.
-                case ParametrSnimaceOtisku.ckSecurityLevel:
+                case nameof(ParametrSnimaceOtisku.SecurityLevel):
 						items = CreateListCollection(aliasColumn, out valueType);
 						resultControl = new ASPxComboBox();
 						resultControl.UserControl.ID = aliasColumn;
@@ -112,7 +110,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						}
 						break;
  
-                case ParametrSnimaceOtisku.ckRotateImage:
+                case nameof(ParametrSnimaceOtisku.RotateImage):
 						items = CreateListCollection(aliasColumn, out valueType);
 						resultControl = new ASPxComboBox();
 						resultControl.UserControl.ID = aliasColumn;
@@ -129,7 +127,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						}
 						break;
  
-                case ParametrSnimaceOtisku.ckRotation:
+                case nameof(ParametrSnimaceOtisku.Rotation):
 						items = CreateListCollection(aliasColumn, out valueType);
 						resultControl = new ASPxComboBox();
 						resultControl.UserControl.ID = aliasColumn;
@@ -146,7 +144,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						}
 						break;
  
-                case ParametrSnimaceOtisku.ckSensitivity:
+                case nameof(ParametrSnimaceOtisku.Sensitivity):
 						items = CreateListCollection(aliasColumn, out valueType);
 						resultControl = new ASPxComboBox();
 						resultControl.UserControl.ID = aliasColumn;
@@ -163,7 +161,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						}
 						break;
  
-                case ParametrSnimaceOtisku.ckImageQuality:
+                case nameof(ParametrSnimaceOtisku.ImageQuality):
 						items = CreateListCollection(aliasColumn, out valueType);
 						resultControl = new ASPxComboBox();
 						resultControl.UserControl.ID = aliasColumn;
@@ -180,7 +178,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						}
 						break;
  
-                case ParametrSnimaceOtisku.ckResponseDelay:
+                case nameof(ParametrSnimaceOtisku.ResponseDelay):
 						items = CreateListCollection(aliasColumn, out valueType);
 						resultControl = new ASPxComboBox();
 						resultControl.UserControl.ID = aliasColumn;
@@ -197,7 +195,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						}
 						break;
  
-                case ParametrSnimaceOtisku.ckMatchingTimeout:
+                case nameof(ParametrSnimaceOtisku.MatchingTimeout):
 						items = CreateListCollection(aliasColumn, out valueType);
 						resultControl = new ASPxComboBox();
 						resultControl.UserControl.ID = aliasColumn;
@@ -214,7 +212,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						}
 						break;
  
-                case ParametrSnimaceOtisku.ckFreeScanDelay:
+                case nameof(ParametrSnimaceOtisku.FreeScanDelay):
 						items = CreateListCollection(aliasColumn, out valueType);
 						resultControl = new ASPxComboBox();
 						resultControl.UserControl.ID = aliasColumn;
@@ -231,7 +229,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						}
 						break;
  
-                case ParametrSnimaceOtisku.ckFastMode:
+                case nameof(ParametrSnimaceOtisku.FastMode):
 						items = CreateListCollection(aliasColumn, out valueType);
 						resultControl = new ASPxComboBox();
 						resultControl.UserControl.ID = aliasColumn;
@@ -248,7 +246,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						}
 						break;
  
-                case ParametrSnimaceOtisku.ckOpticalMatchingTimeout:
+                case nameof(ParametrSnimaceOtisku.OpticalMatchingTimeout):
 						items = CreateListCollection(aliasColumn, out valueType);
 						resultControl = new ASPxComboBox();
 						resultControl.UserControl.ID = aliasColumn;
@@ -265,7 +263,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						}
 						break;
  
-                case ParametrSnimaceOtisku.ckOpticalSensitivity:
+                case nameof(ParametrSnimaceOtisku.OpticalSensitivity):
 						items = CreateListCollection(aliasColumn, out valueType);
 						resultControl = new ASPxComboBox();
 						resultControl.UserControl.ID = aliasColumn;
@@ -282,7 +280,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						}
 						break;
  
-                case ParametrSnimaceOtisku.ckOpticalSecurityLevel:
+                case nameof(ParametrSnimaceOtisku.OpticalSecurityLevel):
 						items = CreateListCollection(aliasColumn, out valueType);
 						resultControl = new ASPxComboBox();
 						resultControl.UserControl.ID = aliasColumn;
@@ -301,7 +299,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
  
                 // Brightness is a spin edit, not a list. Its 0 to 255 limits are applied later in
                 // UpdateControlSpecial, so that step must still run for this column.
-                case ParametrSnimaceOtisku.ckOpticalBritghtness:
+                case nameof(ParametrSnimaceOtisku.OpticalBritghtness):
  						resultControl = new ASPxSpinEdit();
 						resultControl.UserControl.ID = aliasColumn;
 						(resultControl.UserControl as ASPxSpinEdit).NumberType = SpinEditNumberType.Float;
@@ -416,9 +414,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			// without a guard.
 			EditRecord editRecord = new ParametrSnimaceOtisku(
 				listRecord.IdRecord,
-				(DateTime)listRecord.GetColValue(PropertyAlias(BaseObject.ckCasZmeny)),
+				(DateTime)listRecord.GetColValue(PropertyAlias(nameof(EditRecord.CasZmeny))),
 				Guid.Empty,
-				(string)listRecord.GetColValue(PropertyAlias(BaseObject.ckZmenil)),
+				(string)listRecord.GetColValue(PropertyAlias(nameof(EditRecord.Zmenil))),
 				false);
 
 			// The shared extension step runs before the typed columns are copied. Any value it
@@ -433,7 +431,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).Nazev = 
-					(string)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckNazev));
+					(string)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.Nazev)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -442,7 +440,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).Poznamka = 
-					(string)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckPoznamka));
+					(string)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.Poznamka)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -451,7 +449,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).Vychozi = 
-					(bool)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckVychozi));
+					(bool)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.Vychozi)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -460,7 +458,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).Timeout = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckTimeout));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.Timeout)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -469,7 +467,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).TemplateSize = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckTemplateSize));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.TemplateSize)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -478,7 +476,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).EnrollMode = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckEnrollMode));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.EnrollMode)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -487,7 +485,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).SecurityLevel = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckSecurityLevel));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.SecurityLevel)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -496,7 +494,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).EncryptionMode = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckEncryptionMode));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.EncryptionMode)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -505,7 +503,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).SensorType = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckSensorType));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.SensorType)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -514,7 +512,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).BaudRate = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckBaudRate));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.BaudRate)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -523,7 +521,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).ImageFormat = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckImageFormat));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.ImageFormat)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -532,7 +530,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).BaudRate2 = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckBaudRate2));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.BaudRate2)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -541,7 +539,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).SendScanSuccess = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckSendScanSuccess));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.SendScanSuccess)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -550,7 +548,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).AsciiPacket = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckAsciiPacket));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.AsciiPacket)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -559,7 +557,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).RotateImage = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckRotateImage));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.RotateImage)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -568,7 +566,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).Rotation = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckRotation));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.Rotation)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -577,7 +575,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).Sensitivity = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckSensitivity));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.Sensitivity)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -586,7 +584,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).ImageQuality = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckImageQuality));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.ImageQuality)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -595,7 +593,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).AutoResponse = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckAutoResponse));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.AutoResponse)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -604,7 +602,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).NetworkMode = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckNetworkMode));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.NetworkMode)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -613,7 +611,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).FreeScan = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckFreeScan));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.FreeScan)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -622,7 +620,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).ProvisionalEnroll = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckProvisionalEnroll));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.ProvisionalEnroll)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -631,7 +629,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).PassWhenEmpty = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckPassWhenEmpty));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.PassWhenEmpty)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -640,7 +638,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).ResponseDelay = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckResponseDelay));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.ResponseDelay)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -649,7 +647,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).MatchingTimeout = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckMatchingTimeout));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.MatchingTimeout)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -658,7 +656,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).EnrollDisplacement = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckEnrollDisplacement));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.EnrollDisplacement)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -667,7 +665,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).LightingCondition = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckLightingCondition));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.LightingCondition)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -676,7 +674,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).FreeScanDelay = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckFreeScanDelay));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.FreeScanDelay)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -685,7 +683,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).FastMode = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckFastMode));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.FastMode)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -694,7 +692,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).OpticalMatchingTimeout = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckOpticalMatchingTimeout));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.OpticalMatchingTimeout)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -703,7 +701,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).OpticalSensitivity = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckOpticalSensitivity));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.OpticalSensitivity)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -712,7 +710,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).OpticalSecurityLevel = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckOpticalSecurityLevel));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.OpticalSecurityLevel)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -721,7 +719,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try
 			{
 				((ParametrSnimaceOtisku)editRecord).OpticalBritghtness = 
-					(int)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckOpticalBritghtness));
+					(int)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.OpticalBritghtness)));
 			}
 			catch (KeyNotFoundException)
 			{
@@ -738,7 +736,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 		{
  			// Nazev is the only part of the description. Unlike GetEditRecordFromListRecord, this
  			// call does not catch a missing column, so the list must always include ckNazev.
- 			string result = String.Format("{0}", (string)listRecord.GetColValue(PropertyAlias(ParametrSnimaceOtisku.ckNazev)));
+ 			string result = String.Format("{0}", (string)listRecord.GetColValue(PropertyAlias(nameof(ParametrSnimaceOtisku.Nazev))));
 			
 			return SpecialDescription(listRecord, result);
 		}
@@ -777,7 +775,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 				// The codes are not contiguous. They fall into three groups, 51 to 55, 67 to 70
 				// and 80 to 82, each in caption order. A new level has to take the code the device
 				// expects, not simply the next free number.
-				case ParametrSnimaceOtisku.ckSecurityLevel:
+				case nameof(ParametrSnimaceOtisku.SecurityLevel):
 						valueType = typeof(int);
 						result = new ListEditItem[] {
 								new ListEditItem(WebResourceManager.GetString("Access_FPParams_SecurityLevel_1_10k"), 51),
@@ -796,7 +794,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
  
 				// The values run 1 to 7 in the same order as the captions, and they share no range
 				// with ckSecurityLevel, which uses 51 to 55, 67 to 70 and 80 to 82.
-				case ParametrSnimaceOtisku.ckOpticalSecurityLevel:
+				case nameof(ParametrSnimaceOtisku.OpticalSecurityLevel):
 						valueType = typeof(int);
 						result = new ListEditItem[] {
 								new ListEditItem(WebResourceManager.GetString("Access_FPParams_OpticalSecurityLevel_1_100"), 1),
@@ -811,7 +809,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 				// Unlike the other timeout list, these values are the milliseconds themselves,
 				// with 0 for infinite. For example, 3 seconds is stored as 3000, not as a small
 				// code.
-				case ParametrSnimaceOtisku.ckOpticalMatchingTimeout:
+				case nameof(ParametrSnimaceOtisku.OpticalMatchingTimeout):
 						valueType = typeof(int);
 						result = new ListEditItem[] {
 								new ListEditItem(WebResourceManager.GetString("Access_FPParams_OpticalMatchingTimeout_Infinite"), 0),
@@ -826,7 +824,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
  
 				// The optical list starts at 0, while the non-optical sensitivity list below
 				// starts at 48. The two lists must not be swapped between columns.
-				case ParametrSnimaceOtisku.ckOpticalSensitivity:
+				case nameof(ParametrSnimaceOtisku.OpticalSensitivity):
 						valueType = typeof(int);
 						result = new ListEditItem[] {
 								new ListEditItem(WebResourceManager.GetString("Access_FPParams_OpticalSensitivity_1Least"), 0),
@@ -839,7 +837,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 								new ListEditItem(WebResourceManager.GetString("Access_FPParams_OpticalSensitivity_8Most"), 7) };
 						break;
  
-				case ParametrSnimaceOtisku.ckSensitivity:
+				case nameof(ParametrSnimaceOtisku.Sensitivity):
 						valueType = typeof(int);
 						result = new ListEditItem[] {
 								new ListEditItem(WebResourceManager.GetString("Access_FPParams_Sensitivity_1Least"), 48),
@@ -853,7 +851,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						break;
  
 				// Normal is 48, and fast modes 1 to 5 follow it as 49 to 53.
-				case ParametrSnimaceOtisku.ckFastMode:
+				case nameof(ParametrSnimaceOtisku.FastMode):
 						valueType = typeof(int);
 						result = new ListEditItem[] {
 								new ListEditItem(WebResourceManager.GetString("Access_FPParams_FastMode_Normal"), 48),
@@ -865,7 +863,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						break;
  
 				// Only two choices exist, upright at 48 and upside down at 49.
-				case ParametrSnimaceOtisku.ckRotateImage:
+				case nameof(ParametrSnimaceOtisku.RotateImage):
 						valueType = typeof(int);
 						result = new ListEditItem[] {
 								new ListEditItem(WebResourceManager.GetString("Access_FPParams_RotateImage_UpRight"), 48),
@@ -874,7 +872,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
  
 				// The captions run from 15 to 90 in steps of 15 and map to 49 to 54. There is no
 				// entry for 48.
-				case ParametrSnimaceOtisku.ckRotation:
+				case nameof(ParametrSnimaceOtisku.Rotation):
 						valueType = typeof(int);
 						result = new ListEditItem[] {
 								new ListEditItem(WebResourceManager.GetString("Access_FPParams_Rotation_15"), 49),
@@ -886,7 +884,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						break;
  
 				// There are four levels from weak to strongest, mapped to 48 to 51 in order.
-				case ParametrSnimaceOtisku.ckImageQuality:
+				case nameof(ParametrSnimaceOtisku.ImageQuality):
 						valueType = typeof(int);
 						result = new ListEditItem[] {
 								new ListEditItem(WebResourceManager.GetString("Access_FPParams_ImageQuality_Weak"), 48),
@@ -896,7 +894,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 						break;
  
 				// Each code step adds 20 ms: no delay is 48, 20 ms is 49, and 200 ms is 58.
-				case ParametrSnimaceOtisku.ckResponseDelay:
+				case nameof(ParametrSnimaceOtisku.ResponseDelay):
 						valueType = typeof(int);
 						result = new ListEditItem[] {
 								new ListEditItem(WebResourceManager.GetString("Access_FPParams_ResponseDelay_NoDelay"), 48),
@@ -915,7 +913,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 				// Each second adds one to the code: infinite is 48, 1 second is 49, and 20 seconds
 				// is 68, which gives 21 entries in all. Adding a step means keeping that offset,
 				// or stored values will no longer match their captions.
-				case ParametrSnimaceOtisku.ckMatchingTimeout:
+				case nameof(ParametrSnimaceOtisku.MatchingTimeout):
 						valueType = typeof(int);
 						result = new ListEditItem[] {
 								new ListEditItem(WebResourceManager.GetString("Access_FPParams_MatchingTimeout_Infinite"), 48),
@@ -944,7 +942,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 				// Codes climb by one per second from no delay at 48 up to 9 seconds at 57, but the
 				// 10 second entry is 64, not 58. A stored record holding 58 therefore matches no
 				// entry in this list.
-				case ParametrSnimaceOtisku.ckFreeScanDelay:
+				case nameof(ParametrSnimaceOtisku.FreeScanDelay):
 						valueType = typeof(int);
 						result = new ListEditItem[] {
 								new ListEditItem(WebResourceManager.GetString("Access_FPParams_FreeScanDelay_NoDelay"), 48),
@@ -976,7 +974,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			{
                 // The cast assumes CreateControl built an ASPxSpinEdit for this column. Changing
                 // that control type without changing this cast would throw InvalidCastException.
-                case ParametrSnimaceOtisku.ckOpticalBritghtness:
+                case nameof(ParametrSnimaceOtisku.OpticalBritghtness):
 						((ASPxSpinEdit)resultControl.UserControl).MaxValue = 255;
 						((ASPxSpinEdit)resultControl.UserControl).MinValue = 0;
 						break;

@@ -16,7 +16,6 @@ using DevExpress.Web.ASPxTreeList;
 
 using BRILAVIO.BriroVio.Client.Access;   
 using BRILAVIO.BriroVio.Server.AccessService;       // zatim kvuli IdentifikatorService
-using BRILAVIO.BriroVio.Server.WebDataService;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
 using BRILAVIO.BriroVio.Client.AccessWeb.Controls;
 
@@ -153,10 +152,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb{
 
       protected override void RestoreRecord(Guid idRecord, Guid idUser, out ExecRestoreRecordResult restoreResult, out List<string> subItems) {
          IdentifikatorService service = new IdentifikatorService();
-         // The out parameters are given values first because the client call takes them by ref.
-         restoreResult = default(ExecRestoreRecordResult);
-         subItems = null;
-         ((IdentifikatorClient)service).RestoreRecord(idRecord, idUser, ref restoreResult, ref subItems);
+         ((IdentifikatorClient)service).RestoreRecord(idRecord, idUser, out restoreResult, out subItems);
       }
 
       protected override void ExecRecord(ExecRecordRequest request, out ExecRecordResponse response) {

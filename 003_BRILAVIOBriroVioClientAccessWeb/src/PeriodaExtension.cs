@@ -15,13 +15,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
             string unitText = null;
             switch (perioda.Jednotka)
             {
-                case PeriodaJednotka.sekunda:
+                case PeriodaJednotka.s:
                     unitText = GlobalWeb.WebResourceManager.GetString("Access_PeriodaEditor_UnitSecond");
                     break;
-                case PeriodaJednotka.minuta:
+                case PeriodaJednotka.m:
                     unitText = GlobalWeb.WebResourceManager.GetString("Access_PeriodaEditor_UnitMinute");
                     break;
-                case PeriodaJednotka.hodina:
+                case PeriodaJednotka.h:
                     unitText = GlobalWeb.WebResourceManager.GetString("Access_PeriodaEditor_UnitHour");
                     break;
                 default:

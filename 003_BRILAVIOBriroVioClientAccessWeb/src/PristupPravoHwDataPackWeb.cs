@@ -1,7 +1,6 @@
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
-using BRILAVIO.BriroVio.Client.GlobalWeb.Pickers;
 using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Server.AccessService;
 using System;

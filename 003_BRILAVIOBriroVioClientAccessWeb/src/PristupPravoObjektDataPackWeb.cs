@@ -2,7 +2,6 @@ using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
-using BRILAVIO.BriroVio.Client.GlobalWeb.Pickers;
 using BRILAVIO.BriroVio.Server.AccessService;
 using System;
 

@@ -1,18 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using BRILAVIO.BriroVio.Client.GlobalObjects.Json;
-using BRILAVIO.BriroVio.Client.Json;
 using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.GlobalWeb.WebOnlyObjects;
-using BRILAVIO.BriroVio.Client.CoreWeb.Controls;
 using BRILAVIO.BriroVio.Client.WebDataService;
-using BRILAVIO.BriroVio.Client.DataService;
 using BRILAVIO.BriroVio.Server.CoreService;
-using BRILAVIO.BriroVio.Client.BusObjProcess;
 
 namespace BRILAVIO.BriroVio.Client.CoreWeb
 {
@@ -83,7 +77,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWeb
                 // Built-in columns use the key "AgendaItemPrvek_{agenda}_{alias}"; user-defined
                 // columns use their own caption instead.
                 caption = String.Format("AgendaItemPrvek_{0}_{1}",
-                    ((KodAgenda)agendaPrvekConfig.IdAgenda.Value).ToString(), agendaPrvekConfig.AliasColumn);
+                    ((KodAgenda)agendaPrvekConfig.IdAgenda.Value).ToString(), agendaPrvekConfig.ColumnAlias);
                 caption = Client.GlobalWeb.WebResourceManager.GetString(caption);
             }
             else
@@ -91,7 +85,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWeb
                 caption = agendaPrvekConfig.UserColumnCaption;
             }
             // Falls back to the raw column alias when no caption is found.
-            if (caption == null) caption = agendaPrvekConfig.AliasColumn;
+            if (caption == null) caption = agendaPrvekConfig.ColumnAlias;
             return caption;
         }
         public static string GetCaption(this AgendaPrvekConfig agendaPrvekConfig)

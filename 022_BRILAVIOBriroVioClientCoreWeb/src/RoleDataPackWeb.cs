@@ -9,8 +9,6 @@ using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Server.GlobalService;
 using BRILAVIO.BriroVio.Server.CoreService;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
-using BRILAVIO.BriroVio.Server.CoreWebControls;
-using BRILAVIO.BriroVio.Server.GlobalWebControls;
 
 namespace BRILAVIO.BriroVio.Client.CoreWeb
 {

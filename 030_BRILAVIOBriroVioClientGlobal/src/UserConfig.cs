@@ -46,7 +46,10 @@ namespace BRILAVIO.BriroVio.Client.Global
         public string Skin { get { return Get("Skin"); } set { Set("Skin", value); } }
         public string NavigLayout { get { return Get("NavigLayout"); } set { Set("NavigLayout", value); } }
         public ApplicationLanguage Language { get { return (ApplicationLanguage)GetInt("Language", (int)ApplicationLanguage.Czech); } set { Set("Language", ((int)value).ToString(CultureInfo.InvariantCulture)); } }
-        public string LanguageName { get { return Language.ToString(); } }
+        /// <summary>
+        /// Jméno kultury jazyka (web ho ukládá do cookie ACulture a Global.asax z něj tvoří CultureInfo).
+        /// </summary>
+        public string LanguageName { get { return new[] { "en-us", "cs-cz", "hu-hu", "de-de", "sk-sk" }[(int)Language]; } }
         public Color UserColumnColorSQL { get { return GetColor("UserColumnColorSQL"); } set { SetColor("UserColumnColorSQL", value); } }
         public Color UserColumnColorEditor { get { return GetColor("UserColumnColorEditor"); } set { SetColor("UserColumnColorEditor", value); } }
         public Color HistoryColorCurrent { get { return GetColor("HistoryColorCurrent"); } set { SetColor("HistoryColorCurrent", value); } }

@@ -10,7 +10,6 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
 	using BRILAVIO.BriroVio.Client.Global;
 	using BRILAVIO.BriroVio.Client.GlobalWeb;
 	using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
-	using BRILAVIO.BriroVio.Client.GlobalWeb.User;
 	using BRILAVIO.BriroVio.Client.BaseObjects;
 	using BRILAVIO.BriroVio.Client.Access;
 	using BRILAVIO.BriroVio.Server.BaseDbObjects;

@@ -55,14 +55,14 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
 
             switch ((EA.KomunikacniLinkaTyp)cmb.EditValue)
             {
-                case EA.KomunikacniLinkaTyp.TCP:
-                    // For TCP these rows are disabled, so Speed and Com stay editable.
+                case EA.KomunikacniLinkaTyp.PortCOM:
+                    // For a serial line these rows are disabled, so Speed and Com stay editable.
                     sNeVidit = new string[] { "Refresh", "Port", "IpAddress", "IpAddressRouter", "CBC" };
                     break;
-                case EA.KomunikacniLinkaTyp.MODEM:
+                case EA.KomunikacniLinkaTyp.PrevodnikETH485:
                     sNeVidit = new string[] { "Refresh", "Speed", "Com" };
                     break;
-                case EA.KomunikacniLinkaTyp.COM:
+                case EA.KomunikacniLinkaTyp.ZarizeniNaETH:
                     sNeVidit = new string[] { "Refresh", "Speed", "Com" };
                     break;
             }

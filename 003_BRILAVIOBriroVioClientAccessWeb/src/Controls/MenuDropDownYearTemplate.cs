@@ -12,7 +12,6 @@ using DevExpress.Web.ASPxTreeList;
 using System.Web.UI.WebControls.WebParts;
 
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.Global.WebControls;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
 
@@ -43,7 +42,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
             comboBox.ValueType = System.Type.GetType("Int32");
             comboBox.AutoPostBack = true;
             // The menu item's DataItem must hold a boxed int, otherwise this cast throws.
-            comboBox.Value = (int)((MenuItemTemplateContainer)container).Item.DataItem;
+            comboBox.Value = (int)((DevExpress.Web.ASPxMenu.MenuItemTemplateContainer)container).Item.DataItem;
             comboBox.SelectedIndexChanged += new EventHandler(comboBox_SelectedIndexChanged);
         }
 

@@ -10,12 +10,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
     using BRILAVIO.BriroVio.Client.Global;
     using BRILAVIO.BriroVio.Client.GlobalWeb;
     using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
-    using BRILAVIO.BriroVio.Client.AccessWeb.Forms;
     using BRILAVIO.BriroVio.Client.Access;
     using BRILAVIO.BriroVio.Server.BaseDbObjects;
-    using BRILAVIO.BriroVio.Server.BaseDbObjects.Access;
-    using BRILAVIO.BriroVio.Server.BaseDbObjects.GlobalData;
     using BRILAVIO.BriroVio.Server.GlobalService;
+    using ServerModuleRegister = BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister;
     using BRILAVIO.BriroVio.Client.BaseObjects;
     using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 

@@ -31,13 +31,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                     if (!string.IsNullOrEmpty(s))
                         switch (s)
                         {
-                            case "s": return EA.PeriodaJednotka.Sekunda;
-                            case "m": return EA.PeriodaJednotka.Minuta;
-                            case "h": return EA.PeriodaJednotka.Hodina;
+                            case "s": return EA.PeriodaJednotka.s;
+                            case "m": return EA.PeriodaJednotka.m;
+                            case "h": return EA.PeriodaJednotka.h;
                         }
 
                 }
-                return EA.PeriodaJednotka.Sekunda;
+                return EA.PeriodaJednotka.s;
             }
 
             set
@@ -45,9 +45,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                 // Any unit other than these three leaves the stored code unchanged.
                 switch (value)
                 {
-                    case EA.PeriodaJednotka.Sekunda: hdnJednotka.Set("Jednotka", "s"); break;
-                    case EA.PeriodaJednotka.Minuta: hdnJednotka.Set("Jednotka", "m"); break;
-                    case EA.PeriodaJednotka.Hodina: hdnJednotka.Set("Jednotka", "h"); break;
+                    case EA.PeriodaJednotka.s: hdnJednotka.Set("Jednotka", "s"); break;
+                    case EA.PeriodaJednotka.m: hdnJednotka.Set("Jednotka", "m"); break;
+                    case EA.PeriodaJednotka.h: hdnJednotka.Set("Jednotka", "h"); break;
                 }
             }
         }
@@ -203,22 +203,22 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
         {
             switch (Jednotka)
             {
-                case EA.PeriodaJednotka.Sekunda:
+                case EA.PeriodaJednotka.s:
                     {
-                        spinEdit.SetJednotka(EA.PeriodaJednotka.Minuta.ToString());
-                        this.Jednotka = EA.PeriodaJednotka.Minuta;
+                        spinEdit.SetJednotka(EA.PeriodaJednotka.m.ToString());
+                        this.Jednotka = EA.PeriodaJednotka.m;
                     }
                     break;
-                case EA.PeriodaJednotka.Minuta:
+                case EA.PeriodaJednotka.m:
                     {
-                        spinEdit.SetJednotka(EA.PeriodaJednotka.Hodina.ToString());
-                        this.Jednotka = EA.PeriodaJednotka.Hodina;
+                        spinEdit.SetJednotka(EA.PeriodaJednotka.h.ToString());
+                        this.Jednotka = EA.PeriodaJednotka.h;
                     }
                     break;
-                case EA.PeriodaJednotka.Hodina:
+                case EA.PeriodaJednotka.h:
                     {
-                        spinEdit.SetJednotka(EA.PeriodaJednotka.Sekunda.ToString());
-                        this.Jednotka = EA.PeriodaJednotka.Sekunda;
+                        spinEdit.SetJednotka(EA.PeriodaJednotka.s.ToString());
+                        this.Jednotka = EA.PeriodaJednotka.s;
                     }
                     break;
             }

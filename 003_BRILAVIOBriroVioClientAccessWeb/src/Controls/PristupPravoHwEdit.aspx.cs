@@ -10,7 +10,6 @@ using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using System.Collections.Generic;
-using BRILAVIO.Common;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.WebControls.DevExpr;
 

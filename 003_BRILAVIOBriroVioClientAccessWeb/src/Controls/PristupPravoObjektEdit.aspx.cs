@@ -14,7 +14,6 @@ using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
-using BRILAVIO.BriroVio.Client.Base.PS;
 using BRILAVIO.WebControls.DevExpr;
 using MenuItem = DevExpress.Web.ASPxMenu.MenuItem;
 

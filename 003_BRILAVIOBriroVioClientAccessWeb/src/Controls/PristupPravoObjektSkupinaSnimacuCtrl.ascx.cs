@@ -14,8 +14,6 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
-using BRILAVIO.BriroVio.Client.GlobalWeb.Helpers;
-using BRILAVIO.BriroVio.Client.WebSite;
 
 using BRILAVIO.WebControls.DevExpr;
 
@@ -129,9 +127,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
         {
             ((TreeListCommandColumn)this.treePravoPristup.Columns["CONTROLS"]).EditButton.Visible = this.EditAble;
             ((TreeListCommandColumn)this.treePravoPristup.Columns["CONTROLS"]).ButtonType = ButtonType.Image;
-            ((TreeListCommandColumn)this.treePravoPristup.Columns["CONTROLS"]).EditButton.Image.Url = WebResourceManager.GetIconWithRelativeUrl(IconType.Edit);
-            ((TreeListCommandColumn)this.treePravoPristup.Columns["CONTROLS"]).UpdateButton.Image.Url = WebResourceManager.GetIconWithRelativeUrl(IconType.Ok_16);
-            ((TreeListCommandColumn)this.treePravoPristup.Columns["CONTROLS"]).CancelButton.Image.Url = WebResourceManager.GetIconWithRelativeUrl(IconType.Unknown);
+            ((TreeListCommandColumn)this.treePravoPristup.Columns["CONTROLS"]).EditButton.Image.Url = WebResourceManager.GetIconWithRelativeUrl(WebResourceManager.Icons.Editace);
+            ((TreeListCommandColumn)this.treePravoPristup.Columns["CONTROLS"]).UpdateButton.Image.Url = WebResourceManager.GetIconWithRelativeUrl(WebResourceManager.Icons.Editace_potvrdit);
+            ((TreeListCommandColumn)this.treePravoPristup.Columns["CONTROLS"]).CancelButton.Image.Url = WebResourceManager.GetIconWithRelativeUrl(WebResourceManager.Icons.Editace_zrusit);
             this.treePravoPristup.Styles.CommandButton.Cursor = "pointer";
             this.treePravoPristup.SettingsBehavior.DisablePartialUpdate = true;
             this.treePravoPristup.SettingsBehavior.AutoExpandAllNodes = true;
@@ -179,10 +177,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                             // Items are cleared before adding because this runs on every load. A
                             // null Rezim displays the label of the first option.
                             List<ListEditItem> items = new List<ListEditItem>{
-								new ListEditItem(WebResourceManager.GetString("Access_PristupPravoRezim_0"), PristupPravoRezim.Vypiraj),
-								new ListEditItem(WebResourceManager.GetString("Access_PristupPravoRezim_1"), PristupPravoRezim.Mestske),
-								new ListEditItem(WebResourceManager.GetString("Access_PristupPravoRezim_2"), PristupPravoRezim.Silnicni),
-								new ListEditItem(WebResourceManager.GetString("Access_PristupPravoRezim_3"), PristupPravoRezim.Nic)
+								new ListEditItem(WebResourceManager.GetString("Access_PristupPravoRezim_0"), PristupPravoRezim.DlePasmaCtecky),
+								new ListEditItem(WebResourceManager.GetString("Access_PristupPravoRezim_1"), PristupPravoRezim.IdentifikatorAndOtisk),
+								new ListEditItem(WebResourceManager.GetString("Access_PristupPravoRezim_2"), PristupPravoRezim.PouzeOtisk),
+								new ListEditItem(WebResourceManager.GetString("Access_PristupPravoRezim_3"), PristupPravoRezim.IdentifikatorOrOtisk)
 							};
                             ((TreeListComboBoxColumn)dColumn).PropertiesComboBox.Items.Clear();
                             ((TreeListComboBoxColumn)dColumn).PropertiesComboBox.NullDisplayText = WebResourceManager.GetString("Access_PristupPravoRezim_0");
@@ -241,11 +239,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
         }
 
         /// <summary>
-        /// Limits the transfer editor to the Pracovnik agenda.
+        /// Limits the transfer editor to the ModPristup agenda.
         /// </summary>
         protected void transferModPristup_Init(object sender, EventArgs e)
         {
-            ((TransferEdit)sender).KodAgenda = new List<KodAgenda>() { (KodAgenda)PrvekAgendy.Pracovnik };
+            ((TransferEdit)sender).KodAgenda = new List<KodAgenda>() { KodAgenda.ModPristup };
         }
 
     }

@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
-using BRILAVIO.BriroVio.Client.WebSite;
 
 using DevExpress.Web.ASPxEditors;
 

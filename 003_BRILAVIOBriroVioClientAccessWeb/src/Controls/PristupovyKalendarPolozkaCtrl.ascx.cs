@@ -419,22 +419,22 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
             switch (e.Item.Name)
             {
                 case "MI_ADD_DATE_1":
-                    AddDay(KalendarPohyblivySvatek.Velikonocni_Patek);
+                    AddDay(KalendarPohyblivySvatek.VelkyPatek);
                     break;
                 case "MI_ADD_DATE_2":
-                    AddDay(KalendarPohyblivySvatek.Velikonocni_Sobota);
+                    AddDay(KalendarPohyblivySvatek.VelikonocniNedele);
                     break;
                 case "MI_ADD_DATE_3":
-                    AddDay(KalendarPohyblivySvatek.Velikonocni_Nedele);
+                    AddDay(KalendarPohyblivySvatek.VelikonocniPondeli);
                     break;
                 case "MI_ADD_DATE_4":
-                    AddDay(KalendarPohyblivySvatek.Nanebevstoupeni_Pane);
+                    AddDay(KalendarPohyblivySvatek.NanebevzetiPane);
                     break;
                 case "MI_ADD_DATE_5":
-                    AddDay(KalendarPohyblivySvatek.Letnicni_Nedele);
+                    AddDay(KalendarPohyblivySvatek.SvatodusniNedele);
                     break;
                 case "MI_ADD_DATE_6":
-                    AddDay(KalendarPohyblivySvatek.Letnicni_Pondeli);
+                    AddDay(KalendarPohyblivySvatek.SvatodusniPondeli);
                     break;
                 default:
                     break;
@@ -473,17 +473,17 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
             //select and set type of KalendarPohyblivySvatek
             switch (svatek)
             {
-                case KalendarPohyblivySvatek.Velikonocni_Nedele:
+                case KalendarPohyblivySvatek.VelikonocniPondeli:
                     return velikonocniPondeli;
-                case KalendarPohyblivySvatek.Velikonocni_Patek:
+                case KalendarPohyblivySvatek.VelkyPatek:
                     return velikonocniPondeli.AddDays(-3);
-                case KalendarPohyblivySvatek.Velikonocni_Sobota:
+                case KalendarPohyblivySvatek.VelikonocniNedele:
                     return velikonocniPondeli.AddDays(-1);
-                case KalendarPohyblivySvatek.Nanebevstoupeni_Pane:
+                case KalendarPohyblivySvatek.NanebevzetiPane:
                     return velikonocniPondeli.AddDays(38);
-                case KalendarPohyblivySvatek.Letnicni_Nedele:
+                case KalendarPohyblivySvatek.SvatodusniNedele:
                     return velikonocniPondeli.AddDays(48);
-                case KalendarPohyblivySvatek.Letnicni_Pondeli:
+                case KalendarPohyblivySvatek.SvatodusniPondeli:
                     return velikonocniPondeli.AddDays(49);
                 default:
                     return new DateTime(year, 1, 1);

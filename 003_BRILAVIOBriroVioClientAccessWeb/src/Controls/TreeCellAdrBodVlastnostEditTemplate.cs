@@ -11,7 +11,6 @@ using DevExpress.Web.ASPxGridView;
 using DevExpress.Web.ASPxTreeList;
 
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.Global.WebControls;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
 using BRILAVIO.BriroVio.Client.Access;

@@ -8,10 +8,10 @@ using DevExpress.Data;
 using DevExpress.Web.ASPxGridView;
 using DevExpress.Web.ASPxTabControl;
 using DevExpress.Web.ASPxTreeList;
+using DevExpress.Web.ASPxTreeList.Internal;
 using System.Web.UI.WebControls.WebParts;
 
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.Global.WebControls;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
 using BRILAVIO.BriroVio.Client.Access;

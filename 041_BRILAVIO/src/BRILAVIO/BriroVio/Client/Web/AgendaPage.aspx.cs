@@ -6,7 +6,6 @@ using System.Web.UI.HtmlControls;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.WebDataService;
-using BRILAVIO.BriroVio.Client.GlobalService;
 
 namespace BRILAVIO.BriroVio.Client.Web
 {

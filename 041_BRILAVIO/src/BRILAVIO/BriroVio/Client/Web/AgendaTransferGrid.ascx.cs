@@ -5,7 +5,6 @@ using DevExpress.Web.ASPxGridView;
 using System.Web.UI;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.Web.ControlClasses;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using DevExpress.Web.ASPxTreeList;
 using DevExpress.Web.ASPxTreeList.Export;

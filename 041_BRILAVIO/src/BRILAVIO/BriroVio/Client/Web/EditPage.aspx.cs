@@ -7,7 +7,6 @@ namespace BRILAVIO.BriroVio.Client.Web {
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
-    using BRILAVIO.BriroVio.Client.Web.Utilities;
     using BRILAVIO.BriroVio.Client.BaseObjects;
     using BRILAVIO.BriroVio.Client.Global;
     using BRILAVIO.BriroVio.Client.GlobalWeb;
@@ -111,7 +110,7 @@ namespace BRILAVIO.BriroVio.Client.Web {
             // A missing redirect or one leaving the application falls back to the agenda list
             // page.
             if (urlRedirect == null || !IsLocalUrl(urlRedirect))
-                urlRedirect = "~/agenda.aspx?ida=" + (int)Agenda.KodAgenda;
+                urlRedirect = "~/AgendaPage.aspx?ida=" + (int)Agenda.KodAgenda;
 
             agendaControl = (EditBaseControl)Agenda.GetEditControl(this.Page);
 
@@ -156,7 +155,7 @@ namespace BRILAVIO.BriroVio.Client.Web {
             place.Controls.Add(new LiteralControl("</td><td class=\"tracer-sep\">"));
             place.Controls.Add(new HyperLink() { Text = WebResourceManager.GetString("Web_Homepage"), NavigateUrl = "~/default.aspx" });
             place.Controls.Add(new LiteralControl("</td><td class=\"tracer-sep\"> > "));
-            place.Controls.Add(new HyperLink() { Text = Agenda.PresentCaption, NavigateUrl = String.Format("~/agenda.aspx?ida={0}", (int)Agenda.KodAgenda) });
+            place.Controls.Add(new HyperLink() { Text = Agenda.PresentCaption, NavigateUrl = String.Format("~/AgendaPage.aspx?ida={0}", (int)Agenda.KodAgenda) });
             place.Controls.Add(new LiteralControl("</td><td> > "));
             // The record description and change info are added as raw markup in the last
             // breadcrumb cell.

@@ -7,8 +7,8 @@ namespace BRILAVIO.BriroVio.Client.Web {
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
-    using BRILAVIO.BriroVio.Client.Web.Utilities;
     using BRILAVIO.BriroVio.Client.GlobalWeb;
+    using BRILAVIO.BriroVio.Client.Global;
     using System.Text;
 
 

@@ -1,6 +1,7 @@
 namespace BRILAVIO.BriroVio.Client.Web
 {
   using BRILAVIO.BriroVio.Client.GlobalWeb;
+  using BRILAVIO.BriroVio.Client.Global;
   using System;
   using System.Web.UI;
   using System.Web.UI.HtmlControls;

@@ -24,7 +24,7 @@ namespace BRILAVIO.BriroVio.Client.Web {
 
             // Server modules are loaded from the application's bin folder, found from the
             // AppDomain base directory.
-            BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister.ServerModuleRegister.Initialize(AppDomain.CurrentDomain.BaseDirectory + @"bin\");
+            BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister.ServerModuleRegister.Initialize(HttpRuntime.BinDirectory);
             // The resource manager and icons are kept in application state, shared by all
             // sessions.
             Application["WebClientResource"] = Resources.WebClient.ResourceManager;

@@ -11,6 +11,7 @@ namespace BRILAVIO.BriroVio.Client.Web
   using System.Web.UI.HtmlControls;
   using System.Collections.Generic;
   using BRILAVIO.BriroVio.Client.Global;
+  using BRILAVIO.BriroVio.Client.Core;
   using BRILAVIO.BriroVio.Client.GlobalWeb;
   using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
   using BRILAVIO.BriroVio.Server.GlobalService;

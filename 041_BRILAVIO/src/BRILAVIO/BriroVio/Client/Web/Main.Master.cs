@@ -9,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using System.Reflection;
 using DevExpress.Web.ASPxPanel;
-using BRILAVIO.BriroVio.Client.GlobalWeb.NavigDoplnky;
 using System.Web.UI.Design;
 
 
@@ -28,7 +27,7 @@ namespace BRILAVIO.BriroVio.Client.Web
                 string info = (string)HttpContext.Current.Session["VersionNumber"];
                 if (string.IsNullOrEmpty(info))
                 {
-                    Assembly asm = Assembly.LoadFile(AppDomain.CurrentDomain.BaseDirectory + "bin\\Global.dll");
+                    Assembly asm = Assembly.LoadFile(System.IO.Path.Combine(HttpRuntime.BinDirectory, "BRILAVIO.BriroVio.Client.Global.dll"));
                     info = asm.GetName().Version.ToString();
                     HttpContext.Current.Session["VersionNumber"] = info;
                 }

@@ -12,8 +12,6 @@ using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using DevExpress.Web.ASPxRoundPanel;
 using DevExpress.Web.ASPxEditors;
-using BRILAVIO.BriroVio.Client.Core.Tools;
-using BRILAVIO.BriroVio.Client.BaseObjects.ChildInterface;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
 using DevExpress.Web.ASPxGridView;
 using DevExpress.Web.ASPxClasses;

@@ -1,0 +1,1 @@
+<%@ Control Language="C#" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.EdtSpecIdentifikator" %>

@@ -1,0 +1,7 @@
+<%@ Control Language="C#" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.PristupPravoHwStromCtrl" %>
+<%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxTreeList" TagPrefix="dxwtl" %>
+<dxwtl:ASPxTreeList ID="treePravoPristup" runat="server" Width="100%">
+<Columns>
+<dxwtl:TreeListDataColumn Name="Nazev" FieldName="Nazev" />
+</Columns>
+</dxwtl:ASPxTreeList>

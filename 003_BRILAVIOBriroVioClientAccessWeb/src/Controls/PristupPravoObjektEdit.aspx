@@ -1,0 +1,23 @@
+<%@ Page Language="C#" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.PristupPravoObjektEdit" %>
+<%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxEditors" TagPrefix="dxe" %>
+<%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxMenu" TagPrefix="dxm" %>
+<%@ Register Assembly="GlobalWeb" Namespace="BRILAVIO.BriroVio.Client.GlobalWeb.Controls" TagPrefix="gwc" %>
+<!DOCTYPE html>
+<html>
+<head id="head" runat="server"><title></title><asp:Literal ID="ltrScript" runat="server" /></head>
+<body id="tagBody" runat="server">
+<form id="form1" runat="server">
+<asp:PlaceHolder ID="phBeforeControls" runat="server" />
+<dxm:ASPxMenu ID="menuDataPack" runat="server" />
+<table>
+<tr><td><dxe:ASPxLabel ID="lblVlastni" runat="server" /></td></tr>
+<tr><td><dxe:ASPxLabel ID="lblNadrazenaUroven" runat="server" /></td></tr>
+<tr><td><dxe:ASPxLabel ID="lblSkupinySnimacu" runat="server" /></td></tr>
+<tr><td><dxe:ASPxLabel ID="lblSkupinyOpr" runat="server" /> <gwc:TransferEdit ID="transferSkupinaOpravneni" runat="server" /></td></tr>
+</table>
+<asp:PlaceHolder ID="phGrid" runat="server" />
+<asp:PlaceHolder ID="placeAgendaList" runat="server" />
+<asp:PlaceHolder ID="phAfterControls" runat="server" />
+</form>
+</body>
+</html>

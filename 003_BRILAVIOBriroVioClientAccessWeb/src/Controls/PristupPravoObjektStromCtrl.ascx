@@ -1,0 +1,15 @@
+<%@ Control Language="C#" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.PristupPravoObjektStromCtrl" %>
+<%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxTreeList" TagPrefix="dxwtl" %>
+<dxwtl:ASPxTreeList ID="treePravoPristup" runat="server" Width="100%" OnNodeUpdated="treePravoPristup_NodeUpdated">
+<Columns>
+<dxwtl:TreeListCommandColumn Name="CONTROLS" />
+<dxwtl:TreeListDataColumn Name="Nazev" FieldName="Nazev" />
+<dxwtl:TreeListDataColumn Name="Pristup" FieldName="OptionAccess" />
+<dxwtl:TreeListDataColumn Name="Dochazka" FieldName="OptionAttendance" />
+<dxwtl:TreeListDataColumn Name="Vyroba" FieldName="OptionProduction" />
+<dxwtl:TreeListDataColumn Name="ModPristupu" FieldName="ModPristupDescription" ReadOnly="true" />
+<dxwtl:TreeListDataColumn Name="PlatiOd" FieldName="PlatnostOd" />
+<dxwtl:TreeListDataColumn Name="PlatiDo" FieldName="PlatnostDo" />
+<dxwtl:TreeListComboBoxColumn Name="RezimOtisku" FieldName="Rezim" />
+</Columns>
+</dxwtl:ASPxTreeList>

@@ -1,0 +1,1 @@
+<%@ Application Inherits="BRILAVIO.BriroVio.Client.Web.Global" Language="C#" %>
