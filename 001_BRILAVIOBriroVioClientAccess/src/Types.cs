@@ -237,7 +237,9 @@ namespace BRILAVIO.BriroVio.Client.Access
         Ok1 = 3,
         Ok2 = 4,
         AntipassbackDvere1 = 5,
-        AntipassbackDvere2 = 6
+        AntipassbackDvere2 = 6,
+        ManualFromMeDened = 7,
+        ManualToMeDened = 8
     }
 
     public enum MessengerDefiniceAkceAdresovyBodAkce
@@ -246,7 +248,11 @@ namespace BRILAVIO.BriroVio.Client.Access
         Zapnout, Delej = Zapnout,
         Prepnout,
         AutomatickyRezimVypnout,
-        AutomatickyRezimZapnout
+        AutomatickyRezimZapnout,
+        // Timed actions: their duration is field 4 of the definition.
+        Beep = 5,
+        Blik = 6,
+        Spin = 7
     }
 
     public enum MessengerDefiniceAkceAplikaceSpustitV
@@ -369,14 +375,20 @@ namespace BRILAVIO.BriroVio.Client.Access
         DleTerminalu,
         Prichod,
         Odchod,
-        OpacnyPruchod
+        OpacnyPruchod,
+        // The WinForms item editor's directions (Access_HlaseniPolozkaControl_Smer10..13).
+        DoPameti = 4,
+        OdPameti = 5,
+        Obousmerne = 6,
+        LinkaPozor = 7
     }
 
     public enum HlaseniPolozkaZarovnani
     {
         Vlevo,
         Vpravo,
-        NaStred
+        NaStred,
+        VlevoVypln = 3
     }
 
     public enum Vycitani

@@ -370,7 +370,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         /// <summary>
         /// Constructor bez parametrů (načítá data z databáze).
         /// </summary>
-        public AgendaAdresovyBod() : base(KodAgenda.AdresovyBod, (Int32)FormTyp.AdresovyBod, ListControlType.AdresovyBod)
+        public AgendaAdresovyBod() : base(KodAgenda.AdresovyBod, 68, ListControlType.AdresovyBod)
         { 
             // Extension hook run after the base agenda is set up with this agenda's code, form
             // type and list type.
@@ -483,11 +483,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         /// <param name="idUser">Id uživatel.</param>
         protected override void RestoreRecord(Guid idRecord, Guid idUser, out ExecRestoreRecordResult restoreResult, out List<string> subItems)
         {
-            // The out parameters must be assigned before they can be passed by ref to the service
-            // client.
-            restoreResult = default(ExecRestoreRecordResult);
-            subItems = null;
-            (new AdresovyBodClient()).RestoreRecord(idRecord, idUser, ref restoreResult, ref subItems);
+            (new AdresovyBodClient()).RestoreRecord(idRecord, idUser, out restoreResult, out subItems);
         }
 
         /// <summary>

@@ -237,9 +237,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     repItem = GetRepository(aliasColumn);
                     ctrlImageCombo = new BRILAVIO.Controls.DevExpr.XtraEditors.ImageComboBoxEdit();
                     ctrlImageCombo.UserControl.Name = aliasColumn;
-                    ctrlImageCombo.UserControl.Properties.ShowDropDown = ShowDropDown.SingleClick;
-                    ctrlImageCombo.UserControl.Properties.Items.AddRange(((RepositoryItemImageComboBox)repItem).Items);
-                    ctrlImageCombo.UserControl.Properties.SmallImages = ((RepositoryItemImageComboBox)repItem).SmallImages;
+                    ctrlImageCombo.Properties.ShowDropDown = ShowDropDown.SingleClick;
+                    ctrlImageCombo.Properties.Items.AddRange(((RepositoryItemImageComboBox)repItem).Items);
+                    ctrlImageCombo.Properties.SmallImages = ((RepositoryItemImageComboBox)repItem).SmallImages;
 
                     control = ctrlImageCombo;
                     break;
@@ -261,13 +261,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 case "CasUdalosti":
                     ctrlDate = new BRILAVIO.Controls.DevExpr.XtraEditors.DateEdit();
                     ctrlDate.UserControl.Name = aliasColumn;
-                    ctrlDate.UserControl.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+                    ctrlDate.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
                     control = ctrlDate;
                     break;
                 case "Poznamka":
                     ctrlMemo = new BRILAVIO.Controls.DevExpr.XtraEditors.MemoEdit();
                     ctrlMemo.UserControl.Name = aliasColumn;
-                    ctrlMemo.UserControl.Properties.MaxLength = 1000;
+                    ctrlMemo.Properties.MaxLength = 1000;
                     control = ctrlMemo;
                     break;
             }

@@ -71,13 +71,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 case "Nazev":
                     ctrlText = new BRILAVIO.Controls.DevExpr.XtraEditors.TextEdit();
                     ctrlText.UserControl.Name = aliasColumn;
-                    ctrlText.UserControl.Properties.MaxLength = 100;
+                    ctrlText.Properties.MaxLength = 100;
                     control = ctrlText;
                     break;
                 case "Poznamka":
                     ctrlMemo = new BRILAVIO.Controls.DevExpr.XtraEditors.MemoEdit();
                     ctrlMemo.UserControl.Name = aliasColumn;
-                    ctrlMemo.UserControl.Properties.MaxLength = 4000;
+                    ctrlMemo.Properties.MaxLength = 4000;
                     control = ctrlMemo;
                     break;
             }

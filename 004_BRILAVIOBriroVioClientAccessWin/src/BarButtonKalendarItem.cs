@@ -21,7 +21,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         public BarButtonKalendarItem()
         {
             InitializeComponent();
-            _Svatek = KalendarPohyblivySvatek.Neni;
+            _Svatek = KalendarPohyblivySvatek.Nedefinovano;
             _Rok = DateTime.MinValue.Year;
             SetDatum();
         }
@@ -62,11 +62,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 // Each offset is counted in days from Easter Monday of Rok; for example, 48 days
                 // after Easter Monday is the day after Pentecost Sunday.
                 case KalendarPohyblivySvatek.VelikonocniPondeli: _Datum = velikonocni_pondeli; break;
-                case KalendarPohyblivySvatek.Popelec: _Datum = velikonocni_pondeli.AddDays(-3); break;
-                case KalendarPohyblivySvatek.VelikonocniPatek: _Datum = velikonocni_pondeli.AddDays(-1); break;
-                case KalendarPohyblivySvatek.Nanebevstoupeni: _Datum = velikonocni_pondeli.AddDays(38); break;
-                case KalendarPohyblivySvatek.Letnicni: _Datum = velikonocni_pondeli.AddDays(48); break;
-                case KalendarPohyblivySvatek.DruheVanoce: _Datum = velikonocni_pondeli.AddDays(49); break;
+                case KalendarPohyblivySvatek.VelkyPatek: _Datum = velikonocni_pondeli.AddDays(-3); break;
+                case KalendarPohyblivySvatek.VelikonocniNedele: _Datum = velikonocni_pondeli.AddDays(-1); break;
+                case KalendarPohyblivySvatek.NanebevzetiPane: _Datum = velikonocni_pondeli.AddDays(38); break;
+                case KalendarPohyblivySvatek.SvatodusniNedele: _Datum = velikonocni_pondeli.AddDays(48); break;
+                case KalendarPohyblivySvatek.SvatodusniPondeli: _Datum = velikonocni_pondeli.AddDays(49); break;
                 default: _Datum = new DateTime(Rok, 1, 1); break;
             }
         }

@@ -224,7 +224,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 return transferList;
             }
         }
-        void transferList_OnRecordTransfer(frmList sender, BRILAVIO.BriroVio.Client.GlobalWin.Events.RecordTransferEventArgs e)
+        void transferList_OnRecordTransfer(object sender, BRILAVIO.BriroVio.Client.GlobalWin.Events.RecordTransferEventArgs e)
         {
             // A selection of zero or several records is ignored; only one global message can be
             // linked to a key.

@@ -367,7 +367,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     ResourceManager.ObjectRM.GetString("Access_ObjektIdentifikatorControl_OdebratZtracen"),
                     prirazeny.GetDescription());
 
-                DialogResult dialogResult = XtraMessageBox.Show(question,
+                DialogResult dialogResult = DevExpress.XtraEditors.XtraMessageBox.Show(question,
                     ResourceManager.ObjectRM.GetString("ApplicationName"),
                     MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question,
@@ -432,7 +432,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
                 // The caption array renames the message box buttons after the toolbar items, so
                 // the answers read as Storno / Odebrat / Ztracen instead of Yes / No / Cancel.
-                DialogResult dialogResult = XtraMessageBox.Show(question,
+                DialogResult dialogResult = DevExpress.XtraEditors.XtraMessageBox.Show(question,
                     ResourceManager.ObjectRM.GetString("ApplicationName"),
                     MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question,

@@ -190,7 +190,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 				// only once.
 				if (this.listFormModPristup == null)
 				{
-					ResObject ro = ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.ModPristup);
+					Agenda ro = ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.ModPristup);
 					this.listFormModPristup = new frmList(ro, ListFormShowState.None);
 					this.listFormModPristup.OnRecordTransfer += new RecordTransferEventHandler(ListFormModPristup_OnRecordTransfer);
 				}
@@ -307,10 +307,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 				{
 					this.rpsRezim = new BRILAVIO.Controls.DevExpr.XtraEditors.Repository.RepositoryItemImageComboBox();
 					this.rpsRezim.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
-																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_0"), PristupPravoRezim.NotActive, -1),
-																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_1"), PristupPravoRezim.Standard, -1),
-																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_2"), PristupPravoRezim.Number, -1),
-																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_3"), PristupPravoRezim.PinDeviceCard, -1)
+																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_0"), PristupPravoRezim.DlePasmaCtecky, -1),
+																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_1"), PristupPravoRezim.IdentifikatorAndOtisk, -1),
+																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_2"), PristupPravoRezim.PouzeOtisk, -1),
+																													new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_3"), PristupPravoRezim.IdentifikatorOrOtisk, -1)
 																													});
 					this.rpsRezim.SmallImages = null;
 					this.rpsRezim.Buttons.Add(this.ButtonParent);
@@ -578,7 +578,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
 		#region ListFormModPristup_OnRecordTransfer
 
-		private void ListFormModPristup_OnRecordTransfer(frmList sender, RecordTransferEventArgs e)
+		private void ListFormModPristup_OnRecordTransfer(object sender, RecordTransferEventArgs e)
 		{
 			// Only a transfer of exactly one record is applied; any other count is ignored.
 			if (e.Records.Count == 1)

@@ -262,7 +262,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         /// Only a pick of exactly one record is taken; setting SkupinaOpravneni raises the Info
         /// event, which reloads the rights.
         /// </summary>
-        private void ListFormSkupinaOpravneni_OnRecordTransfer(frmList sender, RecordTransferEventArgs e)
+        private void ListFormSkupinaOpravneni_OnRecordTransfer(object sender, RecordTransferEventArgs e)
         {
             if (e.Records.Count==1)
             {

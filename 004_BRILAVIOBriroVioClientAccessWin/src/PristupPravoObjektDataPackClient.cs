@@ -74,9 +74,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         {
             // A record without rights data needs no check.
             if (DataPack.Data == null) return true;
-            // A right of type BezSlevy must name an authorisation group; without one saving is
+            // A right of type SkupinaOpravneni must name an authorisation group; without one saving is
             // refused.
-            if (((PristupPravoObjekt)DataPack.Data).Info.Typ == PristupPravoObjektTyp.BezSlevy
+            if (((PristupPravoObjekt)DataPack.Data).Info.Typ == PristupPravoObjektTyp.SkupinaOpravneni
                 && ((PristupPravoObjekt)DataPack.Data).Info.SkupinaOpravneni == null)
             {
                 XtraMessageBox.Show(ResourceManager.ObjectRM.GetString("Base_Validation_PristupPravo_SkupinaOpravneni"),

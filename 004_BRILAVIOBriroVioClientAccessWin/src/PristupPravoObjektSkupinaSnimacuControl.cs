@@ -174,10 +174,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
           rpsRezim = new BRILAVIO.Controls.DevExpr.XtraEditors.Repository.RepositoryItemImageComboBox();
           // The order of these items must match the indices set in Localize.
           rpsRezim.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_0"), PristupPravoRezim.PovolitPokudNedojdeKZamitnuti),
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_1"), PristupPravoRezim.ZamitnoutPokudNedojdeKPovoleni),
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_2"), PristupPravoRezim.ProvestVSched),
-            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_3"), PristupPravoRezim.ZamitnoutPokudNedojdeKPovoleniOSezamceniDvere)});
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_0"), PristupPravoRezim.DlePasmaCtecky),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_1"), PristupPravoRezim.IdentifikatorAndOtisk),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_2"), PristupPravoRezim.PouzeOtisk),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PristupPravoRezim_3"), PristupPravoRezim.IdentifikatorOrOtisk)});
           rpsRezim.SmallImages = null;
           rpsRezim.EditValueChanged += new EventHandler(RepositoryItem_EditValueChanged);
         }
@@ -287,7 +287,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
       }
     }
 
-    private void ListFormModPristup_OnRecordTransfer(BRILAVIO.BriroVio.Client.GlobalWin.frmList sender, BRILAVIO.BriroVio.Client.GlobalWin.Events.RecordTransferEventArgs e)
+    private void ListFormModPristup_OnRecordTransfer(object sender, BRILAVIO.BriroVio.Client.GlobalWin.Events.RecordTransferEventArgs e)
     {
       // The value is applied only when exactly one record is chosen. A transfer of zero or several
       // records changes nothing.

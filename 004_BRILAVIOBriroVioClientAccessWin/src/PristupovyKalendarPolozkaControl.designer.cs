@@ -426,7 +426,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             this.bbiC.Id = 2;
             this.bbiC.Name = "bbiC";
             this.bbiC.Rok = 1;
-            this.bbiC.Svatek = BRILAVIO.BriroVio.Client.Access.KalendarPohyblivySvatek.DnyPracovniklu;
+            this.bbiC.Svatek = BRILAVIO.BriroVio.Client.Access.KalendarPohyblivySvatek.VelikonocniNedele;
             this.bbiC.Tag = "2";
             this.bbiC.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiPohyblivySvatek_ItemClick);
             // 
@@ -436,7 +436,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             this.bbiD.Id = 3;
             this.bbiD.Name = "bbiD";
             this.bbiD.Rok = 1;
-            this.bbiD.Svatek = BRILAVIO.BriroVio.Client.Access.KalendarPohyblivySvatek.MatkyBozi;
+            this.bbiD.Svatek = BRILAVIO.BriroVio.Client.Access.KalendarPohyblivySvatek.NanebevzetiPane;
             this.bbiD.Tag = "3";
             this.bbiD.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiPohyblivySvatek_ItemClick);
             // 
@@ -446,7 +446,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             this.bbiE.Id = 4;
             this.bbiE.Name = "bbiE";
             this.bbiE.Rok = 1;
-            this.bbiE.Svatek = BRILAVIO.BriroVio.Client.Access.KalendarPohyblivySvatek.AdventPrvni;
+            this.bbiE.Svatek = BRILAVIO.BriroVio.Client.Access.KalendarPohyblivySvatek.SvatodusniNedele;
             this.bbiE.Tag = "4";
             this.bbiE.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiPohyblivySvatek_ItemClick);
             // 
@@ -456,7 +456,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             this.bbiF.Id = 5;
             this.bbiF.Name = "bbiF";
             this.bbiF.Rok = 1;
-            this.bbiF.Svatek = BRILAVIO.BriroVio.Client.Access.KalendarPohyblivySvatek.AdventDruhy;
+            this.bbiF.Svatek = BRILAVIO.BriroVio.Client.Access.KalendarPohyblivySvatek.SvatodusniPondeli;
             this.bbiF.Tag = "5";
             this.bbiF.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiPohyblivySvatek_ItemClick);
             // 

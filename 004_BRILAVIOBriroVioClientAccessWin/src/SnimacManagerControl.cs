@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.Access.Events;
+using BRILAVIO.BriroVio.Client.CommLib.CardReaders;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.GlobalWin.Events;
 using DevExpress.XtraBars.Ribbon;

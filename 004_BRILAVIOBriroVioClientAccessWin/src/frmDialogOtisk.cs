@@ -177,7 +177,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 parentFingerPrintManager.StopScann();
 
                 _Timer.Start();
-                iMinKvalita = AccessManager.ObjectAM.GlobalniKonfigurace.SnimacOtiskMinKvalita;
+                iMinKvalita = new PristupPravoClient().GetGlobalConfig().SnimacOtiskMinKvalita;
                 ResetControls(true);
             }
             else
@@ -294,8 +294,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 // The reader settings come from the global configuration. They are applied on
                 // every Init.
                 _ScannerManager.Scanners[0].CaptureEvent += new UFS_CAPTURE_PROC(CaptureEvent);
-                _ScannerManager.Scanners[0].Brightness = AccessManager.ObjectAM.GlobalniKonfigurace.Jas;
-                _ScannerManager.Scanners[0].Sensitivity = AccessManager.ObjectAM.GlobalniKonfigurace.Citlivost;
+                _ScannerManager.Scanners[0].Brightness = new PristupPravoClient().GetGlobalConfig().Jas;
+                _ScannerManager.Scanners[0].Sensitivity = new PristupPravoClient().GetGlobalConfig().Citlivost;
             }
         }
 

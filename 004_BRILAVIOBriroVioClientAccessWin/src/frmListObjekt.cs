@@ -61,8 +61,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             if (agenda.KodAgenda == BRILAVIO.BriroVio.Client.Global.KodAgenda.Osoba)
             {
                 fingerPrintManager = FingerPrintManager.ObjectFPManager;
-                fingerPrintManager.Jas = AccessManager.ObjectAM.GlobalniKonfigurace.Jas;
-                fingerPrintManager.Citlivost = AccessManager.ObjectAM.GlobalniKonfigurace.Citlivost;
+                fingerPrintManager.Jas = new PristupPravoClient().GetGlobalConfig().Jas;
+                fingerPrintManager.Citlivost = new PristupPravoClient().GetGlobalConfig().Citlivost;
                 fingerPrintManager.StopAfterRead = false;
 
 
@@ -75,6 +75,23 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 identPriraditADalsi = false;
             }
 
+        }
+
+        /// <summary>
+        /// A print read on the scanner selects the person it belongs to in the active list.
+        /// </summary>
+        private void fingerPrintManager_OnFingerPrintRead(object sender, FingerPrintReadEventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new FingerPrintReadEventHandler(fingerPrintManager_OnFingerPrintRead), sender, e);
+                return;
+            }
+            if (FormManager.ObjectFM.MainForm.ActiveMdiChild != this || Form.ActiveForm is frmEditObjekt)
+                return;
+            Guid? idOsoba = new AccessCommonClient().GetFpOsobaId(e.FingerPrintValue.Template);
+            if (idOsoba.HasValue)
+                ListControl.SelectRecord(idOsoba.Value);
         }
 
         void frmListObjekt_FrmListOsobaClosed(object sender, EventArgs e)

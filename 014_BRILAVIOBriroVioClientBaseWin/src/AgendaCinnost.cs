@@ -9,9 +9,7 @@ using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using BRILAVIO.Controls.DevExpr.Interface;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
-using BRILAVIO.BriroVio.Client.GlobalWin.GridLayout;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
-using BRILAVIO.BriroVio.Client.UpdateSystem;
+using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.BaseWin
 {
@@ -168,11 +166,9 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 
         protected override void RestoreRecord(Guid idRecord, Guid idUser, out ExecRestoreRecordResult restoreResult, out List<string> subItems)
 		{
-            // The out values are set first because the client takes them by ref and a ref argument
-            // must already be assigned.
             restoreResult = default(ExecRestoreRecordResult);
             subItems = null;
-            new Base.CinnostClient().RestoreRecord(idRecord, idUser, ref restoreResult, ref subItems);
+            new Base.CinnostClient().RestoreRecord(idRecord, idUser, out restoreResult, out subItems);
 		}
 
 		#endregion

@@ -9,9 +9,7 @@ using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using BRILAVIO.Controls.DevExpr.Interface;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
-using BRILAVIO.BriroVio.Client.GlobalWin.GridLayout;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
-using BRILAVIO.BriroVio.Client.UpdateSystem;
+using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.BaseWin
 {
@@ -135,10 +133,9 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 
         protected override void RestoreRecord(Guid idRecord, Guid idUser, out ExecRestoreRecordResult restoreResult, out List<string> subItems)
         {
-            // Both out values get defaults before the client call because it takes them by ref.
             restoreResult = default(ExecRestoreRecordResult);
             subItems = null;
-            new Base.CinnostTypClient().RestoreRecord(idRecord, idUser, ref restoreResult, ref subItems);
+            new Base.CinnostTypClient().RestoreRecord(idRecord, idUser, out restoreResult, out subItems);
         }
 
         #endregion

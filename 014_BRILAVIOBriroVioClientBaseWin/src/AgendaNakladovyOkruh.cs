@@ -9,9 +9,7 @@ using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using BRILAVIO.Controls.DevExpr.Interface;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
-using BRILAVIO.BriroVio.Client.GlobalWin.GridLayout;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
-using BRILAVIO.BriroVio.Client.UpdateSystem;
+using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BRILAVIO.BriroVio.Client.BaseWin
 {
@@ -114,10 +112,9 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 
         protected override void RestoreRecord(Guid idRecord, Guid idUser, out ExecRestoreRecordResult restoreResult, out List<string> subItems)
         {
-            // The out values are given defaults before they are passed by ref to the client.
             restoreResult = default(ExecRestoreRecordResult);
             subItems = null;
-            new Base.NakladovyOkruhClient().RestoreRecord(idRecord, idUser, ref restoreResult, ref subItems);
+            new Base.NakladovyOkruhClient().RestoreRecord(idRecord, idUser, out restoreResult, out subItems);
         }
 
         #endregion

@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using BRILAVIO.BriroVio.Client.BaseObjects;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
+using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using BRILAVIO.Controls.DevExpr.Interface;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
 using BRILAVIO.BriroVio.Client.Global;

@@ -9,7 +9,7 @@ using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using System.Drawing;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
+using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using BRILAVIO.BriroVio.Client.GlobalWin.Events;
 
 namespace BRILAVIO.BriroVio.Client.BaseWin
@@ -93,13 +93,13 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
         }
         
         private void LocalizeAddBarItems() {
-            Agenda agenda = ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda((KodAgenda)this.bbiAdd.Tag);
+            Agenda agenda = ModuleRegister.ObjectRegister.GetAgenda((KodAgenda)this.bbiAdd.Tag);
             this.bbiAdd.ImageIndex = agenda.ImageIndex;
 
             // Captions and images come from the registered agenda, so menu entries follow the
             // agenda their tag names.
             foreach (DevExpress.XtraBars.LinkPersistInfo linkPersistInfo in this.ppmAdd.LinksPersistInfo) {
-                agenda = ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda((KodAgenda)linkPersistInfo.Item.Tag);
+                agenda = ModuleRegister.ObjectRegister.GetAgenda((KodAgenda)linkPersistInfo.Item.Tag);
                 linkPersistInfo.Item.ImageIndex = agenda.ImageIndex;                                
                 linkPersistInfo.Item.Caption= agenda.PresentCaption;
             }
@@ -143,7 +143,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
             // One list form is created per agenda and reused, so its transfer handler is attached
             // only once per agenda.
             if (!ListForms.ContainsKey(kodAgenda)) {
-                frmList form = new frmList(ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(kodAgenda), ListFormShowState.SelectGrid);
+                frmList form = new frmList(ModuleRegister.ObjectRegister.GetAgenda(kodAgenda), ListFormShowState.SelectGrid);
                 form.OnRecordTransfer += new RecordTransferEventHandler(ListForm_OnRecordTransfer);
 
                 ListForms.Add(kodAgenda, form);
@@ -199,7 +199,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 
             this.Add((KodAgenda)e.Item.Tag);
         }
-        private void ListForm_OnRecordTransfer(frmList sender, RecordTransferEventArgs e) {
+        private void ListForm_OnRecordTransfer(object sender, RecordTransferEventArgs e) {
             bool added = false;
 
             foreach (ListRecord listRecord in e.Records) {

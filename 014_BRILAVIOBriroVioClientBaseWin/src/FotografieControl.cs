@@ -12,10 +12,8 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraLayout;
 
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
-using BRILAVIO.BriroVio.Client.GlobalWin.Asd;
+using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
-using BRILAVIO.BriroVio.Client.GlobalWin.Controls.ComboBoaxProvider;
 
 namespace BRILAVIO.BriroVio.Client.BaseWin
 {

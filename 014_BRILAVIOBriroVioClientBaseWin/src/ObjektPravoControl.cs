@@ -5,12 +5,10 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraLayout;
     using DevExpress.XtraTab;
     using DevExpress.XtraTreeList;
@@ -18,13 +16,11 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
     using DevExpress.XtraTreeList.Data;
     using DevExpress.XtraTreeList.Nodes;
     using BRILAVIO.BriroVio.Client.Base;
-    using BRILAVIO.BriroVio.Client.Base.ParamValues;
     using BRILAVIO.BriroVio.Client.BaseObjects;
     using BRILAVIO.BriroVio.Client.Global;
     using BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister;
     using BRILAVIO.BriroVio.Client.GlobalWin;
     using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
-    using BRILAVIO.BriroVio.Client.GlobalWin.Params;
     using BRILAVIO.Controls.DevExpr.XtraEditors.Repository;
     using System;
     using System.Collections.Generic;
@@ -42,18 +38,18 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 
         /// <summary>
         /// The order of this list sets the order of the menu entries and the VisibleIndex of the
-        /// option columns. RightType comes first and gets no column.
+        /// option columns. All comes first and gets no column.
         /// </summary>
         private List<ObjektPravoType> objektPravoTypes = new List<ObjektPravoType>
         {
-            ObjektPravoType.RightType,
-            ObjektPravoType.ShowRightType,
-            ObjektPravoType.AddRightType,
-            ObjektPravoType.ChangeRightType,
-            ObjektPravoType.EraseRightType,
-            ObjektPravoType.EditStructureRightType,
-            ObjektPravoType.EditAccessRightType,
-            ObjektPravoType.WatchDataType
+            ObjektPravoType.All,
+            ObjektPravoType.Show,
+            ObjektPravoType.New,
+            ObjektPravoType.Edit,
+            ObjektPravoType.Delete,
+            ObjektPravoType.EditStructure,
+            ObjektPravoType.EditAccess,
+            ObjektPravoType.WatchData
         };
         private PopupMenu popupMenuObjekty;
         private BarSubItem popupMenuItemAdd;
@@ -126,10 +122,10 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 
                         this.barManager.Items.Add(item);
 
-                        // BeginGroup on ShowRightType puts a separator between the RightType entry
+                        // BeginGroup on Show puts a separator between the All entry
                         // and the individual rights. Ids come from GetNewItemId so they do not
                         // collide with the designer's item ids.
-                        this.popupMenuItemAdd.AddItem(item).BeginGroup = objektPravoType == ObjektPravoType.ShowRightType;
+                        this.popupMenuItemAdd.AddItem(item).BeginGroup = objektPravoType == ObjektPravoType.Show;
                     }
                 }
                 return this.popupMenuItemAdd;
@@ -156,7 +152,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 
                         this.barManager.Items.Add(item);
 
-                        this.popupMenuItemRemove.AddItem(item).BeginGroup = objektPravoType == ObjektPravoType.ShowRightType;
+                        this.popupMenuItemRemove.AddItem(item).BeginGroup = objektPravoType == ObjektPravoType.Show;
                     }
                 }
                 return this.popupMenuItemRemove;
@@ -261,7 +257,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 
                     foreach (ObjektPravoType objektPravoType in this.objektPravoTypes)
                     {
-                        if (objektPravoType != ObjektPravoType.RightType)
+                        if (objektPravoType != ObjektPravoType.All)
                         {
                             c = new TreeListColumn();
                             c.ColumnEdit = this.RpsImageBoxPravoTree;
@@ -270,10 +266,10 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
                             // Tree option cells are unbound integers edited with the four-state
                             // image combo.
                             c.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.Integer;
-                            // The index comes from objektPravoTypes, so RightType's index 0 is
+                            // The index comes from objektPravoTypes, so All's index 0 is
                             // skipped and the options take 1 to 7, next to the Nazev column.
                             // FieldName follows "Option" + enum name, for example
-                            // "OptionShowRightType".
+                            // "OptionShow".
                             c.VisibleIndex = this.objektPravoTypes.IndexOf(objektPravoType);
                             c.Width = 50;
                             c.OptionsColumn.AllowSort = false;
@@ -298,7 +294,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 
                     foreach (ObjektPravoType objektPravoType in this.objektPravoTypes)
                     {
-                        if (objektPravoType != ObjektPravoType.RightType)
+                        if (objektPravoType != ObjektPravoType.All)
                         {
                             c = new GridColumn();
                             c.ColumnEdit = this.RpsImageBoxPravoGrid;
@@ -388,7 +384,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
                 this.BindingSourceFilter.DataSource = value.FilterOptions;
                 this.BindingSourceFilter.ResetBindings(false);
 
-                // SetNodeText has to run after the tree is bound. It writes each item's Nazev()
+                // SetNodeText has to run after the tree is bound. It writes each item's Nazev
                 // into that item's node by IdRecord.
                 SetNodeText();
 
@@ -410,7 +406,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
             foreach (ObjektPravoItem directOption in this.DataSource.DirectOptions)
             {
                 tln = this.trlPravoObjektDirect.FindNodeByKeyID(directOption.IdRecord);
-                tln.SetValue("Nazev", directOption.Nazev());
+                tln.SetValue("Nazev", directOption.Nazev);
             }
         }
 
@@ -704,7 +700,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
         }
 
         /// <summary>
-        /// Maps a right type to the matching option value of an item. RightType and any unlisted
+        /// Maps a right type to the matching option value of an item. All and any unlisted
         /// type return -1.
         /// </summary>
         private int GetOptionValue(ObjektPravoItem item, ObjektPravoType objektPravoType)
@@ -713,25 +709,25 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 
             switch (objektPravoType)
             {
-                case ObjektPravoType.ShowRightType :
+                case ObjektPravoType.Show :
                     result = item.OptionShow;
                     break;
-                case ObjektPravoType.AddRightType:
+                case ObjektPravoType.New:
                     result = item.OptionNew;
                     break;
-                case ObjektPravoType.ChangeRightType:
+                case ObjektPravoType.Edit:
                     result = item.OptionEdit;
                     break;
-                case ObjektPravoType.EraseRightType:
+                case ObjektPravoType.Delete:
                     result = item.OptionDelete;
                     break;
-                case ObjektPravoType.EditStructureRightType:
+                case ObjektPravoType.EditStructure:
                     result = item.OptionEditStructure;
                     break;
-                case ObjektPravoType.EditAccessRightType:
+                case ObjektPravoType.EditAccess:
                     result = item.OptionEditAccess;
                     break;
-                case ObjektPravoType.WatchDataType:
+                case ObjektPravoType.WatchData:
                     result = item.OptionWatchData;
                     break;
                 default:
@@ -755,10 +751,10 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 
             switch (this.PravoObjektType)
             {
-                case PravoObjektType.RelatedToPerson:
+                case PravoObjektType.Osoba:
                     this.fctFilter.SourceControl = this.FilterSourceControlOsoba;
                     break;
-                case PravoObjektType.RelatedToVehicle:
+                case PravoObjektType.Vozidlo:
                     this.fctFilter.SourceControl = this.FilterSourceControlVozidlo;
                     break;
                 default:

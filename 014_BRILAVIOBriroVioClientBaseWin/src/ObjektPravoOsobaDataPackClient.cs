@@ -62,14 +62,14 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
             {
                 frmDialogObjektPravoResult frmResult = new frmDialogObjektPravoResult(
                     (Uzivatel)DataPack.ParentRecord,
-                    PravoObjektType.OSOBA);
+                    PravoObjektType.Osoba);
                 frmResult.ShowDialog(EmbeddedControl.UserControl.FindForm());
             }
             if (DataPack.ParentRecord is Role)
             {
                 frmDialogObjektPravoResult frmResult = new frmDialogObjektPravoResult(
                     (Role)DataPack.ParentRecord,
-                    PravoObjektType.OSOBA);
+                    PravoObjektType.Osoba);
                 frmResult.ShowDialog(EmbeddedControl.UserControl.FindForm());
             }
         }

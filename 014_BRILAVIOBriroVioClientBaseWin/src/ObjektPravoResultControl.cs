@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraEditors.Controls;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
+using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using BRILAVIO.BriroVio.Client.Base;
 using DevExpress.XtraTreeList.Data;
 
@@ -12,18 +12,18 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
     public partial class ObjektPravoResultControl : UserControl
     {
         /// <summary>
-        /// This order sets the column order; Nemame stays first and never gets a column.
+        /// This order sets the column order; All stays first and never gets a column.
         /// </summary>
         private List<ObjektPravoType> objektPravoTypes = new List<ObjektPravoType>()
         {
-            ObjektPravoType.Nemame,
-            ObjektPravoType.Select,
-            ObjektPravoType.Read,
-            ObjektPravoType.Write,
-            ObjektPravoType.Insert,
+            ObjektPravoType.All,
+            ObjektPravoType.Show,
+            ObjektPravoType.New,
+            ObjektPravoType.Edit,
             ObjektPravoType.Delete,
-            ObjektPravoType.Administrate,
-            ObjektPravoType.Control
+            ObjektPravoType.EditStructure,
+            ObjektPravoType.EditAccess,
+            ObjektPravoType.WatchData
         };
 
         private List<TreeListColumn> optionTreeColumns;
@@ -69,17 +69,17 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 
                     foreach (ObjektPravoType objektPravoType in this.objektPravoTypes)
                     {
-                        if (objektPravoType != ObjektPravoType.Nemame)
+                        if (objektPravoType != ObjektPravoType.All)
                         {
                             clmOption = new TreeListColumn();
                             // Every right column shares this one editor instance.
                             clmOption.ColumnEdit = RpsImageBoxPravo;
-                            // Field names follow the right, e.g. "OptionSelect".
+                            // Field names follow the right, e.g. "OptionShow".
                             clmOption.FieldName = string.Format("Option{0}", objektPravoType.ToString());
                             clmOption.Name = string.Format("colDirect{0}", clmOption.FieldName);
                             clmOption.UnboundType = UnboundColumnType.Integer;
-                            // Columns take their position in objektPravoTypes; Nemame sits at
-                            // index 0 and gets no column, so Select lands at 1, right after the
+                            // Columns take their position in objektPravoTypes; All sits at
+                            // index 0 and gets no column, so Show lands at 1, right after the
                             // designer's name column at 0.
                             clmOption.VisibleIndex = this.objektPravoTypes.IndexOf(objektPravoType);
                             clmOption.Width = 50;

@@ -13,12 +13,12 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
     {
         private Cinnost cinnost;
         private System.ComponentModel.IContainer components;
-        private Dictionary<string, Controls.LayoutControlEditItem> items;
+        private Dictionary<string, GlobalWin.Controls.LayoutControlEditItem> items;
 
         public frmEditCinnost(Agenda agenda, EditRecord lastHistoryRecord)
             : base(agenda, lastHistoryRecord)
         {
-            items = new Dictionary<string, Controls.LayoutControlEditItem>();
+            items = new Dictionary<string, GlobalWin.Controls.LayoutControlEditItem>();
             items.Add("Cislo", GetLayoutControlEditItemByPropertyName("Cislo"));
             items.Add("Popis", GetLayoutControlEditItemByPropertyName("Popis"));
             items.Add("DatumOd", GetLayoutControlEditItemByPropertyName("DatumOd"));
@@ -26,7 +26,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
             items.Add("Poznamka", GetLayoutControlEditItemByPropertyName("Poznamka"));
             items.Add("Typ", GetLayoutControlEditItemByPropertyName("Typ"));
 
-            items["Cislo"].Control.Enabled = false;
+            items["Cislo"].Control.UserControl.Enabled = false;
 
             this.bbiZaznamSmazat.Caption = ResourceManager.ObjectRM.GetString("FormMenuItem_bbiZaznamStornovat");
 
@@ -83,24 +83,24 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
             // note editable, and their dates stay locked whatever the type.
             if (EditRecord.IsNew || (EditRecord.IsNewCopy))
             {
-                items["Cislo"].Control.Enabled = false;
-                items["Typ"].Control.Enabled = true;
-                items["Popis"].Control.Enabled = true;
+                items["Cislo"].Control.UserControl.Enabled = false;
+                items["Typ"].Control.UserControl.Enabled = true;
+                items["Popis"].Control.UserControl.Enabled = true;
 
-                items["Poznamka"].Control.Enabled = true;
+                items["Poznamka"].Control.UserControl.Enabled = true;
 
                 RefreshDatumOdDatumDoItems();
             }
             else
             {
-                items["Cislo"].Control.Enabled = false;
-                items["Typ"].Control.Enabled = false;
-                items["Popis"].Control.Enabled = false;
+                items["Cislo"].Control.UserControl.Enabled = false;
+                items["Typ"].Control.UserControl.Enabled = false;
+                items["Popis"].Control.UserControl.Enabled = false;
 
-                items["DatumOd"].Control.Enabled = false;
-                items["DatumDo"].Control.Enabled = false;
+                items["DatumOd"].Control.UserControl.Enabled = false;
+                items["DatumDo"].Control.UserControl.Enabled = false;
 
-                items["Poznamka"].Control.Enabled = true;
+                items["Poznamka"].Control.UserControl.Enabled = true;
             }
         }
 
@@ -237,22 +237,22 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
             // the value is cleared, so a type change drops dates the new type does not use.
             if ((cinnost != null) && (cinnost.Typ != null) && (cinnost.Typ.DatumOd))
             {
-                items["DatumOd"].Control.Enabled = true;
+                items["DatumOd"].Control.UserControl.Enabled = true;
             }
             else
             {
-                items["DatumOd"].Control.EditValue = null;
-                items["DatumOd"].Control.Enabled = false;
+                ((DevExpress.XtraEditors.BaseEdit)items["DatumOd"].Control.UserControl).EditValue = null;
+                items["DatumOd"].Control.UserControl.Enabled = false;
             }
 
             if ((cinnost != null) && (cinnost.Typ != null) && (cinnost.Typ.DatumDo))
             {
-                items["DatumDo"].Control.Enabled = true;
+                items["DatumDo"].Control.UserControl.Enabled = true;
             }
             else
             {
-                items["DatumDo"].Control.EditValue = null;
-                items["DatumDo"].Control.Enabled = false;
+                ((DevExpress.XtraEditors.BaseEdit)items["DatumDo"].Control.UserControl).EditValue = null;
+                items["DatumDo"].Control.UserControl.Enabled = false;
             }
         }
 

@@ -8,9 +8,9 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 {
     public class frmEditObjekt : frmEdit
     {
-        private Controls.LayoutControlEditItem itemEditStructure;
+        private GlobalWin.Controls.LayoutControlEditItem itemEditStructure;
 
-        private Controls.LayoutControlEditItem itemEditAccess;
+        private GlobalWin.Controls.LayoutControlEditItem itemEditAccess;
         
         private System.ComponentModel.IContainer components;
 
@@ -95,7 +95,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
                 frmListObjekt objektList = ParentList as frmListObjekt;
                 if ((objektList.FocusedOrganizacniStruktura != null))
                 {
-                    Base.OrganizacniStruktura baseStructure = new Base.OrganizacniStrukturaClient().Get((ParentList as frmListObjekt).FocusedOrganizacniStruktura.IdRecord, AppManager.ObjectAM.IdUser, false);
+                    Base.OrganizacniStruktura baseStructure = new Base.OrganizacniStrukturaClient().Get((ParentList as frmListObjekt).FocusedOrganizacniStruktura.Id, AppManager.ObjectAM.IdUser, false);
                     if (Agenda.KodAgenda == KodAgenda.Osoba)
                     {
                         ((Base.Osoba)EditRecord).OrganizacniStruktura = baseStructure;
@@ -105,7 +105,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
                         ((Base.Vozidlo)EditRecord).OrganizacniStruktura = baseStructure;
                     }
 
-                    ((Controls.TransferEdit)(itemEditStructure.Control.UserControl)).EditValue = 
+                    ((GlobalWin.Controls.TransferEdit)(itemEditStructure.Control.UserControl)).EditValue = 
                         (EditRecord)baseStructure;
                 }
             }

@@ -9,7 +9,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 {
     public class frmEditOrganizacniStruktura : frmEdit
     {
-        private Controls.LayoutControlEditItem itemEditStructure;
+        private GlobalWin.Controls.LayoutControlEditItem itemEditStructure;
 
         private System.ComponentModel.IContainer components;
 
@@ -26,7 +26,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
             {
                 // The parent-unit field stays editable only when a parent unit is set, so a
                 // top-level unit cannot be given a parent here.
-                itemEditStructure.Control.Enabled = (((Base.OrganizacniStruktura)editRecord).NadStruktura != null);
+                itemEditStructure.Control.UserControl.Enabled = (((Base.OrganizacniStruktura)editRecord).NadStruktura != null);
             }
         }
 
@@ -47,7 +47,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
                     (EditRecord as Base.OrganizacniStruktura).NadStruktura = new OrganizacniStrukturaClient().Get((Guid)idStrukturaNad, AppManager.ObjectAM.IdUser, false);
                 }
 
-                ((Controls.TransferEdit)(itemEditStructure.Control.UserControl)).EditValue =
+                ((GlobalWin.Controls.TransferEdit)(itemEditStructure.Control.UserControl)).EditValue =
                     (EditRecord)(EditRecord as Base.OrganizacniStruktura).NadStruktura;
             }
         }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.Global;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
+using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using BRILAVIO.BriroVio.Client.Base;
 using System.Windows.Forms;

@@ -3,7 +3,7 @@ using DevExpress.XtraGrid;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.Base;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
+using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;

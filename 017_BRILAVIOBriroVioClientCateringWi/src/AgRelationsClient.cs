@@ -69,7 +69,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             if (!(base.DataPack.ParentRecord is Pokrm)) return;
 
             // Pokrm
-            ((FotografieControl)base.EmbeddedControl).Agenda = KodAgenda.AG033_Pokrm;
+            ((BRILAVIO.BriroVio.Client.BaseWin.FotografieControl)base.EmbeddedControl).Agenda = KodAgenda.AG033_Pokrm;
         }
         #endregion
     }
@@ -190,14 +190,13 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         {
             // Nothing is set until the data pack, its parent record and the control all exist.
             if (base.DataPack == null || base.EmbeddedControl == null || base.DataPack.ParentRecord == null) return;
-            // Only a Kategorie parent sets AG038_SeznamParametru, and the control must then be a
-            // KategorieSeznamParametruGrid. Other parents leave it untouched.
+            // Only a Kategorie parent sets AG038_SeznamParametru. Other parents leave it untouched.
             if (!(base.DataPack.ParentRecord is Kategorie)) return;
 
             // Kategorie
             if (base.DataPack.ParentRecord is Kategorie)
             {
-                ((KategorieSeznamParametruGrid)base.EmbeddedControl).Agenda = KodAgenda.AG038_SeznamParametru;
+                base.EmbeddedControl.Agenda = KodAgenda.AG038_SeznamParametru;
             }
         }
         #endregion

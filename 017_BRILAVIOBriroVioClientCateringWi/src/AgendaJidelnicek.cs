@@ -5,7 +5,6 @@ using BRILAVIO.BriroVio.Client.Catering;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.Global;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
@@ -288,7 +287,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             DateTime dennik_maxdate = new DateTime(9999, 5, 5);
             if ((jidelnicek.Den < dennik_mindate) || (jidelnicek.Den > dennik_maxdate))
             {
-                XtraMessageBox.Show(ResourceManager.ObjectRM.GetString("Echo_Error_Date_Format"), ResourceManager.ObjectRM.GetString("Catering_Jidelnicek_MessageBoxCaption"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                DevExpress.XtraEditors.XtraMessageBox.Show(ResourceManager.ObjectRM.GetString("Echo_Error_Date_Format"), ResourceManager.ObjectRM.GetString("Catering_Jidelnicek_MessageBoxCaption"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return false;
             }
             return true;

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
+using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using BRILAVIO.BriroVio.Client.Catering;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.GlobalWin;
@@ -427,16 +427,9 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             txtCastkaDPH.Text = Math.Round(CastkaDPH,2).ToString();
             txtZakladDPH.Text = Math.Round(ZakladDPH,2).ToString();
             txtSazbaDPH.Text = Math.Round(SazbaDPH,2).ToString();
-            // In the subsidy dialog, the recomputed full price is passed on. This depends on the
-            // control being placed two levels below a frmDialogPrispevekCena; any other parent
-            // makes the cast throw.
-            if (zdrojFormular == ZdrojForm.PrispevekCena)
-            {
-                frmDialogPrispevekCena prispevek;
-                prispevek = (frmDialogPrispevekCena)this.Parent.Parent;
-                prispevek.CenaProStravnika = Convert.ToDecimal(txtPlnaCena.Text);
-
-            }
+            // The subsidy dialog (frmDialogPrispevekCena, the only one that sets
+            // ZdrojForm.PrispevekCena and took the recomputed full price here) belongs to the
+            // category screens of another version, which are left out of this build.
 
         }
 

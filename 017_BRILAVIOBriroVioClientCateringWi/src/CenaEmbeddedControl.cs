@@ -6,15 +6,11 @@ using DevExpress.XtraEditors;
 using BRILAVIO.BriroVio.Client.Catering;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister;
-using BRILAVIO.BriroVio.Client.GlobalWin.Factory;
-using BRILAVIO.Dx.Controls;
-using BRILAVIO.DevExpress.Controls;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
-using BRILAVIO.BriroVio.Client.GlobalWin.LanguageResource;
 
 namespace BRILAVIO.BriroVio.Client.CateringWin
 {
+using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
     /// <summary>
     /// Embedovaný control typu Ceny
     /// </summary>

@@ -1,6 +1,5 @@
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Catering.Events;
-using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -215,7 +215,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             
             // Plain add-ons have no order code or ordered count, so those columns are hidden for
             // them.
-            if (druhPokrmu == BRILAVIO.BriroVio.Client.Catering.DruhPokrmuEnum.DoplnekJidla)
+            if (druhPokrmu == BRILAVIO.BriroVio.Client.Catering.DruhPokrmuEnum.Pridavek)
             {
                 this.colObjKod.Visible = false;
                 this.colObjednano.Visible = false;
@@ -236,7 +236,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         private BRILAVIO.BriroVio.Client.Catering.DruhJidla GetDruhJidla()
         {
             BRILAVIO.BriroVio.Client.Catering.DruhJidla druhJidla = null;
-            if (druhPokrmu != BRILAVIO.BriroVio.Client.Catering.DruhPokrmuEnum.DoplnekJidla)
+            if (druhPokrmu != BRILAVIO.BriroVio.Client.Catering.DruhPokrmuEnum.Pridavek)
             {
                 BRILAVIO.BriroVio.Client.Catering.JidelnicekDetail jDetail;
                 JidelnicekTabControl tabControlParent = (JidelnicekTabControl)this.Parent.Parent.Parent;
@@ -275,7 +275,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         /// </summary>
         protected void SetChangedData()
         {
-            if (druhPokrmu != BRILAVIO.BriroVio.Client.Catering.DruhPokrmuEnum.DoplnekJidla)
+            if (druhPokrmu != BRILAVIO.BriroVio.Client.Catering.DruhPokrmuEnum.Pridavek)
             {
                 GetJidelnicekTabControl().ThrowDataChanded();
             }
@@ -292,7 +292,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 
         protected void RefreshData()
         {
-            if (druhPokrmu != BRILAVIO.BriroVio.Client.Catering.DruhPokrmuEnum.DoplnekJidla)
+            if (druhPokrmu != BRILAVIO.BriroVio.Client.Catering.DruhPokrmuEnum.Pridavek)
                 GetJidelnicekTabControl().RefreshData();
         }
 
@@ -327,7 +327,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             newDoplnek.Cena.IsNew = true;
 
             // Plain add-ons belong to no existing dish, so they get their own dish id.
-            if (druhPokrmu == BRILAVIO.BriroVio.Client.Catering.DruhPokrmuEnum.DoplnekJidla)
+            if (druhPokrmu == BRILAVIO.BriroVio.Client.Catering.DruhPokrmuEnum.Pridavek)
                 newDoplnek.IdJidlo = Guid.NewGuid();
 
             frmJidlo = new frmDialogDoplnekJidla(newDoplnek, this.druhPokrmu, idJidelnicek);

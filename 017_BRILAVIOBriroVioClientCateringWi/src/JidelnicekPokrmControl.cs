@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
     using BRILAVIO.BriroVio.Client.Global;
     using BRILAVIO.BriroVio.Client.GlobalWin;
     using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
-    using BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
+    using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
     
 
     public partial class JidelnicekPokrmControl : SpecialControl
@@ -156,7 +156,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             {
                 this.lblTyp.Text = ObjectRM.GetString( "Catering_PokrmControl_TypJidla" );
             }
-            else if (typDetailu == TypDetailuEnum.DoplnekJidla)
+            else if (typDetailu == TypDetailuEnum.Doplnek)
             {
                 this.lblTyp.Text = ObjectRM.GetString( "Catering_PokrmControl_DruhPokrmu" );
             }            
@@ -218,7 +218,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     return jidlo;
                 }
             }
-            else if (typDetailu == TypDetailuEnum.DoplnekJidla)
+            else if (typDetailu == TypDetailuEnum.Doplnek)
             {
                 if (doplnek != null)
                 {
@@ -287,7 +287,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 }
 
             }
-            else if ( TypDetailu == TypDetailuEnum.DoplnekJidla )
+            else if ( TypDetailu == TypDetailuEnum.Doplnek )
             {
                 doplnek = ( DoplnekJidla ) value;
                 if ( doplnek != null )

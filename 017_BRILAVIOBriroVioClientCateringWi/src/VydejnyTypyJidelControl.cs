@@ -167,7 +167,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 		/// <summary>
 		/// Převzetí vybraných záznamů.
 		/// </summary>
-		void ListForm_OnRecordTransfer(frmList sender, RecordTransferEventArgs e)
+		void ListForm_OnRecordTransfer(object sender, RecordTransferEventArgs e)
 		{
 			bool bInvalidate = false;
 
@@ -300,7 +300,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SkupinaPokrmuPokrmyControl));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(VydejnyTypyJidelControl));
 			this.lbcLinky = new BRILAVIO.Controls.DevExpr.XtraEditors.ListBoxControl();
 			this.barManager = new BRILAVIO.BriroVio.Client.GlobalWin.Controls.BarManagerEnable(this.components);
 			this.bar = new DevExpress.XtraBars.Bar();

@@ -67,7 +67,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         private void SetValue()
         {
             jidelnicekPokrmControl1.DruhPokrmu = druhPokrmu;
-            jidelnicekPokrmControl1.TypDetailu = TypDetailuEnum.EDIT;
+            jidelnicekPokrmControl1.TypDetailu = TypDetailuEnum.Doplnek;
             jidelnicekPokrmControl1.EditValue = this.doplnek;
             this.chbSoucastJidla.Checked = doplnek.JePovinnaSoucastJidla;
         }
@@ -215,7 +215,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             this.jidelnicekPokrmControl1.Name = "jidelnicekPokrmControl1";
             this.jidelnicekPokrmControl1.Size = new System.Drawing.Size(762, 410);
             this.jidelnicekPokrmControl1.TabIndex = 0;
-            this.jidelnicekPokrmControl1.TypDetailu = TypDetailuEnum.VIEW;
+            this.jidelnicekPokrmControl1.TypDetailu = TypDetailuEnum.Doplnek;
             // 
             // frmDialogDoplnekJidla
             // 

@@ -47,7 +47,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             this.jidelnicekPokrmControl1.Name = "jidelnicekPokrmControl1";
             this.jidelnicekPokrmControl1.Size = new System.Drawing.Size(735, 336);
             this.jidelnicekPokrmControl1.TabIndex = 0;
-            this.jidelnicekPokrmControl1.TypDetailu = BRILAVIO.BriroVio.Client.Catering.TypDetailuEnum.Buffer;
+            this.jidelnicekPokrmControl1.TypDetailu = BRILAVIO.BriroVio.Client.Catering.TypDetailuEnum.Jidlo;
             this.jidelnicekPokrmControl1.Load += new System.EventHandler(this.jidelnicekPokrmControl1_Load);
             // 
             // lblVolitelnePrilohy

@@ -134,9 +134,9 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 		/// </summary>
 		private void SetValue()
 		{
-			jidelnicekPokrmControl1.DruhPokrmu = DruhPokrmuEnum.Jidlo;
+			jidelnicekPokrmControl1.DruhPokrmu = DruhPokrmuEnum.HlavniJidlo;
 			jidelnicekPokrmControl1.EditValue = jidlo;
-			jidelnicekEditListControl1.DruhPokrmu = DruhPokrmuEnum.Doplnek;
+			jidelnicekEditListControl1.DruhPokrmu = DruhPokrmuEnum.Pridavek;
 			jidelnicekEditListControl1.EditValue = jidlo.Prilohy;
 			// Once any portions are ordered, the dish control is told the meal counts as not
 			// orderable for editing.
@@ -237,7 +237,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     // The new dish is created as an active main-meal dish, using the meal's name
                     // and description.
                     Pokrm saveP = new Pokrm(Guid.NewGuid());
-                    saveP.DruhPokrmu = (int)DruhPokrmuEnum.Jidlo;
+                    saveP.DruhPokrmu = (int)DruhPokrmuEnum.HlavniJidlo;
                     saveP.Nazev = j.NazevJidla;
                     saveP.Stav = true;
                     saveP.UpresneniNazvu = j.PopisJidla;

@@ -14,7 +14,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
     /// uživatel ve stavovém řádku. Program je vytvoří po přihlášení; cancel je true, když se má
     /// okno spustit.
     /// </summary>
-    public class frmMain : XtraForm
+    public class frmMain : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         public event EventHandler OnConstruct;
 
@@ -52,6 +52,11 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             statusStrip.Items.Add(new ToolStripStatusLabel(userName));
             Controls.Add(statusStrip);
 
+            // Modules add their own pages (e.g. the card reader's) to the ribbon.
+            Ribbon = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            Ribbon.Dock = DockStyle.Top;
+            Controls.Add(Ribbon);
+
             navigator = new ApplicationNavigator();
             navigator.Dock = DockStyle.Left;
             navigator.Width = 220;
@@ -68,6 +73,14 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         /// Formuláře agend jsou okna MDI, ne záložky.
         /// </summary>
         public bool IsTabMDI { get { return false; } }
+
+        /// <summary>
+        /// Texts of the ribbon pages from the resources (after a module adds a page).
+        /// </summary>
+        public void Localize()
+        {
+            ResourceManager.ObjectRM.Localize(Ribbon);
+        }
 
         /// <summary>
         /// Plocha okna MDI, ve které se formuláře seznamů kaskádují.

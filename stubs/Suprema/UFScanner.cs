@@ -28,6 +28,11 @@ namespace Suprema
         }
 
         public bool FingerOn { get; private set; }
+
+        /// <summary>
+        /// The captured frame: with no sensor, the finger's bytes drawn as grey pixels, 16 a row.
+        /// </summary>
+        public System.Drawing.Bitmap ImageFrame { get; set; }
     }
 
     public class UFScannerManager
@@ -168,6 +173,12 @@ namespace Suprema
             if (handler == null)
                 return;
             UFScannerCaptureEventArgs args = new UFScannerCaptureEventArgs(true);
+            if (finger.Length > 0)
+            {
+                args.ImageFrame = new System.Drawing.Bitmap(16, (finger.Length + 15) / 16);
+                for (int i = 0; i < finger.Length; i++)
+                    args.ImageFrame.SetPixel(i % 16, i / 16, System.Drawing.Color.FromArgb(finger[i], finger[i], finger[i]));
+            }
             if (synchronizer != null)
                 synchronizer.Invoke(handler, new object[] { this, args });
             else

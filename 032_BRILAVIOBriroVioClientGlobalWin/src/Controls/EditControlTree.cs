@@ -8,6 +8,13 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
     /// </summary>
     public class EditControlTree : BRILAVIO.Controls.DevExpr.XtraTreeList.TreeList, IEditAble
     {
+        public event System.EventHandler FocusedRecordChanged;
+
+        public EditControlTree()
+        {
+            FocusedNodeChanged += delegate { if (FocusedRecordChanged != null) FocusedRecordChanged(this, System.EventArgs.Empty); };
+        }
+
         public bool EditAble
         {
             get { return OptionsBehavior.Editable; }

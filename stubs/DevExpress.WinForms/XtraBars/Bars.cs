@@ -457,7 +457,9 @@ namespace DevExpress.XtraBars
     public Point FloatLocation { get; set; }
     public Size FloatSize { get; set; }
     public BarOptions OptionsBar { get; private set; }
-    public bool Visible { get; set; }
+    private bool visible;
+    /// <summary>Shown or hidden; a change after the bars are placed places them again.</summary>
+    public bool Visible { get { return visible; } set { if (visible == value) return; visible = value; if (Manager != null) Manager.BarVisibleChanged(); } }
     public StandaloneBarDockControl StandaloneBarDockControl { get; set; }
     public BarItemLinkCollection ItemLinks { get { return itemLinks; } }
     public LinksInfo LinksPersistInfo { get { return linksPersistInfo; } }
@@ -533,6 +535,8 @@ namespace DevExpress.XtraBars
   public class StandaloneBarDockControl : BarDockControl
   {
     public StandaloneBarDockControl() { DockStyle = BarDockStyle.Standalone; AutoSize = false; }
+    /// <summary>In a layout control the dock sizes itself to its bars.</summary>
+    public bool AutoSizeInLayoutControl { get { return AutoSize; } set { AutoSize = value; } }
   }
 
   public class BarAndDockingController : Component, ISupportInitialize
@@ -597,13 +601,21 @@ namespace DevExpress.XtraBars
     /// <summary>Puts each bar into the dock control of its dock style (or its standalone dock control).</summary>
     public void ShowBars()
     {
+      // The designers add the manager's four dock controls in the order top, bottom, left, right and
+      // mostly set no dock style on them; such a one takes the side of its place in that order.
+      BarDockStyle[] sides = { BarDockStyle.Top, BarDockStyle.Bottom, BarDockStyle.Left, BarDockStyle.Right };
+      int side = 0;
       foreach (BarDockControl dock in dockControls)
       {
+        if (!(dock is StandaloneBarDockControl) && side < sides.Length && dock.DockStyle == BarDockStyle.None) dock.DockStyle = sides[side];
+        if (!(dock is StandaloneBarDockControl)) side++;
         dock.Manager = this;
         if (dock is StandaloneBarDockControl) dock.ShowBars(FindBars(b => b.DockStyle == BarDockStyle.Standalone && b.StandaloneBarDockControl == dock));
         else dock.ShowBars(FindBars(b => b.DockStyle == dock.DockStyle && b.DockStyle != BarDockStyle.Standalone));
       }
     }
+
+    internal void BarVisibleChanged() { if (form != null && initCount == 0) ShowBars(); }
 
     private List<Bar> FindBars(Predicate<Bar> match) { var r = new List<Bar>(); foreach (var b in bars) if (b.Visible && match(b)) r.Add(b); return r; }
 

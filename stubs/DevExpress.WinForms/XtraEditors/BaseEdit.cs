@@ -114,6 +114,9 @@ namespace DevExpress.XtraEditors
       if (EditValueChanging != null) EditValueChanging(this, e);
     }
 
+    /// <summary>Raises the change of the value when the editor changed it in place.</summary>
+    protected void RaiseEditValueChanged() { OnEditValueChanged(); }
+
     protected virtual void OnEditValueChanged()
     {
       Properties.RaiseEditValueChanged(this);

@@ -28,6 +28,9 @@ namespace DevExpress.XtraGrid.Columns
         internal ColumnView view;
         internal bool placeOnAdd;
 
+        /// <summary>Position of the column in its view's columns; -1 when it is in none.</summary>
+        public int ColumnHandle { get { return view == null ? -1 : view.Columns.IndexOf(this); } }
+
         public GridColumn()
         {
             OptionsColumn = new OptionsColumn();

@@ -236,6 +236,7 @@ namespace DevExpress.XtraEditors.Controls
   public class CloseUpEventArgs : EventArgs
   {
     public CloseUpEventArgs(object value, bool acceptValue) { Value = value; AcceptValue = acceptValue; }
+    public CloseUpEventArgs(object value) : this(value, true) { }
     public object Value { get; set; }
     public bool AcceptValue { get; set; }
   }

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using BRILAVIO.BriroVio.Client.Catering;
+using BRILAVIO.BriroVio.Client.CateringWin;
+using BRILAVIO.BriroVio.Client.Global;
+using Xunit;
+
+namespace BriroVio.Tests
+{
+    public class CateringWinTests
+    {
+        private static CenaStrukturovana Cena(decimal plnaCena)
+        {
+            return new CenaStrukturovana(Guid.NewGuid()) { PlnaCena = plnaCena, SazbaDPH = 15, CastkaPotraviny = 30 };
+        }
+
+        [Fact]
+        public void DruhJidla_ListShowsDeadlineAsDaysAndTimeAndServingAsClock()
+        {
+            var agenda = new AgendaDruhJidla();
+            var record = new ListRecord((int)KodAgenda.DruhJidla, Guid.NewGuid(), 0);
+            record.AddColValue("ObjednaniDo", 2 * 24 * 60 + 13 * 60 + 30);
+            record.AddColValue("VydejOd", 450);
+            Assert.Equal("Dnu předem 2 13:30", agenda.GetListRecordValue(record, new AgendaPrvekItem { AliasColumn = "ObjednaniDo" }));
+            Assert.Equal("07:30", agenda.GetListRecordValue(record, new AgendaPrvekItem { AliasColumn = "VydejOd" }));
+        }
+
+        [Fact]
+        public void Prices_SameAmountsMatchWhateverTheirIds()
+        {
+            Assert.True(JidloEditListControl.vratCenaStrukturovana(Cena(80), Cena(80)));
+            Assert.False(JidloEditListControl.vratCenaStrukturovana(Cena(80), Cena(81)));
+            Assert.False(JidloEditListControl.vratCenaStrukturovana(Cena(80), null));
+        }
+
+        [Fact]
+        public void CopyMenu_AddsOnlyMealsNotYetInTheMenuAsNewUnorderedRecords()
+        {
+            var pokrm = new Pokrm(Guid.NewGuid());
+            var typ = new TypJidla(Guid.NewGuid());
+            Func<string, Jidlo> jidlo = nazev => new Jidlo(Guid.NewGuid()) { Pokrm = pokrm, TypJidla = typ, NazevJidla = nazev, ObjednavaciKod = "A", Cena = Cena(80), NyniObjednano = 5 };
+            var cil = new List<Jidlo> { jidlo("Guláš") };
+            var zdroj = new List<Jidlo> { jidlo("Guláš"), jidlo("Svíčková") };
+            var druh = new DruhJidla(Guid.NewGuid());
+
+            Guid puvodniId = zdroj[1].IdRecord;
+            JidloEditListControl.KopirujJidla(cil, zdroj, druh);
+
+            Assert.Equal(2, cil.Count);
+            Jidlo kopie = cil[1];
+            Assert.Equal("Svíčková", kopie.NazevJidla);
+            Assert.NotEqual(puvodniId, kopie.IdRecord);
+            Assert.True(kopie.IsNew && kopie.Cena.IsNew);
+            Assert.Equal(0, kopie.NyniObjednano);
+            Assert.Same(druh, kopie.DruhJidla);
+        }
+
+        [Fact]
+        public void CopySideDishes_SameSideDishOfAnotherMenuCountsAsPresent()
+        {
+            var pokrm = new Pokrm(Guid.NewGuid());
+            Func<decimal, DoplnekJidla> doplnek = cena => new DoplnekJidla(Guid.NewGuid()) { Pokrm = pokrm, NazevDoplnku = "Rýže", ObjednavaciKod = "R", Cena = Cena(cena) };
+            var seznam = new List<DoplnekJidla> { doplnek(20) };
+            Assert.True(DoplnekEditCopyListControl.myCompare(seznam, doplnek(20)));
+            Assert.False(DoplnekEditCopyListControl.myCompare(seznam, doplnek(25)));
+        }
+    }
+}
