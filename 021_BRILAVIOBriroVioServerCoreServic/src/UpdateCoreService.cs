@@ -196,6 +196,11 @@ WHERE l.ID_GlobalniKonfigurace = IF(bHistory, (SELECT h.ID_GlobalniKonfigurace F
                 Zalozit(objekt[0], objekt[1]);
             }
 
+            AgendaStromZalozit("Core", 2, "Uzivatel Jmeno Login Password Overovani_NT PlatnostOd PlatnostDo Poznamka AutoLogin Blokace CasZmeny sRole AgendaPravo",
+                "Role Nazev PlatnostOd PlatnostDo Poznamka CasZmeny sUzivatele AgendaPravo", "Zurnal Operace Oblast PopisZaznam CasZmeny",
+                "TiskovaSestava Nazev Agenda Definice Poznamka CasZmeny", "GlobalniKonfigurace DBVerze CasZmeny GlobalConfigSystem",
+                "UzivatelskySloupec Agenda Externi NazevSystem NazevUzivatel Definice Poznamka CasZmeny");
+
             if (novaTabulkaUzivatel)
             {
                 VlozitUzivatele(SystemUsers.GetSystemUserId(UzivatelTypSystem.SystemovyUzivatel), "Systémový uživatel", "admin", 1, false);

@@ -474,8 +474,9 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
                 bool isColumn = separator >= 0 || register.GetServerEmbeddedDataPack(alias) == null;
                 string aliasJoin = separator >= 0 ? alias.Substring(0, separator) : isColumn ? "BASE" : alias;
                 int sort = reader.Get<int>("Sort");
-                result.Add(new AgendaPrvekItem(alias, aliasJoin, null, agendaId, reader.Get<int?>("IdPrvek"), 0, sort, null,
-                    reader.Get<string>("ParentField"), isColumn, true));
+                // prvek agendy (join BASE) je základní položkou; každý je vidět v seznamu i v historii a je editovatelný
+                result.Add(new AgendaPrvekItem(alias, aliasJoin, null, agendaId, reader.Get<int?>("IdPrvek"), 100, sort, null,
+                    reader.Get<string>("ParentField"), aliasJoin == "BASE", isColumn, null, true, null) { Sort = sort, ShowInPresentList = true, ShowInHistoryList = true, Editable = true });
             });
             return result;
         }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 
 namespace BRILAVIO.BriroVio.Server.GlobalService
@@ -106,6 +107,41 @@ BEGIN
 		SET RETURN_VALUE = 0;
 	END IF;
 END", t, id, string.Format(doHistorie, "vHist", "ID_Zmenil", "NOW(3)", "1")));
+        }
+
+        /// <summary>
+        /// Strom agend modulu (jednou): radek skupiny "S{skupina}", pod ni kazda agenda "A{id}" zadana jako
+        /// "Agenda Prvek ..." (prvek je sloupec tabulky agendy, "Join|Sloupec" nebo alias datoveho balicku)
+        /// s prvky "A{id}|{prvek}" a pravy "A{id}#{druh}" (kazdy druh OptionTypeAgenda zavisi na Prohlizet).
+        /// </summary>
+        protected void AgendaStromZalozit(string modul, int skupina, params string[] agendy)
+        {
+            if (GetObjectVersion("AgendaStrom" + modul) >= 0)
+            {
+                return;
+            }
+            string sql = @"INSERT IGNORE INTO AgendaStrom (KeyField, ParentField, ColumnAlias, Sort, IsPrvek, IsPravo, IsAgenda, IsSkupina, IdSkupina, IdAgenda, IdPravoTyp, IdPrvek, Zavislost)
+VALUES (@key, @parent, @alias, @sort, @prvek, @pravo, @agenda, @isSkupina, @skupina, @idAgenda, @typ, @idPrvek, @zavislost)";
+            string[] prava = { "Prohlizet", "Novy", "Editovat", "Mazat", "Tisk", "ObnovitZaznam", "EditovatZobrazeni" }; // OptionTypeAgenda 1..7
+            System.Action<string, string, string, int, int, int?, int?, int?> radek = (key, parent, alias, sort, druh, idAgenda, typ, idPrvek) =>
+                DbCommandText(sql, "key", key, "parent", parent, "alias", alias, "sort", sort, "prvek", druh == 0, "pravo", druh == 1, "agenda", druh == 2, "isSkupina", druh == 3,
+                    "skupina", skupina, "idAgenda", idAgenda, "typ", typ, "idPrvek", idPrvek, "zavislost", typ > 1 ? (object)(1 << 1) : null);
+            radek("S" + skupina, null, modul, skupina, 3, null, null, null);
+            foreach (string agenda in agendy)
+            {
+                string[] prvky = agenda.Split(' ');
+                int id = (int)System.Enum.Parse(typeof(KodAgenda), prvky[0]);
+                radek("A" + id, "S" + skupina, prvky[0], id, 2, id, null, null);
+                for (int i = 1; i < prvky.Length; i++)
+                {
+                    radek("A" + id + "|" + prvky[i], "A" + id, prvky[i], i, 0, id, null, i);
+                }
+                for (int typ = 1; typ <= prava.Length; typ++)
+                {
+                    radek("A" + id + "#" + typ, "A" + id, prava[typ - 1], typ, 1, id, typ, null);
+                }
+            }
+            UpdateObjectVersion("AgendaStrom" + modul, 0);
         }
 
         protected static KeyValuePair<string, string> Pair(string jmeno, string sql)

@@ -137,6 +137,23 @@ namespace BriroVio.Tests
         }
 
         [Fact]
+        public void NavigatorGivesItsGroupsAndTheUsersAgendaWithItsColumns()
+        {
+            server.Register();
+            Navigator navigator = new NavigatorClient().Get(Guid.NewGuid());
+            Assert.Equal(new[] { 101, 102, 103 }, navigator.Groups.ConvertAll(g => g.IdGroup).GetRange(0, 3));
+            NavigatorItem users = Assert.Single(navigator.Items, i => i.IdAgenda == (int)KodAgenda.Uzivatel && i.IdGroup < 100);
+            Assert.Null(users.IdParent);
+            Assert.Contains(navigator.Groups, g => g.IdGroup == users.IdGroup);
+            NavigatorItem inAgendy = Assert.Single(navigator.Items, i => i.IdAgenda == (int)KodAgenda.Uzivatel && i.IdGroup == 101);
+            Assert.Contains(navigator.Items, i => i.Id == inAgendy.IdParent && i.ViewType == NavigatorItemViewType.Group);
+
+            List<AgendaPrvekItem> columns = new CommonClient().GetAgendaSloupecAll((int)KodAgenda.Uzivatel, Guid.Empty);
+            Assert.Contains(columns, c => c.Alias == "Login" && c.IsColumn);
+            Assert.Contains(columns, c => c.Alias == "sRole" && !c.IsColumn);
+        }
+
+        [Fact]
         public void ObjectDeleteRightIsTheProcedureResultAndFreeWithoutOne()
         {
             server.Register();
