@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using BRILAVIO.BriroVio.Client.Attendance;
 using BRILAVIO.BriroVio.Client.Global;
+using System.Linq;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.GlobalService;
 
@@ -158,6 +159,9 @@ SELECT s.ID_SpocitaneHodnoty, s.CasZmeny, s.ID_Osoba, s.ID_SeznamIntervalu, s.ID
             {
                 Zalozit(objekt[0], objekt[1]);
             }
+            // strom agend: sloupce tabulky agendy, CasZmeny a datove balicky agendy
+            AgendaStromZalozit("Attendance", 4, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
+                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "Smena" ? " DpSmenaMzdovaSlozka DpModelPracovniDoby" : a[0] == "ModelPracovniDoby" ? " DpModelMzdovaSlozka DpModelSmena" : a[0] == "PolozkaSablony" ? " DpPolozkaSablonyMzdovaSlozka" : a[0] == "PlanovanaSmena" ? " DpPlanovanaSmenaMzdovaSlozka" : a[0] == "SablonaKalendare" ? " DpSablonaPolozkaSablony DpSablonaPlanovanaSmena" : a[0] == "MzdovaSlozka" ? " DpMzdovaSlozkaHlaseniPolozka" : "")).ToArray());
 
             // systémové mzdové složky: základní průchod (přítomnost) a přestávka
             if (noveSlozky)

@@ -5,6 +5,7 @@ using System.Linq;
 using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
+using BRILAVIO.BriroVio.Server.GlobalService;
 
 namespace BRILAVIO.BriroVio.Server.BaseService
 {
@@ -13,7 +14,7 @@ namespace BRILAVIO.BriroVio.Server.BaseService
     /// vazební tabulky datových balíků, procedury struktury a práv k objektům a kořen organizační
     /// struktury; zakládá se při startu serveru (AutoCreateDb). Verze objektů jsou v ObjectVersion.
     /// </summary>
-    public class UpdateBaseService : UpdateDataObjects
+    public class UpdateBaseService : UpdateAgendaObjects
     {
         private static readonly Guid korenStruktury = new Guid("22222222-2222-2222-2222-222222222222");
 
@@ -160,6 +161,9 @@ END" },
             {
                 Zalozit(objekt[0], objekt[1]);
             }
+            // strom agend: sloupce tabulky agendy, CasZmeny a datove balicky agendy
+            AgendaStromZalozit("Base", 1, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
+                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "Osoba" ? " Fotografie ObjektCinnost DpOsobaNakladovyOkruh DpOsobaPracovniJednotka" : a[0] == "Vozidlo" ? " Fotografie ObjektCinnost" : a[0] == "OrganizacniStruktura" ? " ObjektCinnost" : a[0] == "Cinnost" ? " CinnostObjekt" : a[0] == "PracovniJednotka" ? " dpClenJednotky dpVedouciJednotky" : "")).ToArray());
 
             // kořen organizační struktury (jediný uzel bez nadřízeného; jen pod něj se zakládají další)
             if (novaStruktura)
@@ -169,99 +173,6 @@ VALUES (@id, NULL, 'Organizace', NULL, '', '', @zmenil, NOW(3))", "id", korenStr
                 DbCommandText(@"INSERT INTO HistOrganizacniStruktura (ID_HistOrganizacniStruktura, ID_OrganizacniStruktura, ID_NadStruktura, Nazev, ID_OrganizacniStrukturaTyp, Poznamka, Zkratka, ID_Zmenil, CasZmeny)
 SELECT UUID(), s.ID_OrganizacniStruktura, s.ID_NadStruktura, s.Nazev, s.ID_OrganizacniStrukturaTyp, s.Poznamka, s.Zkratka, s.ID_Zmenil, s.CasZmeny FROM OrganizacniStruktura s");
             }
-        }
-
-        private void DbCommandText(string sql, params object[] parametry)
-        {
-            System.Data.Common.DbCommand command = DataAccess.CreateCommandText(sql);
-            for (int i = 0; i < parametry.Length; i += 2)
-            {
-                DataAccess.CreateParameter(command, (string)parametry[i], parametry[i + 1]);
-            }
-            DataAccess.ExecuteNonQuery(command);
-        }
-
-        private void Zalozit(string jmeno, string sql)
-        {
-            if (GetObjectVersion(jmeno) >= 0)
-            {
-                return;
-            }
-            if (sql.StartsWith("CREATE PROCEDURE"))
-            {
-                DataAccess.ExecuteNonQuery("DROP PROCEDURE IF EXISTS " + jmeno);
-            }
-            DataAccess.ExecuteNonQuery(sql);
-            UpdateObjectVersion(jmeno, 0);
-        }
-
-        /// <summary>
-        /// Tabulka agendy T a její historie HistT (každá verze záznamu, smazání s příznakem Storno) a procedury
-        /// proc_TSelect, proc_TSelectList, proc_TInsert (i s ObnovaZaznamu při obnově), proc_TUpdate, proc_TDelete
-        /// (-2: záznam již neexistuje; odkazovaný záznam 547).
-        /// </summary>
-        private static IEnumerable<KeyValuePair<string, string>> AgendaObjekty(string t, string[] sloupce, string ddl, string navic, string pripojeni)
-        {
-            string id = "ID_" + t;
-            string[] jmena = sloupce.Select(s => s.Split(' ')[0]).ToArray();
-            string seznam = string.Join(", ", jmena);
-            string seznamT = string.Join(", ", jmena.Select(j => "t." + j));
-            string parametry = string.Join(", ", sloupce.Select(s => "IN " + s.Split(' ')[0] + " " + s.Split(' ')[1]));
-            string doHistorie = string.Format("INSERT INTO Hist{0} (ID_Hist{0}, {1}, {2}, ID_Zmenil, CasZmeny, Storno) SELECT {{0}}, t.{1}, {3}, {{1}}, {{2}}, {{3}} FROM {0} t WHERE t.{1} = {1};",
-                t, id, seznam, seznamT);
-            string vyber = string.Format("t.{0}, {1}, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny{2}", id, seznamT, navic);
-
-            yield return Pair(t, string.Format("CREATE TABLE {0} ({1} CHAR(36) NOT NULL PRIMARY KEY, {2}, ID_Zmenil CHAR(36) NOT NULL, CasZmeny datetime(3) NOT NULL{3})",
-                t, id, string.Join(", ", sloupce), ddl == null ? "" : ", " + ddl));
-            yield return Pair("Hist" + t, string.Format("CREATE TABLE Hist{0} (ID_Hist{0} CHAR(36) NOT NULL PRIMARY KEY, {1} CHAR(36) NOT NULL, {2}, ID_Zmenil CHAR(36) NOT NULL, CasZmeny datetime(3) NOT NULL, Storno BOOLEAN NOT NULL DEFAULT 0, INDEX IX_Hist{0} ({1}, CasZmeny))",
-                t, id, string.Join(", ", sloupce.Select(s => s.Replace(" NOT NULL", " NULL")))));
-            yield return Pair("proc_" + t + "Select", string.Format(@"CREATE PROCEDURE proc_{0}Select(IN {1} CHAR(36), IN ID_Zmenil CHAR(36), IN History BOOLEAN)
-BEGIN
-	IF History THEN
-		SELECT t.ID_Hist{0}, {2}{4} FROM Hist{0} t{3} WHERE t.ID_Hist{0} = {1};
-	ELSE
-		SELECT {2} FROM {0} t{3} WHERE t.{1} = {1};
-	END IF;
-END", t, id, vyber, pripojeni, navic.Contains("t.Storno") ? "" : ", t.Storno"));
-            yield return Pair("proc_" + t + "SelectList", string.Format(@"CREATE PROCEDURE proc_{0}SelectList(IN Podminka LONGTEXT)
-SELECT {2} FROM {0} t{3} WHERE Podminka IS NULL OR FIND_IN_SET(t.{1}, Podminka) > 0", t, id, vyber, pripojeni));
-            yield return Pair("proc_" + t + "Insert", string.Format(@"CREATE PROCEDURE proc_{0}Insert(IN {1} CHAR(36), IN ID_Zmenil CHAR(36), {2}, IN ObnovaZaznamu BOOLEAN, INOUT RETURN_VALUE int)
-BEGIN
-	INSERT INTO {0} ({1}, {3}, ID_Zmenil, CasZmeny) VALUES ({1}, {3}, ID_Zmenil, NOW(3));
-	{4}
-	SET RETURN_VALUE = 0;
-END", t, id, parametry, seznam, string.Format(doHistorie, "UUID()", "t.ID_Zmenil", "t.CasZmeny", "0")));
-            yield return Pair("proc_" + t + "Update", string.Format(@"CREATE PROCEDURE proc_{0}Update(IN {1} CHAR(36), IN ID_Zmenil CHAR(36), {2}, INOUT RETURN_VALUE int)
-BEGIN
-	IF NOT EXISTS (SELECT 1 FROM {0} t WHERE t.{1} = {1}) THEN
-		SET RETURN_VALUE = -2;
-	ELSE
-		UPDATE {0} t SET {3}, t.ID_Zmenil = ID_Zmenil, t.CasZmeny = NOW(3) WHERE t.{1} = {1};
-		{4}
-		SET RETURN_VALUE = 0;
-	END IF;
-END", t, id, parametry, string.Join(", ", jmena.Select(j => "t." + j + " = " + j)), string.Format(doHistorie, "UUID()", "t.ID_Zmenil", "t.CasZmeny", "0")));
-            yield return Pair("proc_" + t + "Delete", string.Format(@"CREATE PROCEDURE proc_{0}Delete(IN {1} CHAR(36), IN ID_Zmenil CHAR(36), INOUT RETURN_VALUE int)
-BEGIN
-	DECLARE vHist CHAR(36) DEFAULT UUID();
-	DECLARE EXIT HANDLER FOR SQLEXCEPTION
-	BEGIN
-		DELETE h FROM Hist{0} h WHERE h.ID_Hist{0} = vHist;
-		RESIGNAL;
-	END;
-	IF NOT EXISTS (SELECT 1 FROM {0} t WHERE t.{1} = {1}) THEN
-		SET RETURN_VALUE = -2;
-	ELSE
-		{2}
-		DELETE t FROM {0} t WHERE t.{1} = {1};
-		SET RETURN_VALUE = 0;
-	END IF;
-END", t, id, string.Format(doHistorie, "vHist", "ID_Zmenil", "NOW(3)", "1")));
-        }
-
-        private static KeyValuePair<string, string> Pair(string jmeno, string sql)
-        {
-            return new KeyValuePair<string, string>(jmeno, sql);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.GlobalService;
 
@@ -83,6 +84,9 @@ WHERE (ID_Vydejna IS NULL OR j.ID_Vydejna = ID_Vydejna) AND (ID_DruhJidla IS NUL
             {
                 Zalozit(objekt[0], objekt[1]);
             }
+            // strom agend: sloupce tabulky agendy, CasZmeny a datove balicky agendy
+            AgendaStromZalozit("Catering", 5, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
+                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + ("")).ToArray());
         }
 
     }

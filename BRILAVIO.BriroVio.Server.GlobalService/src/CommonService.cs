@@ -474,9 +474,9 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
                 bool isColumn = separator >= 0 || register.GetServerEmbeddedDataPack(alias) == null;
                 string aliasJoin = separator >= 0 ? alias.Substring(0, separator) : isColumn ? "BASE" : alias;
                 int sort = reader.Get<int>("Sort");
-                // prvek agendy (join BASE) je základní položkou; každý je vidět v seznamu i v historii a je editovatelný
+                // prvek agendy (join BASE) je základní položkou; každý je editovatelný, v seznamu i v historii je vidět sloupec (datový balík ne)
                 result.Add(new AgendaPrvekItem(alias, aliasJoin, null, agendaId, reader.Get<int?>("IdPrvek"), 100, sort, null,
-                    reader.Get<string>("ParentField"), aliasJoin == "BASE", isColumn, null, true, null) { Sort = sort, ShowInPresentList = true, ShowInHistoryList = true, Editable = true });
+                    reader.Get<string>("ParentField"), aliasJoin == "BASE", isColumn, null, true, null) { Sort = sort, ShowInPresentList = isColumn, ShowInHistoryList = isColumn, Editable = true });
             });
             return result;
         }

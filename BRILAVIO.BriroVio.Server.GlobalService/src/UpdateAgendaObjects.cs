@@ -48,10 +48,11 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
         }
 
         /// <summary>
-        /// Tabulka agendy T a jeji historie HistT (kazda verze zaznamu, smazani s priznakem Storno) a procedury
-        /// proc_TSelect, proc_TSelectList, proc_TInsert, proc_TUpdate, proc_TDelete (-2: zaznam jiz neexistuje).
+        /// Tabulka agendy T a její historie HistT (každá verze záznamu, smazání s příznakem Storno) a procedury
+        /// proc_TSelect, proc_TSelectList, proc_TInsert (i s ObnovaZaznamu při obnově), proc_TUpdate, proc_TDelete
+        /// (-2: záznam již neexistuje; odkazovaný záznam 547). Navic: sloupce výběru navíc, pripojeni: JOIN k nim.
         /// </summary>
-        protected static IEnumerable<KeyValuePair<string, string>> AgendaObjekty(string t, string[] sloupce, string omezeni)
+        protected static IEnumerable<KeyValuePair<string, string>> AgendaObjekty(string t, string[] sloupce, string ddl, string navic = "", string pripojeni = "")
         {
             string id = "ID_" + t;
             string[] jmena = sloupce.Select(s => s.Split(' ')[0]).ToArray();
@@ -60,22 +61,23 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
             string parametry = string.Join(", ", sloupce.Select(s => "IN " + s.Split(' ')[0] + " " + s.Split(' ')[1]));
             string doHistorie = string.Format("INSERT INTO Hist{0} (ID_Hist{0}, {1}, {2}, ID_Zmenil, CasZmeny, Storno) SELECT {{0}}, t.{1}, {3}, {{1}}, {{2}}, {{3}} FROM {0} t WHERE t.{1} = {1};",
                 t, id, seznam, seznamT);
+            string vyber = string.Format("t.{0}, {1}, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny{2}", id, seznamT, navic);
 
             yield return Pair(t, string.Format("CREATE TABLE {0} ({1} CHAR(36) NOT NULL PRIMARY KEY, {2}, ID_Zmenil CHAR(36) NOT NULL, CasZmeny datetime(3) NOT NULL{3})",
-                t, id, string.Join(", ", sloupce), omezeni == null ? "" : ", " + omezeni));
+                t, id, string.Join(", ", sloupce), ddl == null ? "" : ", " + ddl));
             yield return Pair("Hist" + t, string.Format("CREATE TABLE Hist{0} (ID_Hist{0} CHAR(36) NOT NULL PRIMARY KEY, {1} CHAR(36) NOT NULL, {2}, ID_Zmenil CHAR(36) NOT NULL, CasZmeny datetime(3) NOT NULL, Storno BOOLEAN NOT NULL DEFAULT 0, INDEX IX_Hist{0} ({1}, CasZmeny))",
                 t, id, string.Join(", ", sloupce.Select(s => s.Replace(" NOT NULL", " NULL")))));
             yield return Pair("proc_" + t + "Select", string.Format(@"CREATE PROCEDURE proc_{0}Select(IN {1} CHAR(36), IN ID_Zmenil CHAR(36), IN History BOOLEAN)
 BEGIN
 	IF History THEN
-		SELECT t.ID_Hist{0}, t.{1}, {2}, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny, t.Storno FROM Hist{0} t WHERE t.ID_Hist{0} = {1};
+		SELECT t.ID_Hist{0}, {2}{4} FROM Hist{0} t{3} WHERE t.ID_Hist{0} = {1};
 	ELSE
-		SELECT t.{1}, {2}, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny FROM {0} t WHERE t.{1} = {1};
+		SELECT {2} FROM {0} t{3} WHERE t.{1} = {1};
 	END IF;
-END", t, id, seznamT));
+END", t, id, vyber, pripojeni, navic.Contains("t.Storno") ? "" : ", t.Storno"));
             yield return Pair("proc_" + t + "SelectList", string.Format(@"CREATE PROCEDURE proc_{0}SelectList(IN Podminka LONGTEXT)
-SELECT t.{1}, {2}, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny FROM {0} t WHERE Podminka IS NULL OR FIND_IN_SET(t.{1}, Podminka) > 0", t, id, seznamT));
-            yield return Pair("proc_" + t + "Insert", string.Format(@"CREATE PROCEDURE proc_{0}Insert(IN {1} CHAR(36), IN ID_Zmenil CHAR(36), {2}, INOUT RETURN_VALUE int)
+SELECT {2} FROM {0} t{3} WHERE Podminka IS NULL OR FIND_IN_SET(t.{1}, Podminka) > 0", t, id, vyber, pripojeni));
+            yield return Pair("proc_" + t + "Insert", string.Format(@"CREATE PROCEDURE proc_{0}Insert(IN {1} CHAR(36), IN ID_Zmenil CHAR(36), {2}, IN ObnovaZaznamu BOOLEAN, INOUT RETURN_VALUE int)
 BEGIN
 	INSERT INTO {0} ({1}, {3}, ID_Zmenil, CasZmeny) VALUES ({1}, {3}, ID_Zmenil, NOW(3));
 	{4}

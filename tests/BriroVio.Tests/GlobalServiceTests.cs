@@ -113,6 +113,19 @@ namespace BriroVio.Tests
         }
 
         [Fact]
+        public void UsersListWithItsListItemsGivesItsRows()
+        {
+            server.Register();
+            Guid? idOsoba;
+            Guid idAdmin = new UzivatelClient().LogInUser(new LoginInformation("admin", null, ""), new UserLogDetail("test", "localhost"), out idOsoba).IdRecord;
+            List<Column> columns = new CommonClient().GetAgendaSloupecAll((int)KodAgenda.Uzivatel, idAdmin).FindAll(f => f.ShowInPresentList && f.LoadData)
+                .ConvertAll(f => new Column(f.Agenda, f.AliasJoin, f.AliasColumn, f.SortIndex, f.SortOrder, f.UserColumnDefinition));
+            int count;
+            List<ListRecord> list = new RecordClient().GetList(true, Guid.NewGuid(), (int)KodAgenda.Uzivatel, columns, null, idAdmin, null, out count);
+            Assert.Equal("admin", list.Find(r => r.IdRecord == idAdmin).GetColValue("BASE|Login"));
+        }
+
+        [Fact]
         public void ConfigItemsAndNavigatorOfAUser()
         {
             server.Register();

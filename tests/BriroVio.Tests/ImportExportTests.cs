@@ -182,7 +182,6 @@ namespace BriroVio.Tests
         public class Worker : MarshalByRefObject
         {
             private static readonly Guid admin = SystemUsers.GetSystemUserId(UzivatelTypSystem.SystemovyUzivatel);
-            private static bool prvky;
 
             /// <summary>
             /// Column propertyName of Vydejna as text column ieName: width, alignment and fill.
@@ -217,20 +216,6 @@ namespace BriroVio.Tests
             /// </summary>
             private static string Run(params ImpExpDefinice[] definice)
             {
-                if (!prvky)
-                {
-                    // the columns of Vydejna in the agenda tree (the list of an agenda and import/export read them)
-                    BaseDataAccess dataAccess = BaseDataAccess.DataAccess;
-                    foreach (string sloupec in new[] { "Kod", "Nazev" })
-                    {
-                        System.Data.Common.DbCommand command = dataAccess.CreateCommandText(
-                            "INSERT INTO AgendaStrom (KeyField, ColumnAlias, IsPrvek, IdSkupina, IdAgenda) VALUES (@k, @s, 1, 0, 34)");
-                        dataAccess.CreateParameter(command, "k", "34|" + sloupec);
-                        dataAccess.CreateParameter(command, "s", sloupec);
-                        dataAccess.ExecuteNonQuery(command);
-                    }
-                    prvky = true;
-                }
                 ExecRecordResponse response;
                 List<DavkaDefiniceItem> items = new List<DavkaDefiniceItem>();
                 foreach (ImpExpDefinice item in definice)
