@@ -204,7 +204,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
         {
             foreach (Control control in controls)
             {
-                IEditAble editAble = control as IEditAble;
+                IEditAble editAble = EditAbleOf(control);
                 if (editAble == null || string.IsNullOrEmpty(editAble.AliasColumn)) { continue; }
                 bool hasProperty;
                 object value = GetPropertyValue(editRecord, editAble.AliasColumn, out hasProperty);
@@ -219,12 +219,21 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
         {
             foreach (Control control in controls)
             {
-                IEditAble editAble = control as IEditAble;
+                IEditAble editAble = EditAbleOf(control);
                 if (editAble == null || !editAble.EditAble || string.IsNullOrEmpty(editAble.AliasColumn)) { continue; }
                 PropertyInfo property = editRecord.GetType().GetProperty(editAble.AliasColumn);
                 if (property == null || !property.CanWrite) { continue; }
                 property.SetValue(editRecord, ConvertValue(editAble.EditValue, property.PropertyType), null);
             }
+        }
+
+        /// <summary>
+        /// Editační prvek: sám prvek, nebo prvek vložený do řádku formuláře (LayoutWebControl).
+        /// </summary>
+        private static IEditAble EditAbleOf(Control control)
+        {
+            LayoutWebControl layout = control as LayoutWebControl;
+            return layout != null ? layout.Control : control as IEditAble;
         }
 
         private static object ConvertValue(object value, Type type)

@@ -56,7 +56,9 @@ namespace DevExpress.Web.ASPxEditors
 		}
 		public string Text { get; set; }
 		public object Value { get; set; }
-		public string ImageUrl { get; set; }
+		// Callers read ImageUrl.Length: an item without an image has an empty url.
+		public string ImageUrl { get { return imageUrl ?? ""; } set { imageUrl = value; } }
+		private string imageUrl;
 	}
 
 	public class ListEditItemCollection : List<ListEditItem>
@@ -388,7 +390,8 @@ namespace DevExpress.Web.ASPxEditors
 			if (posted.Length == 0)
 				return null;
 			int i = items.IndexOfValue(posted);
-			if (i >= 0 && (ValueType == null || (items[i].Value != null && items[i].Value.GetType() == ValueType)))
+			// without a ValueType the posted value stays a string (the editors' default value type)
+			if (i >= 0 && ValueType != null && items[i].Value != null && items[i].Value.GetType() == ValueType)
 				return items[i].Value;
 			if (ValueType == null || ValueType == typeof(string))
 				return posted;
@@ -698,7 +701,8 @@ namespace DevExpress.Web.ASPxEditors
 				writer.AddAttribute(HtmlTextWriterAttribute.Onclick, Page.ClientScript.GetPostBackEventReference(this, ""));
 			if (!string.IsNullOrEmpty(ImageUrl))
 			{
-				writer.AddStyleAttribute("background-image", "url(" + ResolveClientUrl(ImageUrl) + ")");
+				// the writer wraps a background-image value in url() itself
+				writer.AddStyleAttribute("background-image", ResolveClientUrl(ImageUrl));
 				writer.AddStyleAttribute("background-repeat", "no-repeat");
 			}
 			if (!IsEnabled)

@@ -310,6 +310,52 @@ namespace DevExpress.Web.ASPxGridView
 			EnsureChildControls();
 		}
 
+		// The columns are kept in view state, so that on a post-back they stand again before Load;
+		// templates are not kept (the page sets them again).
+		protected override object SaveViewState()
+		{
+			ArrayList saved = new ArrayList();
+			foreach (GridViewColumn c in columns)
+			{
+				GridViewDataColumn d = c as GridViewDataColumn;
+				GridViewDataComboBoxColumn combo = c as GridViewDataComboBoxColumn;
+				GridViewDataDateColumn date = c as GridViewDataDateColumn;
+				saved.Add(new object[] { c.GetType().AssemblyQualifiedName, c.Name, c.Caption, c.ToolTip, c.Visible, c.VisibleIndex, c.Width.ToString(CultureInfo.InvariantCulture),
+					d == null ? null : d.FieldName, d == null ? 0 : (int)d.UnboundType, d == null ? -1 : d.SortIndex, d == null ? 0 : (int)d.SortOrder, d != null && d.ReadOnly,
+					c is GridViewCommandColumn && ((GridViewCommandColumn)c).ShowSelectCheckbox,
+					combo == null ? null : combo.PropertiesComboBox.Items.Select(i => new object[] { i.Text, i.Value, i.ImageUrl }).ToArray(),
+					date == null ? null : date.PropertiesDateEdit.DisplayFormatString });
+			}
+			return new Pair(base.SaveViewState(), saved);
+		}
+
+		protected override void LoadViewState(object savedState)
+		{
+			Pair state = (Pair)savedState;
+			base.LoadViewState(state.First);
+			if (columns.Count > 0 || state.Second == null)
+				return;
+			foreach (object[] v in (ArrayList)state.Second)
+			{
+				GridViewColumn c = (GridViewColumn)Activator.CreateInstance(Type.GetType((string)v[0]));
+				c.Name = (string)v[1]; c.Caption = (string)v[2]; c.ToolTip = (string)v[3]; c.Visible = (bool)v[4]; c.VisibleIndex = (int)v[5];
+				c.Width = Unit.Parse((string)v[6], CultureInfo.InvariantCulture);
+				GridViewDataColumn d = c as GridViewDataColumn;
+				if (d != null)
+				{
+					d.FieldName = (string)v[7]; d.UnboundType = (UnboundColumnType)(int)v[8]; d.SortIndex = (int)v[9]; d.SortOrder = (ColumnSortOrder)(int)v[10]; d.ReadOnly = (bool)v[11];
+				}
+				if (c is GridViewCommandColumn)
+					((GridViewCommandColumn)c).ShowSelectCheckbox = (bool)v[12];
+				if (c is GridViewDataComboBoxColumn)
+					foreach (object[] i in (object[])v[13])
+						((GridViewDataComboBoxColumn)c).PropertiesComboBox.Items.Add((string)i[0], i[1], (string)i[2]);
+				if (c is GridViewDataDateColumn)
+					((GridViewDataDateColumn)c).PropertiesDateEdit.DisplayFormatString = (string)v[14];
+				columns.Add(c);
+			}
+		}
+
 		private void EnsureItems()
 		{
 			if (items == null)
