@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using BRILAVIO.BriroVio.Client.GlobalWin.Events;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 
 namespace BRILAVIO.BriroVio.Client.GlobalWin
@@ -56,6 +59,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             Ribbon = new DevExpress.XtraBars.Ribbon.RibbonControl();
             Ribbon.Dock = DockStyle.Top;
             Controls.Add(Ribbon);
+            AddMenuItems();
 
             navigator = new ApplicationNavigator();
             navigator.Dock = DockStyle.Left;
@@ -130,11 +134,39 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             Close();
         }
 
+        /// <summary>
+        /// Stránka aplikace na pásu karet: odhlášení, změna hesla a aktualizace licence (dialog čísla licence).
+        /// </summary>
+        private void AddMenuItems()
+        {
+            BarButtonItem bbiMenuOdhlasit = new BarButtonItem { Name = "bbiMenuOdhlasit" };
+            BarButtonItem bbiMenuHeslo = new BarButtonItem { Name = "bbiMenuHeslo" };
+            BarButtonItem bbiMenuLicence = new BarButtonItem { Name = "bbiMenuLicence", Caption = ResourceManager.ObjectRM.GetString("AgendaItemPrvek_GlobalniKonfigurace_Licence") };
+            bbiMenuOdhlasit.ItemClick += (sender, e) => LogOut();
+            bbiMenuHeslo.ItemClick += (sender, e) => new frmUserPasswordChange().ShowDialog(this);
+            bbiMenuLicence.ItemClick += (sender, e) =>
+            {
+                List<string> outOfLimitParams;
+                LicenceManager.ObjectLM.UpdateLicenceOnLine(out outOfLimitParams);
+            };
+            Ribbon.Items.AddRange(new BarItem[] { bbiMenuOdhlasit, bbiMenuHeslo, bbiMenuLicence });
+
+            RibbonPageGroup rpgMenu = new RibbonPageGroup { Name = "rpgMenu" };
+            rpgMenu.ItemLinks.AddRange(new BarItem[] { bbiMenuHeslo, bbiMenuLicence, bbiMenuOdhlasit });
+            RibbonPage pageStart = new RibbonPage(ResourceManager.ObjectRM.GetString("ApplicationName")) { Name = "pageStart" };
+            pageStart.Groups.Add(rpgMenu);
+            Localize();
+            Ribbon.Pages.Add(pageStart);
+        }
+
         private void navigator_AgendaInvoked(object sender, AgendaInvokedEventArgs e)
         {
             object form = e.Agenda.ShowAgenda(ListFormShowState.None, e.IdLayout);
             if (form is Form && ((Form)form).MdiParent == null && !((Form)form).Modal)
                 ((Form)form).MdiParent = this;
+            // Agendy modulů vracejí svůj seznam neukázaný.
+            if (form is Form && !((Form)form).Modal)
+                ((Form)form).Show();
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)

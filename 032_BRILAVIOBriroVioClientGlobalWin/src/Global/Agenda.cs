@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using BRILAVIO.Controls.DevExpr.Interface;
 
 namespace BRILAVIO.BriroVio.Client.GlobalWin
@@ -310,7 +311,21 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             return format;
         }
 
-        public virtual void BindControlsToEditRecord(LayoutControl layoutControl, EditRecord editRecord) { }
+        /// <summary>
+        /// Naváže editační prvek každé položky formuláře na vlastnost záznamu se jménem aliasu položky.
+        /// </summary>
+        public virtual void BindControlsToEditRecord(LayoutControl layoutControl, EditRecord editRecord)
+        {
+            foreach (BaseLayoutItem layoutItem in layoutControl.Items)
+            {
+                LayoutControlEditItem item = layoutItem as LayoutControlEditItem;
+                if (item == null || !(item.Control.UserControl is DevExpress.XtraEditors.BaseEdit))
+                    continue;
+                // Stará vazba se zahodí, aby nová na jiný záznam nepřidala druhou vazbu EditValue.
+                item.Control.UserControl.DataBindings.Clear();
+                item.Control.UserControl.DataBindings.Add(new Binding("EditValue", editRecord, item.Prvek.AliasColumn, true, DataSourceUpdateMode.OnPropertyChanged));
+            }
+        }
 
         public virtual void DisplayCellFormat(GridView view, RowCellCustomDrawEventArgs e) { }
 

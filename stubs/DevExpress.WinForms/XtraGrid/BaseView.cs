@@ -258,8 +258,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            // A list filled by a loading thread is shown on the grid's own thread.
-            if (GridControl != null && GridControl.IsHandleCreated && GridControl.InvokeRequired) { GridControl.BeginInvoke(new ListChangedEventHandler(OnListChanged), sender, e); return; }
+            // A list filled by a loading thread is shown on the grid's own thread; the loader waits
+            // (Invoke), so the rows are rebuilt before it changes the list again.
+            if (GridControl != null && GridControl.IsHandleCreated && GridControl.InvokeRequired) { GridControl.Invoke(new ListChangedEventHandler(OnListChanged), sender, e); return; }
             if (e.ListChangedType == ListChangedType.ItemChanged) { InvalidateRows(); return; }
             if (e.ListChangedType == ListChangedType.Reset) unboundValues.Clear();
             RefreshData();

@@ -748,8 +748,9 @@ namespace DevExpress.XtraTreeList
                 if (CustomDrawNodeCell != null) CustomDrawNodeCell(this, args);
                 if (!args.Handled)
                 {
-                    using (Brush b = new SolidBrush(appearance.BackColor)) e.Graphics.FillRectangle(b, cell);
-                    TextRenderer.DrawText(e.Graphics, args.CellText, appearance.Font, cell, appearance.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+                    // A handler may assign an appearance without colours: the node's own colours stay.
+                    using (Brush b = new SolidBrush(appearance.BackColor.IsEmpty ? back : appearance.BackColor)) e.Graphics.FillRectangle(b, cell);
+                    TextRenderer.DrawText(e.Graphics, args.CellText, appearance.Font, cell, appearance.ForeColor.IsEmpty ? fore : appearance.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
                 }
                 x += width;
             }

@@ -155,10 +155,13 @@ namespace DevExpress.XtraBars.Ribbon
 
     internal void Rebuild()
     {
+      if (mergedInto != null && mergedInto.merged == this) mergedInto.Rebuild();
       if (initCount > 0) return;
       RibbonPage selected = SelectedPage;
       tabs.TabPages.Clear();
-      foreach (RibbonPage p in pages)
+      List<RibbonPage> shown = new List<RibbonPage>(pages);
+      if (merged != null) shown.AddRange(merged.pages);
+      foreach (RibbonPage p in shown)
       {
         if (!p.Visible) continue;
         var t = new TabPage(p.Text);
@@ -166,13 +169,45 @@ namespace DevExpress.XtraBars.Ribbon
         tabs.TabPages.Add(t);
         FillPage(t, p);
       }
-      if (selected != null) SelectedPage = selected;
+      if (merged != null && merged.pages.Count > 0 && merged.SelectedPage != null) SelectedPage = merged.SelectedPage;
+      else if (selected != null) SelectedPage = selected;
     }
 
     internal void RebuildPage(RibbonPage page)
     {
+      if (mergedInto != null && mergedInto.merged == this) mergedInto.RebuildPage(page);
       if (initCount > 0) return;
       foreach (TabPage t in tabs.TabPages) if (t.Tag == page) { t.Text = page.Text; FillPage(t, page); return; }
+    }
+
+    // The ribbon of an MDI parent shows the pages of the active MDI child's ribbon (merged).
+    private RibbonControl merged;
+    private RibbonControl mergedInto;
+    private Form mdiParent;
+
+    protected override void OnParentChanged(EventArgs e)
+    {
+      base.OnParentChanged(e);
+      Form form = Parent as Form;
+      if (form == null || form == mdiParent) return;
+      mdiParent = form;
+      form.MdiChildActivate += (s, a) => Merge(form.ActiveMdiChild);
+      foreach (Control c in form.Controls)
+      {
+        if (!(c is MdiClient)) continue;
+        c.ControlAdded += (s, a) => Merge(a.Control as Form);
+        c.ControlRemoved += (s, a) => Merge(form.ActiveMdiChild == a.Control ? null : form.ActiveMdiChild);
+      }
+    }
+
+    private void Merge(Form child)
+    {
+      RibbonControl childRibbon = null;
+      if (child != null) foreach (Control c in child.Controls) if (c is RibbonControl) { childRibbon = (RibbonControl)c; break; }
+      if (childRibbon == merged) return;
+      merged = childRibbon;
+      if (merged != null) merged.mergedInto = this;
+      Rebuild();
     }
 
     private void FillPage(TabPage tab, RibbonPage page)
@@ -183,7 +218,8 @@ namespace DevExpress.XtraBars.Ribbon
       {
         if (!g.Visible) continue;
         var box = new GroupBox { Text = g.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(2) };
-        var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, AutoSize = true, CanOverflow = false };
+        // Undocked, so the group grows to the width of its items.
+        var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, Location = new Point(3, 16), AutoSize = true, CanOverflow = false };
         foreach (BarItemLink l in g.ItemLinks)
         {
           if (l.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
