@@ -1,5 +1,6 @@
 using System;
-using System.Data.SqlClient;
+using System.Data.Common;
+using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using System.Collections.Generic;
 using BRILAVIO.BriroVio.Server.CommServer.Api;
 using System.Net;
@@ -13,12 +14,11 @@ namespace BRILAVIO.BriroVio.Server.AccessService
 {
     /// <summary>
     /// Exposed over .NET Remoting, so callers get a proxy and every call runs here. Each method
-    /// opens and disposes its own SqlConnection, and no state is kept between calls apart from the
-    /// connection string.
+    /// opens and disposes its own connection (a new data access of the server), and no state is kept
+    /// between calls.
     /// </summary>
     public class DataProSpravce : MarshalByRefObject, IDataProSpravce
     {
-        public String ConnectionString = DataAccess.Connection.ConnectionString;
 
         #region IDataProSpravce Members
 
@@ -28,15 +28,16 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         /// </summary>
         public SpravceZarizeniInfo DejSpravceZarizeni(Guid spravceZarizeniId)
         {
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            BaseDataAccess db = DataAccess;
+            using (DbConnection conn = db.Connection)
             {
                 conn.Open();
                 SpravceZarizeniInfo info = null;
 
-                using (SqlCommand cmd = new SqlCommand("select * from SpravceZarizeni where ID_SpravceZarizeni = @id", conn))
+                using (DbCommand cmd = db.CreateCommandText("select * from SpravceZarizeni where ID_SpravceZarizeni = @id"))
                 {
-                    cmd.Parameters.AddWithValue("@id", spravceZarizeniId);
-                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    db.CreateParameter(cmd, "@id", spravceZarizeniId);
+                    using (DbDataReader reader = cmd.ExecuteReader())
                     {
                         if (reader.Read())
                         {
@@ -53,12 +54,12 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                 // Without a manager row, the lines are not loaded and null is returned.
                 if (info != null)
                 {
-                    using (SqlCommand cmd = new SqlCommand("select * from KomunikacniLinka where ID_SpravceZarizeni = @id", conn))
+                    using (DbCommand cmd = db.CreateCommandText("select * from KomunikacniLinka where ID_SpravceZarizeni = @id"))
                     {
                         List<KomunikacniLinkaInfo> links = new List<KomunikacniLinkaInfo>();
-                        cmd.Parameters.AddWithValue("@id", spravceZarizeniId);
+                        db.CreateParameter(cmd, "@id", spravceZarizeniId);
 
-                        using (SqlDataReader reader = cmd.ExecuteReader())
+                        using (DbDataReader reader = cmd.ExecuteReader())
                         {
                             while (reader.Read())
                             {
@@ -121,9 +122,10 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                                         }
                                         else
                                         {
-                                            // No router is marked with IPAddress.None and port 0,
-                                            // never with null.
-                                            linkaInfo.RouterIPAddress = System.Net.IPAddress.None;
+                                            // No router is marked with 255.255.255.255 (the value of
+                                            // IPAddress.None, whose read-only instance Mono's remoting
+                                            // can't serialize) and port 0, never with null.
+                                            linkaInfo.RouterIPAddress = System.Net.IPAddress.Parse("255.255.255.255");
                                             linkaInfo.RouterPort = 0;
                                         }
                                     }
@@ -160,16 +162,16 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                     // allows one open reader. It is prepared once and re-executed per line with
                     // only the parameter changed. Only active points (v1020 = 1) are included,
                     // ordered by v2010.
-                    using (SqlCommand cmd = new SqlCommand(@"select * from view_PresList_AdresovyBod where ID_KomunikacniLinka = @LinkaId AND v1020 = 1 ORDER BY v2010", conn))
+                    using (DbCommand cmd = db.CreateCommandText(@"select * from view_PresList_AdresovyBod where ID_KomunikacniLinka = @LinkaId AND v1020 = 1 ORDER BY v2010"))
                     {
-                        cmd.Parameters.Add("@LinkaId", SqlDbType.UniqueIdentifier);
+                        db.CreateParameter(cmd, "@LinkaId", null);
                         cmd.Prepare();
 
                         foreach (KomunikacniLinkaInfo linkainfo in info.KomunikacniLinky)
                         {
                             List<AdresovyBodInfo> adrbody = new List<AdresovyBodInfo>();
                             cmd.Parameters["@LinkaId"].Value = linkainfo.Id;
-                            using (SqlDataReader reader = cmd.ExecuteReader())
+                            using (DbDataReader reader = cmd.ExecuteReader())
                             {
                                 while (reader.Read())
                                 {
@@ -187,9 +189,9 @@ namespace BRILAVIO.BriroVio.Server.AccessService
 
                     // One query per access point. Every point already has an AdresoveBody array
                     // from the loop above, possibly empty.
-                    using (SqlCommand cmdParams = new SqlCommand("select * from AdresovyBodVlastnost where AdresovyBodVlastnost.ID_AdresovyBod = @AdresovyBodId", conn))
+                    using (DbCommand cmdParams = db.CreateCommandText("select * from view_AdresovyBodVlastnost where view_AdresovyBodVlastnost.ID_AdresovyBod = @AdresovyBodId"))
                     {
-                        cmdParams.Parameters.Add("@AdresovyBodId", SqlDbType.UniqueIdentifier);
+                        db.CreateParameter(cmdParams, "@AdresovyBodId", null);
                         cmdParams.Prepare();
 
                         foreach (KomunikacniLinkaInfo linkainfo in info.KomunikacniLinky)
@@ -198,7 +200,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                             {
                                 cmdParams.Parameters["@AdresovyBodId"].Value = accesspoint.Id;
                                 Dictionary<int, Object> Vlastnosti = new Dictionary<int, Object>();
-                                using (SqlDataReader reader = cmdParams.ExecuteReader())
+                                using (DbDataReader reader = cmdParams.ExecuteReader())
                                 {
                                     // Only the first row is used. If no row exists, the dictionary
                                     // stays empty and fillBodInfo throws KeyNotFoundException on
@@ -242,13 +244,14 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         /// </summary>
         private bool obsahujeAperio(Guid komunikacniLinkaId)
         {
-            using(SqlConnection conn = new SqlConnection(ConnectionString))
+            BaseDataAccess db = DataAccess;
+            using (DbConnection conn = db.Connection)
             {
                 conn.Open();
-                using (SqlCommand cmd = new SqlCommand(@"select count(*) from view_PresList_AdresovyBod where ID_KomunikacniLinka = @LinkaId AND v1020 = 1 AND v1010 = 100", conn))
+                using (DbCommand cmd = db.CreateCommandText(@"select count(*) from view_PresList_AdresovyBod where ID_KomunikacniLinka = @LinkaId AND v1020 = 1 AND v1010 = 100"))
                 {
-                    cmd.Parameters.AddWithValue("@LinkaId", komunikacniLinkaId);
-                    int pocet = (int)cmd.ExecuteScalar();
+                    db.CreateParameter(cmd, "@LinkaId", komunikacniLinkaId);
+                    int pocet = Convert.ToInt32(cmd.ExecuteScalar());
                     return pocet > 0;
                 }
             }
@@ -382,21 +385,22 @@ namespace BRILAVIO.BriroVio.Server.AccessService
             int pocetS = celaLinka ? 32 : pocetSnimacu;
             result.PocetSnimacu = pocetS;
 
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            BaseDataAccess db = DataAccess;
+            using (DbConnection conn = db.Connection)
             {
                 conn.Open();
-                using (SqlCommand cmd = new SqlCommand("exec proc_GetIdentifiersForAP @adresovyBodId, @bCelaLinka, @bPodmineni, @bOtisky, @utcOdKdy", conn))
+                using (DbCommand cmd = db.CreateCommandText("exec proc_GetIdentifiersForAP @adresovyBodId, @bCelaLinka, @bPodmineni, @bOtisky, @utcOdKdy"))
                 {
-                    cmd.Parameters.AddWithValue("@adresovyBodId", adresovyBodId);
-                    cmd.Parameters.AddWithValue("@bCelaLinka", celaLinka);
-                    cmd.Parameters.AddWithValue("@bPodmineni", podmineneKarty);
-                    cmd.Parameters.AddWithValue("@bOtisky", otisky);
+                    db.CreateParameter(cmd, "@adresovyBodId", adresovyBodId);
+                    db.CreateParameter(cmd, "@bCelaLinka", celaLinka);
+                    db.CreateParameter(cmd, "@bPodmineni", podmineneKarty);
+                    db.CreateParameter(cmd, "@bOtisky", otisky);
                     if (utcOdKdy != null)
-                        cmd.Parameters.AddWithValue("@utcOdKdy", utcOdKdy.Value);
+                        db.CreateParameter(cmd, "@utcOdKdy", utcOdKdy.Value);
                     else
-                        cmd.Parameters.AddWithValue("@utcOdKdy", DBNull.Value);
+                        db.CreateParameter(cmd, "@utcOdKdy", DBNull.Value);
 
-                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    using (DbDataReader reader = cmd.ExecuteReader())
                     {
                         // The procedure returns three result sets in order: the generation time,
                         // the identifiers, and the fingerprints. NextResult must be called in this
@@ -468,8 +472,8 @@ namespace BRILAVIO.BriroVio.Server.AccessService
 
                 // The reader from the procedure has been disposed, so the same connection can run
                 // a second command. Type 0 time modes are always added.
-                using (SqlCommand cmd = new SqlCommand("select Hodnota, ID_CasovyMod from CasovyMod where Typ=0", conn))
-                using (SqlDataReader reader = cmd.ExecuteReader())
+                using (DbCommand cmd = db.CreateCommandText("select Hodnota, ID_CasovyMod from CasovyMod where Typ=0"))
+                using (DbDataReader reader = cmd.ExecuteReader())
                 {
                     List<CasovaZonaRow> rows = new List<CasovaZonaRow>();
                     while (reader.Read())
@@ -488,13 +492,14 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         public HlaseniPolozka[] DejPolozkyHlaseni(Guid hlaseniId)
         {
             List<HlaseniPolozka> list = new List<HlaseniPolozka>();
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            BaseDataAccess db = DataAccess;
+            using (DbConnection conn = db.Connection)
             {
                 conn.Open();
-                using(SqlCommand cmd = new SqlCommand("exec dbo.proc_HlaseniPolozkaSelectListAP @ID_Hlaseni", conn))
+                using(DbCommand cmd = db.CreateCommandText("exec dbo.proc_HlaseniPolozkaSelectListAP @ID_Hlaseni"))
                 {
-                    cmd.Parameters.AddWithValue("@ID_Hlaseni", hlaseniId);
-                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    db.CreateParameter(cmd, "@ID_Hlaseni", hlaseniId);
+                    using (DbDataReader reader = cmd.ExecuteReader())
                     {
                         while (reader.Read())
                         {
@@ -519,13 +524,14 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         public String[] Read10SpecialCardsFromDB(Guid adresovyBodId)
         {
             List<String> lst = new List<string>();
-            using (SqlConnection connection = new SqlConnection(ConnectionString))
+            BaseDataAccess db = DataAccess;
+            using (DbConnection connection = db.Connection)
             {
                 connection.Open();
-                using (SqlCommand cmd = new SqlCommand("select top 10 InterniCislo from [dbo].[uf_GetSpecialIdentifiers] (@adresovyBodId) order by InterniCislo", connection))
+                using (DbCommand cmd = db.CreateCommandText("select top 10 InterniCislo from [dbo].[uf_GetSpecialIdentifiers] (@adresovyBodId) order by InterniCislo"))
                 {
-                    cmd.Parameters.AddWithValue("@adresovyBodId", adresovyBodId);
-                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    db.CreateParameter(cmd, "@adresovyBodId", adresovyBodId);
+                    using (DbDataReader reader = cmd.ExecuteReader())
                     {
                         while (reader.Read())
                         {
@@ -540,15 +546,16 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         public NestandardniDenInfo[] Dej10NestandardnichDnu(Guid kalendarId)
         {
             List<NestandardniDenInfo> list = new List<NestandardniDenInfo>();
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            BaseDataAccess db = DataAccess;
+            using (DbConnection conn = db.Connection)
             {
                 conn.Open();
                 // Returns up to 10 entries, ordered by date, from roughly the last 24 hours
                 // onward. getDate()-1 subtracts one day on the SQL Server side.
-                using(SqlCommand cmd = new SqlCommand("select top 10 Datum, Typ from PristupovyKalendarPolozka where ID_Kalendar = @kalendarId AND Datum > getDate()-1 order by Datum", conn))
+                using(DbCommand cmd = db.CreateCommandText("select top 10 Datum, Typ from PristupovyKalendarPolozka where ID_Kalendar = @kalendarId AND Datum > getDate()-1 order by Datum"))
                 {
-                    cmd.Parameters.AddWithValue("@kalendarId", kalendarId);
-                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    db.CreateParameter(cmd, "@kalendarId", kalendarId);
+                    using (DbDataReader reader = cmd.ExecuteReader())
                     {
                         while (reader.Read())
                         {
@@ -573,13 +580,14 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         public CasovyModRow[] DejCasoveMody(CasovyModTyp typ)
         {
             List<CasovyModRow> list = new List<CasovyModRow>();
-            using(SqlConnection conn = new SqlConnection(ConnectionString))
+            BaseDataAccess db = DataAccess;
+            using (DbConnection conn = db.Connection)
             {
                 conn.Open();
-                using(SqlCommand cmd = new SqlCommand("select ID_CasovyMod, Hodnota from CasovyMod where Typ=@typ", conn))
+                using(DbCommand cmd = db.CreateCommandText("select ID_CasovyMod, Hodnota from CasovyMod where Typ=@typ"))
                 {
-                    cmd.Parameters.AddWithValue("@typ", typ);
-                    using (SqlDataReader reader = cmd.ExecuteReader())
+                    db.CreateParameter(cmd, "@typ", typ);
+                    using (DbDataReader reader = cmd.ExecuteReader())
                     {
                         while (reader.Read())
                         {
@@ -646,25 +654,27 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         }
         private String casovyMod(Guid casovyModId, int typ)
         {
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            BaseDataAccess db = DataAccess;
+            using (DbConnection conn = db.Connection)
             {
                 conn.Open();
-                using(SqlCommand cmd = new SqlCommand("select Hodnota from CasovyMod where ID_CasovyMod = @casovyModId AND Typ=@typ", conn))
+                using(DbCommand cmd = db.CreateCommandText("select Hodnota from CasovyMod where ID_CasovyMod = @casovyModId AND Typ=@typ"))
                 {
-                    cmd.Parameters.AddWithValue("@casovyModId", casovyModId);
-                    cmd.Parameters.AddWithValue("@typ", typ);
+                    db.CreateParameter(cmd, "@casovyModId", casovyModId);
+                    db.CreateParameter(cmd, "@typ", typ);
                     return cmd.ExecuteScalar() as String;
                 }
             }
         }
         public bool JeTrebaAktualizovat(DateTime casPlneAktualizace)
         {
-            using (SqlConnection connection = new SqlConnection(ConnectionString))
+            BaseDataAccess db = DataAccess;
+            using (DbConnection connection = db.Connection)
             {
                 connection.Open();
-                using(SqlCommand cmd = new SqlCommand("exec proc_JeTrebaAktualizovat @dCasAkt", connection))
+                using(DbCommand cmd = db.CreateCommandText("exec proc_JeTrebaAktualizovat @dCasAkt"))
                 {
-                    cmd.Parameters.AddWithValue("@dCasAkt", casPlneAktualizace);
+                    db.CreateParameter(cmd, "@dCasAkt", casPlneAktualizace);
                     return (bool)cmd.ExecuteScalar();
                 }
             }
@@ -672,13 +682,14 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         public ParametrySnimaceOtisku DejParametrSnimaceOtisku(Guid parametrSnimaceOtiskuId)
         {
             List<ParametrySnimaceOtisku> list = new List<ParametrySnimaceOtisku>();
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            BaseDataAccess db = DataAccess;
+            using (DbConnection conn = db.Connection)
             {
                 conn.Open();
-                using (SqlCommand command = new SqlCommand("select * from ParametrSnimaceOtisku where ID_ParametrSnimaceOtisku = @fingerPrintConfigId", conn))
+                using (DbCommand command = db.CreateCommandText("select * from ParametrSnimaceOtisku where ID_ParametrSnimaceOtisku = @fingerPrintConfigId"))
                 {
-                    command.Parameters.AddWithValue("@fingerPrintConfigId", parametrSnimaceOtiskuId);
-                    using (SqlDataReader reader = command.ExecuteReader())
+                    db.CreateParameter(command, "@fingerPrintConfigId", parametrSnimaceOtiskuId);
+                    using (DbDataReader reader = command.ExecuteReader())
                     {
                         if (reader.Read())
                         {
@@ -719,12 +730,13 @@ namespace BRILAVIO.BriroVio.Server.AccessService
 
         public int ReadGraphicSetNumberFromDB(Guid reportID)
         {
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            BaseDataAccess db = DataAccess;
+            using (DbConnection conn = db.Connection)
             {
                 conn.Open();
-                using(SqlCommand cmd = new SqlCommand("select Grafika from Hlaseni where ID_Hlaseni = @reportID", conn))
+                using(DbCommand cmd = db.CreateCommandText("select Grafika from Hlaseni where ID_Hlaseni = @reportID"))
                 {
-                    cmd.Parameters.AddWithValue("@reportID", reportID);
+                    db.CreateParameter(cmd, "@reportID", reportID);
                     object num = cmd.ExecuteScalar();
                     // ExecuteScalar returns null for no row and DBNull for a NULL column. Both map
                     // to 0.
@@ -734,51 +746,54 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         }
         public bool ReadIsGlobalAntipassback(Guid linkaId, Guid zoneId)
         {
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            BaseDataAccess db = DataAccess;
+            using (DbConnection conn = db.Connection)
             {
                 conn.Open();
                 // Counts access points on other lines whose reader 1 or reader 2 zone (v3100 or
                 // v4100) is the given zone.
-                using(SqlCommand cmd = new SqlCommand(@"select count(*) 
-                    from AdresovyBodVlastnost 
+                using(DbCommand cmd = db.CreateCommandText(@"select count(*) 
+                    from view_AdresovyBodVlastnost 
                     where ID_AdresovyBod in 
                         (select ID_AdresovyBod from AdresovyBod where ID_KomunikacniLinka <> @linkaId) 
-                    and (v3100 = @ZonaId or v4100 = @ZonaId)", conn))
+                    and (v3100 = @ZonaId or v4100 = @ZonaId)"))
                 {
-                    cmd.Parameters.AddWithValue("@linkaId", linkaId);
-                    cmd.Parameters.AddWithValue("@zonaId", zoneId);
-                    return (int)cmd.ExecuteScalar() != 0;
+                    db.CreateParameter(cmd, "@linkaId", linkaId);
+                    db.CreateParameter(cmd, "@zonaId", zoneId);
+                    return Convert.ToInt32(cmd.ExecuteScalar()) != 0;
                 }
             }
         }
         public bool ReadZoneIsAntipassback(Guid zoneId)
         {
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            BaseDataAccess db = DataAccess;
+            using (DbConnection conn = db.Connection)
             {
                 conn.Open();
-                using(SqlCommand cmd = new SqlCommand("select count(*) from Zona where Antipassback = 1 and ID_Zona = @zoneId", conn))
+                using(DbCommand cmd = db.CreateCommandText("select count(*) from Zona where Antipassback = 1 and ID_Zona = @zoneId"))
                 {
-                    cmd.Parameters.AddWithValue("@zoneId", zoneId);
-                    return (int)cmd.ExecuteScalar() != 0;
+                    db.CreateParameter(cmd, "@zoneId", zoneId);
+                    return Convert.ToInt32(cmd.ExecuteScalar()) != 0;
 
                 }
             }
         }
         public void SendEvent(Guid adresovyBodId, UdalostInfo[] udalostiInfo)
         {
-            using (SqlConnection conn = new SqlConnection(ConnectionString))
+            BaseDataAccess db = DataAccess;
+            using (DbConnection conn = db.Connection)
             {
                 conn.Open();
                 String sql = @"exec proc_PrijataDataInsert @adresovyBodId, @identifikatorId, @drzitelId, @identifikator, @udalost, @smer, @cas";
-                using (SqlCommand command = new SqlCommand(sql, conn))
+                using (DbCommand command = db.CreateCommandText(sql))
                 {
-                    command.Parameters.Add("@adresovyBodId", SqlDbType.UniqueIdentifier).Value = adresovyBodId;
-                    command.Parameters.Add("@identifikatorId", SqlDbType.UniqueIdentifier);
-                    command.Parameters.Add("@drzitelId", SqlDbType.UniqueIdentifier);
-                    command.Parameters.Add("@identifikator", SqlDbType.VarChar, 20);
-                    command.Parameters.Add("@udalost", SqlDbType.Int);
-                    command.Parameters.Add("@cas", SqlDbType.DateTime);
-                    command.Parameters.Add("@smer", SqlDbType.Int);
+                    db.CreateParameter(command, "@adresovyBodId", adresovyBodId);
+                    db.CreateParameter(command, "@identifikatorId", null);
+                    db.CreateParameter(command, "@drzitelId", null);
+                    db.CreateParameter(command, "@identifikator", null);
+                    db.CreateParameter(command, "@udalost", null);
+                    db.CreateParameter(command, "@cas", null);
+                    db.CreateParameter(command, "@smer", null);
                     // Prepared once. Only the per-event values change inside the loop.
                     command.Prepare();
                     foreach (UdalostInfo info in udalostiInfo)

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.GlobalService;
 
@@ -254,6 +256,84 @@ BEGIN
 END" },
         };
 
+        /// <summary>
+        /// Objekty, které čte DataProSpravce (data pro komunikační server): vlastnosti adresového bodu po sloupcích
+        /// (v + kód, typ podle čtení: b bool, i int, t text, g id), identifikátory bodu nebo celé linky (sloty s1..sN),
+        /// přijatá data, položky hlášení a jména sloupců, pod kterými je čte.
+        /// </summary>
+        private static readonly string[][] spravce =
+        {
+            new[] { "AbvText", @"CREATE FUNCTION AbvText(qId CHAR(36), sKod varchar(10)) RETURNS varchar(4000)
+RETURN (SELECT COALESCE(v.Hodnota, v.HodnotaVychozi) FROM AdresovyBodVlastnost v WHERE v.ID_AdresovyBod = qId AND v.Kod = sKod LIMIT 1)" },
+            new[] { "AbvInt", "CREATE FUNCTION AbvInt(qId CHAR(36), sKod varchar(10)) RETURNS int RETURN CAST(AbvText(qId, sKod) AS SIGNED)" },
+            new[] { "AbvBool", "CREATE FUNCTION AbvBool(qId CHAR(36), sKod varchar(10)) RETURNS BOOLEAN RETURN AbvText(qId, sKod) IN ('True', '1')" },
+            new[] { "AbvGuid", "CREATE FUNCTION AbvGuid(qId CHAR(36), sKod varchar(10)) RETURNS CHAR(36) RETURN NULLIF(AbvText(qId, sKod), '')" },
+            new[] { "view_AdresovyBodVlastnost", "CREATE VIEW view_AdresovyBodVlastnost AS SELECT a.ID_AdresovyBod{0} FROM AdresovyBod a WHERE EXISTS (SELECT 1 FROM AdresovyBodVlastnost v WHERE v.ID_AdresovyBod = a.ID_AdresovyBod)" },
+            new[] { "view_PresList_AdresovyBod", @"CREATE VIEW view_PresList_AdresovyBod AS SELECT a.ID_AdresovyBod, a.Nazev, a.CasZmeny, a.ID_KomunikacniLinka, v.v1010, v.v1020, v.v2010
+FROM AdresovyBod a JOIN view_AdresovyBodVlastnost v ON v.ID_AdresovyBod = a.ID_AdresovyBod" },
+            new[] { "CasovyModTyp", "ALTER TABLE CasovyMod ADD COLUMN Typ int AS (ID_Typ) VIRTUAL" },
+            new[] { "PristupovyKalendarPolozkaKalendar", "ALTER TABLE PristupovyKalendarPolozka ADD COLUMN ID_Kalendar CHAR(36) AS (ID_PristupovyKalendar) VIRTUAL" },
+            new[] { "proc_JeTrebaAktualizovat", @"CREATE PROCEDURE proc_JeTrebaAktualizovat(IN dCasAkt datetime)
+BEGIN
+	DECLARE bZmena BOOLEAN DEFAULT EXISTS (SELECT 1 FROM HistIdentifikator t WHERE t.CasZmeny > dCasAkt) OR EXISTS (SELECT 1 FROM PravoPristup t WHERE t.CasZmeny > dCasAkt)
+		OR EXISTS (SELECT 1 FROM HistCasovyMod t WHERE t.CasZmeny > dCasAkt) OR EXISTS (SELECT 1 FROM HistAdresovyBod t WHERE t.CasZmeny > dCasAkt);
+	SELECT bZmena AS JeTrebaAktualizovat;
+END" },
+            new[] { "proc_GetIdentifiersForAP", @"CREATE PROCEDURE proc_GetIdentifiersForAP(IN qIdAdresovyBod CHAR(36), IN bCelaLinka BOOLEAN, IN bPodmineni BOOLEAN, IN bOtisky BOOLEAN, IN dUtcOdKdy datetime)
+BEGIN
+	DECLARE i int DEFAULT 1;
+	SELECT NOW(3) AS CasZmeny;
+	DROP TEMPORARY TABLE IF EXISTS tmpIdentifikatorAP;
+	CREATE TEMPORARY TABLE tmpIdentifikatorAP (ID_Drzitel CHAR(36) NULL, InterniCislo varchar(13) NULL, Drzitel varchar(200) NULL, PIN varchar(20) NULL, Platny BOOLEAN NOT NULL);
+	INSERT INTO tmpIdentifikatorAP SELECT i.ID_Drzitel, i.InterniCislo, TRIM(CONCAT(COALESCE(o.Prijmeni, ''), ' ', COALESCE(o.Jmeno, ''))), o.PIN, i.Stav = 1 AND NOT i.Blokace
+	FROM Identifikator i LEFT JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel
+	WHERE dUtcOdKdy IS NULL OR i.CasZmeny > dUtcOdKdy OR EXISTS (SELECT 1 FROM PravoPristup p WHERE p.ID_Objekt = i.ID_Drzitel AND p.CasZmeny > dUtcOdKdy);
+	-- slot bodu: čtečka 1 a 2; celá linka: (HW adresa % 16) * 2 + čtečka
+	WHILE i <= IF(bCelaLinka, 32, 2) DO
+		EXECUTE IMMEDIATE CONCAT('ALTER TABLE tmpIdentifikatorAP ADD s', i, '_Pristup BOOLEAN NOT NULL DEFAULT 0, ADD s', i, '_IdMod CHAR(36) NULL, ADD s', i, '_PlatnostOd datetime NULL, ADD s', i, '_PlatnostDo datetime NULL, ADD s', i, '_Rezim int NULL');
+		EXECUTE IMMEDIATE CONCAT('UPDATE tmpIdentifikatorAP t JOIN Osoba o ON o.ID_Osoba = t.ID_Drzitel JOIN PravoPristup p ON p.ID_Objekt IN (o.ID_Osoba, o.ID_OrganizacniStruktura) AND p.OptionAccess <> 0
+			JOIN HwStruktura h ON h.ID_HwStruktura = p.ID_HwStruktura JOIN AdresovyBod a ON a.ID_AdresovyBod = h.ID_AdresovyBod
+			SET t.s', i, '_Pristup = t.Platny, t.s', i, '_IdMod = p.ID_ModPristup, t.s', i, '_PlatnostOd = p.PlatnostOd, t.s', i, '_PlatnostDo = p.PlatnostDo, t.s', i, '_Rezim = p.Rezim
+			WHERE IF(?, a.ID_KomunikacniLinka = (SELECT b.ID_KomunikacniLinka FROM AdresovyBod b WHERE b.ID_AdresovyBod = ?) AND MOD(AbvInt(a.ID_AdresovyBod, ''v2010''), 16) = ?, a.ID_AdresovyBod = ?)')
+			USING bCelaLinka, qIdAdresovyBod, (i - 1) DIV 2, qIdAdresovyBod;
+		SET i = i + 1;
+	END WHILE;
+	SELECT * FROM tmpIdentifikatorAP;
+	SELECT o.ID_Osoba AS ID_Drzitel, o.MarkA AS Template FROM OsobaOtisk o WHERE bOtisky AND o.MarkA IS NOT NULL;
+	DROP TEMPORARY TABLE tmpIdentifikatorAP;
+END" },
+            new[] { "proc_PrijataDataInsert", @"CREATE PROCEDURE proc_PrijataDataInsert(IN qIdAdresovyBod CHAR(36), IN qIdIdentifikator CHAR(36), IN qIdDrzitel CHAR(36), IN sIdentifikator varchar(20), IN iUdalost int, IN iSmer int, IN dCas datetime)
+INSERT INTO PrijataData (ID_PrijataData, CasZmeny, HwStruktura, AdresovyBod, KomunikacniLinka, SpravceZarizeni, Identifikator, Drzitel, Smer, Udalost, CasUdalosti)
+SELECT UUID(), NOW(3), (SELECT h.Nazev FROM HwStruktura h WHERE h.ID_AdresovyBod = x.ID LIMIT 1), a.Nazev, COALESCE(k.IpAddress, CONCAT('COM', k.Com)), s.Nazev, sIdentifikator,
+	(SELECT TRIM(CONCAT(COALESCE(o.Prijmeni, ''), ' ', COALESCE(o.Jmeno, ''))) FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel
+	 WHERE i.ID_Identifikator = qIdIdentifikator OR (qIdIdentifikator IS NULL AND i.InterniCislo = sIdentifikator) OR o.ID_Osoba = qIdDrzitel LIMIT 1), iSmer, iUdalost, dCas
+FROM (SELECT qIdAdresovyBod AS ID) x LEFT JOIN AdresovyBod a ON a.ID_AdresovyBod = x.ID LEFT JOIN KomunikacniLinka k ON k.ID_KomunikacniLinka = a.ID_KomunikacniLinka
+	LEFT JOIN SpravceZarizeni s ON s.ID_SpravceZarizeni = k.ID_SpravceZarizeni" },
+            // funkce s tabulkou (MariaDB: pohled se sloupcem Parametr): identifikátory s právem přístupu na bod
+            new[] { "uf_GetSpecialIdentifiers", @"CREATE VIEW uf_GetSpecialIdentifiers AS SELECT DISTINCT h.ID_AdresovyBod AS Parametr, i.InterniCislo
+FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel JOIN PravoPristup p ON p.ID_Objekt IN (o.ID_Osoba, o.ID_OrganizacniStruktura) AND p.OptionAccess <> 0
+	JOIN HwStruktura h ON h.ID_HwStruktura = p.ID_HwStruktura WHERE i.Stav = 1 AND NOT i.Blokace AND h.ID_AdresovyBod IS NOT NULL" },
+            new[] { "proc_HlaseniPolozkaSelectListAP", "CREATE PROCEDURE proc_HlaseniPolozkaSelectListAP(IN qIdHlaseni CHAR(36)) SELECT p.Popis, p.Typ, p.Klavesa FROM HlaseniPolozka p WHERE p.ID_Hlaseni = qIdHlaseni ORDER BY p.Klavesa" },
+        };
+
+        /// <summary>
+        /// Sloupce view_AdresovyBodVlastnost: kód vlastnosti a typ; čtečka 1 (3000) a 2 (4000) mají stejné posuny.
+        /// </summary>
+        private static string VlastnostiSloupce()
+        {
+            List<string> kody = new List<string>("1010i 1020b 2010i 2020i 2021t 2030t 2040b 2060b 2065b 2080b 2090b 2100b 2110i 2120g 5010b 5030b 7010b 7020b 7030b 7040b 7050b 7060b 7070b 8010b 8015t 8020b 8022i 8024i".Split(' '));
+            for (int kod = 6010; kod <= 6190; kod += 10)
+                kody.Add(kod + "b");
+            foreach (string snimac in "0b 20i 30g 40b 50b 60b 65i 70t 80t 90g 100g 110g 120i 140b 145g 147b 150b 160b 170b 175g".Split(' '))
+            {
+                int posun = int.Parse(snimac.Substring(0, snimac.Length - 1));
+                kody.Add((3000 + posun) + snimac.Substring(snimac.Length - 1));
+                kody.Add((4000 + posun) + snimac.Substring(snimac.Length - 1));
+            }
+            Dictionary<char, string> funkce = new Dictionary<char, string> { { 'b', "AbvBool" }, { 'i', "AbvInt" }, { 't', "AbvText" }, { 'g', "AbvGuid" } };
+            return string.Concat(kody.Select(k => string.Format(", {0}(a.ID_AdresovyBod, 'v{1}') AS v{1}", funkce[k[k.Length - 1]], k.Substring(0, k.Length - 1))));
+        }
+
         public UpdateAccessService(BaseDataAccess dataAccess)
             : base(dataAccess)
         {
@@ -279,9 +359,18 @@ END" },
             {
                 Zalozit(objekt[0], objekt[1]);
             }
+            // strom agend: sloupce tabulky agendy, CasZmeny a datove balicky agendy
+            AgendaStromZalozit("Access", 3, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
+                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "SpravceZarizeni" ? " SpravceLinky" : a[0] == "Zona" ? " ZonaPristup" : a[0] == "PristupovyKalendar" ? " PristupovyKalendarPolozka" : a[0] == "Hlaseni" ? " HlaseniPolozka" : a[0] == "AdresovyBod" ? " AdresovyBodVlastnost" : a[0] == "SkupinaSnimacu" ? " PristupPravoSkupinaSnimacu" : a[0] == "SkupinaOpravneni" ? " PristupPravoSkupinaOpravneni" : a[0] == "Identifikator" ? " PristupPravoIdentifikator" : a[0] == "Messenger" ? " MessengerDefinice" : ""))
+                .Concat(new[] { "ModPristup", "ModAktualizace", "ModOtevirani", "ModDochazka" }.Select(m => m + " Poznamka Nazev Hodnota ID_Typ CasZmeny"))
+                .Concat(new[] { "PrijataData CasZmeny HwStruktura AdresovyBod KomunikacniLinka SpravceZarizeni Identifikator Drzitel Hlaseni Smer Udalost CasUdalosti UdalostText Zona" }).ToArray());
             foreach (string[] objekt in messenger)
             {
                 Zalozit(objekt[0], objekt[1]);
+            }
+            foreach (string[] objekt in spravce)
+            {
+                Zalozit(objekt[0], objekt[0] == "view_AdresovyBodVlastnost" ? string.Format(objekt[1], VlastnostiSloupce()) : objekt[1]);
             }
             // časové módy (agendy 10 až 13) mají záznamy v jedné tabulce CasovyMod
             if (GetObjectVersion("AgendaCasovyMod") < 0)

@@ -24,6 +24,10 @@ namespace BRILAVIO.BriroVio.Server.MariaDb
 
         private static readonly Regex castNVarChar = new Regex(@"\bAS(\s+)N?VARCHAR\b(\s*\(\s*MAX\s*\))?", RegexOptions.IgnoreCase);
         private static readonly Regex selectTop = new Regex(@"^(\s*SELECT\s+(?:DISTINCT\s+)?)TOP\s*\(?\s*(\d+)\s*\)?\s+", RegexOptions.IgnoreCase);
+        private static readonly Regex execProc = new Regex(@"^\s*EXEC(?:UTE)?\s+(?:\[?dbo\]?\.)?\[?(\w+)\]?\s*(.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private static readonly Regex getDateDays = new Regex(@"\bGETDATE\(\)\s*([-+])\s*(\d+)", RegexOptions.IgnoreCase);
+        private static readonly Regex getDate = new Regex(@"\bGETDATE\(\)", RegexOptions.IgnoreCase);
+        private static readonly Regex tableFunction = new Regex(@"\bFROM\s+(?:\[?dbo\]?\.)?\[?(\w+)\]?\s*\(([^()]*)\)", RegexOptions.IgnoreCase);
 
         public override string FulltextCatalogName
         {
@@ -164,7 +168,9 @@ namespace BRILAVIO.BriroVio.Server.MariaDb
         }
 
         /// <summary>
-        /// Rewrites the T-SQL forms that MariaDB does not parse: CAST(... AS nvarchar) and a leading SELECT TOP n.
+        /// Rewrites the T-SQL forms that MariaDB does not parse: CAST(... AS nvarchar), a leading SELECT TOP n,
+        /// EXEC proc args (CALL proc(args)), GETDATE() with its day arithmetic, and a table-valued function of one
+        /// argument (FROM f(arg)), which stands as a view f with the argument's column Parametr.
         /// </summary>
         private static string AdaptSql(string sql)
         {
@@ -178,6 +184,14 @@ namespace BRILAVIO.BriroVio.Server.MariaDb
             {
                 sql = top.Groups[1].Value + sql.Substring(top.Length).TrimEnd().TrimEnd(';') + " LIMIT " + top.Groups[2].Value;
             }
+            Match exec = execProc.Match(sql);
+            if (exec.Success)
+            {
+                sql = "CALL " + exec.Groups[1].Value + "(" + exec.Groups[2].Value + ")";
+            }
+            sql = getDateDays.Replace(sql, "(NOW() $1 INTERVAL $2 DAY)");
+            sql = getDate.Replace(sql, "NOW()");
+            sql = tableFunction.Replace(sql, "FROM (SELECT * FROM $1 WHERE $1.Parametr = $2) $1");
             return sql;
         }
 

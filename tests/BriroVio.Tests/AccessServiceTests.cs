@@ -60,6 +60,12 @@ namespace BriroVio.Tests
             Assert.Equal(new[] { "LicenceRestriction", "LicenceRestriction", "License param exceeded", "OK", "1:K-3", "3", "3" }, fixture.Worker.Refusals());
         }
 
+        [ServerBaseTests.DbFact]
+        public void CommServerGetsTheDeviceManagerWithItsLineAndTerminal()
+        {
+            Assert.Equal("Správce:127.0.0.1|EthernetLinkaInfo:127.0.0.1:7016:255.255.255.255|Vchod:KMC:1:True", fixture.Worker.DeviceManager());
+        }
+
         public class Fixture : IDisposable
         {
             private AppDomain domain;
@@ -341,6 +347,26 @@ VALUES (@id, 'P-1', '', 'P-1', 0, 1, 0, 0, @drzitel, @zmenil, NOW(3))", "id", id
                 result.AddRange(service.GetPodminenePruchody(vyroba, admin).Select(i => i.NazevOblast + ":" + i.Inherited));
                 result.AddRange(service.GetPodminenePruchody(osoba, admin).Select(i => i.NazevOblast + ":" + i.Inherited));
                 return result.ToArray();
+            }
+
+            /// <summary>
+            /// A device manager with one UDP line and one terminal (hardware address 1), put in by SQL, as DataProSpravce hands it to the communication server.
+            /// </summary>
+            public string DeviceManager()
+            {
+                Guid spravce = Guid.NewGuid(), linka = Guid.NewGuid(), bod = Guid.NewGuid();
+                Sql("INSERT INTO SpravceZarizeni (ID_SpravceZarizeni, Poznamka, Nazev, IpAddress, RemoteAdminPort, RemoteAdminNet, ID_Zmenil, CasZmeny) VALUES (@id, '', 'Správce', '127.0.0.1', 8086, 0, @zmenil, NOW(3))", "id", spravce, "zmenil", admin);
+                Sql(@"INSERT INTO KomunikacniLinka (ID_KomunikacniLinka, Poznamka, ID_SpravceZarizeni, Typ, IpAddress, Port, CBC, PartialUpdating, UpdatingInterval, ID_Zmenil, CasZmeny)
+VALUES (@id, '', @spravce, 2, '127.0.0.1', 7016, 0, 0, '10 s', @zmenil, NOW(3))", "id", linka, "spravce", spravce, "zmenil", admin);
+                Sql("INSERT INTO AdresovyBod (ID_AdresovyBod, Nazev, Poznamka, ID_KomunikacniLinka, ID_Zmenil, CasZmeny) VALUES (@id, 'Vchod', '', @linka, @zmenil, NOW(3))", "id", bod, "linka", linka, "zmenil", admin);
+                foreach (string[] vlastnost in new[] { new[] { "v1010", "18" }, new[] { "v1020", "True" }, new[] { "v2010", "1" }, new[] { "v3000", "True" } })
+                    Sql("INSERT INTO AdresovyBodVlastnost (ID_AdresovyBodVlastnost, ID_AdresovyBod, Kod, Hodnota, Sort) VALUES (UUID(), @id, @kod, @hodnota, 0)", "id", bod, "kod", vlastnost[0], "hodnota", vlastnost[1]);
+
+                BRILAVIO.BriroVio.Server.CommServer.Api.SpravceZarizeniInfo info = new DataProSpravce().DejSpravceZarizeni(spravce);
+                BRILAVIO.BriroVio.Server.CommServer.Api.KomunikacniLinky.UdpLinkaInfo udp = (BRILAVIO.BriroVio.Server.CommServer.Api.KomunikacniLinky.UdpLinkaInfo)info.KomunikacniLinky.Single();
+                BRILAVIO.BriroVio.Server.CommServer.Api.AdresovyBodInfo terminal = udp.AdresoveBody.Single();
+                return string.Format("{0}:{1}|{2}:{3}:{4}:{5}|{6}:{7}:{8}:{9}", info.Nazev, info.IPadresa, udp.GetType().Name, udp.IPAddress, udp.Port, udp.RouterIPAddress,
+                    terminal.Nazev, terminal.TypAdresovehoBodu, terminal.Parametry_HWAdresa, terminal.Snimac[0].Aktivni);
             }
 
             public string[] Refusals()
