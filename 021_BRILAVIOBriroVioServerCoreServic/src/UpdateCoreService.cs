@@ -93,6 +93,7 @@ RETURN COALESCE((SELECT u.Jmeno FROM Uzivatel u WHERE u.ID_Uzivatel = qId),
 	IdAgenda int NULL,
 	IdPravoTyp int NULL,
 	IdPrvek int NULL,
+	Typ int NULL,
 	Zavislost int NULL,
 	RequireSystem BOOLEAN NULL,
 	CheckDuplicity BOOLEAN NULL,
@@ -196,7 +197,7 @@ WHERE l.ID_GlobalniKonfigurace = IF(bHistory, (SELECT h.ID_GlobalniKonfigurace F
                 Zalozit(objekt[0], objekt[1]);
             }
 
-            AgendaStromZalozit("Core", 2, "Uzivatel Jmeno Login Password Overovani_NT PlatnostOd PlatnostDo Poznamka AutoLogin Blokace CasZmeny sRole AgendaPravo",
+            AgendaStromZalozit("Core", 2, "Uzivatel Jmeno Login Password PasswordCheck Overovani_NT PlatnostOd PlatnostDo Poznamka AutoLogin Blokace CasZmeny sRole AgendaPravo",
                 "Role Nazev PlatnostOd PlatnostDo Poznamka CasZmeny sUzivatele AgendaPravo", "Zurnal Operace Oblast PopisZaznam CasZmeny",
                 "TiskovaSestava Nazev Agenda Definice Poznamka CasZmeny", "GlobalniKonfigurace DBVerze CasZmeny GlobalConfigSystem",
                 "UzivatelskySloupec Agenda Externi NazevSystem NazevUzivatel Definice Poznamka CasZmeny");

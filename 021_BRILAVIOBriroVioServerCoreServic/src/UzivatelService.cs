@@ -440,7 +440,18 @@ namespace BRILAVIO.BriroVio.Server.CoreService
         /// </summary>
         public override List<AgendaPravoRealItem> GetAgendaPravoReal(Uzivatel uzivatel)
         {
-            return new AgendaPravoServerDataPack() { ParentRecord = uzivatel }.GetAgendaPravoReal();
+            List<AgendaPravoRealItem> prava = new AgendaPravoServerDataPack() { ParentRecord = uzivatel }.GetAgendaPravoReal();
+            // systemovy uzivatel ma vsechna prava (jako u prav k objektum, proc_ObjektPravoApply)
+            if (uzivatel.IdRecord == SystemUsers.GetSystemUserId(UzivatelTypSystem.SystemovyUzivatel))
+            {
+                foreach (AgendaPravoRealItem pravo in prava.Where(p => p.IsPravo))
+                {
+                    pravo.LockChanging();
+                    pravo.ResultState = true;
+                    pravo.UnlockChanging(false);
+                }
+            }
+            return prava;
         }
 
         /// <summary>

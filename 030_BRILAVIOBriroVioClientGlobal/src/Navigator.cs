@@ -20,17 +20,16 @@ namespace BRILAVIO.BriroVio.Client.Global
 
     /// <summary>
     /// Zobrazení položky navigátoru: skupina agend, seznam agendy, graf, rozvržení, nadpis,
-    /// složka, panel webového klienta. Webový klient píše tytéž druhy pod jinými jmény.
+    /// složka. Webový klient píše tytéž druhy pod jinými jmény (panel webového klienta je seznam agendy).
     /// </summary>
     public enum NavigatorItemViewType
     {
         Group = 0, RA = Group,
-        List = 1, GR = List,
+        List = 1, GR = List, ASP_panel = List, User = List,
         Graph = 2, PA = Graph,
         Layout = 3, FO = Layout,
         Header = 4,
-        Folder = 5,
-        ASP_panel = 6, User = ASP_panel
+        Folder = 5
     }
 
     /// <summary>

@@ -64,7 +64,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
         /// <summary>
         /// Název sloupce seznamu, pod kterým je vlastnost záznamu.
         /// </summary>
-        protected virtual string PropertyAlias(string propertyName) { return propertyName; }
+        protected virtual string PropertyAlias(string propertyName) { return "BASE|" + propertyName; }
 
         public virtual bool ValidateRecord(EditRecord record) { return true; }
 
@@ -251,7 +251,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
 
         public virtual object GetListRecordValue(ListRecord listRecord, AgendaPrvekItem prvek)
         {
-            return listRecord.GetColValue(prvek.AliasColumn);
+            return listRecord.GetColValue(prvek.Alias);
         }
 
         public virtual bool GetAllowSort(string aliasColumn) { return true; }

@@ -458,8 +458,8 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
         }
 
         /// <summary>
-        /// Prvky agendy ze stromu agend: alias "Join|Sloupec" (sloupec připojené tabulky), "Sloupec"
-        /// (sloupec agendy, join BASE) nebo alias datového balíku (join je alias balíku, není sloupcem).
+        /// Prvky agendy ze stromu agend: alias "Join|Sloupec" (sloupec připojené tabulky), "BASE|Sloupec"
+        /// (sloupec agendy) nebo alias datového balíku (join je alias balíku, není sloupcem).
         /// </summary>
         public override List<AgendaPrvekItem> GetAgendaSloupecAll(int agendaId, Guid idUser)
         {
@@ -473,10 +473,17 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
                 int separator = alias.IndexOf('|');
                 bool isColumn = separator >= 0 || register.GetServerEmbeddedDataPack(alias) == null;
                 string aliasJoin = separator >= 0 ? alias.Substring(0, separator) : isColumn ? "BASE" : alias;
+                // sloupec agendy má alias "BASE|Sloupec", jak ho čtou seznamy klientů (a hodnoty seznamu jsou pod ním)
+                if (separator < 0 && isColumn)
+                {
+                    alias = aliasJoin + "|" + alias;
+                }
                 int sort = reader.Get<int>("Sort");
-                // prvek agendy (join BASE) je základní položkou; každý je editovatelný, v seznamu i v historii je vidět sloupec (datový balík ne)
-                result.Add(new AgendaPrvekItem(alias, aliasJoin, null, agendaId, reader.Get<int?>("IdPrvek"), 100, sort, null,
-                    reader.Get<string>("ParentField"), aliasJoin == "BASE", isColumn, null, true, null) { Sort = sort, ShowInPresentList = isColumn, ShowInHistoryList = isColumn, Editable = true });
+                int? typ = reader.Get<int?>("Typ");
+                // prvek agendy (join BASE) je základní položkou; každý je editovatelný, v seznamu i v historii je vidět sloupec s typem
+                // (datový balík ani prvek, který není sloupcem tabulky, např. kontrola hesla, ne)
+                result.Add(new AgendaPrvekItem(alias, aliasJoin, typ, agendaId, reader.Get<int?>("IdPrvek"), 100, sort, null,
+                    reader.Get<string>("ParentField"), aliasJoin == "BASE", isColumn, null, true, null) { Sort = sort, ShowInPresentList = isColumn && typ.HasValue, ShowInHistoryList = isColumn && typ.HasValue, Editable = true });
             });
             return result;
         }

@@ -115,6 +115,7 @@ END", t, id, string.Format(doHistorie, "vHist", "ID_Zmenil", "NOW(3)", "1")));
         /// Strom agend modulu (jednou): radek skupiny "S{skupina}", pod ni kazda agenda "A{id}" zadana jako
         /// "Agenda Prvek ..." (prvek je sloupec tabulky agendy, "Join|Sloupec" nebo alias datoveho balicku)
         /// s prvky "A{id}|{prvek}" a pravy "A{id}#{druh}" (kazdy druh OptionTypeAgenda zavisi na Prohlizet).
+        /// Prvek, ktery je sloupcem tabulky agendy, dostane typ (Enums.EAttrTyp) podle SQL typu sloupce.
         /// </summary>
         protected void AgendaStromZalozit(string modul, int skupina, params string[] agendy)
         {
@@ -122,17 +123,22 @@ END", t, id, string.Format(doHistorie, "vHist", "ID_Zmenil", "NOW(3)", "1")));
             {
                 return;
             }
-            string sql = @"INSERT IGNORE INTO AgendaStrom (KeyField, ParentField, ColumnAlias, Sort, IsPrvek, IsPravo, IsAgenda, IsSkupina, IdSkupina, IdAgenda, IdPravoTyp, IdPrvek, Zavislost)
-VALUES (@key, @parent, @alias, @sort, @prvek, @pravo, @agenda, @isSkupina, @skupina, @idAgenda, @typ, @idPrvek, @zavislost)";
+            string sql = @"INSERT IGNORE INTO AgendaStrom (KeyField, ParentField, ColumnAlias, Sort, IsPrvek, IsPravo, IsAgenda, IsSkupina, IdSkupina, IdAgenda, IdPravoTyp, IdPrvek, Zavislost, Typ)
+VALUES (@key, @parent, @alias, @sort, @prvek, @pravo, @agenda, @isSkupina, @skupina, @idAgenda, @typ, @idPrvek, @zavislost,
+	(SELECT CASE WHEN c.COLUMN_TYPE = 'tinyint(1)' THEN 3 WHEN c.DATA_TYPE IN ('int', 'bigint', 'smallint', 'mediumint', 'tinyint') THEN 1
+		WHEN c.DATA_TYPE IN ('decimal', 'float', 'double') THEN 4 WHEN c.DATA_TYPE IN ('datetime', 'date', 'time', 'timestamp') THEN 5 ELSE 2 END
+	FROM information_schema.COLUMNS c WHERE c.TABLE_SCHEMA = DATABASE() AND c.TABLE_NAME = @tabulka AND c.COLUMN_NAME = @alias AND @prvek))";
             string[] prava = { "Prohlizet", "Novy", "Editovat", "Mazat", "Tisk", "ObnovitZaznam", "EditovatZobrazeni" }; // OptionTypeAgenda 1..7
+            string tabulka = null;
             System.Action<string, string, string, int, int, int?, int?, int?> radek = (key, parent, alias, sort, druh, idAgenda, typ, idPrvek) =>
                 DbCommandText(sql, "key", key, "parent", parent, "alias", alias, "sort", sort, "prvek", druh == 0, "pravo", druh == 1, "agenda", druh == 2, "isSkupina", druh == 3,
-                    "skupina", skupina, "idAgenda", idAgenda, "typ", typ, "idPrvek", idPrvek, "zavislost", typ > 1 ? (object)(1 << 1) : null);
+                    "skupina", skupina, "idAgenda", idAgenda, "typ", typ, "idPrvek", idPrvek, "zavislost", typ > 1 ? (object)(1 << 1) : null, "tabulka", tabulka);
             radek("S" + skupina, null, modul, skupina, 3, null, null, null);
             foreach (string agenda in agendy)
             {
                 string[] prvky = agenda.Split(' ');
                 int id = (int)System.Enum.Parse(typeof(KodAgenda), prvky[0]);
+                tabulka = prvky[0];
                 radek("A" + id, "S" + skupina, prvky[0], id, 2, id, null, null);
                 for (int i = 1; i < prvky.Length; i++)
                 {

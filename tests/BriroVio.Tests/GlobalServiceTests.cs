@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
+using System.Linq;
 using System.Runtime.Remoting;
 using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.Global;
@@ -118,11 +119,15 @@ namespace BriroVio.Tests
             server.Register();
             Guid? idOsoba;
             Guid idAdmin = new UzivatelClient().LogInUser(new LoginInformation("admin", null, ""), new UserLogDetail("test", "localhost"), out idOsoba).IdRecord;
-            List<Column> columns = new CommonClient().GetAgendaSloupecAll((int)KodAgenda.Uzivatel, idAdmin).FindAll(f => f.ShowInPresentList && f.LoadData)
-                .ConvertAll(f => new Column(f.Agenda, f.AliasJoin, f.AliasColumn, f.SortIndex, f.SortOrder, f.UserColumnDefinition));
+            List<AgendaPrvekItem> items = new CommonClient().GetAgendaSloupecAll((int)KodAgenda.Uzivatel, idAdmin).FindAll(f => f.ShowInPresentList && f.LoadData);
+            List<Column> columns = items.ConvertAll(f => new Column(f.Agenda, f.AliasJoin, f.AliasColumn, f.SortIndex, f.SortOrder, f.UserColumnDefinition));
             int count;
             List<ListRecord> list = new RecordClient().GetList(true, Guid.NewGuid(), (int)KodAgenda.Uzivatel, columns, null, idAdmin, null, out count);
-            Assert.Equal("admin", list.Find(r => r.IdRecord == idAdmin).GetColValue("BASE|Login"));
+            // the grids read a value under the item's column name and build the column from the item's type
+            AgendaPrvekItem login = items.Find(f => f.AliasColumn == "Login");
+            Assert.Equal("admin", list.Find(r => r.IdRecord == idAdmin).GetColValue(login.Alias));
+            Assert.Equal(new int?[] { 2, 3, 5 }, new[] { "Login", "Blokace", "CasZmeny" }.Select(a => items.Find(f => f.AliasColumn == a).Type));
+            Assert.DoesNotContain(items, f => f.AliasColumn == "PasswordCheck");
         }
 
         [Fact]
@@ -162,8 +167,9 @@ namespace BriroVio.Tests
             Assert.Contains(navigator.Items, i => i.Id == inAgendy.IdParent && i.ViewType == NavigatorItemViewType.Group);
 
             List<AgendaPrvekItem> columns = new CommonClient().GetAgendaSloupecAll((int)KodAgenda.Uzivatel, Guid.Empty);
-            Assert.Contains(columns, c => c.Alias == "Login" && c.IsColumn);
+            Assert.Contains(columns, c => c.Alias == "BASE|Login" && c.IsColumn);
             Assert.Contains(columns, c => c.Alias == "sRole" && !c.IsColumn);
+            Assert.Contains(columns, c => c.Alias == "BASE|PasswordCheck" && !c.ShowInPresentList);
         }
 
         [Fact]
