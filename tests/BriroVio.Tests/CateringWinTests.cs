@@ -19,10 +19,10 @@ namespace BriroVio.Tests
         {
             var agenda = new AgendaDruhJidla();
             var record = new ListRecord((int)KodAgenda.DruhJidla, Guid.NewGuid(), 0);
-            record.AddColValue("ObjednaniDo", 2 * 24 * 60 + 13 * 60 + 30);
-            record.AddColValue("VydejOd", 450);
-            Assert.Equal("Dnu předem 2 13:30", agenda.GetListRecordValue(record, new AgendaPrvekItem { AliasColumn = "ObjednaniDo" }));
-            Assert.Equal("07:30", agenda.GetListRecordValue(record, new AgendaPrvekItem { AliasColumn = "VydejOd" }));
+            record.AddColValue("BASE|ObjednaniDo", 2 * 24 * 60 + 13 * 60 + 30);
+            record.AddColValue("BASE|VydejOd", 450);
+            Assert.Equal("Dnu předem 2 13:30", agenda.GetListRecordValue(record, new AgendaPrvekItem { Alias = "BASE|ObjednaniDo", AliasColumn = "ObjednaniDo" }));
+            Assert.Equal("07:30", agenda.GetListRecordValue(record, new AgendaPrvekItem { Alias = "BASE|VydejOd", AliasColumn = "VydejOd" }));
         }
 
         [Fact]
