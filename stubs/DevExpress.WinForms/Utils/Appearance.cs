@@ -70,10 +70,11 @@ namespace DevExpress.Utils
       OnChanged();
     }
 
-    /// <summary>Carries the colours and font that are set onto a Windows Forms control.</summary>
+    /// <summary>Carries the colours and font that are set onto a Windows Forms control (a see-through
+    /// background stays the control's own: most controls refuse one).</summary>
     public void ApplyTo(System.Windows.Forms.Control control)
     {
-      if (!backColor.IsEmpty) control.BackColor = backColor;
+      if (!backColor.IsEmpty && backColor.A == 255) control.BackColor = backColor;
       if (!foreColor.IsEmpty) control.ForeColor = foreColor;
       if (font != null) control.Font = font;
     }
