@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Client.BaseObjects;
@@ -10,7 +9,6 @@ using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 using BRILAVIO.BriroVio.Server.BaseService;
 using BRILAVIO.BriroVio.Server.CoreService;
-using MySqlConnector;
 using Xunit;
 
 namespace BriroVio.Tests
@@ -63,61 +61,9 @@ namespace BriroVio.Tests
                 fixture.Worker.Rights());
         }
 
-        public class Fixture : IDisposable
+        public class Fixture : ServiceDomainFixture<Worker>
         {
-            private AppDomain domain;
-            private string configFile;
-            private Worker worker;
-
-            public Worker Worker
-            {
-                get
-                {
-                    if (worker == null)
-                    {
-                        MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder(Environment.GetEnvironmentVariable(ServerBaseTests.DbFixture.Variable));
-                        builder.Database += "_base";
-                        builder.GuidFormat = MySqlGuidFormat.Char36;
-                        MySqlConnectionStringBuilder server = new MySqlConnectionStringBuilder(builder.ConnectionString) { Database = "" };
-                        using (MySqlConnection connection = new MySqlConnection(server.ConnectionString))
-                        {
-                            connection.Open();
-                            new MySqlCommand("DROP DATABASE IF EXISTS `" + builder.Database + "`", connection).ExecuteNonQuery();
-                        }
-                        configFile = Path.GetTempFileName();
-                        File.WriteAllText(configFile, string.Format(@"<?xml version=""1.0"" encoding=""utf-8""?>
-<configuration>
-  <configSections>
-    <section name=""dataAccess"" type=""BRILAVIO.BriroVio.Server.BaseDbObjects.ConfigDataAccessSection, BRILAVIO.BriroVio.Server.BaseDbObjects"" />
-  </configSections>
-  <dataAccess>
-    <instances>
-      <add key=""Default"" connectionString=""{0}"" dbAssembly=""BRILAVIO.BriroVio.Server.MariaDb.dll"" autoCreateDb=""true"">
-        <add assembly=""BRILAVIO.BriroVio.Server.GlobalService"" />
-        <add assembly=""BRILAVIO.BriroVio.Server.CoreService"" />
-        <add assembly=""BRILAVIO.BriroVio.Server.BaseService"" />
-      </add>
-    </instances>
-  </dataAccess>
-</configuration>", System.Security.SecurityElement.Escape(builder.ConnectionString)));
-                        domain = AppDomain.CreateDomain("BaseServiceTests", null, new AppDomainSetup
-                        {
-                            ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                            ConfigurationFile = configFile
-                        });
-                        worker = (Worker)domain.CreateInstanceAndUnwrap(typeof(Worker).Assembly.FullName, typeof(Worker).FullName);
-                    }
-                    return worker;
-                }
-            }
-
-            public void Dispose()
-            {
-                if (domain != null)
-                    AppDomain.Unload(domain);
-                if (configFile != null)
-                    File.Delete(configFile);
-            }
+            public Fixture() : base("_base", "BaseServiceTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService") { }
         }
 
         /// <summary>

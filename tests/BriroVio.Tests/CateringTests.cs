@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using BRILAVIO.BriroVio.Client.Catering;
 using BRILAVIO.BriroVio.Client.Catering.Support;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.CateringService;
-using MySqlConnector;
 using Xunit;
 
 namespace BriroVio.Tests
@@ -68,61 +66,9 @@ namespace BriroVio.Tests
             Assert.Equal(ExecRecordResult.ZAZNAM_SE_NENACHAZI.ToString(), fixture.Worker.UpdateMissing());
         }
 
-        public class Fixture : IDisposable
+        public class Fixture : ServiceDomainFixture<Worker>
         {
-            private AppDomain domain;
-            private string configFile;
-            private Worker worker;
-
-            public Worker Worker
-            {
-                get
-                {
-                    if (worker == null)
-                    {
-                        MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder(Environment.GetEnvironmentVariable(ServerBaseTests.DbFixture.Variable));
-                        builder.Database += "_catering";
-                        builder.GuidFormat = MySqlGuidFormat.Char36;
-                        MySqlConnectionStringBuilder server = new MySqlConnectionStringBuilder(builder.ConnectionString) { Database = "" };
-                        using (MySqlConnection connection = new MySqlConnection(server.ConnectionString))
-                        {
-                            connection.Open();
-                            new MySqlCommand("DROP DATABASE IF EXISTS `" + builder.Database + "`", connection).ExecuteNonQuery();
-                        }
-                        configFile = Path.GetTempFileName();
-                        File.WriteAllText(configFile, string.Format(@"<?xml version=""1.0"" encoding=""utf-8""?>
-<configuration>
-  <configSections>
-    <section name=""dataAccess"" type=""BRILAVIO.BriroVio.Server.BaseDbObjects.ConfigDataAccessSection, BRILAVIO.BriroVio.Server.BaseDbObjects"" />
-  </configSections>
-  <dataAccess>
-    <instances>
-      <add key=""Default"" connectionString=""{0}"" dbAssembly=""BRILAVIO.BriroVio.Server.MariaDb.dll"" autoCreateDb=""true"">
-        <add assembly=""BRILAVIO.BriroVio.Server.GlobalService"" />
-        <add assembly=""BRILAVIO.BriroVio.Server.CoreService"" />
-        <add assembly=""BRILAVIO.BriroVio.Server.CateringService"" />
-      </add>
-    </instances>
-  </dataAccess>
-</configuration>", System.Security.SecurityElement.Escape(builder.ConnectionString)));
-                        domain = AppDomain.CreateDomain("CateringTests", null, new AppDomainSetup
-                        {
-                            ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                            ConfigurationFile = configFile
-                        });
-                        worker = (Worker)domain.CreateInstanceAndUnwrap(typeof(Worker).Assembly.FullName, typeof(Worker).FullName);
-                    }
-                    return worker;
-                }
-            }
-
-            public void Dispose()
-            {
-                if (domain != null)
-                    AppDomain.Unload(domain);
-                if (configFile != null)
-                    File.Delete(configFile);
-            }
+            public Fixture() : base("_catering", "CateringTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.CateringService") { }
         }
 
         /// <summary>
