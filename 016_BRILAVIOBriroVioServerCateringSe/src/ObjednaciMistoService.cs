@@ -196,7 +196,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
 			this.dataAccess.CreateParameterReturn(cmd);
 			this.dataAccess.CreateParameter(cmd, "ID_ObjednaciMisto", BaseDbType.Guid, ParameterDirection.Input, false, id);
 			this.dataAccess.CreateParameter(cmd, "ID_Zmenil", BaseDbType.Guid, ParameterDirection.Input, false, idUzivatel);
-			new Global.EditOperations(this.dataAccess).ExecDelete(cmd, new Catering.ObjednaciMisto(id), idUzivatel);
+			new GlobalService.EditOperations(this.dataAccess).ExecDelete(cmd, new Catering.ObjednaciMisto(id), idUzivatel);
 		}
 
 
@@ -216,7 +216,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
 			this.dataAccess.CreateParameter(cmd, "History", BaseDbType.Bool, ParameterDirection.Input, false, history);
 
 			List<Catering.ObjednaciMisto> result = new List<Catering.ObjednaciMisto>();
-			Dictionary<string, bool> uzivatelskeSloupce = new Global.CommonService().GetUzivatelskeSloupce(agendaId);
+			Dictionary<string, bool> uzivatelskeSloupce = new GlobalService.CommonService().GetUzivatelskeSloupce(agendaId);
 			this.dataAccess.ExecuteReader(cmd, delegate(DbDataReader reader)
 			{
 				RowDataReader row = new RowDataReader(reader);
@@ -278,8 +278,8 @@ namespace BRILAVIO.BriroVio.Server.CateringService
 			DbCommand cmd = this.dataAccess.CreateCommandProc("proc_ObjednaciMistoSelectList");
 			// The ID list is turned into a single condition string, which is why the parameter
 			// length is int.MaxValue.
-			this.dataAccess.CreateParameterString(cmd, "Podminka", BaseDbType.String, int.MaxValue, ParameterDirection.Input, false, new Global.CommonService().GetPodminka(idRecords));
-			Dictionary<string, bool> uzivatelskeSloupce = new Global.CommonService().GetUzivatelskeSloupce(agendaId);
+			this.dataAccess.CreateParameterString(cmd, "Podminka", BaseDbType.String, int.MaxValue, ParameterDirection.Input, false, new GlobalService.CommonService().GetPodminka(idRecords));
+			Dictionary<string, bool> uzivatelskeSloupce = new GlobalService.CommonService().GetUzivatelskeSloupce(agendaId);
 
 			List<Catering.ObjednaciMisto> result = new List<Catering.ObjednaciMisto>();
 			this.dataAccess.ExecuteReader(cmd, delegate(DbDataReader reader)
@@ -340,7 +340,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
 			out List<string> subItems)
 		{
 			Guid idHistorie;
-			if (!new Global.EditOperations().IsValidRestoreRecord(agendaId, id, idUzivatel, out restoreResult, out idHistorie))
+			if (!new GlobalService.EditOperations().IsValidRestoreRecord(agendaId, id, idUzivatel, out restoreResult, out idHistorie))
 			{
 				subItems = null;
 				return;
@@ -350,7 +350,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
 			// reads the ID_HistObjednaciMisto column as the record identity.
 			Catering.ObjednaciMisto _obj = this.Get(idHistorie, idUzivatel, true);
 
-			List<BaseClientObjects.IServerEmbeddedDataPack> ServerEmbDataPack = new Global.EditOperations().GetRestoreRecordDataPacks(_obj, out subItems);
+			List<BaseClientObjects.IServerEmbeddedDataPack> ServerEmbDataPack = new GlobalService.EditOperations().GetRestoreRecordDataPacks(_obj, out subItems);
 			// Any dependent item that cannot be restored blocks the whole restore and is reported
 			// back through subItems instead of inserting a partial record.
 			if (subItems.Count > 0)
@@ -424,7 +424,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
 			// and the embedded data packs from the history record are inserted with it.
 			this.dataAccess.CreateParameter(cmd, "ObnovaZaznamu", BaseDbType.Bool, ParameterDirection.Input, false, true);
 			cmd = this.ParameterModify(cmd, obj, _Global.MethodType.Insert);
-			new Global.EditOperations(this.dataAccess).ExecInsert(agendaId, cmd, obj, idUzivatel, serverEmbDataPack);
+			new GlobalService.EditOperations(this.dataAccess).ExecInsert(agendaId, cmd, obj, idUzivatel, serverEmbDataPack);
 
 			AfterOperation(_Global.MethodType.Insert);
 		}
@@ -467,7 +467,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
 			// Insert uses the InsertUpdate method type both for parameter changes and for
 			// AfterOperation, while Update uses Update.
 			cmd = this.ParameterModify(cmd, _obj, _Global.MethodType.InsertUpdate);
-			response = new Global.EditOperations(this.dataAccess).ExecInsertUpdate(this, cmd, _obj, request.IdUzivatel, request.CheckDuplicity);
+			response = new GlobalService.EditOperations(this.dataAccess).ExecInsertUpdate(this, cmd, _obj, request.IdUzivatel, request.CheckDuplicity);
 
 			AfterOperation(_Global.MethodType.InsertUpdate);
 		}
@@ -480,7 +480,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
 		{
 			// The generic modify checks run before the address point check, so a record rejected
 			// there never triggers the extra lookup.
-			if ((response = new Global.EditOperations().CheckBeforeModifyOperations(new Service.ObjednaciMistoService(), request)) != null)
+			if ((response = new GlobalService.EditOperations().CheckBeforeModifyOperations(new Service.ObjednaciMistoService(), request)) != null)
 				return;
 
 			Catering.ObjednaciMisto _obj = (Catering.ObjednaciMisto)request.Record;
@@ -509,7 +509,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
             this.dataAccess.CreateParameter(cmd, "ZobrazovatCenyJidel", BaseDbType.Bool, ParameterDirection.Input, true, _obj.ZobrazovatCenyJidel);
 
 			cmd = this.ParameterModify(cmd, _obj, _Global.MethodType.Update);
-			response = new Global.EditOperations(this.dataAccess).ExecInsertUpdate(this, cmd, _obj, request.IdUzivatel, request.CheckDuplicity);
+			response = new GlobalService.EditOperations(this.dataAccess).ExecInsertUpdate(this, cmd, _obj, request.IdUzivatel, request.CheckDuplicity);
 
 			AfterOperation(_Global.MethodType.Update);
 		}
@@ -524,7 +524,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
 		{
 			// Delete checks run against this instance, while Update creates a fresh service for
 			// the same check.
-			response = new Global.EditOperations().CheckBeforeModifyOperations(this, request);
+			response = new GlobalService.EditOperations().CheckBeforeModifyOperations(this, request);
 			if (response != null)
 				return;
 

@@ -26,6 +26,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
             new[] { "VydejniMisto", "Oznaceni varchar(100) NOT NULL|Nazev varchar(100) NOT NULL|ID_Vydejna CHAR(36) NULL|Stav BOOLEAN NOT NULL|Poznamka varchar(4000) NOT NULL", null },
             new[] { "Kategorie", "Kod varchar(5) NOT NULL|Nazev varchar(1000) NOT NULL|Stav BOOLEAN NOT NULL|Poznamka varchar(4000) NOT NULL", null },
             new[] { "Jidelnicek", "Den datetime NOT NULL|ID_DruhJidla CHAR(36) NULL|ID_Vydejna CHAR(36) NULL|JidelnicekJeZverejnen BOOLEAN NOT NULL|Poznamka varchar(4000) NOT NULL", null },
+            new[] { "ObjednaciMisto", "Poznamka varchar(4000) NOT NULL|Oznaceni varchar(100) NOT NULL|Nazev varchar(100) NOT NULL|ID_AdresovyBod CHAR(36) NULL|ID_Vydejna CHAR(36) NULL|ZobrazitVsechnyDruhyJidlaNajednou BOOLEAN NULL|ZobrazovatCenyJidel BOOLEAN NULL", null },
         };
 
         /// <summary>
@@ -33,6 +34,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
         /// </summary>
         private static readonly string[][] objekty =
         {
+            new[] { "proc_ObjednaciMisto_CheckAdresovyBod", "CREATE PROCEDURE proc_ObjednaciMisto_CheckAdresovyBod(IN qIdObjednaciMisto CHAR(36), IN qIdAdresovyBod CHAR(36)) SELECT t.ID_ObjednaciMisto FROM ObjednaciMisto t WHERE t.ID_AdresovyBod = qIdAdresovyBod AND t.ID_ObjednaciMisto <> qIdObjednaciMisto" },
             new[] { "Cena", "CREATE TABLE Cena (ID_Cena CHAR(36) NOT NULL PRIMARY KEY, PlnaCena decimal(18,4) NOT NULL, SazbaDPH decimal(18,4) NOT NULL, CastkaDPH decimal(18,4) NOT NULL, ZakladDPH decimal(18,4) NOT NULL, CastkaPotraviny decimal(18,4) NOT NULL, CastkaRezie1 decimal(18,4) NOT NULL, CastkaRezie2 decimal(18,4) NOT NULL, IsUse BOOLEAN NOT NULL)" },
             new[] { "VydejnaTypJidla", "CREATE TABLE VydejnaTypJidla (ID_Vydejna CHAR(36) NOT NULL, ID_TypJidla CHAR(36) NOT NULL, PRIMARY KEY (ID_Vydejna, ID_TypJidla))" },
             new[] { "SkupinaPokrmuPokrm", "CREATE TABLE SkupinaPokrmuPokrm (ID_SkupinaPokrmu CHAR(36) NOT NULL, ID_Pokrm CHAR(36) NOT NULL, PRIMARY KEY (ID_SkupinaPokrmu, ID_Pokrm))" },
