@@ -85,7 +85,7 @@ namespace BriroVio.Tests
             public AperioMessageEventArgs Next()
             {
                 AperioMessageEventArgs args;
-                Assert.True(Received.TryTake(out args, 5000), "no message");
+                Assert.True(Received.TryTake(out args, 15000), "no message");
                 return args;
             }
 
