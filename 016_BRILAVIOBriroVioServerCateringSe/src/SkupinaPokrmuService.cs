@@ -16,13 +16,12 @@ namespace BRILAVIO.BriroVio.Server.CateringService
     /// Detail data pack that loads the dishes of the parent group and also stores them on the
     /// group's Polozky.
     /// </summary>
-    class SkupinaPokrmuPokrmyServerDataPack : ServerBlockDataPack
+    class SkupinaPokrmuPokrmyServerDataPack : CateringServerDataPack
     {
         
         public override Type ParentType { get { return typeof(SkupinaPokrmu); } }
-        public override Global.ServerDataPack.Direction LoadDirection { get { return Global.ServerDataPack.Direction.Detail; } }
-
-        private BaseDataAccess dataAccess = BaseDataAccess.DataAccess;
+        public override string PrvekAlias { get { return "DpSkupinaPokrmuPokrmy"; } }
+        public override void Save(BaseDataAccess dataAccess, Guid idZmenil) { UlozitVazby(dataAccess, "SkupinaPokrmuPokrm", "ID_SkupinaPokrmu", "ID_Pokrm"); }
 
         override protected void Load()
         {

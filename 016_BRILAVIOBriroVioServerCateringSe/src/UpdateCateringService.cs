@@ -39,8 +39,11 @@ namespace BRILAVIO.BriroVio.Server.CateringService
             new[] { "VydejnaTypJidla", "CREATE TABLE VydejnaTypJidla (ID_Vydejna CHAR(36) NOT NULL, ID_TypJidla CHAR(36) NOT NULL, PRIMARY KEY (ID_Vydejna, ID_TypJidla))" },
             new[] { "SkupinaPokrmuPokrm", "CREATE TABLE SkupinaPokrmuPokrm (ID_SkupinaPokrmu CHAR(36) NOT NULL, ID_Pokrm CHAR(36) NOT NULL, PRIMARY KEY (ID_SkupinaPokrmu, ID_Pokrm))" },
             new[] { "PokrmFotografie", "CREATE TABLE PokrmFotografie (ID_Pokrm CHAR(36) NOT NULL PRIMARY KEY, Foto LONGBLOB NULL, CasAktualizace datetime NULL)" },
-            new[] { "JidelnicekJidlo", "CREATE TABLE JidelnicekJidlo (ID_JidelnicekJidlo CHAR(36) NOT NULL PRIMARY KEY, ID_Jidelnicek CHAR(36) NOT NULL, ID_Pokrm CHAR(36) NOT NULL, ID_TypJidla CHAR(36) NOT NULL, MaxPorci int NOT NULL, RezervaPorci int NOT NULL, ObjednavaciKod varchar(20) NULL, Objednano int NOT NULL DEFAULT 0, INDEX IX_JidelnicekJidlo (ID_Jidelnicek))" },
-            new[] { "KategorieParametr", "CREATE TABLE KategorieParametr (ID_KategorieParametr CHAR(36) NOT NULL PRIMARY KEY, ID_Kategorie CHAR(36) NOT NULL, PlatnostOd datetime NOT NULL, KoeficientPorce decimal(18,4) NOT NULL, SazbaDPH decimal(18,4) NOT NULL, MaxPorciJidla int NOT NULL, ZakazRuseniObj BOOLEAN NOT NULL, INDEX IX_KategorieParametr (ID_Kategorie, PlatnostOd))" },
+            new[] { "JidelnicekJidlo", "CREATE TABLE JidelnicekJidlo (ID_JidelnicekJidlo CHAR(36) NOT NULL PRIMARY KEY, ID_Jidelnicek CHAR(36) NOT NULL, ID_Pokrm CHAR(36) NOT NULL, ID_TypJidla CHAR(36) NOT NULL, MaxPorci int NOT NULL, RezervaPorci int NOT NULL, ObjednavaciKod varchar(20) NULL, Objednano int NOT NULL DEFAULT 0, NazevJidla varchar(1000) NULL, PopisJidla varchar(4000) NULL, ID_Cena CHAR(36) NULL, INDEX IX_JidelnicekJidlo (ID_Jidelnicek))" },
+            new[] { "KategorieParametr", "CREATE TABLE KategorieParametr (ID_KategorieParametr CHAR(36) NOT NULL PRIMARY KEY, ID_Kategorie CHAR(36) NOT NULL, PlatnostOd datetime NOT NULL, KoeficientPorce decimal(18,4) NOT NULL, SazbaDPH decimal(18,4) NOT NULL, MaxPorciJidla int NOT NULL, ZakazRuseniObj BOOLEAN NOT NULL, ZdrojCenyJidla int NOT NULL, ZdrojPrispevku int NOT NULL, ZpusobPlatby int NOT NULL, DruhKonta int NOT NULL, ZpusobUctovani int NOT NULL, MinZustatekKonta decimal(18,4) NOT NULL, ZaokrDesMist decimal(18,4) NOT NULL, ZustatekProHlaseni decimal(18,4) NOT NULL, LimitDotaciDenDruh int NOT NULL, LimitDotaciRok int NOT NULL, PovolenoAutObj BOOLEAN NOT NULL, INDEX IX_KategorieParametr (ID_Kategorie, PlatnostOd))" },
+            new[] { "KategorieDruhJidla", "CREATE TABLE KategorieDruhJidla (ID_KategorieDruhJidla CHAR(36) NOT NULL PRIMARY KEY, ID_KategorieParametr CHAR(36) NOT NULL, ID_DruhJidla CHAR(36) NULL, ID_VychoziTyp CHAR(36) NULL, ID_Cena CHAR(36) NULL, PrispevekProDoplnkyZvlast BOOLEAN NOT NULL, INDEX IX_KategorieDruhJidla (ID_KategorieParametr))" },
+            new[] { "KategorieTypJidla", "CREATE TABLE KategorieTypJidla (ID_KategorieTypJidla CHAR(36) NOT NULL PRIMARY KEY, ID_KategorieDruhJidla CHAR(36) NOT NULL, ID_TypJidla CHAR(36) NULL, ID_Cena CHAR(36) NULL, PrispevekJeNaCeleMenu BOOLEAN NOT NULL, ObjNaVydeji BOOLEAN NOT NULL, INDEX IX_KategorieTypJidla (ID_KategorieDruhJidla))" },
+            new[] { "KategorieDruhDoplnku", "CREATE TABLE KategorieDruhDoplnku (ID_KategorieDruhDoplnku CHAR(36) NOT NULL PRIMARY KEY, ID_KategorieDruhJidla CHAR(36) NOT NULL, DruhDoplnku int NOT NULL, ID_Cena CHAR(36) NULL, INDEX IX_KategorieDruhDoplnku (ID_KategorieDruhJidla))" },
             new[] { "proc_DruhJidlaTypJidlaSelect", "CREATE PROCEDURE proc_DruhJidlaTypJidlaSelect(IN ID_Parent CHAR(36)) SELECT t.ID_TypJidla FROM TypJidla t WHERE t.ID_DruhJidla = ID_Parent" },
             new[] { "proc_TypJidlaVydejnaSelect", "CREATE PROCEDURE proc_TypJidlaVydejnaSelect(IN ID_Parent CHAR(36)) SELECT v.ID_Vydejna FROM VydejnaTypJidla v WHERE v.ID_TypJidla = ID_Parent" },
             new[] { "proc_VydejnaTypJidlaSelect", "CREATE PROCEDURE proc_VydejnaTypJidlaSelect(IN ID_Parent CHAR(36)) SELECT v.ID_TypJidla FROM VydejnaTypJidla v WHERE v.ID_Vydejna = ID_Parent" },
@@ -49,8 +52,8 @@ namespace BRILAVIO.BriroVio.Server.CateringService
             new[] { "proc_SkupinaPokrmuPokrmSelect", "CREATE PROCEDURE proc_SkupinaPokrmuPokrmSelect(IN ID_Parent CHAR(36)) SELECT s.ID_Pokrm FROM SkupinaPokrmuPokrm s WHERE s.ID_SkupinaPokrmu = ID_Parent" },
             new[] { "proc_CenaSelect", "CREATE PROCEDURE proc_CenaSelect(IN ID_Cena CHAR(36)) SELECT c.ID_Cena, c.PlnaCena, c.SazbaDPH, c.CastkaDPH, c.ZakladDPH, c.CastkaPotraviny, c.CastkaRezie1, c.CastkaRezie2, c.IsUse FROM Cena c WHERE c.ID_Cena = ID_Cena" },
             new[] { "proc_PokrmFotografieSelect", "CREATE PROCEDURE proc_PokrmFotografieSelect(IN ID_Parent CHAR(36)) SELECT f.Foto, f.CasAktualizace FROM PokrmFotografie f WHERE f.ID_Pokrm = ID_Parent" },
-            new[] { "proc_JidelnicekJidloSelect", "CREATE PROCEDURE proc_JidelnicekJidloSelect(IN ID_Parent CHAR(36)) SELECT j.ID_JidelnicekJidlo, j.ID_Pokrm, j.ID_TypJidla, j.MaxPorci, j.RezervaPorci, j.ObjednavaciKod FROM JidelnicekJidlo j WHERE j.ID_Jidelnicek = ID_Parent" },
-            new[] { "proc_KategorieParametrSelect", "CREATE PROCEDURE proc_KategorieParametrSelect(IN ID_Parent CHAR(36)) SELECT p.ID_KategorieParametr, p.PlatnostOd, p.KoeficientPorce, p.SazbaDPH, p.MaxPorciJidla, p.ZakazRuseniObj FROM KategorieParametr p WHERE p.ID_Kategorie = ID_Parent ORDER BY p.PlatnostOd" },
+            new[] { "proc_JidelnicekJidloSelect", "CREATE PROCEDURE proc_JidelnicekJidloSelect(IN ID_Parent CHAR(36)) SELECT j.ID_JidelnicekJidlo, j.ID_Pokrm, j.ID_TypJidla, j.MaxPorci, j.RezervaPorci, j.ObjednavaciKod, j.Objednano, j.NazevJidla, j.PopisJidla, j.ID_Cena FROM JidelnicekJidlo j WHERE j.ID_Jidelnicek = ID_Parent" },
+            new[] { "proc_KategorieParametrSelect", "CREATE PROCEDURE proc_KategorieParametrSelect(IN ID_Parent CHAR(36)) SELECT p.ID_KategorieParametr, p.PlatnostOd, p.KoeficientPorce, p.SazbaDPH, p.MaxPorciJidla, p.ZakazRuseniObj, p.ZdrojCenyJidla, p.ZdrojPrispevku, p.ZpusobPlatby, p.DruhKonta, p.ZpusobUctovani, p.MinZustatekKonta, p.ZaokrDesMist, p.ZustatekProHlaseni, p.LimitDotaciDenDruh, p.LimitDotaciRok, p.PovolenoAutObj FROM KategorieParametr p WHERE p.ID_Kategorie = ID_Parent ORDER BY p.PlatnostOd" },
             // parametry kategorie platné dnes (poslední s PlatnostOd do dneška)
             new[] { "proc_KategorieAktualniParametr", "CREATE PROCEDURE proc_KategorieAktualniParametr(IN ID_Kategorie CHAR(36)) SELECT p.ID_KategorieParametr AS ID_SeznamParametruKategorie, p.PlatnostOd FROM KategorieParametr p WHERE p.ID_Kategorie = ID_Kategorie AND p.PlatnostOd <= NOW() ORDER BY p.PlatnostOd DESC LIMIT 1" },
             new[] { "proc_KategorieIsUnique", "CREATE PROCEDURE proc_KategorieIsUnique(IN Kod varchar(5), IN ID_Kategorie CHAR(36)) SELECT COUNT(*) AS Pocet FROM Kategorie k WHERE k.Kod = Kod AND k.ID_Kategorie <> ID_Kategorie" },
@@ -79,7 +82,8 @@ WHERE (ID_Vydejna IS NULL OR j.ID_Vydejna = ID_Vydejna) AND (ID_DruhJidla IS NUL
             {
                 foreach (KeyValuePair<string, string> objekt in AgendaObjekty(agenda[0], agenda[1].Split('|'), agenda[2]))
                 {
-                    Zalozit(objekt.Key, objekt.Value);
+                    // odkaz na cenu mění jen ten, kdo ho předá (jinak ho ukládá balík ceny)
+                    Zalozit(objekt.Key, objekt.Value.Replace("t.ID_Cena = ID_Cena", "t.ID_Cena = COALESCE(ID_Cena, t.ID_Cena)"));
                 }
             }
             foreach (string[] objekt in objekty)
@@ -88,7 +92,7 @@ WHERE (ID_Vydejna IS NULL OR j.ID_Vydejna = ID_Vydejna) AND (ID_DruhJidla IS NUL
             }
             // strom agend: sloupce tabulky agendy, CasZmeny a datove balicky agendy
             AgendaStromZalozit("Catering", 5, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
-                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + ("")).ToArray());
+                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "DruhJidla" ? " DpDruhJidlaTypy" : a[0] == "Pokrm" ? " DpCateringCenaStrukturovana DpPokrmSkupinyPokrmu DpCateringFotografie" : a[0] == "SkupinaPokrmu" ? " DpSkupinaPokrmuPokrmy" : a[0] == "TypJidla" ? " DpCateringCenaStrukturovana DpTypJidlaVydejny" : a[0] == "Vydejna" ? " DpVydejnaTypyJidel DpVydejnaVydejniMista" : a[0] == "Jidelnicek" ? " DpCateringJidelnicekJidlo" : a[0] == "Kategorie" ? " DpSeznamParametruKategorie" : "")).ToArray());
         }
 
     }

@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Catering;
 using BRILAVIO.BriroVio.Client.Catering.Support;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.CateringService;
+using BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister;
 using Xunit;
 
 namespace BriroVio.Tests
@@ -51,24 +54,69 @@ namespace BriroVio.Tests
             Assert.True(cena.Changed);
         }
 
-        [ServerBaseTests.DbFact]
-        public void MealGroupDishAndMenuGoThroughInsertGetListUpdateDeleteRestore()
+        [ServerBaseTests.DbTheory]
+        [InlineData("SkupinaPokrmu", "Polévky", "Polévky 2")]
+        [InlineData("Pokrm", "Guláš", "Guláš 2")]
+        [InlineData("Jidelnicek", "", "upd")]
+        [InlineData("DruhJidla", "Oběd|2280", "Oběd 2|1470")]
+        [InlineData("TypJidla", "Menu A", "Menu A2")]
+        [InlineData("Vydejna", "Výdejna", "Výdejna 2")]
+        [InlineData("VydejniMisto", "Okno 1", "Okno 2")]
+        [InlineData("Kategorie", "Zaměstnanci", "Hosté")]
+        [InlineData("ObjednaciMisto", "Terminál", "Terminál 2")]
+        public void EachAgendaGoesThroughInsertGetListUpdateDeleteRestore(string agenda, string first, string second)
         {
             string ok = ExecRecordResult.ExecRecord_OK.ToString(), restored = ExecRestoreRecordResult.RecordRestored.ToString();
-            Assert.Equal(new[] { ok, "Polévky", "1", ok, "Polévky 2", ok, "gone", restored, "Polévky 2" }, fixture.Worker.LifeCycle("SkupinaPokrmu"));
-            Assert.Equal(new[] { ok, "Guláš", "1", ok, "Guláš 2", ok, "gone", restored, "Guláš 2" }, fixture.Worker.LifeCycle("Pokrm"));
-            Assert.Equal(new[] { ok, "", "1", ok, "upd", ok, "gone", restored, "upd" }, fixture.Worker.LifeCycle("Jidelnicek"));
+            Assert.Equal(new[] { ok, first, "1", ok, second, ok, "gone", restored, second }, fixture.Worker.LifeCycle(agenda));
         }
 
         [ServerBaseTests.DbFact]
-        public void UpdateOfAMissingMealGroupIsRefused()
+        public void DishKeepsItsPriceGroupsAndPhotoAcrossAnUpdateWithoutThem()
         {
-            Assert.Equal(ExecRecordResult.ZAZNAM_SE_NENACHAZI.ToString(), fixture.Worker.UpdateMissing());
+            Assert.Equal(new[] { Ok, "52.50|1|3", Ok, "52.50|1|3", Ok, "|0|" }, fixture.Worker.DishPacks());
         }
+
+        [ServerBaseTests.DbFact]
+        public void CanteenSavesItsMealTypesAndServingPoints()
+        {
+            Assert.Equal(new[] { Ok, "A|Okno|Jídelna", Ok, "0|0|0" }, fixture.Worker.CanteenPacks());
+        }
+
+        [ServerBaseTests.DbFact]
+        public void CategorySavesItsParametersWithMealKindsTypesAndSideDishes()
+        {
+            Assert.Equal(new[] { Ok, "1|1,5|Oběd|B|30,00|Priloha|40,00" }, fixture.Worker.CategoryPacks().Select(x => x.Replace('.', ',')));
+        }
+
+        [ServerBaseTests.DbFact]
+        public void MenuSavesItsMealsWithPricesAndIsCopiedToAnotherMenu()
+        {
+            Assert.Equal(new[] { Ok, "1|Guláš|K1|65.00", Ok, "1|Guláš|K1|65.00|new id" }, fixture.Worker.MenuPacksAndCopy());
+        }
+
+        [ServerBaseTests.DbFact]
+        public void EachAgendaRefusesItsBrokenRule()
+        {
+            Assert.Equal(new[]
+            {
+                ExecRecordResult.ZAZNAM_SE_NENACHAZI.ToString(),  // skupina: změna smazané
+                ExecRecordResult.RecordDeleted.ToString(),        // pokrm: změna smazaného
+                ExecRecordResult.IncorrectInputData.ToString(),   // druh jídla: smazání druhu, který má typy
+                ExecRecordResult.ZAZNAM_SE_NENACHAZI.ToString(),  // typ jídla: kód znovu v témže druhu
+                ExecRecordResult.DbUniqueKonstrVio.ToString(),    // výdejna: kód znovu
+                ExecRecordResult.CommonError.ToString(),          // výdejní místo: označení znovu v téže výdejně
+                ExecRecordResult.RecordDeleted.ToString(),        // kategorie: změna smazané
+                ExecRecordResult.Error.ToString(),                // jídelníček: dvě jídla téhož typu
+                ExecRecordResult.ExistRecords.ToString(),         // objednací místo: adresní bod znovu
+            }, fixture.Worker.Refusals());
+        }
+
+        private static readonly string Ok = ExecRecordResult.ExecRecord_OK.ToString();
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_catering", "CateringTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.CateringService") { }
+            public Fixture() : base("_catering", "CateringTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService",
+                "BRILAVIO.BriroVio.Server.AccessService", "BRILAVIO.BriroVio.Server.CateringService") { }
         }
 
         /// <summary>
@@ -78,78 +126,227 @@ namespace BriroVio.Tests
         {
             private static readonly Guid admin = new Guid("00000000-0000-0000-0000-000000000001");
 
-            private delegate void Exec(ExecRecordRequest request, out ExecRecordResponse response);
-
-            private static string Run(Exec exec, BRILAVIO.BriroVio.Client.BaseObjects.EditRecord record, ExecRecordType type)
+            private static string Run<T>(EditRecordClient<T> service, EditRecord record, ExecRecordType type) where T : EditRecord
             {
                 ExecRecordResponse response;
-                exec(new ExecRecordRequest(record, type, admin), out response);
+                service.ExecRecord(new ExecRecordRequest(record, type, admin), out response);
                 return response.ExecResult.ToString();
             }
 
             /// <summary>
-            /// Insert, get, list, update (name), delete, restore of one record of the agenda.
+            /// Balík prvku alias s daty, jak ho klient posílá se záznamem.
             /// </summary>
-            public string[] LifeCycle(string agenda)
+            private static T S<T>(T record, string alias, object data) where T : EditRecord
             {
-                Guid id = Guid.NewGuid();
+                EmbeddedDataPack pack = ServerModuleRegister.ObjectRegister.GetEmbeddedDataPack(alias);
+                pack.Data = data;
+                record.AddEmbeddedDataPack(pack);
+                return record;
+            }
+
+            /// <summary>
+            /// Insert, get, list, update, delete, restore of one record; read gives the value compared.
+            /// </summary>
+            private static string[] Kolo<T>(EditRecordClient<T> service, T record, Func<T, string> read, Action<T> change) where T : EditRecord
+            {
+                Guid id = record.IdRecord;
                 List<string> result = new List<string>();
                 ExecRestoreRecordResult restoreResult;
                 List<string> subItems;
-                if (agenda == "SkupinaPokrmu")
-                {
-                    SkupinaPokrmuService service = new SkupinaPokrmuService();
-                    result.Add(Run(service.ExecRecord, new SkupinaPokrmu(id) { Nazev = "Polévky", Popis = "", Poznamka = "" }, ExecRecordType.Insert));
-                    SkupinaPokrmu obj = service.Get(id, admin, false);
-                    result.Add(obj.Nazev);
-                    result.Add(service.GetRecords(new List<Guid> { id }).Count.ToString());
-                    obj.Nazev = "Polévky 2";
-                    result.Add(Run(service.ExecRecord, obj, ExecRecordType.Update));
-                    result.Add(service.Get(id, admin, false).Nazev);
-                    result.Add(Run(service.ExecRecord, obj, ExecRecordType.Delete));
-                    result.Add(service.Get(id, admin, false) == null ? "gone" : "still");
-                    service.RestoreRecord(id, admin, out restoreResult, out subItems);
-                    result.Add(restoreResult.ToString());
-                    result.Add(service.Get(id, admin, false).Nazev);
-                }
-                else if (agenda == "Pokrm")
-                {
-                    PokrmService service = new PokrmService();
-                    result.Add(Run(service.ExecRecord, new Pokrm(id) { Nazev = "Guláš", UpresneniNazvu = "hovězí", Poznamka = "" }, ExecRecordType.Insert));
-                    Pokrm obj = service.Get(id, admin, false);
-                    result.Add(obj.Nazev);
-                    result.Add(service.GetRecords(new List<Guid> { id }).Count.ToString());
-                    obj.Nazev = "Guláš 2";
-                    result.Add(Run(service.ExecRecord, obj, ExecRecordType.Update));
-                    result.Add(service.Get(id, admin, false).Nazev);
-                    result.Add(Run(service.ExecRecord, obj, ExecRecordType.Delete));
-                    result.Add(service.Get(id, admin, false) == null ? "gone" : "still");
-                    service.RestoreRecord(id, admin, out restoreResult, out subItems);
-                    result.Add(restoreResult.ToString());
-                    result.Add(service.Get(id, admin, false).Nazev);
-                }
-                else
-                {
-                    JidelnicekService service = new JidelnicekService();
-                    result.Add(Run(service.ExecRecord, new Jidelnicek(id) { Den = DateTime.Today, Poznamka = "" }, ExecRecordType.Insert));
-                    Jidelnicek obj = service.Get(id, admin, false);
-                    result.Add(obj.Poznamka);
-                    result.Add(service.GetRecords(new List<Guid> { id }).Count.ToString());
-                    obj.Poznamka = "upd";
-                    result.Add(Run(service.ExecRecord, obj, ExecRecordType.Update));
-                    result.Add(service.Get(id, admin, false).Poznamka);
-                    result.Add(Run(service.ExecRecord, obj, ExecRecordType.Delete));
-                    result.Add(service.Get(id, admin, false) == null ? "gone" : "still");
-                    service.RestoreRecord(id, admin, out restoreResult, out subItems);
-                    result.Add(restoreResult.ToString());
-                    result.Add(service.Get(id, admin, false).Poznamka);
-                }
+                result.Add(Run(service, record, ExecRecordType.Insert));
+                T obj = service.Get(id, admin, false);
+                result.Add(read(obj));
+                result.Add(service.GetRecords(new List<Guid> { id }).Count.ToString());
+                change(obj);
+                result.Add(Run(service, obj, ExecRecordType.Update));
+                result.Add(read(service.Get(id, admin, false)));
+                result.Add(Run(service, obj, ExecRecordType.Delete));
+                result.Add(service.Get(id, admin, false) == null ? "gone" : "still");
+                service.RestoreRecord(id, admin, out restoreResult, out subItems);
+                result.Add(restoreResult.ToString());
+                result.Add(read(service.Get(id, admin, false)));
                 return result.ToArray();
             }
 
-            public string UpdateMissing()
+            private static DruhJidla Druh(string nazev)
             {
-                return Run(new SkupinaPokrmuService().ExecRecord, new SkupinaPokrmu(Guid.NewGuid()) { Nazev = "x", Popis = "", Poznamka = "" }, ExecRecordType.Update);
+                DruhJidla druh = new DruhJidla(Guid.NewGuid()) { Nazev = nazev, ObjednaniDo = new DayTime(), RuseniDo = new DayTime(), Poznamka = "" };
+                Run(new DruhJidlaService(), druh, ExecRecordType.Insert);
+                return druh;
+            }
+
+            private static TypJidla Typ(string kod, DruhJidla druh)
+            {
+                TypJidla typ = new TypJidla(Guid.NewGuid()) { Kod = kod, Popis = "Menu " + kod, DpDruhJidla = druh, Poznamka = "" };
+                Run(new TypJidlaService(), typ, ExecRecordType.Insert);
+                return typ;
+            }
+
+            private static Vydejna Vydejna(string kod)
+            {
+                Vydejna vydejna = new Vydejna(Guid.NewGuid()) { Kod = kod, Nazev = "Jídelna " + kod, Poznamka = "" };
+                Run(new VydejnaService(), vydejna, ExecRecordType.Insert);
+                return vydejna;
+            }
+
+            private static Pokrm Pokrm(string nazev)
+            {
+                Pokrm pokrm = new Pokrm(Guid.NewGuid()) { Nazev = nazev, UpresneniNazvu = "", Poznamka = "" };
+                Run(new PokrmService(), pokrm, ExecRecordType.Insert);
+                return pokrm;
+            }
+
+            public string[] LifeCycle(string agenda)
+            {
+                Guid id = Guid.NewGuid();
+                switch (agenda)
+                {
+                    case "SkupinaPokrmu":
+                        return Kolo(new SkupinaPokrmuService(), new SkupinaPokrmu(id) { Nazev = "Polévky", Popis = "", Poznamka = "" }, o => o.Nazev, o => o.Nazev = "Polévky 2");
+                    case "Pokrm":
+                        return Kolo(new PokrmService(), new Pokrm(id) { Nazev = "Guláš", UpresneniNazvu = "hovězí", Poznamka = "" }, o => o.Nazev, o => o.Nazev = "Guláš 2");
+                    case "Jidelnicek":
+                        return Kolo(new JidelnicekService(), new Jidelnicek(id) { Den = DateTime.Today, Poznamka = "" }, o => o.Poznamka, o => o.Poznamka = "upd");
+                    case "DruhJidla":
+                        // DayTime: objednání do (dnů a čas) se ukládá v minutách a vrací se stejné
+                        return Kolo(new DruhJidlaService(), new DruhJidla(id) { Nazev = "Oběd", ObjednaniDo = new DayTime(), RuseniDo = new DayTime(), Poznamka = "" }, o => o.Nazev + "|" + o.ObjednaniDo.PocetMinutCelkem,
+                            o => { o.Nazev = "Oběd 2"; o.ObjednaniDo = new DayTime(DateTime.Today.AddHours(0.5), 1); S(o, "DpDruhJidlaTypy", null); });
+                    case "TypJidla":
+                        return Kolo(new TypJidlaService(), new TypJidla(id) { Kod = "A", Popis = "Menu A", DpDruhJidla = Druh("Večeře"), Poznamka = "" }, o => o.Popis, o => o.Popis = "Menu A2");
+                    case "Vydejna":
+                        return Kolo(new VydejnaService(), new Vydejna(id) { Kod = "J1", Nazev = "Výdejna", Poznamka = "" }, o => o.Nazev, o => o.Nazev = "Výdejna 2");
+                    case "VydejniMisto":
+                        return Kolo(new VydejniMistoService(), new VydejniMisto(id) { Oznaceni = "O1", Nazev = "Okno 1", DpVydejna = Vydejna("V1"), Poznamka = "" }, o => o.Nazev, o => o.Nazev = "Okno 2");
+                    case "Kategorie":
+                        return Kolo(new KategorieService(), new Kategorie(id) { Kod = "Z", Nazev = "Zaměstnanci", Poznamka = "" }, o => o.Nazev, o => o.Nazev = "Hosté");
+                    default:
+                        return Kolo(new ObjednaciMistoService(), new ObjednaciMisto(id) { Oznaceni = "T1", Nazev = "Terminál", Vydejna = Vydejna("V2"), Poznamka = "" }, o => o.Nazev, o => o.Nazev = "Terminál 2");
+                }
+            }
+
+            private static string Pokrmy(Pokrm pokrm)
+            {
+                PokrmService service = new PokrmService();
+                CenaStrukturovana cena = service.GetCenaStrukturovana(pokrm);
+                Fotografie foto = service.GetFotografie(pokrm);
+                return (cena == null ? "" : cena.PlnaCena.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)) + "|" + service.GetSkupinyPokrmu(pokrm).Count + "|" + (foto == null ? "" : foto.Foto.Length.ToString());
+            }
+
+            /// <summary>
+            /// Pokrm s cenou, skupinou a fotografií; změna bez balíků je ponechá; prázdné balíky je odeberou.
+            /// </summary>
+            public string[] DishPacks()
+            {
+                SkupinaPokrmu skupina = new SkupinaPokrmu(Guid.NewGuid()) { Nazev = "Hlavní", Popis = "", Poznamka = "" };
+                Run(new SkupinaPokrmuService(), skupina, ExecRecordType.Insert);
+                PokrmService service = new PokrmService();
+                Pokrm pokrm = new Pokrm(Guid.NewGuid()) { Nazev = "Svíčková", UpresneniNazvu = "", Poznamka = "" };
+                S(pokrm, "DpCateringCenaStrukturovana", new CenaStrukturovana(Guid.NewGuid()) { PlnaCena = 52.5m, SazbaDPH = 15m });
+                S(pokrm, "DpPokrmSkupinyPokrmu", new List<SkupinaPokrmu> { skupina });
+                S(pokrm, "DpCateringFotografie", new Fotografie(new byte[] { 1, 2, 3 }, null));
+                List<string> result = new List<string> { Run(service, pokrm, ExecRecordType.Insert), Pokrmy(service.Get(pokrm.IdRecord, admin, false)) };
+                Pokrm obj = service.Get(pokrm.IdRecord, admin, false);
+                obj.Poznamka = "bez balíků";
+                result.Add(Run(service, obj, ExecRecordType.Update));
+                result.Add(Pokrmy(service.Get(pokrm.IdRecord, admin, false)));
+                obj = service.Get(pokrm.IdRecord, admin, false);
+                S(S(S(obj, "DpCateringCenaStrukturovana", null), "DpPokrmSkupinyPokrmu", new List<SkupinaPokrmu>()), "DpCateringFotografie", new Fotografie());
+                result.Add(Run(service, obj, ExecRecordType.Update));
+                result.Add(Pokrmy(service.Get(pokrm.IdRecord, admin, false)));
+                return result.ToArray();
+            }
+
+            /// <summary>
+            /// Výdejna s typem jídla a výdejním místem; pak bez nich.
+            /// </summary>
+            public string[] CanteenPacks()
+            {
+                TypJidla typ = Typ("A", Druh("Snídaně"));
+                VydejniMisto misto = new VydejniMisto(Guid.NewGuid()) { Oznaceni = "O", Nazev = "Okno", Poznamka = "" };
+                Run(new VydejniMistoService(), misto, ExecRecordType.Insert);
+                VydejnaService service = new VydejnaService();
+                Vydejna vydejna = S(S(new Vydejna(Guid.NewGuid()) { Kod = "P", Nazev = "Jídelna", Poznamka = "" }, "DpVydejnaTypyJidel", new List<TypJidla> { typ }),
+                    "DpVydejnaVydejniMista", new List<VydejniMisto> { misto });
+                List<string> result = new List<string> { Run(service, vydejna, ExecRecordType.Insert) };
+                result.Add(string.Join("|", service.GetTypyJidel(vydejna).Select(t => t.Kod).Concat(service.GetVydejniMista(vydejna).Select(m => m.Nazev))
+                    .Concat(new TypJidlaService().GetVydejny(typ).Select(v => v.Nazev))));
+                Vydejna obj = S(S(service.Get(vydejna.IdRecord, admin, false), "DpVydejnaTypyJidel", new List<TypJidla>()), "DpVydejnaVydejniMista", new List<VydejniMisto>());
+                result.Add(Run(service, obj, ExecRecordType.Update));
+                result.Add(service.GetTypyJidel(vydejna).Count + "|" + service.GetVydejniMista(vydejna).Count + "|" + new TypJidlaService().GetVydejny(typ).Count);
+                return result.ToArray();
+            }
+
+            /// <summary>
+            /// Kategorie s parametry: druh jídla s výchozím typem, typ jídla s cenou a druh doplňku s cenou.
+            /// </summary>
+            public string[] CategoryPacks()
+            {
+                DruhJidla druh = Druh("Oběd");
+                TypJidla typ = Typ("B", druh);
+                SeznamParmetruKategorie parametry = new SeznamParmetruKategorie(Guid.NewGuid()) { PlatnostOd = DateTime.Today, KoeficientPorce = 1.5m };
+                DruhJidlaKategorie druhKategorie = new DruhJidlaKategorie(Guid.NewGuid()) { DruhJidla = druh, VychoziTyp = typ };
+                druhKategorie.ColTypJidlaKategorie = new List<TypJidlaKategorie> { new TypJidlaKategorie(Guid.NewGuid()) { TypJidla = typ, Cena = new CenaStrukturovana(Guid.NewGuid()) { PlnaCena = 30m } } };
+                druhKategorie.ColDruhDoplnkuDruhuJidlaKategorie = new List<DruhDoplnkuDruhuJidlaKategorie>
+                {
+                    new DruhDoplnkuDruhuJidlaKategorie(Guid.NewGuid()) { DruhDoplnku = DruhPokrmuEnum.Priloha, Cena = new CenaStrukturovana(Guid.NewGuid()) { PlnaCena = 40m } }
+                };
+                parametry.ColDruhJidlaKategorie = new List<DruhJidlaKategorie> { druhKategorie };
+                KategorieService service = new KategorieService();
+                Kategorie kategorie = S(new Kategorie(Guid.NewGuid()) { Kod = "K", Nazev = "Kategorie", Poznamka = "" }, "DpSeznamParametruKategorie", new List<SeznamParmetruKategorie> { parametry });
+                List<string> result = new List<string> { Run(service, kategorie, ExecRecordType.Insert) };
+                List<SeznamParmetruKategorie> seznam = service.GetSeznamParametru(kategorie);
+                DruhJidlaKategorie d = seznam[0].ColDruhJidlaKategorie[0];
+                result.Add(string.Join("|", seznam.Count, seznam[0].KoeficientPorce.ToString("0.0"), d.DruhJidla.Nazev, d.ColTypJidlaKategorie[0].TypJidla.Kod,
+                    d.ColTypJidlaKategorie[0].Cena.PlnaCena.ToString("0.00"), d.ColDruhDoplnkuDruhuJidlaKategorie[0].DruhDoplnku, d.ColDruhDoplnkuDruhuJidlaKategorie[0].Cena.PlnaCena.ToString("0.00")));
+                return result.ToArray();
+            }
+
+            private static string Jidla(Jidelnicek jidelnicek, Guid puvodni)
+            {
+                List<Jidlo> jidla = new JidelnicekService().GetJidelnicekDetail(jidelnicek).Jidla;
+                return string.Join("|", jidla.Count, jidla[0].Pokrm.Nazev, jidla[0].ObjednavaciKod, jidla[0].Cena.PlnaCena.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture))
+                    + (puvodni == Guid.Empty ? "" : jidla[0].IdRecord == puvodni ? "|same id" : "|new id");
+            }
+
+            /// <summary>
+            /// Jídelníček s jídlem a jeho cenou; jídla se zkopírují (jako tlačítko Kopírovat klienta) do jiného jídelníčku.
+            /// </summary>
+            public string[] MenuPacksAndCopy()
+            {
+                DruhJidla druh = Druh("Svačina");
+                TypJidla typ = Typ("S", druh);
+                Jidlo jidlo = new Jidlo(Guid.NewGuid()) { Pokrm = Pokrm("Guláš"), TypJidla = typ, MaxPorci = 50, ObjednavaciKod = "K1", NazevJidla = "Guláš", Cena = new CenaStrukturovana(Guid.NewGuid()) { PlnaCena = 65m } };
+                JidelnicekService service = new JidelnicekService();
+                Jidelnicek zdroj = S(new Jidelnicek(Guid.NewGuid()) { Den = DateTime.Today, DpDruhJidla = druh, Poznamka = "" }, "DpCateringJidelnicekJidlo", new JidelnicekDetail { Jidla = new List<Jidlo> { jidlo } });
+                List<string> result = new List<string> { Run(service, zdroj, ExecRecordType.Insert), Jidla(zdroj, Guid.Empty) };
+                List<Jidlo> kopie = new List<Jidlo>();
+                BRILAVIO.BriroVio.Client.CateringWin.JidloEditListControl.KopirujJidla(kopie, service.GetJidelnicekDetail(zdroj).Jidla, druh);
+                Jidelnicek cil = S(new Jidelnicek(Guid.NewGuid()) { Den = DateTime.Today.AddDays(1), DpDruhJidla = druh, Poznamka = "" }, "DpCateringJidelnicekJidlo", new JidelnicekDetail { Jidla = kopie });
+                result.Add(Run(service, cil, ExecRecordType.Insert));
+                result.Add(Jidla(cil, jidlo.IdRecord));
+                return result.ToArray();
+            }
+
+            public string[] Refusals()
+            {
+                List<string> result = new List<string>();
+                result.Add(Run(new SkupinaPokrmuService(), new SkupinaPokrmu(Guid.NewGuid()) { Nazev = "x", Popis = "", Poznamka = "" }, ExecRecordType.Update));
+                result.Add(Run(new PokrmService(), new Pokrm(Guid.NewGuid()) { Nazev = "x", UpresneniNazvu = "", Poznamka = "" }, ExecRecordType.Update));
+                DruhJidla druh = Druh("Přesnídávka");
+                TypJidla typ = Typ("D", druh);
+                result.Add(Run(new DruhJidlaService(), druh, ExecRecordType.Delete));
+                result.Add(Run(new TypJidlaService(), new TypJidla(Guid.NewGuid()) { Kod = "D", Popis = "", DpDruhJidla = druh, Poznamka = "" }, ExecRecordType.Insert));
+                Vydejna vydejna = Vydejna("R");
+                result.Add(Run(new VydejnaService(), new Vydejna(Guid.NewGuid()) { Kod = "R", Nazev = "jiná", Poznamka = "" }, ExecRecordType.Insert));
+                Run(new VydejniMistoService(), new VydejniMisto(Guid.NewGuid()) { Oznaceni = "M", Nazev = "Místo", DpVydejna = vydejna, Poznamka = "" }, ExecRecordType.Insert);
+                result.Add(Run(new VydejniMistoService(), new VydejniMisto(Guid.NewGuid()) { Oznaceni = "M", Nazev = "jiné", DpVydejna = vydejna, Poznamka = "" }, ExecRecordType.Insert));
+                result.Add(Run(new KategorieService(), new Kategorie(Guid.NewGuid()) { Kod = "x", Nazev = "x", Poznamka = "" }, ExecRecordType.Update));
+                JidelnicekDetail detail = new JidelnicekDetail { Jidla = new List<Jidlo> { new Jidlo(Guid.NewGuid()) { TypJidla = typ }, new Jidlo(Guid.NewGuid()) { TypJidla = typ } } };
+                result.Add(Run(new JidelnicekService(), S(new Jidelnicek(Guid.NewGuid()) { Den = DateTime.Today, DpDruhJidla = druh, Poznamka = "" }, "DpCateringJidelnicekJidlo", detail), ExecRecordType.Insert));
+                BRILAVIO.BriroVio.Client.Access.AdresovyBod bod = new BRILAVIO.BriroVio.Client.Access.AdresovyBod(Guid.NewGuid());
+                Run(new ObjednaciMistoService(), new ObjednaciMisto(Guid.NewGuid()) { Oznaceni = "1", Nazev = "a", AdresovyBod = bod, Poznamka = "" }, ExecRecordType.Insert);
+                result.Add(Run(new ObjednaciMistoService(), new ObjednaciMisto(Guid.NewGuid()) { Oznaceni = "2", Nazev = "b", AdresovyBod = bod, Poznamka = "" }, ExecRecordType.Insert));
+                return result.ToArray();
             }
         }
     }
