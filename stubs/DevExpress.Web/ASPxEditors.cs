@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Globalization;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -442,13 +443,40 @@ namespace DevExpress.Web.ASPxEditors
 		}
 	}
 
+	/// <summary>
+	/// A list box. Its items (also those the page's scripts add or remove: AddItem, RemoveItem) go back with the
+	/// form in the hidden field "{UniqueID}$Items", one "value|text" line each, and are rebuilt from it on post-back.
+	/// </summary>
 	public class ASPxListBox : ListEditBase
 	{
 		public ListEditSelectionMode SelectionMode { get; set; }
 
+		protected override bool LoadPostData(string postDataKey, NameValueCollection postCollection)
+		{
+			string posted = postCollection[UniqueID + "$Items"];
+			if (posted != null)
+			{
+				Items.Clear();
+				foreach (string line in posted.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+				{
+					int bar = line.IndexOf('|');
+					Items.Add(new ListEditItem(bar < 0 ? line : line.Substring(bar + 1), bar < 0 ? line : line.Substring(0, bar)));
+				}
+			}
+			return base.LoadPostData(postDataKey, postCollection);
+		}
+
 		protected override void RenderEditor(HtmlTextWriter writer)
 		{
 			RenderSelect(writer, Math.Max(2, Math.Min(Items.Count, 10)));
+			StringBuilder lines = new StringBuilder();
+			foreach (ListEditItem item in Items)
+				lines.Append(Key(item.Value)).Append('|').Append(item.Text).Append('\n');
+			writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
+			writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID + "$Items");
+			writer.AddAttribute(HtmlTextWriterAttribute.Value, lines.ToString());
+			writer.RenderBeginTag(HtmlTextWriterTag.Input);
+			writer.RenderEndTag();
 		}
 	}
 

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" Inherits="BRILAVIO.BriroVio.Client.BaseWeb.Controls.CinnostObjektDPCtrl" %>
+<%@ Control Language="C#" LinePragmas="false" Inherits="BRILAVIO.BriroVio.Client.BaseWeb.Controls.CinnostObjektDPCtrl" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxEditors" TagPrefix="dxe" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxPopupControl" TagPrefix="dxpc" %>
 <dxpc:ASPxPopupControl ID="popupStornoPromt" runat="server" ClientInstanceName="popupStornoPromt" Modal="true">

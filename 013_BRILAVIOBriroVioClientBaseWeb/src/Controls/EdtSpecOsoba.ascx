@@ -1,1 +1,1 @@
-<%@ Control Language="C#" Inherits="BRILAVIO.BriroVio.Client.BaseWeb.Controls.EdtSpecOsoba" %>
+<%@ Control Language="C#" LinePragmas="false" Inherits="BRILAVIO.BriroVio.Client.BaseWeb.Controls.EdtSpecOsoba" %>

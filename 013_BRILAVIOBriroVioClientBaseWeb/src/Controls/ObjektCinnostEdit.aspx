@@ -1,4 +1,4 @@
-<%@ Page Language="C#" Inherits="BRILAVIO.BriroVio.Client.BaseWeb.Controls.ObjektCinnostEdit" %>
+<%@ Page Language="C#" LinePragmas="false" Inherits="BRILAVIO.BriroVio.Client.BaseWeb.Controls.ObjektCinnostEdit" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxEditors" TagPrefix="dxe" %>
 <%@ Register Assembly="BRILAVIO.WebControls.DevExpr" Namespace="BRILAVIO.WebControls.DevExpr.ASPxEditors" TagPrefix="bwe" %>
 <%@ Register Assembly="GlobalWeb" Namespace="BRILAVIO.BriroVio.Client.GlobalWeb.Controls" TagPrefix="gwc" %>

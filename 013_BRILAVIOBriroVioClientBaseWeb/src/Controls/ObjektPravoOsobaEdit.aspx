@@ -1,4 +1,4 @@
-<%@ Page Language="C#" Inherits="BRILAVIO.BriroVio.Client.BaseWeb.Controls.ObjektPravoOsobaEdit" %>
+<%@ Page Language="C#" LinePragmas="false" Inherits="BRILAVIO.BriroVio.Client.BaseWeb.Controls.ObjektPravoOsobaEdit" %>
 <!DOCTYPE html>
 <html>
 <head id="head" runat="server"><title></title><asp:Literal ID="ltrScript" runat="server" /></head>

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" Inherits="BRILAVIO.BriroVio.Client.BaseWeb.Controls.ObjektPravoStromCtrl" %>
+<%@ Control Language="C#" LinePragmas="false" Inherits="BRILAVIO.BriroVio.Client.BaseWeb.Controls.ObjektPravoStromCtrl" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxTreeList" TagPrefix="dxwtl" %>
 <dxwtl:ASPxTreeList ID="treePravoPristup" runat="server" Width="100%">
 <Columns><dxwtl:TreeListDataColumn Name="Nazev" FieldName="Nazev" /></Columns>
