@@ -60,6 +60,16 @@ namespace BRILAVIO.BriroVio.Server.CateringService
             dataAccess.ExecuteNonQuery(command);
         }
 
+        protected void Cist(string sql, RowDataReaderCallback radek, params object[] parametry)
+        {
+            DbCommand command = dataAccess.CreateCommandText(sql);
+            for (int i = 0; i < parametry.Length; i += 2)
+            {
+                dataAccess.CreateParameter(command, (string)parametry[i], parametry[i + 1]);
+            }
+            dataAccess.ExecuteReader(command, radek);
+        }
+
         /// <summary>
         /// Vazby rodiče v tabulce vazby (sloupec rodiče, sloupec záznamu) nahradí záznamy seznamu.
         /// </summary>
@@ -246,7 +256,8 @@ ON DUPLICATE KEY UPDATE PlnaCena = @plna, SazbaDPH = @sazba, CastkaDPH = @dph, Z
         /// </summary>
         public override void Save(BaseDataAccess dataAccess, Guid idZmenil)
         {
-            List<Jidlo> jidla = Data == null || ((JidelnicekDetail)Data).Jidla == null ? new List<Jidlo>() : ((JidelnicekDetail)Data).Jidla.Where(j => !j.IsDelete).ToList();
+            JidelnicekDetail detail = (JidelnicekDetail)Data ?? new JidelnicekDetail();
+            List<Jidlo> jidla = detail.Jidla == null ? new List<Jidlo>() : detail.Jidla.Where(j => !j.IsDelete).ToList();
             Prikaz(dataAccess, "DELETE FROM JidelnicekJidlo WHERE ID_Jidelnicek = @id AND FIND_IN_SET(ID_JidelnicekJidlo, @ids) = 0",
                 "id", ParentRecord.IdRecord, "ids", string.Join(",", jidla.Select(j => j.IdRecord.ToString())));
             foreach (Jidlo jidlo in jidla)
@@ -257,6 +268,20 @@ ON DUPLICATE KEY UPDATE ID_Pokrm = @pokrm, ID_TypJidla = @typ, MaxPorci = @max, 
                     "jidlo", jidlo.IdRecord, "id", ParentRecord.IdRecord, "pokrm", jidlo.Pokrm == null ? (Guid?)null : jidlo.Pokrm.IdRecord,
                     "typ", jidlo.TypJidla == null ? (Guid?)null : jidlo.TypJidla.IdRecord, "max", jidlo.MaxPorci, "rezerva", jidlo.RezervaPorci,
                     "kod", jidlo.ObjednavaciKod, "nazev", jidlo.NazevJidla, "popis", jidlo.PopisJidla, "cena", UlozitCenu(dataAccess, jidlo.Cena));
+            }
+            // přílohy jídel (s id jídla) a doplňky jídelníčku (bez něj)
+            List<KeyValuePair<Guid?, DoplnekJidla>> doplnky = jidla.SelectMany(j => (j.Prilohy ?? new List<DoplnekJidla>()).Select(d => new KeyValuePair<Guid?, DoplnekJidla>(j.IdRecord, d)))
+                .Concat((detail.DoplnkyJidla ?? new List<DoplnekJidla>()).Select(d => new KeyValuePair<Guid?, DoplnekJidla>(null, d))).Where(p => !p.Value.IsDelete).ToList();
+            Prikaz(dataAccess, "DELETE FROM JidelnicekDoplnek WHERE ID_Jidelnicek = @id AND FIND_IN_SET(ID_JidelnicekDoplnek, @ids) = 0",
+                "id", ParentRecord.IdRecord, "ids", string.Join(",", doplnky.Select(p => p.Value.IdRecord.ToString())));
+            foreach (KeyValuePair<Guid?, DoplnekJidla> p in doplnky)
+            {
+                DoplnekJidla d = p.Value;
+                Prikaz(dataAccess, @"INSERT INTO JidelnicekDoplnek (ID_JidelnicekDoplnek, ID_Jidelnicek, ID_JidelnicekJidlo, ID_Pokrm, MaxPorci, NazevDoplnku, PopisDoplnku, ObjednavaciKod, ID_Cena, JePovinnaSoucastJidla)
+VALUES (@doplnek, @id, @jidlo, @pokrm, @max, @nazev, @popis, @kod, @cena, @povinna)
+ON DUPLICATE KEY UPDATE ID_JidelnicekJidlo = @jidlo, ID_Pokrm = @pokrm, MaxPorci = @max, NazevDoplnku = @nazev, PopisDoplnku = @popis, ObjednavaciKod = @kod, ID_Cena = @cena, JePovinnaSoucastJidla = @povinna",
+                    "doplnek", d.IdRecord, "id", ParentRecord.IdRecord, "jidlo", p.Key, "pokrm", d.Pokrm == null ? (Guid?)null : d.Pokrm.IdRecord, "max", d.MaxPorci,
+                    "nazev", d.NazevDoplnku, "popis", d.PopisJidla, "kod", d.ObjednavaciKod, "cena", UlozitCenu(dataAccess, d.Cena), "povinna", d.JePovinnaSoucastJidla);
             }
         }
 
@@ -286,14 +311,40 @@ ON DUPLICATE KEY UPDATE ID_Pokrm = @pokrm, ID_TypJidla = @typ, MaxPorci = @max, 
                 jidlo.Pokrm = odkazy[i][0] == null ? null : new PokrmService(dataAccess).Get(odkazy[i][0].Value, Guid.Empty, false);
                 jidlo.TypJidla = odkazy[i][1] == null ? null : new TypJidlaService(dataAccess).Get(odkazy[i][1].Value, Guid.Empty, false);
                 jidlo.Cena = NacistCenu(odkazy[i][2]);
+                jidlo.Prilohy = new List<DoplnekJidla>();
                 jidlo.SetChangedFalse();
+            }
+            detail.DoplnkyJidla = new List<DoplnekJidla>();
+            List<KeyValuePair<Guid?, Guid?[]>> doplnky = new List<KeyValuePair<Guid?, Guid?[]>>();
+            List<DoplnekJidla> nactene = new List<DoplnekJidla>();
+            Cist("SELECT d.ID_JidelnicekDoplnek, d.ID_JidelnicekJidlo, d.ID_Pokrm, d.MaxPorci, d.Objednano, d.NazevDoplnku, d.PopisDoplnku, d.ObjednavaciKod, d.ID_Cena, d.JePovinnaSoucastJidla FROM JidelnicekDoplnek d WHERE d.ID_Jidelnicek = @id",
+                delegate(RowDataReader r)
+                {
+                    DoplnekJidla d = new DoplnekJidla(r.Get<Guid>("ID_JidelnicekDoplnek"));
+                    d.MaxPorci = r.Get<int>("MaxPorci");
+                    d.NyniObjednano = r.Get<int>("Objednano");
+                    d.NazevDoplnku = r.Get<string>("NazevDoplnku");
+                    d.PopisJidla = r.Get<string>("PopisDoplnku");
+                    d.ObjednavaciKod = r.Get<string>("ObjednavaciKod");
+                    d.JePovinnaSoucastJidla = r.Get<bool>("JePovinnaSoucastJidla");
+                    nactene.Add(d);
+                    doplnky.Add(new KeyValuePair<Guid?, Guid?[]>(r.Get<Guid?>("ID_JidelnicekJidlo"), new[] { r.Get<Guid?>("ID_Pokrm"), r.Get<Guid?>("ID_Cena") }));
+                }, "id", ParentRecord.IdRecord);
+            for (int i = 0; i < nactene.Count; i++)
+            {
+                DoplnekJidla d = nactene[i];
+                d.Pokrm = doplnky[i].Value[0] == null ? null : new PokrmService(dataAccess).Get(doplnky[i].Value[0].Value, Guid.Empty, false);
+                d.Cena = NacistCenu(doplnky[i].Value[1]);
+                d.SetChangedFalse();
+                Jidlo jidlo = detail.Jidla.Find(j => j.IdRecord == doplnky[i].Key);
+                (jidlo == null ? detail.DoplnkyJidla : jidlo.Prilohy).Add(d);
             }
             Data = detail;
         }
     }
 
     /// <summary>
-    /// Platné parametry kategorie (od data PlatnostOd).
+    /// Platné parametry kategorie (od data PlatnostOd) s cenami a příspěvky.
     /// </summary>
     class SeznamParametruKategorieServerDataPack : CateringServerDataPack
     {
@@ -356,6 +407,7 @@ ON DUPLICATE KEY UPDATE ID_Pokrm = @pokrm, ID_TypJidla = @typ, MaxPorci = @max, 
                 druh.DruhJidla = odkazy[i][0] == null ? null : new DruhJidlaService(dataAccess).Get(odkazy[i][0].Value, Guid.Empty, false);
                 druh.VychoziTyp = odkazy[i][1] == null ? null : new TypJidlaService(dataAccess).Get(odkazy[i][1].Value, Guid.Empty, false);
                 druh.Cena = NacistCenu(odkazy[i][2]);
+                druh.Prispevek = NacistPrispevek(druh.IdRecord);
                 List<Guid?[]> typy = new List<Guid?[]>();
                 druh.ColTypJidlaKategorie = new List<TypJidlaKategorie>();
                 Cist("SELECT t.ID_KategorieTypJidla, t.ID_TypJidla, t.ID_Cena, t.PrispevekJeNaCeleMenu, t.ObjNaVydeji FROM KategorieTypJidla t WHERE t.ID_KategorieDruhJidla = @id",
@@ -371,6 +423,7 @@ ON DUPLICATE KEY UPDATE ID_Pokrm = @pokrm, ID_TypJidla = @typ, MaxPorci = @max, 
                 {
                     druh.ColTypJidlaKategorie[j].TypJidla = typy[j][0] == null ? null : new TypJidlaService(dataAccess).Get(typy[j][0].Value, Guid.Empty, false);
                     druh.ColTypJidlaKategorie[j].Cena = NacistCenu(typy[j][1]);
+                    druh.ColTypJidlaKategorie[j].Prispevek = NacistPrispevek(druh.ColTypJidlaKategorie[j].IdRecord);
                     druh.ColTypJidlaKategorie[j].SetChangedFalse();
                 }
                 List<Guid?> ceny = new List<Guid?>();
@@ -387,6 +440,7 @@ ON DUPLICATE KEY UPDATE ID_Pokrm = @pokrm, ID_TypJidla = @typ, MaxPorci = @max, 
                 {
                     druh.ColDruhDoplnkuDruhuJidlaKategorie[j].DruhJidla = druh.DruhJidla;
                     druh.ColDruhDoplnkuDruhuJidlaKategorie[j].Cena = NacistCenu(ceny[j]);
+                    druh.ColDruhDoplnkuDruhuJidlaKategorie[j].Prispevek = NacistPrispevek(druh.ColDruhDoplnkuDruhuJidlaKategorie[j].IdRecord);
                     druh.ColDruhDoplnkuDruhuJidlaKategorie[j].SetChangedFalse();
                 }
                 druh.SetChangedFalse();
@@ -394,14 +448,34 @@ ON DUPLICATE KEY UPDATE ID_Pokrm = @pokrm, ID_TypJidla = @typ, MaxPorci = @max, 
             return druhy;
         }
 
-        private void Cist(string sql, RowDataReaderCallback radek, params object[] parametry)
+        /// <summary>
+        /// Strukturovaný příspěvek druhu jídla, typu jídla nebo druhu doplňku kategorie (podle jeho id), bez něj null.
+        /// </summary>
+        private PrispevekStrukturovany NacistPrispevek(Guid idVlastnik)
         {
-            DbCommand command = dataAccess.CreateCommandText(sql);
-            for (int i = 0; i < parametry.Length; i += 2)
+            PrispevekStrukturovany prispevek = null;
+            Cist("SELECT p.ID_PrispevekStrukturovany, p.PrispCelkemCastka, p.PrispCelkemProc, p.PrispFKSPCastka, p.PrispFKSPProc, p.IsUse FROM KategoriePrispevek p WHERE p.ID_Vlastnik = @id",
+                delegate(RowDataReader r)
+                {
+                    prispevek = new PrispevekStrukturovany(r.Get<Guid>("ID_PrispevekStrukturovany"));
+                    prispevek.PrispCelkemCastka = r.Get<decimal>("PrispCelkemCastka");
+                    prispevek.PrispCelkemProc = r.Get<decimal>("PrispCelkemProc");
+                    prispevek.PrispFKSPCastka = r.Get<decimal>("PrispFKSPCastka");
+                    prispevek.PrispFKSPProc = r.Get<decimal>("PrispFKSPProc");
+                    prispevek.IsUse = r.Get<bool>("IsUse");
+                    prispevek.SetChangedFalse();
+                }, "id", idVlastnik);
+            return prispevek;
+        }
+
+        private void UlozitPrispevek(BaseDataAccess dataAccess, Guid idVlastnik, PrispevekStrukturovany prispevek)
+        {
+            if (prispevek != null)
             {
-                dataAccess.CreateParameter(command, (string)parametry[i], parametry[i + 1]);
+                Prikaz(dataAccess, @"INSERT INTO KategoriePrispevek (ID_Vlastnik, ID_Kategorie, ID_PrispevekStrukturovany, PrispCelkemCastka, PrispCelkemProc, PrispFKSPCastka, PrispFKSPProc, IsUse)
+VALUES (@v, @id, @p, @castka, @proc, @fksp, @fkspProc, @use)", "v", idVlastnik, "id", ParentRecord.IdRecord, "p", prispevek.IdRecord, "castka", prispevek.PrispCelkemCastka,
+                    "proc", prispevek.PrispCelkemProc, "fksp", prispevek.PrispFKSPCastka, "fkspProc", prispevek.PrispFKSPProc, "use", prispevek.IsUse);
             }
-            dataAccess.ExecuteReader(command, radek);
         }
 
         /// <summary>
@@ -412,6 +486,7 @@ ON DUPLICATE KEY UPDATE ID_Pokrm = @pokrm, ID_TypJidla = @typ, MaxPorci = @max, 
             Prikaz(dataAccess, @"DELETE t, d, p, k FROM KategorieParametr k LEFT JOIN KategorieDruhJidla d ON d.ID_KategorieParametr = k.ID_KategorieParametr
 LEFT JOIN KategorieTypJidla t ON t.ID_KategorieDruhJidla = d.ID_KategorieDruhJidla LEFT JOIN KategorieDruhDoplnku p ON p.ID_KategorieDruhJidla = d.ID_KategorieDruhJidla
 WHERE k.ID_Kategorie = @id", "id", ParentRecord.IdRecord);
+            Prikaz(dataAccess, "DELETE FROM KategoriePrispevek WHERE ID_Kategorie = @id", "id", ParentRecord.IdRecord);
             foreach (SeznamParmetruKategorie parametry in ((List<SeznamParmetruKategorie>)Data ?? new List<SeznamParmetruKategorie>()).Where(x => !x.ISDelete))
             {
                 Prikaz(dataAccess, @"INSERT INTO KategorieParametr (ID_KategorieParametr, ID_Kategorie, PlatnostOd, KoeficientPorce, SazbaDPH, MaxPorciJidla, ZakazRuseniObj, ZdrojCenyJidla, ZdrojPrispevku,
@@ -426,16 +501,19 @@ VALUES (@p, @id, @od, @koef, @dph, @max, @zakaz, @cena, @prispevek, @platba, @ko
                     Prikaz(dataAccess, @"INSERT INTO KategorieDruhJidla (ID_KategorieDruhJidla, ID_KategorieParametr, ID_DruhJidla, ID_VychoziTyp, ID_Cena, PrispevekProDoplnkyZvlast)
 VALUES (@d, @p, @druh, @typ, @cena, @zvlast)", "d", druh.IdRecord, "p", parametry.IdRecord, "druh", druh.DruhJidla == null ? (Guid?)null : druh.DruhJidla.IdRecord,
                         "typ", druh.VychoziTyp == null ? (Guid?)null : druh.VychoziTyp.IdRecord, "cena", UlozitCenu(dataAccess, druh.Cena), "zvlast", druh.PrispevekProDoplnkyZvlast);
+                    UlozitPrispevek(dataAccess, druh.IdRecord, druh.Prispevek);
                     foreach (TypJidlaKategorie typ in (druh.ColTypJidlaKategorie ?? new List<TypJidlaKategorie>()).Where(x => !x.ISDelete))
                     {
                         Prikaz(dataAccess, @"INSERT INTO KategorieTypJidla (ID_KategorieTypJidla, ID_KategorieDruhJidla, ID_TypJidla, ID_Cena, PrispevekJeNaCeleMenu, ObjNaVydeji)
 VALUES (@t, @d, @typ, @cena, @menu, @vydej)", "t", typ.IdRecord, "d", druh.IdRecord, "typ", typ.TypJidla == null ? (Guid?)null : typ.TypJidla.IdRecord,
                             "cena", UlozitCenu(dataAccess, typ.Cena), "menu", typ.PrispevekJeNaCeleMenu, "vydej", typ.ObjNaVydeji);
+                        UlozitPrispevek(dataAccess, typ.IdRecord, typ.Prispevek);
                     }
                     foreach (DruhDoplnkuDruhuJidlaKategorie doplnek in (druh.ColDruhDoplnkuDruhuJidlaKategorie ?? new List<DruhDoplnkuDruhuJidlaKategorie>()).Where(x => !x.ISDelete))
                     {
                         Prikaz(dataAccess, "INSERT INTO KategorieDruhDoplnku (ID_KategorieDruhDoplnku, ID_KategorieDruhJidla, DruhDoplnku, ID_Cena) VALUES (@p, @d, @druh, @cena)",
                             "p", doplnek.IdRecord, "d", druh.IdRecord, "druh", (int)doplnek.DruhDoplnku, "cena", UlozitCenu(dataAccess, doplnek.Cena));
+                        UlozitPrispevek(dataAccess, doplnek.IdRecord, doplnek.Prispevek);
                     }
                 }
             }

@@ -44,6 +44,8 @@ namespace BRILAVIO.BriroVio.Server.CateringService
             new[] { "KategorieDruhJidla", "CREATE TABLE KategorieDruhJidla (ID_KategorieDruhJidla CHAR(36) NOT NULL PRIMARY KEY, ID_KategorieParametr CHAR(36) NOT NULL, ID_DruhJidla CHAR(36) NULL, ID_VychoziTyp CHAR(36) NULL, ID_Cena CHAR(36) NULL, PrispevekProDoplnkyZvlast BOOLEAN NOT NULL, INDEX IX_KategorieDruhJidla (ID_KategorieParametr))" },
             new[] { "KategorieTypJidla", "CREATE TABLE KategorieTypJidla (ID_KategorieTypJidla CHAR(36) NOT NULL PRIMARY KEY, ID_KategorieDruhJidla CHAR(36) NOT NULL, ID_TypJidla CHAR(36) NULL, ID_Cena CHAR(36) NULL, PrispevekJeNaCeleMenu BOOLEAN NOT NULL, ObjNaVydeji BOOLEAN NOT NULL, INDEX IX_KategorieTypJidla (ID_KategorieDruhJidla))" },
             new[] { "KategorieDruhDoplnku", "CREATE TABLE KategorieDruhDoplnku (ID_KategorieDruhDoplnku CHAR(36) NOT NULL PRIMARY KEY, ID_KategorieDruhJidla CHAR(36) NOT NULL, DruhDoplnku int NOT NULL, ID_Cena CHAR(36) NULL, INDEX IX_KategorieDruhDoplnku (ID_KategorieDruhJidla))" },
+            new[] { "JidelnicekDoplnek", "CREATE TABLE JidelnicekDoplnek (ID_JidelnicekDoplnek CHAR(36) NOT NULL PRIMARY KEY, ID_Jidelnicek CHAR(36) NOT NULL, ID_JidelnicekJidlo CHAR(36) NULL, ID_Pokrm CHAR(36) NULL, MaxPorci int NOT NULL, Objednano int NOT NULL DEFAULT 0, NazevDoplnku varchar(1000) NULL, PopisDoplnku varchar(4000) NULL, ObjednavaciKod varchar(20) NULL, ID_Cena CHAR(36) NULL, JePovinnaSoucastJidla BOOLEAN NOT NULL, INDEX IX_JidelnicekDoplnek (ID_Jidelnicek))" },
+            new[] { "KategoriePrispevek", "CREATE TABLE KategoriePrispevek (ID_Vlastnik CHAR(36) NOT NULL PRIMARY KEY, ID_Kategorie CHAR(36) NOT NULL, ID_PrispevekStrukturovany CHAR(36) NOT NULL, PrispCelkemCastka decimal(18,4) NOT NULL, PrispCelkemProc decimal(18,4) NOT NULL, PrispFKSPCastka decimal(18,4) NOT NULL, PrispFKSPProc decimal(18,4) NOT NULL, IsUse BOOLEAN NOT NULL, INDEX IX_KategoriePrispevek (ID_Kategorie))" },
             new[] { "proc_DruhJidlaTypJidlaSelect", "CREATE PROCEDURE proc_DruhJidlaTypJidlaSelect(IN ID_Parent CHAR(36)) SELECT t.ID_TypJidla FROM TypJidla t WHERE t.ID_DruhJidla = ID_Parent" },
             new[] { "proc_TypJidlaVydejnaSelect", "CREATE PROCEDURE proc_TypJidlaVydejnaSelect(IN ID_Parent CHAR(36)) SELECT v.ID_Vydejna FROM VydejnaTypJidla v WHERE v.ID_TypJidla = ID_Parent" },
             new[] { "proc_VydejnaTypJidlaSelect", "CREATE PROCEDURE proc_VydejnaTypJidlaSelect(IN ID_Parent CHAR(36)) SELECT v.ID_TypJidla FROM VydejnaTypJidla v WHERE v.ID_Vydejna = ID_Parent" },
@@ -82,8 +84,9 @@ WHERE (ID_Vydejna IS NULL OR j.ID_Vydejna = ID_Vydejna) AND (ID_DruhJidla IS NUL
             {
                 foreach (KeyValuePair<string, string> objekt in AgendaObjekty(agenda[0], agenda[1].Split('|'), agenda[2]))
                 {
-                    // odkaz na cenu mění jen ten, kdo ho předá (jinak ho ukládá balík ceny)
-                    Zalozit(objekt.Key, objekt.Value.Replace("t.ID_Cena = ID_Cena", "t.ID_Cena = COALESCE(ID_Cena, t.ID_Cena)"));
+                    // odkaz na cenu mění jen ten, kdo ho předá (jinak ho ukládá balík ceny); obnova ho vezme z poslední verze v historii
+                    Zalozit(objekt.Key, objekt.Value.Replace("t.ID_Cena = ID_Cena", "t.ID_Cena = COALESCE(ID_Cena, t.ID_Cena)")
+                        .Replace(", ID_Cena, ID_Zmenil, NOW(3))", string.Format(", COALESCE(ID_Cena, (SELECT h.ID_Cena FROM Hist{0} h WHERE ObnovaZaznamu AND h.ID_{0} = ID_{0} ORDER BY h.CasZmeny DESC LIMIT 1)), ID_Zmenil, NOW(3))", agenda[0])));
                 }
             }
             foreach (string[] objekt in objekty)

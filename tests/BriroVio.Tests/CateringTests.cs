@@ -77,6 +77,12 @@ namespace BriroVio.Tests
         }
 
         [ServerBaseTests.DbFact]
+        public void DishPriceSetByAnUpdateSurvivesDeleteAndRestore()
+        {
+            Assert.Equal(new[] { Ok, Ok, ExecRestoreRecordResult.RecordRestored.ToString(), "41.00|0|" }, fixture.Worker.DishPriceRestore());
+        }
+
+        [ServerBaseTests.DbFact]
         public void CanteenSavesItsMealTypesAndServingPoints()
         {
             Assert.Equal(new[] { Ok, "A|Okno|Jídelna", Ok, "0|0|0" }, fixture.Worker.CanteenPacks());
@@ -85,13 +91,19 @@ namespace BriroVio.Tests
         [ServerBaseTests.DbFact]
         public void CategorySavesItsParametersWithMealKindsTypesAndSideDishes()
         {
-            Assert.Equal(new[] { Ok, "1|1,5|Oběd|B|30,00|Priloha|40,00" }, fixture.Worker.CategoryPacks().Select(x => x.Replace('.', ',')));
+            Assert.Equal(new[] { Ok, "1|1,5|Oběd|B|30,00|Priloha|40,00|10,00|20,00|5,00" }, fixture.Worker.CategoryPacks().Select(x => x.Replace('.', ',')));
         }
 
         [ServerBaseTests.DbFact]
         public void MenuSavesItsMealsWithPricesAndIsCopiedToAnotherMenu()
         {
             Assert.Equal(new[] { Ok, "1|Guláš|K1|65.00", Ok, "1|Guláš|K1|65.00|new id" }, fixture.Worker.MenuPacksAndCopy());
+        }
+
+        [ServerBaseTests.DbFact]
+        public void MenuSavesTheSideDishesOfItsMealsAndItsOwnExtras()
+        {
+            Assert.Equal(new[] { Ok, "Rýže|1|25.00|Vývar", Ok, "0|Vývar" }, fixture.Worker.MenuSideDishes());
         }
 
         [ServerBaseTests.DbFact]
@@ -257,6 +269,23 @@ namespace BriroVio.Tests
             }
 
             /// <summary>
+            /// Pokrm bez ceny dostane cenu změnou; po smazání a obnově ji má.
+            /// </summary>
+            public string[] DishPriceRestore()
+            {
+                PokrmService service = new PokrmService();
+                Pokrm pokrm = Pokrm("Řízek");
+                Pokrm obj = S(service.Get(pokrm.IdRecord, admin, false), "DpCateringCenaStrukturovana", new CenaStrukturovana(Guid.NewGuid()) { PlnaCena = 41m });
+                List<string> result = new List<string> { Run(service, obj, ExecRecordType.Update), Run(service, service.Get(pokrm.IdRecord, admin, false), ExecRecordType.Delete) };
+                ExecRestoreRecordResult restoreResult;
+                List<string> subItems;
+                service.RestoreRecord(pokrm.IdRecord, admin, out restoreResult, out subItems);
+                result.Add(restoreResult.ToString());
+                result.Add(Pokrmy(service.Get(pokrm.IdRecord, admin, false)));
+                return result.ToArray();
+            }
+
+            /// <summary>
             /// Výdejna s typem jídla a výdejním místem; pak bez nich.
             /// </summary>
             public string[] CanteenPacks()
@@ -284,11 +313,14 @@ namespace BriroVio.Tests
                 DruhJidla druh = Druh("Oběd");
                 TypJidla typ = Typ("B", druh);
                 SeznamParmetruKategorie parametry = new SeznamParmetruKategorie(Guid.NewGuid()) { PlatnostOd = DateTime.Today, KoeficientPorce = 1.5m };
-                DruhJidlaKategorie druhKategorie = new DruhJidlaKategorie(Guid.NewGuid()) { DruhJidla = druh, VychoziTyp = typ };
-                druhKategorie.ColTypJidlaKategorie = new List<TypJidlaKategorie> { new TypJidlaKategorie(Guid.NewGuid()) { TypJidla = typ, Cena = new CenaStrukturovana(Guid.NewGuid()) { PlnaCena = 30m } } };
+                DruhJidlaKategorie druhKategorie = new DruhJidlaKategorie(Guid.NewGuid()) { DruhJidla = druh, VychoziTyp = typ, Prispevek = new PrispevekStrukturovany(Guid.NewGuid()) { PrispCelkemCastka = 10m } };
+                druhKategorie.ColTypJidlaKategorie = new List<TypJidlaKategorie>
+                {
+                    new TypJidlaKategorie(Guid.NewGuid()) { TypJidla = typ, Cena = new CenaStrukturovana(Guid.NewGuid()) { PlnaCena = 30m }, Prispevek = new PrispevekStrukturovany(Guid.NewGuid()) { PrispCelkemProc = 20m } }
+                };
                 druhKategorie.ColDruhDoplnkuDruhuJidlaKategorie = new List<DruhDoplnkuDruhuJidlaKategorie>
                 {
-                    new DruhDoplnkuDruhuJidlaKategorie(Guid.NewGuid()) { DruhDoplnku = DruhPokrmuEnum.Priloha, Cena = new CenaStrukturovana(Guid.NewGuid()) { PlnaCena = 40m } }
+                    new DruhDoplnkuDruhuJidlaKategorie(Guid.NewGuid()) { DruhDoplnku = DruhPokrmuEnum.Priloha, Cena = new CenaStrukturovana(Guid.NewGuid()) { PlnaCena = 40m }, Prispevek = new PrispevekStrukturovany(Guid.NewGuid()) { PrispFKSPCastka = 5m } }
                 };
                 parametry.ColDruhJidlaKategorie = new List<DruhJidlaKategorie> { druhKategorie };
                 KategorieService service = new KategorieService();
@@ -297,7 +329,8 @@ namespace BriroVio.Tests
                 List<SeznamParmetruKategorie> seznam = service.GetSeznamParametru(kategorie);
                 DruhJidlaKategorie d = seznam[0].ColDruhJidlaKategorie[0];
                 result.Add(string.Join("|", seznam.Count, seznam[0].KoeficientPorce.ToString("0.0"), d.DruhJidla.Nazev, d.ColTypJidlaKategorie[0].TypJidla.Kod,
-                    d.ColTypJidlaKategorie[0].Cena.PlnaCena.ToString("0.00"), d.ColDruhDoplnkuDruhuJidlaKategorie[0].DruhDoplnku, d.ColDruhDoplnkuDruhuJidlaKategorie[0].Cena.PlnaCena.ToString("0.00")));
+                    d.ColTypJidlaKategorie[0].Cena.PlnaCena.ToString("0.00"), d.ColDruhDoplnkuDruhuJidlaKategorie[0].DruhDoplnku, d.ColDruhDoplnkuDruhuJidlaKategorie[0].Cena.PlnaCena.ToString("0.00"),
+                    d.Prispevek.PrispCelkemCastka.ToString("0.00"), d.ColTypJidlaKategorie[0].Prispevek.PrispCelkemProc.ToString("0.00"), d.ColDruhDoplnkuDruhuJidlaKategorie[0].Prispevek.PrispFKSPCastka.ToString("0.00")));
                 return result.ToArray();
             }
 
@@ -324,6 +357,28 @@ namespace BriroVio.Tests
                 Jidelnicek cil = S(new Jidelnicek(Guid.NewGuid()) { Den = DateTime.Today.AddDays(1), DpDruhJidla = druh, Poznamka = "" }, "DpCateringJidelnicekJidlo", new JidelnicekDetail { Jidla = kopie });
                 result.Add(Run(service, cil, ExecRecordType.Insert));
                 result.Add(Jidla(cil, jidlo.IdRecord));
+                return result.ToArray();
+            }
+
+            /// <summary>
+            /// Jídlo s přílohou a jídelníček s vlastním doplňkem; změna bez přílohy ji smaže, doplněk zůstane.
+            /// </summary>
+            public string[] MenuSideDishes()
+            {
+                DruhJidla druh = Druh("Oběd 3");
+                Jidlo jidlo = new Jidlo(Guid.NewGuid()) { Pokrm = Pokrm("Kuře"), TypJidla = Typ("R", druh), MaxPorci = 10 };
+                jidlo.Prilohy = new List<DoplnekJidla> { new DoplnekJidla(Guid.NewGuid()) { Pokrm = Pokrm("Rýže"), NazevDoplnku = "Rýže", JePovinnaSoucastJidla = true, Cena = new CenaStrukturovana(Guid.NewGuid()) { PlnaCena = 25m } } };
+                JidelnicekDetail detail = new JidelnicekDetail { Jidla = new List<Jidlo> { jidlo }, DoplnkyJidla = new List<DoplnekJidla> { new DoplnekJidla(Guid.NewGuid()) { Pokrm = Pokrm("Vývar"), NazevDoplnku = "Vývar" } } };
+                JidelnicekService service = new JidelnicekService();
+                Jidelnicek jidelnicek = S(new Jidelnicek(Guid.NewGuid()) { Den = DateTime.Today.AddDays(5), DpDruhJidla = druh, Poznamka = "" }, "DpCateringJidelnicekJidlo", detail);
+                List<string> result = new List<string> { Run(service, jidelnicek, ExecRecordType.Insert) };
+                detail = service.GetJidelnicekDetail(jidelnicek);
+                DoplnekJidla priloha = detail.Jidla[0].Prilohy[0];
+                result.Add(string.Join("|", priloha.Pokrm.Nazev, priloha.JePovinnaSoucastJidla ? 1 : 0, priloha.Cena.PlnaCena.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), detail.DoplnkyJidla[0].NazevDoplnku));
+                detail.Jidla[0].Prilohy.Clear();
+                result.Add(Run(service, S(service.Get(jidelnicek.IdRecord, admin, false), "DpCateringJidelnicekJidlo", detail), ExecRecordType.Update));
+                detail = service.GetJidelnicekDetail(jidelnicek);
+                result.Add(detail.Jidla[0].Prilohy.Count + "|" + detail.DoplnkyJidla[0].NazevDoplnku);
                 return result.ToArray();
             }
 
