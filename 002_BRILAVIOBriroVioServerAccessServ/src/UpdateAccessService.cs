@@ -60,6 +60,17 @@ END" },
 SELECT t.ID_HwStruktura, t.Nazev, t.Poznamka, t.ID_AdresovyBod, t.ID_HwNadStruktura, t.ID_HwStrukturaTyp, t.Snimac1, HwImageIndex(t.ID_HwStrukturaTyp) AS ImageIndex, COALESCE(ht.Nazev, '') AS Typ,
 	t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny FROM HwStruktura t LEFT JOIN HwStrukturaTyp ht ON ht.ID_HwStrukturaTyp = t.ID_HwStrukturaTyp
 WHERE Podminka IS NULL OR FIND_IN_SET(t.ID_HwStruktura, Podminka) > 0" },
+            // fyzická HW struktura s obrázkem své agendy (HwStrukturaFyzickaService.AfterSelect)
+            { "proc_HwStrukturaFyzickaSelect", @"CREATE PROCEDURE proc_HwStrukturaFyzickaSelect(IN ID_HwStrukturaFyzicka CHAR(36), IN ID_Zmenil CHAR(36), IN History BOOLEAN)
+BEGIN
+	IF History THEN
+		SELECT t.ID_HistHwStrukturaFyzicka, t.ID_HwStrukturaFyzicka, t.Nazev, t.Poznamka, 80 AS ImageIndex, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny, t.Storno FROM HistHwStrukturaFyzicka t WHERE t.ID_HistHwStrukturaFyzicka = ID_HwStrukturaFyzicka;
+	ELSE
+		SELECT t.ID_HwStrukturaFyzicka, t.Nazev, t.Poznamka, 80 AS ImageIndex, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny FROM HwStrukturaFyzicka t WHERE t.ID_HwStrukturaFyzicka = ID_HwStrukturaFyzicka;
+	END IF;
+END" },
+            { "proc_HwStrukturaFyzickaSelectList", @"CREATE PROCEDURE proc_HwStrukturaFyzickaSelectList(IN Podminka LONGTEXT)
+SELECT t.ID_HwStrukturaFyzicka, t.Nazev, t.Poznamka, 80 AS ImageIndex, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny FROM HwStrukturaFyzicka t WHERE Podminka IS NULL OR FIND_IN_SET(t.ID_HwStrukturaFyzicka, Podminka) > 0" },
             // identifikátor s druhem držitele (2 osoba, 3 vozidlo)
             { "proc_IdentifikatorSelect", @"CREATE PROCEDURE proc_IdentifikatorSelect(IN ID_Identifikator CHAR(36), IN ID_Zmenil CHAR(36), IN History BOOLEAN)
 BEGIN
@@ -361,7 +372,7 @@ FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel JOIN PravoPristup
             }
             // strom agend: sloupce tabulky agendy, CasZmeny a datove balicky agendy
             AgendaStromZalozit("Access", 3, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
-                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "SpravceZarizeni" ? " SpravceLinky" : a[0] == "Zona" ? " ZonaPristup" : a[0] == "PristupovyKalendar" ? " PristupovyKalendarPolozka" : a[0] == "Hlaseni" ? " HlaseniPolozka" : a[0] == "AdresovyBod" ? " AdresovyBodVlastnost" : a[0] == "SkupinaSnimacu" ? " PristupPravoSkupinaSnimacu" : a[0] == "SkupinaOpravneni" ? " PristupPravoSkupinaOpravneni" : a[0] == "Identifikator" ? " PristupPravoIdentifikator" : a[0] == "Messenger" ? " MessengerDefinice" : ""))
+                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "SpravceZarizeni" ? " SpravceLinky" : a[0] == "Zona" ? " ZonaPristup" : a[0] == "PristupovyKalendar" ? " PristupovyKalendarPolozka" : a[0] == "Hlaseni" ? " HlaseniPolozka" : a[0] == "AdresovyBod" ? " AdresovyBodVlastnost" : a[0] == "SkupinaSnimacu" ? " PristupPravoSkupinaSnimacu" : a[0] == "SkupinaOpravneni" ? " PristupPravoSkupinaOpravneni" : a[0] == "Identifikator" ? " PristupPravoIdentifikator" : a[0] == "Messenger" ? " MessengerDefinice" : "")).Select(a => a.Replace(" ID_Drzitel ", " Drzitel ")) // držitel identifikátoru je prvek "Drzitel" (vlastnost záznamu)
                 .Concat(new[] { "ModPristup", "ModAktualizace", "ModOtevirani", "ModDochazka" }.Select(m => m + " Poznamka Nazev Hodnota ID_Typ CasZmeny"))
                 .Concat(new[] { "PrijataData CasZmeny HwStruktura AdresovyBod KomunikacniLinka SpravceZarizeni Identifikator Drzitel Hlaseni Smer Udalost CasUdalosti UdalostText Zona" }).ToArray());
             foreach (string[] objekt in messenger)
@@ -386,6 +397,13 @@ FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel JOIN PravoPristup
 SELECT CASE WHEN iIdAgenda = 14 THEN EXISTS (SELECT 1 FROM HwStruktura h WHERE h.ID_HwStruktura = qIdVrchol AND h.ID_HwNadStruktura IS NULL)
 	ELSE EXISTS (SELECT 1 FROM OrganizacniStruktura s WHERE s.ID_OrganizacniStruktura = qIdVrchol AND s.ID_NadStruktura IS NULL) END AS IsRoot");
                 UpdateObjectVersion("proc_IsRoot", 1);
+            }
+            // kořen HW struktury (jediný uzel bez nadřízeného; HwStrukturaService.GetRoot, nové uzly a adresové body jdou pod něj)
+            if (GetObjectVersion("HwStrukturaKoren") < 0)
+            {
+                DbCommandText(@"INSERT INTO HwStruktura (ID_HwStruktura, Nazev, Poznamka, ID_AdresovyBod, ID_HwNadStruktura, ID_HwStrukturaTyp, Snimac1, ID_Zmenil, CasZmeny)
+SELECT UUID(), @nazev, '', NULL, NULL, NULL, 0, @zmenil, NOW(3) FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM HwStruktura h WHERE h.ID_HwNadStruktura IS NULL)", "nazev", "Hardware", "zmenil", SystemUsers.GetSystemUserId(UzivatelTypSystem.SystemovyUzivatel));
+                UpdateObjectVersion("HwStrukturaKoren", 0);
             }
         }
     }

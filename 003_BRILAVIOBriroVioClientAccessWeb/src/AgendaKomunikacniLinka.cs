@@ -49,8 +49,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 					break;
 				case "Typ":
 				case "Speed":
+					Type valueType;
 					ASPxComboBox cmb = new ASPxComboBox() { ID = aliasColumn };
-					cmb.Items.AddRange(CreateListCollection(aliasColumn));
+					cmb.Items.AddRange(CreateListCollection(aliasColumn, out valueType));
+					// EdtSpecKomunikacniLinka casts the EditValue of the type to KomunikacniLinkaTyp
+					cmb.ValueType = valueType;
 					resultControl = cmb;
 					break;
 				case "IpAddress":

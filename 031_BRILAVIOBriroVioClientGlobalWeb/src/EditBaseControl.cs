@@ -431,7 +431,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
             string sClassLabel;
             foreach (AgendaPrvekItem item in this.Agenda.GetItems(false))
             {                    
-                if (item.IsBaseItem && item.IsColumn && !item.ExternUserColumn)
+                // a data pack of the agenda (not a column) has no editor: it becomes its embedded tab
+                if ((item.IsBaseItem && item.IsColumn || !item.IsColumn) && !item.ExternUserColumn)
                 {
                     // Last argument: on a postback or callback the control is recreated to match
                     // the tree the posted data belongs to.

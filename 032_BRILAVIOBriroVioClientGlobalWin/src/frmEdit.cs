@@ -955,7 +955,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
             foreach (AgendaPrvekItem prvek in this.agenda.GetItems(false))
             {
-                if (prvek.IsBaseItem && prvek.IsColumn && !prvek.ExternUserColumn)
+                // A data pack of the agenda (not a column) gets its embedded tab page too.
+                if ((prvek.IsBaseItem && prvek.IsColumn || !prvek.IsColumn) && !prvek.ExternUserColumn)
                 {
                     item = null;
 

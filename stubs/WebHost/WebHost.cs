@@ -49,6 +49,10 @@ public class ListenerWorkerRequest : SimpleWorkerRequest
 
     public override string GetHttpVerbName() { return context.Request.HttpMethod; }
     public override string GetUriPath() { return context.Request.Url.AbsolutePath; }
+    // Path info only follows a handler's file (x.asmx/Method); a page under ~/App_Resource/<assembly>.dll/ keeps its whole path.
+    private static readonly System.Text.RegularExpressions.Regex handlerFile = new System.Text.RegularExpressions.Regex(@"^(.*?\.(aspx|asmx|ashx|axd))(/.*)$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+    public override string GetFilePath() { var m = handlerFile.Match(context.Request.Url.AbsolutePath); return m.Success ? m.Groups[1].Value : context.Request.Url.AbsolutePath; }
+    public override string GetPathInfo() { var m = handlerFile.Match(context.Request.Url.AbsolutePath); return m.Success ? m.Groups[3].Value : ""; }
     public override string GetRawUrl() { return context.Request.RawUrl; }
     public override string GetRemoteAddress() { return context.Request.RemoteEndPoint.Address.ToString(); }
     public override int GetLocalPort() { return context.Request.LocalEndPoint.Port; }

@@ -34,6 +34,16 @@ namespace BriroVio.Tests
         }
 
         [Fact]
+        public void APostedLineTypeComesBackAsTheEnumThatTheTypeSwitchReads()
+        {
+            // EdtSpecKomunikacniLinka casts the type combo's EditValue to KomunikacniLinkaTyp after each post-back.
+            var combo = (BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxComboBox)new AgendaKomunikacniLinka().GetControl("Typ", null, true, true);
+            var posted = new System.Collections.Specialized.NameValueCollection { { combo.UniqueID, KomunikacniLinkaTyp.ZarizeniNaETH.ToString() } };
+            Assert.True(((System.Web.UI.IPostBackDataHandler)combo).LoadPostData(combo.UniqueID, posted));
+            Assert.Equal(KomunikacniLinkaTyp.ZarizeniNaETH, (KomunikacniLinkaTyp)combo.EditValue);
+        }
+
+        [Fact]
         public void ACalendarWithADateTwiceFailsValidation()
         {
             PristupovyKalendarPolozkaDataPackWeb client = new PristupovyKalendarPolozkaDataPackWeb() { DataPack = new BRILAVIO.BriroVio.Client.AccessWeb.PristupovyKalendarPolozkaDataPack() };

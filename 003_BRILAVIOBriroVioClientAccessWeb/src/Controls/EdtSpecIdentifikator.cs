@@ -187,8 +187,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
             }
 
             // The tab container is hidden only when the rights tab was its single page; with other
-            // pages it stays, and it is never shown again here.
-            if (!visible && tabPageEmbedded.TabPages.Count == 1)
+            // pages it stays, and it is never shown again here. A new record has no tabs yet.
+            if (!visible && tabPageEmbedded != null && tabPageEmbedded.TabPages.Count == 1)
             {
                 tabPageEmbedded.Visible = visible;
             }

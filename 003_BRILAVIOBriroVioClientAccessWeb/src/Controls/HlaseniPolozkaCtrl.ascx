@@ -1,4 +1,4 @@
-<%@ Control Language="C#" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.HlaseniPolozkaCtrl" %>
+<%@ Control Language="C#" LinePragmas="false" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.HlaseniPolozkaCtrl" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxGridView" TagPrefix="dxwgv" %>
 <dxwgv:ASPxGridView ID="gridInformace" runat="server" Width="100%">
 <Columns>

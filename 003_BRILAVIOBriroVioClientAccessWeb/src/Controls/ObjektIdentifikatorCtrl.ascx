@@ -1,4 +1,4 @@
-<%@ Control Language="C#" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.ObjektIdentifikatorCtrl" %>
+<%@ Control Language="C#" LinePragmas="false" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.ObjektIdentifikatorCtrl" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxEditors" TagPrefix="dxe" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxGridView" TagPrefix="dxwgv" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxMenu" TagPrefix="dxm" %>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.ObjektIdentifikatorEdit" %>
+<%@ Page Language="C#" LinePragmas="false" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.ObjektIdentifikatorEdit" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxEditors" TagPrefix="dxe" %>
 <%@ Register Assembly="BRILAVIO.WebControls.DevExpr" Namespace="BRILAVIO.WebControls.DevExpr.ASPxEditors" TagPrefix="bwe" %>
 <!DOCTYPE html>

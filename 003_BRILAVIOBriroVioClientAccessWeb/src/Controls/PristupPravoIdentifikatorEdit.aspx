@@ -1,4 +1,4 @@
-<%@ Page Language="C#" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.PristupPravoIdentifikatorEdit" %>
+<%@ Page Language="C#" LinePragmas="false" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.PristupPravoIdentifikatorEdit" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxMenu" TagPrefix="dxm" %>
 <!DOCTYPE html>
 <html>

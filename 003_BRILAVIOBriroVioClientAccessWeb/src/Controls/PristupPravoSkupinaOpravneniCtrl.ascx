@@ -1,3 +1,3 @@
-<%@ Control Language="C#" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.PristupPravoSkupinaOpravneniCtrl" %>
+<%@ Control Language="C#" LinePragmas="false" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.PristupPravoSkupinaOpravneniCtrl" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxEditors" TagPrefix="dxe" %>
 <dxe:ASPxButton ID="btnNastavit" runat="server" />

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.ZonaPristupStromCtrl" %>
+<%@ Control Language="C#" LinePragmas="false" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.ZonaPristupStromCtrl" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxTreeList" TagPrefix="dxwtl" %>
 <dxwtl:ASPxTreeList ID="treeZonaPristup" runat="server" Width="100%">
 <Columns>

@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" Inherits="BRILAVIO.BriroVio.Client.GlobalWeb.EditRecordDuplicityCompare" %>
+<%@ Control Language="C#" LinePragmas="false" AutoEventWireup="true" Inherits="BRILAVIO.BriroVio.Client.GlobalWeb.EditRecordDuplicityCompare" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxEditors" TagPrefix="dxe" %>
 <dxe:ASPxRadioButtonList ID="radioSave" runat="server" />
 <dxe:ASPxListBox ID="lstDuplicityRecords" runat="server" />

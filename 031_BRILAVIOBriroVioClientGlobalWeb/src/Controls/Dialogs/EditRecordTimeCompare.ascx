@@ -1,2 +1,2 @@
-<%@ Control Language="C#" AutoEventWireup="true" Inherits="BRILAVIO.BriroVio.Client.GlobalWeb.EditRecordTimeCompare" %>
+<%@ Control Language="C#" LinePragmas="false" AutoEventWireup="true" Inherits="BRILAVIO.BriroVio.Client.GlobalWeb.EditRecordTimeCompare" %>
 <asp:PlaceHolder ID="phControls" runat="server" />
