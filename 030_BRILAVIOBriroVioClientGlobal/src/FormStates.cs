@@ -22,11 +22,12 @@ namespace BRILAVIO.BriroVio.Client.Global
     }
 
     /// <summary>
-    /// Jak se otevírá editační formulář záznamu.
+    /// Jak se otevírá editační formulář záznamu: nový, nebo uložený záznam (frmEdit.Show zná jen tyto dva;
+    /// seznamy a dialogy otevírají uložený záznam pod dalšími jmény).
     /// </summary>
     public enum EditFormShowState
     {
-        New, Edit, Update = Edit, Modal, ModalEdit, Search, Administration
+        New, Edit, Update = Edit, Modal = Edit, ModalEdit = Edit, Search = Edit, Administration = Edit
     }
 
     /// <summary>

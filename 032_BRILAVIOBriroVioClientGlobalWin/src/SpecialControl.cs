@@ -19,6 +19,11 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         /// whatever actually changed.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Raised with PropertyChanged; a binding of EditValue also listens for this event by its name.
+        /// </summary>
+        public event System.EventHandler EditValueChanged;
         public abstract object EditValue { get; set; }
 
         public abstract FormLayoutDefinition GetLayout();
@@ -33,6 +38,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         {
             if (PropertyChanged != null)
                 PropertyChanged(this, new PropertyChangedEventArgs("EditValue"));
+            if (EditValueChanged != null)
+                EditValueChanged(this, System.EventArgs.Empty);
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
     /// přihlášeného uživatele. Potomci v modulech dodávají služby své agendy; ModuleRegister je
     /// najde v sestaveních modulů.
     /// </summary>
-    public abstract class Agenda
+    public abstract class Agenda : IComparable<Agenda>
     {
         private List<AgendaPrvekItem> items;
         private List<AgendaPravoApplyItem> pravoApplyItems;
@@ -40,7 +40,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         /// <summary>
         /// Pohled a klíče agendy pro načtení seznamu; null = podle kódu agendy na serveru.
         /// </summary>
-        public virtual AgendaInfoStruct? AgendaInfo { get { return null; } }
+        public AgendaInfoStruct? AgendaInfo { get; set; }
 
         protected static GlobalWin.ResourceManager ObjectRM { get { return GlobalWin.ResourceManager.ObjectRM; } }
 
@@ -50,6 +50,14 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         public event EventHandler CompetenceDataChanged;
 
         protected virtual void ConstructorExtend() { }
+
+        /// <summary>
+        /// Pořadí agend v nabídkách (List.Sort): podle názvu.
+        /// </summary>
+        public int CompareTo(Agenda other)
+        {
+            return string.Compare(PresentCaption, other == null ? null : other.PresentCaption, StringComparison.CurrentCulture);
+        }
 
         protected abstract string GetPresentCaption();
         protected abstract string GetHistoryCaption();
@@ -110,6 +118,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         protected virtual EditRecord GetEditRecordSpecial(EditRecord result) { return result; }
         protected virtual EditRecord GetEditRecordFromListRecordExtentd(ListRecord listRecord, EditRecord editRecord) { return editRecord; }
         protected virtual string SpecialDescription(ListRecord listRecord, string description) { return description; }
+        /// <summary>
+        /// Doplní načtený řádek seznamu o údaje agendy (např. podle zvoleného období); základ nic nedoplní.
+        /// </summary>
+        public virtual void LoadDataListRecordSpecial(ListRecord listRecord, object param) { }
 
         /// <summary>
         /// Název sloupce seznamu, pod kterým je vlastnost záznamu.
@@ -228,9 +240,12 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             return !hasProperty || !(value == null || (value is string && ((string)value).Length == 0) || (value is Guid && (Guid)value == Guid.Empty));
         }
 
+        /// <summary>
+        /// Povinné položky, které se u záznamu kontrolují (agenda může některé vynechat).
+        /// </summary>
         protected virtual List<AgendaPrvekItem> FilterRequiredItems(List<AgendaPrvekItem> items, EditRecord record)
         {
-            return items.FindAll(item => item.Required);
+            return items;
         }
 
         /// <summary>
@@ -239,7 +254,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         public List<string> CheckRequiredProperties(EditRecord record)
         {
             List<string> losing = new List<string>();
-            foreach (AgendaPrvekItem item in FilterRequiredItems(GetItems(false), record))
+            foreach (AgendaPrvekItem item in FilterRequiredItems(GetItems(false).FindAll(i => i.Required), record))
             {
                 if (!CheckRequiredProperty(record, item.AliasColumn))
                     losing.Add(item.AliasColumn);
@@ -319,11 +334,15 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             foreach (BaseLayoutItem layoutItem in layoutControl.Items)
             {
                 LayoutControlEditItem item = layoutItem as LayoutControlEditItem;
-                if (item == null || !(item.Control.UserControl is DevExpress.XtraEditors.BaseEdit))
+                if (item == null || !(item.Control.UserControl is DevExpress.XtraEditors.BaseEdit || item.Control.UserControl is SpecialControl))
                     continue;
                 // Stará vazba se zahodí, aby nová na jiný záznam nepřidala druhou vazbu EditValue.
                 item.Control.UserControl.DataBindings.Clear();
-                item.Control.UserControl.DataBindings.Add(new Binding("EditValue", editRecord, item.Prvek.AliasColumn, true, DataSourceUpdateMode.OnPropertyChanged));
+                Binding binding = new Binding("EditValue", editRecord, item.Prvek.AliasColumn, true, DataSourceUpdateMode.OnPropertyChanged);
+                // Prázdný prvek dává vlastnosti null (DBNull se do vlastnosti zapsat nedá).
+                binding.DataSourceNullValue = null;
+                binding.Parse += (sender, e) => { if (e.Value == DBNull.Value) e.Value = null; };
+                item.Control.UserControl.DataBindings.Add(binding);
             }
         }
 

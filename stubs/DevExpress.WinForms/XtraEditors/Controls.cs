@@ -99,6 +99,13 @@ namespace DevExpress.XtraEditors
     /// <summary>Repaints the form after a skin change.</summary>
     protected void UpdateSkinPainter() { Invalidate(true); }
     public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
+    /// <summary>A maximized top-level form takes the screen's working area itself (with no window manager nobody else does).</summary>
+    protected override void OnShown(EventArgs e)
+    {
+      Rectangle area = Screen.FromControl(this).WorkingArea;
+      if (WindowState == FormWindowState.Maximized && !IsMdiChild && Bounds != area) SetBoundsCore(area.X, area.Y, area.Width, area.Height, BoundsSpecified.All);
+      base.OnShown(e);
+    }
   }
 
   public class XtraUserControl : UserControl

@@ -276,9 +276,13 @@ namespace DevExpress.XtraLayout
     private readonly AppearanceObject styleAppearance = new AppearanceObject();
     AppearanceObject DevExpress.XtraEditors.IStyleController.Appearance { get { return styleAppearance; } }
 
-    /// <summary>Every item of the layout, groups and their items in order.</summary>
+    /// <summary>Every item of the layout, groups (with their tab pages) and their items in order.</summary>
     public ReadOnlyItemCollection Items { get { var all = new ReadOnlyItemCollection(); Collect(root, all); return all; } }
-    private static void Collect(LayoutGroup g, List<BaseLayoutItem> all) { foreach (BaseLayoutItem i in g.Items) { all.Add(i); var sub = i as LayoutGroup; if (sub != null) Collect(sub, all); } }
+    private static void Collect(LayoutGroup g, List<BaseLayoutItem> all)
+    {
+      var pages = g is TabbedControlGroup ? ((TabbedControlGroup)g).TabPages : null;
+      foreach (BaseLayoutItem i in pages == null ? (IEnumerable<BaseLayoutItem>)g.Items : System.Linq.Enumerable.Concat(g.Items, pages)) { all.Add(i); var sub = i as LayoutGroup; if (sub != null) Collect(sub, all); }
+    }
 
     private LayoutControlGroup root;
     private readonly List<Label> labels = new List<Label>();
@@ -309,6 +313,8 @@ namespace DevExpress.XtraLayout
       var shown = new List<Control>();
       foreach (BaseLayoutItem i in Items) { var ci = i as LayoutControlItem; if (ci != null) ci.Visible = false; }
       root.Arrange(new Rectangle(0, 0, Width, Height), shown, labels);
+      // An item's control belongs to the layout control, also when it was only handed to the item.
+      foreach (Control c in shown) if (c.Parent != this) Controls.Add(c);
       foreach (Control c in Controls) if (!shown.Contains(c) && !(c is Label && labels.Contains((Label)c))) c.Visible = false;
       foreach (var l in labels) Controls.Add(l);
       ResumeLayout();

@@ -776,6 +776,15 @@ namespace DevExpress.XtraTreeList
             if (args.Allow && menu.Items.Count > 0) menu.ShowPopup(tree, e.Location);
         }
 
+        /// <summary>
+        /// A drag runs only while a mouse button is down; without one it ends at once (Mono's drag would
+        /// otherwise wait for the next click and swallow it).
+        /// </summary>
+        public new DragDropEffects DoDragDrop(object data, DragDropEffects allowedEffects)
+        {
+            return MouseButtons == MouseButtons.None ? DragDropEffects.None : base.DoDragDrop(data, allowedEffects);
+        }
+
         /// <summary>Where a point of the control lies: on which node and column.</summary>
         public TreeListHitInfo CalcHitInfo(Point point)
         {

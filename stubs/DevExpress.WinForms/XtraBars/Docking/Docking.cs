@@ -25,17 +25,22 @@ namespace DevExpress.XtraBars.Docking
   {
     private DockingStyle dockStyle;
     private DockVisibility visibility;
+    private DockPanel activeChild;
     public DockPanel() { Padding = new Padding(0, 18, 0, 0); }
     public Guid ID { get; set; }
     public string TabText { get; set; }
     public Size OriginalSize { get; set; }
     public bool FloatVertical { get; set; }
     public ControlContainer ControlContainer { get { foreach (Control c in Controls) if (c is ControlContainer) return (ControlContainer)c; return null; } }
-    public DockingStyle DockStyle
+    public new DockingStyle Dock
     {
       get { return dockStyle; }
-      set { dockStyle = value; Dock = value == DockingStyle.Top ? System.Windows.Forms.DockStyle.Top : value == DockingStyle.Bottom ? System.Windows.Forms.DockStyle.Bottom : value == DockingStyle.Left ? System.Windows.Forms.DockStyle.Left : value == DockingStyle.Right ? System.Windows.Forms.DockStyle.Right : value == DockingStyle.Fill ? System.Windows.Forms.DockStyle.Fill : System.Windows.Forms.DockStyle.None; }
+      set { dockStyle = value; base.Dock = value == DockingStyle.Top ? System.Windows.Forms.DockStyle.Top : value == DockingStyle.Bottom ? System.Windows.Forms.DockStyle.Bottom : value == DockingStyle.Left ? System.Windows.Forms.DockStyle.Left : value == DockingStyle.Right ? System.Windows.Forms.DockStyle.Right : value == DockingStyle.Fill ? System.Windows.Forms.DockStyle.Fill : System.Windows.Forms.DockStyle.None; }
     }
+    /// <summary>Of the panels in a tabbed container, the one shown on top.</summary>
+    public DockPanel ActiveChild { get { return activeChild; } set { activeChild = value; if (value != null && value.Parent == this) value.BringToFront(); } }
+    public bool Tabbed { get; set; }
+    protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control == activeChild) activeChild.BringToFront(); }
     public DockVisibility Visibility { get { return visibility; } set { visibility = value; Visible = value != DockVisibility.Hidden; } }
     public void Close() { Visibility = DockVisibility.Hidden; }
     protected override void OnPaint(PaintEventArgs e)
