@@ -161,9 +161,10 @@ END" },
             {
                 Zalozit(objekt[0], objekt[1]);
             }
-            // strom agend: sloupce tabulky agendy, CasZmeny a datove balicky agendy
+            // strom agend: sloupce tabulky agendy (odkaz ID_X pod vlastností záznamu, kterou čte klient), CasZmeny a datove balicky agendy
+            Dictionary<string, string> odkazy = new Dictionary<string, string> { { "ID_OrganizacniStruktura", "OrganizacniStruktura" }, { "ID_NadStruktura", "NadStruktura" }, { "ID_OrganizacniStrukturaTyp", "Typ" }, { "ID_CinnostTyp", "Typ" } };
             AgendaStromZalozit("Base", 1, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
-                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "Osoba" ? " Fotografie ObjektCinnost DpOsobaNakladovyOkruh DpOsobaPracovniJednotka" : a[0] == "Vozidlo" ? " Fotografie ObjektCinnost" : a[0] == "OrganizacniStruktura" ? " ObjektCinnost" : a[0] == "Cinnost" ? " CinnostObjekt" : a[0] == "PracovniJednotka" ? " dpClenJednotky dpVedouciJednotky" : "")).ToArray());
+                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0]).Select(s => odkazy.ContainsKey(s) ? odkazy[s] : s)) + " CasZmeny" + (a[0] == "Osoba" ? " Fotografie ObjektCinnost DpOsobaNakladovyOkruh DpOsobaPracovniJednotka" : a[0] == "Vozidlo" ? " Fotografie ObjektCinnost" : a[0] == "OrganizacniStruktura" ? " ObjektCinnost" : a[0] == "Cinnost" ? " CinnostObjekt" : a[0] == "PracovniJednotka" ? " dpClenJednotky dpVedouciJednotky" : "")).ToArray());
 
             // kořen organizační struktury (jediný uzel bez nadřízeného; jen pod něj se zakládají další)
             if (novaStruktura)

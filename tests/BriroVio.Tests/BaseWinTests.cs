@@ -1,16 +1,54 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Client.BaseWin;
+using BRILAVIO.BriroVio.Client.Global;
 using Xunit;
 
 namespace BriroVio.Tests
 {
-    public class BaseWinTests
+    public class BaseWinTests : IClassFixture<BaseWinTests.Fixture>
     {
+        private readonly Fixture fixture;
+
+        public BaseWinTests(Fixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        [ServerBaseTests.DbFact]
+        public void AgendaItemsOfBaseRecordsAreTheirProperties()
+        {
+            // The edit form binds each item's editor to the record property of the item's name, and the
+            // agenda reads its value under that name; a reference column (ID_X) stands under its property.
+            foreach (Type record in new[] { typeof(Osoba), typeof(Vozidlo), typeof(OrganizacniStruktura), typeof(Cinnost) })
+            {
+                string[] aliases = fixture.Worker.BaseColumns((int)Enum.Parse(typeof(KodAgenda), record.Name));
+                Assert.Contains(record.Name == "Cinnost" ? "Typ" : record.Name == "OrganizacniStruktura" ? "NadStruktura" : "OrganizacniStruktura", aliases);
+                Assert.Empty(aliases.Where(a => record.GetProperty(a) == null));
+            }
+        }
+
+        public class Fixture : ServiceDomainFixture<Worker>
+        {
+            public Fixture() : base("_basewin", "BaseWinTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService") { }
+        }
+
+        public class Worker : MarshalByRefObject
+        {
+            /// <summary>Column items of the agenda (data packs left out), as the server gives them to the client.</summary>
+            public string[] BaseColumns(int agenda)
+            {
+                List<AgendaPrvekItem> items = new BRILAVIO.BriroVio.Server.GlobalService.CommonService().GetAgendaSloupecAll(agenda, Guid.Empty);
+                return items.Where(i => i.IsBaseItem && i.IsColumn).Select(i => i.AliasColumn).ToArray();
+            }
+        }
+
         [Fact]
         public void ObjektPravoControl_ParentChangeReachesInheritingChildren()
         {

@@ -443,7 +443,7 @@ namespace DevExpress.XtraTreeList
                 List<KeyValuePair<TreeListNode, object>> pending = new List<KeyValuePair<TreeListNode, object>>();
                 foreach (object record in list)
                 {
-                    TreeListNode node = new TreeListNode(lastId++, this, null, record);
+                    TreeListNode node = new TreeListNode(pending.Count, this, null, record);
                     object k = key == null ? null : key.GetValue(record);
                     if (k != null && !(k is DBNull) && !byKey.ContainsKey(k)) byKey[k] = node;
                     pending.Add(new KeyValuePair<TreeListNode, object>(node, parent == null ? null : parent.GetValue(record)));
