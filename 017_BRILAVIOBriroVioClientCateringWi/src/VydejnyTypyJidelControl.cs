@@ -103,7 +103,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 				{
 					// Seznam nabízený pro výběr
 					listForm = new frmList(ModuleRegister.ObjectRegister.GetAgenda(Global.KodAgenda.AG035_SpravaTypuJidel),
-						ListFormShowState.EMBEDED, "Base.Stav=1");
+						ListFormShowState.EMBEDED, "BASE.Stav=1");
 					// The handler is subscribed once, when the form is created. The same form is
 					// reused for every Add, so each transfer reaches this handler only once.
 					listForm.OnRecordTransfer += new RecordTransferEventHandler(ListForm_OnRecordTransfer);

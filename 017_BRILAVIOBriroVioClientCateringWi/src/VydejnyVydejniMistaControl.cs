@@ -101,7 +101,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 				{
 					// Seznam nabízený pro výběr
 					listForm = new frmList(ModuleRegister.ObjectRegister.GetAgenda(Global.KodAgenda.AG036_VydejniMista),
-						ListFormShowState.EMBEDED, "Base.Stav=1");
+						ListFormShowState.EMBEDED, "BASE.Stav=1");
 					// The form and this subscription are made once and reused for every Add, so a
 					// transfer is handled only once.
 					listForm.OnRecordTransfer += new RecordTransferEventHandler(ListForm_OnRecordTransfer);
