@@ -8,7 +8,7 @@ namespace BRILAVIO.BriroVio.Client.Attendance
     /// VolnoNeplacene/WorkSilentDay den pracovního klidu (neděle).
     /// </summary>
     [Flags]
-    public enum TypDne
+    public enum TypDne : byte
     {
         PracovniDen = 1, Prace = PracovniDen, Work = PracovniDen,
         Sobota = 2, VolnoPlacene = Sobota, WorkFreeDay = Sobota,

@@ -66,7 +66,10 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         /// </summary>
         public void ValueCheckChange(int daysOfPartner)
         {
-            EditValue = (int)EditValue & ~daysOfPartner;
+            int days = (int)EditValue;
+            EditValue = days & ~daysOfPartner;
+            if ((days & daysOfPartner) != 0)
+                ThrowPropertyChangedEvent();
         }
 
         public override bool EditAble

@@ -23,7 +23,13 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         public PevnePrestavkyControl()
         {
             memo.Dock = DockStyle.Fill;
-            memo.EditValueChanged += delegate { ThrowPropertyChangedEvent(); };
+            // Rozepsaný řádek (ještě ne "hh:mm - hh:mm") hodnotu nemění.
+            memo.EditValueChanged += delegate
+            {
+                try { Parse(memo.Text); }
+                catch (FormatException) { return; }
+                ThrowPropertyChangedEvent();
+            };
             Controls.Add(memo);
             Height = 80;
         }

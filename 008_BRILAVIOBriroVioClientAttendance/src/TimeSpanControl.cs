@@ -122,7 +122,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             // from h. This makes "-0:30" give minus 30 minutes even though h is 0.
             if (hour.TrimStart().StartsWith("-"))
                 m = -m;
-            result = new TimeSpan(h / 24, h % 24, m);
+            result = new TimeSpan(h / 24, h % 24, m, 0);
             
             return result;
         }

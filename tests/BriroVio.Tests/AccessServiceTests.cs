@@ -206,16 +206,16 @@ namespace BriroVio.Tests
             private static Guid dvereId;
 
             /// <summary>
-            /// HW structure: root "Budova" (by SQL: the service keeps the root) and "Dveře" under it, of a type with image 6.
+            /// HW structure: the schema's root (renamed "Budova" by SQL: the service keeps the root) and "Dveře" under it, of a type with image 6.
             /// </summary>
             private static Guid Strom()
             {
                 if (koren != Guid.Empty) return dvereId;
-                koren = Guid.NewGuid();
-                Sql("INSERT INTO HwStruktura (ID_HwStruktura, Nazev, Poznamka, ID_Zmenil, CasZmeny) VALUES (@id, 'Budova', '', @zmenil, NOW(3))", "id", koren, "zmenil", admin);
+                HwStrukturaService service = new HwStrukturaService();
+                koren = service.GetRoot().IdRecord;
+                Sql("UPDATE HwStruktura SET Nazev = 'Budova' WHERE ID_HwStruktura = @id", "id", koren);
                 HwStrukturaTyp typ = new HwStrukturaTyp(Guid.NewGuid()) { Nazev = "Dveře", ImageIndex = 6 };
                 Exec(new HwStrukturaTypService().ExecRecord, typ, ExecRecordType.Insert);
-                HwStrukturaService service = new HwStrukturaService();
                 HwStruktura dvere = new HwStruktura(Guid.NewGuid()) { Nazev = "Dveře", HwNadStruktura = service.Get(koren, admin, false), Typ = typ };
                 Exec(service.ExecRecord, dvere, ExecRecordType.Insert);
                 dvereId = dvere.IdRecord;

@@ -22,8 +22,13 @@ namespace BriroVio.Tests
         {
             var control = new DayOfWeekCheckerControl();
             control.EditValue = 1 | 4 | 128;   // pondělí, středa, svátek
+            int changes = 0;
+            control.PropertyChanged += delegate { changes++; };
             control.ValueCheckChange(4 | 2);
             Assert.Equal(1 | 128, (int)control.EditValue);
+            Assert.Equal(1, changes);           // záznam se dozví o odškrtnutém dni
+            control.ValueCheckChange(2);
+            Assert.Equal(1, changes);
         }
 
         [Fact]
@@ -32,6 +37,27 @@ namespace BriroVio.Tests
             var sablona = new SablonaKalendare(Guid.NewGuid()) { PreskocitDenVTydnu = 1 | 64, VynechatDenVTydnu = 128 };
             Assert.True(sablona.PreskocitPondeli && sablona.PreskocitNedeli && !sablona.PreskocitUtery);
             Assert.True(sablona.VynechatSvatek && !sablona.VynechatPondeli);
+        }
+
+        [Fact]
+        public void TimeSpanControl_ReadsHoursOverADayAndSignFromHourText()
+        {
+            var control = new TimeSpanControl(BRILAVIO.Controls.DevExpr.TimeSpanFormat.SignedExtended);
+            control.TextEdit.Text = "30:15";
+            Assert.Equal(new TimeSpan(1, 6, 15, 0), control.EditValue);
+            control.TextEdit.Text = "-0:30";
+            Assert.Equal(TimeSpan.FromMinutes(-30), control.EditValue);
+            control.TextEdit.Text = "12";
+            Assert.Null(control.EditValue);
+        }
+
+        [Fact]
+        public void DayOfWeekControl_KeepsDayTypeOfEachDay()
+        {
+            var control = new DayOfWeekControl();
+            var tyden = new byte[] { (byte)TypDne.Prace, 1, 1, 1, 1, (byte)TypDne.VolnoPlacene, (byte)TypDne.VolnoNeplacene };
+            control.EditValue = tyden;
+            Assert.Equal(tyden, (byte[])control.EditValue);
         }
     }
 }
