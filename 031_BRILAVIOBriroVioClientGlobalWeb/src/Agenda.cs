@@ -39,6 +39,11 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
         public string HistoryCaption { get { return GetHistoryCaption(); } }
         public string PresentCaptionRecord { get { return GetPresentCaptionRecord(); } }
 
+        /// <summary>
+        /// Název agendy, jak ho skládají klíče textů (AgendaItemPrvek_{agenda}_{prvek}).
+        /// </summary>
+        public override string ToString() { return KodAgenda.ToString(); }
+
         protected abstract string GetPresentCaption();
         protected abstract string GetHistoryCaption();
         protected abstract string GetPresentCaptionRecord();

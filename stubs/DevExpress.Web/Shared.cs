@@ -128,7 +128,8 @@ namespace DevExpress.Web.Data
 			PropertyDescriptor property = TypeDescriptor.GetProperties(item).Find(fieldName, true);
 			if (property != null)
 				return property.GetValue(item);
-			return DataBinder.GetPropertyValue(item, fieldName);
+			// a path such as "Objekt.IdRecord" reads the property of a property
+			return DataBinder.Eval(item, fieldName);
 		}
 
 		public static string Key(object value)

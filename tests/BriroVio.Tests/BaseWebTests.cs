@@ -60,5 +60,21 @@ namespace BriroVio.Tests
             Assert.Equal("Firma", new ObjektPravoItem(Guid.NewGuid(), "Firma") { IsStructure = true }.Nazev());
             Assert.Equal("Novák", new ObjektPravoItem(Guid.NewGuid(), "Novák") { IdParent = Guid.NewGuid() }.Nazev());
         }
+
+        [Fact]
+        public void AnInvalidParentUnitIsReportedWithItsNameAndTheRootDeleteHasItsText()
+        {
+            // AgendaOrganizacniStruktura.ExecRecordTroublesSolve formats the text of the troubles' key with the parent's name
+            string text = WebResourceManager.GetString(new OrganizacniStrukturaExecRecordTroubles("Sklad").GetErrorDetail());
+            Assert.Contains("Sklad", string.Format(text, "Sklad"));
+            Assert.NotNull(WebResourceManager.GetString(new OrganizacniStrukturaExecRecordTroubles(true).GetErrorDetail()));
+        }
+
+        [Fact]
+        public void AnAgendaNamesTheTextKeysOfItsItems()
+        {
+            // embedded controls build their captions as AgendaItemPrvek_{Agenda}_{alias}
+            Assert.Equal("Jmeno", WebResourceManager.GetString(string.Format("AgendaItemPrvek_{0}_{1}", new AgendaOsoba(), "Jmeno")));
+        }
     }
 }

@@ -278,8 +278,9 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
             gridDataPack.SettingsPager.PageSize = 10;
             gridDataPack.ID = "gridDataPack" + AliasColumn;
             gridDataPack.ClientInstanceName = gridDataPack.ID;
-            // IdRecord is the key that RemoveRecords and the duplicate check compare against.
-            gridDataPack.KeyFieldName = "IdRecord";
+            // The row key is the id of the assigned object (a CinnostObjekt row has none of its own);
+            // RemoveRecords compares against it.
+            gridDataPack.KeyFieldName = "Objekt.IdRecord";
             gridDataPack.Width = System.Web.UI.WebControls.Unit.Percentage(100);
 
             gridDataPack.CustomUnboundColumnData += new ASPxGridViewColumnDataEventHandler(gridView_CustomUnboundColumnData);
@@ -392,7 +393,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
         private void RemoveRecords()
         {
             // vygeneruju seznam serialu, ktere mam smazat
-            List<object> v = gridDataPack.GetSelectedFieldValues(new string[] { "IdRecord"});
+            List<object> v = gridDataPack.GetSelectedFieldValues(new string[] { gridDataPack.KeyFieldName });
             // An empty selection does nothing and saves nothing.
             if (v.Count == 0)
                 return;
@@ -401,7 +402,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
             // not shift the indexes still pending.
             for (int i = 0; i < ((IList)Data).Count; i++)
             {
-                if (v.Contains(((EditRecord)((IList)Data)[i]).IdRecord))
+                if (v.Contains(((CinnostObjekt)((IList)Data)[i]).Objekt.IdRecord))
                     ripList.Add(i);
             }
             for (int i = ripList.Count - 1; i >= 0; i--)
