@@ -197,8 +197,8 @@ WHERE l.ID_GlobalniKonfigurace = IF(bHistory, (SELECT h.ID_GlobalniKonfigurace F
                 Zalozit(objekt[0], objekt[1]);
             }
 
-            AgendaStromZalozit("Core", 2, "Uzivatel Jmeno Login Password PasswordCheck Overovani_NT PlatnostOd PlatnostDo Poznamka AutoLogin Blokace CasZmeny sRole AgendaPravo",
-                "Role Nazev PlatnostOd PlatnostDo Poznamka CasZmeny sUzivatele AgendaPravo", "Zurnal Operace Oblast PopisZaznam CasZmeny",
+            AgendaStromZalozit("Core", 2, "Uzivatel Jmeno Login Password PasswordCheck Overovani_NT PlatnostOd PlatnostDo Poznamka AutoLogin Blokace CasZmeny sRole AgendaPravo UzivatelOsoba ObjektPravoOsoba ObjektPravoVozidlo",
+                "Role Nazev PlatnostOd PlatnostDo Poznamka CasZmeny sUzivatele AgendaPravo ObjektPravoOsoba ObjektPravoVozidlo", "Zurnal Operace Oblast PopisZaznam CasZmeny",
                 "TiskovaSestava Nazev Agenda Definice Poznamka CasZmeny", "GlobalniKonfigurace DBVerze CasZmeny GlobalConfigSystem",
                 "UzivatelskySloupec Agenda Externi NazevSystem NazevUzivatel Definice Poznamka CasZmeny");
 
