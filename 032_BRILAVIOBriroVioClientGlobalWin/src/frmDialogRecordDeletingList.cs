@@ -17,7 +17,6 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         private ListView lvResult;
         private Agenda agenda;
         private List<ListRecord> records;
-        private frmList list;
 
         private frmDialogRecordDeletingList(Agenda agenda)
         {
@@ -51,7 +50,6 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             : this(agenda)
         {
             this.records = records;
-            this.list = list;
         }
 
         protected override void OnShown(EventArgs e)
@@ -62,7 +60,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             Cursor = Cursors.WaitCursor;
             foreach (ListRecord record in records)
             {
-                ListViewItem item = lvResult.Items.Add(record.Caption);
+                ListViewItem item = lvResult.Items.Add(record.GetDescription());
                 item.SubItems.Add(ResourceManager.ObjectRM.GetString("DialogResultDelete_ExecRecord_InProgress"));
                 Application.DoEvents();
                 EditRecord editRecord = agenda.GetEditRecordFromListRecord(record);
@@ -81,11 +79,9 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                         troubles = ResourceManager.ObjectRM.GetString(troubles);
                 }
                 item.SubItems[1].Text = ResultText(response.ExecResult, troubles);
+                // Seznam smazaný záznam odebere sám (EditRecordExecuted), i s vazbou mřížky.
                 if (response.ExecResult == ExecRecordResult.OK)
-                {
-                    list.RemoveRecordFromGrid(record);
                     AppManager.ObjectAM.RecordExecuted(null, new EditRecordExecutedEventArgs(agenda, editRecord, ExecRecordType.Delete));
-                }
             }
             Cursor = Cursors.Default;
         }

@@ -532,6 +532,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (value == null || value is DBNull) return string.Empty;
             string format = column == null ? null : column.DisplayFormat.FormatString;
             if (!string.IsNullOrEmpty(format) && format.Contains("{0")) return string.Format(CultureInfo.CurrentCulture, format, value);
+            // A cell with its own editor shows that editor's text (e.g. a combo item's description).
+            if (column != null && column.ColumnEdit != null) return column.ColumnEdit.GetDisplayText(string.IsNullOrEmpty(format) ? null : column.DisplayFormat, value);
             if (column != null && !string.IsNullOrEmpty(format) && column.DisplayFormat.FormatType == FormatType.None && value is IFormattable)
                 return ((IFormattable)value).ToString(format, CultureInfo.CurrentCulture);
             return column == null ? Convert.ToString(value, CultureInfo.CurrentCulture) : column.DisplayFormat.GetDisplayText(value);
@@ -777,7 +779,8 @@ namespace DevExpress.XtraGrid.Views.Base
             syncing = true;
             try
             {
-                if (t.RowCount != rows.Count) t.RowCount = rows.Count;
+                // A table without columns takes no rows (Mono throws); they come with its columns.
+                if (t.RowCount != rows.Count && t.ColumnCount > 0) t.RowCount = rows.Count;
                 t.Invalidate();
             }
             finally { syncing = false; }
