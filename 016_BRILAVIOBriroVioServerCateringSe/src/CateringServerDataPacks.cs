@@ -158,7 +158,7 @@ ON DUPLICATE KEY UPDATE PlnaCena = @plna, SazbaDPH = @sazba, CastkaDPH = @dph, Z
     {
         public override Type ParentType { get { return typeof(TypJidla); } }
         public override string PrvekAlias { get { return "DpTypJidlaVydejny"; } }
-        public override void Save(BaseDataAccess dataAccess, Guid idZmenil) { UlozitVazby(dataAccess, "VydejnaTypJidla", "ID_TypJidla", "ID_Vydejna"); }
+        public override void Save(BaseDataAccess dataAccess, Guid idZmenil) { UlozitVazby(dataAccess, "VydejnaTypyJidel", "ID_TypJidla", "ID_Vydejna"); }
         protected override void Load() { Data = new VydejnaService(dataAccess).GetRecords(Vazby("TypJidlaVydejna", "ID_Vydejna")); }
     }
 
@@ -166,7 +166,7 @@ ON DUPLICATE KEY UPDATE PlnaCena = @plna, SazbaDPH = @sazba, CastkaDPH = @dph, Z
     {
         public override Type ParentType { get { return typeof(Vydejna); } }
         public override string PrvekAlias { get { return "DpVydejnaTypyJidel"; } }
-        public override void Save(BaseDataAccess dataAccess, Guid idZmenil) { UlozitVazby(dataAccess, "VydejnaTypJidla", "ID_Vydejna", "ID_TypJidla"); }
+        public override void Save(BaseDataAccess dataAccess, Guid idZmenil) { UlozitVazby(dataAccess, "VydejnaTypyJidel", "ID_Vydejna", "ID_TypJidla"); }
         protected override void Load() { Data = new TypJidlaService(dataAccess).GetRecords(Vazby("VydejnaTypJidla", "ID_TypJidla")); }
     }
 

@@ -36,7 +36,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
         {
             new[] { "proc_ObjednaciMisto_CheckAdresovyBod", "CREATE PROCEDURE proc_ObjednaciMisto_CheckAdresovyBod(IN qIdObjednaciMisto CHAR(36), IN qIdAdresovyBod CHAR(36)) SELECT t.ID_ObjednaciMisto FROM ObjednaciMisto t WHERE t.ID_AdresovyBod = qIdAdresovyBod AND t.ID_ObjednaciMisto <> qIdObjednaciMisto" },
             new[] { "Cena", "CREATE TABLE Cena (ID_Cena CHAR(36) NOT NULL PRIMARY KEY, PlnaCena decimal(18,4) NOT NULL, SazbaDPH decimal(18,4) NOT NULL, CastkaDPH decimal(18,4) NOT NULL, ZakladDPH decimal(18,4) NOT NULL, CastkaPotraviny decimal(18,4) NOT NULL, CastkaRezie1 decimal(18,4) NOT NULL, CastkaRezie2 decimal(18,4) NOT NULL, IsUse BOOLEAN NOT NULL)" },
-            new[] { "VydejnaTypJidla", "CREATE TABLE VydejnaTypJidla (ID_Vydejna CHAR(36) NOT NULL, ID_TypJidla CHAR(36) NOT NULL, PRIMARY KEY (ID_Vydejna, ID_TypJidla))" },
+            new[] { "VydejnaTypyJidel", "CREATE TABLE VydejnaTypyJidel (ID_Vydejna CHAR(36) NOT NULL, ID_TypJidla CHAR(36) NOT NULL, PRIMARY KEY (ID_Vydejna, ID_TypJidla))" },
             new[] { "SkupinaPokrmuPokrm", "CREATE TABLE SkupinaPokrmuPokrm (ID_SkupinaPokrmu CHAR(36) NOT NULL, ID_Pokrm CHAR(36) NOT NULL, PRIMARY KEY (ID_SkupinaPokrmu, ID_Pokrm))" },
             new[] { "PokrmFotografie", "CREATE TABLE PokrmFotografie (ID_Pokrm CHAR(36) NOT NULL PRIMARY KEY, Foto LONGBLOB NULL, CasAktualizace datetime NULL)" },
             new[] { "JidelnicekJidlo", "CREATE TABLE JidelnicekJidlo (ID_JidelnicekJidlo CHAR(36) NOT NULL PRIMARY KEY, ID_Jidelnicek CHAR(36) NOT NULL, ID_Pokrm CHAR(36) NOT NULL, ID_TypJidla CHAR(36) NOT NULL, MaxPorci int NOT NULL, RezervaPorci int NOT NULL, ObjednavaciKod varchar(20) NULL, Objednano int NOT NULL DEFAULT 0, NazevJidla varchar(1000) NULL, PopisJidla varchar(4000) NULL, ID_Cena CHAR(36) NULL, INDEX IX_JidelnicekJidlo (ID_Jidelnicek))" },
@@ -47,8 +47,8 @@ namespace BRILAVIO.BriroVio.Server.CateringService
             new[] { "JidelnicekDoplnek", "CREATE TABLE JidelnicekDoplnek (ID_JidelnicekDoplnek CHAR(36) NOT NULL PRIMARY KEY, ID_Jidelnicek CHAR(36) NOT NULL, ID_JidelnicekJidlo CHAR(36) NULL, ID_Pokrm CHAR(36) NULL, MaxPorci int NOT NULL, Objednano int NOT NULL DEFAULT 0, NazevDoplnku varchar(1000) NULL, PopisDoplnku varchar(4000) NULL, ObjednavaciKod varchar(20) NULL, ID_Cena CHAR(36) NULL, JePovinnaSoucastJidla BOOLEAN NOT NULL, INDEX IX_JidelnicekDoplnek (ID_Jidelnicek))" },
             new[] { "KategoriePrispevek", "CREATE TABLE KategoriePrispevek (ID_Vlastnik CHAR(36) NOT NULL PRIMARY KEY, ID_Kategorie CHAR(36) NOT NULL, ID_PrispevekStrukturovany CHAR(36) NOT NULL, PrispCelkemCastka decimal(18,4) NOT NULL, PrispCelkemProc decimal(18,4) NOT NULL, PrispFKSPCastka decimal(18,4) NOT NULL, PrispFKSPProc decimal(18,4) NOT NULL, IsUse BOOLEAN NOT NULL, INDEX IX_KategoriePrispevek (ID_Kategorie))" },
             new[] { "proc_DruhJidlaTypJidlaSelect", "CREATE PROCEDURE proc_DruhJidlaTypJidlaSelect(IN ID_Parent CHAR(36)) SELECT t.ID_TypJidla FROM TypJidla t WHERE t.ID_DruhJidla = ID_Parent" },
-            new[] { "proc_TypJidlaVydejnaSelect", "CREATE PROCEDURE proc_TypJidlaVydejnaSelect(IN ID_Parent CHAR(36)) SELECT v.ID_Vydejna FROM VydejnaTypJidla v WHERE v.ID_TypJidla = ID_Parent" },
-            new[] { "proc_VydejnaTypJidlaSelect", "CREATE PROCEDURE proc_VydejnaTypJidlaSelect(IN ID_Parent CHAR(36)) SELECT v.ID_TypJidla FROM VydejnaTypJidla v WHERE v.ID_Vydejna = ID_Parent" },
+            new[] { "proc_TypJidlaVydejnaSelect", "CREATE PROCEDURE proc_TypJidlaVydejnaSelect(IN ID_Parent CHAR(36)) SELECT v.ID_Vydejna FROM VydejnaTypyJidel v WHERE v.ID_TypJidla = ID_Parent" },
+            new[] { "proc_VydejnaTypJidlaSelect", "CREATE PROCEDURE proc_VydejnaTypJidlaSelect(IN ID_Parent CHAR(36)) SELECT v.ID_TypJidla FROM VydejnaTypyJidel v WHERE v.ID_Vydejna = ID_Parent" },
             new[] { "proc_VydejnaVydejniMistoSelect", "CREATE PROCEDURE proc_VydejnaVydejniMistoSelect(IN ID_Parent CHAR(36)) SELECT m.ID_VydejniMisto FROM VydejniMisto m WHERE m.ID_Vydejna = ID_Parent" },
             new[] { "proc_PokrmSkupinaPokrmuSelect", "CREATE PROCEDURE proc_PokrmSkupinaPokrmuSelect(IN ID_Parent CHAR(36)) SELECT s.ID_SkupinaPokrmu FROM SkupinaPokrmuPokrm s WHERE s.ID_Pokrm = ID_Parent" },
             new[] { "proc_SkupinaPokrmuPokrmSelect", "CREATE PROCEDURE proc_SkupinaPokrmuPokrmSelect(IN ID_Parent CHAR(36)) SELECT s.ID_Pokrm FROM SkupinaPokrmuPokrm s WHERE s.ID_SkupinaPokrmu = ID_Parent" },
@@ -93,9 +93,11 @@ WHERE (ID_Vydejna IS NULL OR j.ID_Vydejna = ID_Vydejna) AND (ID_DruhJidla IS NUL
             {
                 Zalozit(objekt[0], objekt[1]);
             }
-            // strom agend: sloupce tabulky agendy, CasZmeny a datove balicky agendy
+            // strom agend: sloupce tabulky agendy (odkaz ID_X pod vlastností záznamu, kterou čte klient), CasZmeny a datove balicky agendy
+            Dictionary<string, string> odkazy = new Dictionary<string, string> { { "TypJidla|ID_DruhJidla", "DpDruhJidla" }, { "VydejniMisto|ID_Vydejna", "DpVydejna" }, { "Jidelnicek|ID_DruhJidla", "DpDruhJidla" },
+                { "Jidelnicek|ID_Vydejna", "DPVydejna" }, { "ObjednaciMisto|ID_AdresovyBod", "AdresovyBod" }, { "ObjednaciMisto|ID_Vydejna", "Vydejna" } };
             AgendaStromZalozit("Catering", 5, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
-                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "DruhJidla" ? " DpDruhJidlaTypy" : a[0] == "Pokrm" ? " DpCateringCenaStrukturovana DpPokrmSkupinyPokrmu DpCateringFotografie" : a[0] == "SkupinaPokrmu" ? " DpSkupinaPokrmuPokrmy" : a[0] == "TypJidla" ? " DpCateringCenaStrukturovana DpTypJidlaVydejny" : a[0] == "Vydejna" ? " DpVydejnaTypyJidel DpVydejnaVydejniMista" : a[0] == "Jidelnicek" ? " DpCateringJidelnicekJidlo" : a[0] == "Kategorie" ? " DpSeznamParametruKategorie" : "")).ToArray());
+                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0]).Select(s => odkazy.ContainsKey(a[0] + "|" + s) ? odkazy[a[0] + "|" + s] : s)) + " CasZmeny" + (a[0] == "DruhJidla" ? " DpDruhJidlaTypy" : a[0] == "Pokrm" ? " DpCateringCenaStrukturovana DpPokrmSkupinyPokrmu DpCateringFotografie" : a[0] == "SkupinaPokrmu" ? " DpSkupinaPokrmuPokrmy" : a[0] == "TypJidla" ? " DpCateringCenaStrukturovana DpTypJidlaVydejny" : a[0] == "Vydejna" ? " DpVydejnaTypyJidel DpVydejnaVydejniMista" : a[0] == "Jidelnicek" ? " DpCateringJidelnicekJidlo" : a[0] == "Kategorie" ? " DpSeznamParametruKategorie" : "")).ToArray());
         }
 
     }

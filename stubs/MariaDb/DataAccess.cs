@@ -154,17 +154,17 @@ namespace BRILAVIO.BriroVio.Server.MariaDb
 
         public override DbCommand CreateCommand()
         {
-            return new MySqlCommand() { Connection = Connection as MySqlConnection };
+            return new ProcedureCommand(Connection as MySqlConnection, null, CommandType.Text);
         }
 
         public override DbCommand CreateCommandText(string commandText)
         {
-            return new MySqlCommand() { Connection = Connection as MySqlConnection, CommandText = AdaptSql(commandText), CommandType = CommandType.Text };
+            return new ProcedureCommand(Connection as MySqlConnection, AdaptSql(commandText), CommandType.Text);
         }
 
         public override DbCommand CreateCommandProc(string procedureName)
         {
-            return new ProcedureCommand(Connection as MySqlConnection, procedureName);
+            return new ProcedureCommand(Connection as MySqlConnection, procedureName, CommandType.StoredProcedure);
         }
 
         /// <summary>
@@ -386,29 +386,22 @@ namespace BRILAVIO.BriroVio.Server.MariaDb
 
         public override DbParameterCollection ExecuteProcedure(DbCommand command)
         {
-            try
+            DbParameterCollection result = null;
+
+            DoCommandOperation(command, delegate
             {
-                DbParameterCollection result = null;
+                command.ExecuteNonQuery();
 
-                DoCommandOperation(command, delegate
-                {
-                    command.ExecuteNonQuery();
+                int? ret = command.Parameters.IndexOf(ReturnValueName) < 0
+                    ? (int?)null : GetReturnValue(command.Parameters);
 
-                    int? ret = command.Parameters.IndexOf(ReturnValueName) < 0
-                        ? (int?)null : GetReturnValue(command.Parameters);
+                if (ret == null || ret == 0)
+                    result = command.Parameters;
+                else
+                    throw new MariaDbException(ret.Value);
+            });
 
-                    if (ret == null || ret == 0)
-                        result = command.Parameters;
-                    else
-                        throw new MariaDbException(ret.Value);
-                });
-
-                return result;
-            }
-            catch (MySqlException ex)
-            {
-                throw new MariaDbException(ex);
-            }
+            return result;
         }
     }
 }

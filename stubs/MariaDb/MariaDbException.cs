@@ -26,11 +26,21 @@ namespace BRILAVIO.BriroVio.Server.MariaDb
         }
 
         /// <summary>
-        /// A server error; the MariaDB numbers are turned into the SQL Server codes the services know.
+        /// A server error; the MariaDB numbers are turned into the SQL Server codes the services know,
+        /// another error keeps its number and the server's text.
         /// </summary>
-        public MariaDbException(MySqlException innerException) : base(GetErrorMessage(ToSqlServerCode(innerException.Number)), innerException)
+        public MariaDbException(MySqlException innerException) : base(ToSqlServerCode(innerException.Number) == innerException.Number ? innerException.Message : GetErrorMessage(ToSqlServerCode(innerException.Number)), innerException)
         {
             this.errorNum = ToSqlServerCode(innerException.Number);
+        }
+
+        /// <summary>
+        /// The client has neither this provider nor MySqlConnector: over remoting the error goes as a DataException with its text.
+        /// </summary>
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            info.SetType(typeof(System.Data.DataException));
+            new System.Data.DataException(Message).GetObjectData(info, context);
         }
 
         internal static int ToSqlServerCode(int number)

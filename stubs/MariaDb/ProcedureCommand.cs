@@ -1,4 +1,5 @@
-// Stand-in provider for SQL Server on MariaDB: the command of a stored procedure, over a MySqlCommand.
+// Stand-in provider for SQL Server on MariaDB: the command of the provider (a stored procedure or SQL text),
+// over a MySqlCommand; a server error comes out as MariaDbException (the client has no MySqlConnector).
 // MariaDB procedures have no parameter defaults, so before it runs, each parameter of the routine that
 // the caller did not set goes in as NULL, as the T-SQL defaults (= NULL) of the procedures do.
 using System;
@@ -18,9 +19,9 @@ namespace BRILAVIO.BriroVio.Server.MariaDb
 
         private readonly MySqlCommand command;
 
-        public ProcedureCommand(MySqlConnection connection, string procedureName)
+        public ProcedureCommand(MySqlConnection connection, string commandText, CommandType commandType)
         {
-            command = new MySqlCommand(procedureName, connection) { CommandType = CommandType.StoredProcedure };
+            command = new MySqlCommand(commandText, connection) { CommandType = commandType };
         }
 
         public override string CommandText
@@ -87,20 +88,30 @@ namespace BRILAVIO.BriroVio.Server.MariaDb
 
         public override int ExecuteNonQuery()
         {
-            AddMissingParameters();
-            return command.ExecuteNonQuery();
+            return Execute(() => command.ExecuteNonQuery());
         }
 
         public override object ExecuteScalar()
         {
-            AddMissingParameters();
-            return command.ExecuteScalar();
+            return Execute(() => command.ExecuteScalar());
         }
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
-            AddMissingParameters();
-            return command.ExecuteReader(behavior);
+            return Execute(() => command.ExecuteReader(behavior));
+        }
+
+        private T Execute<T>(Func<T> execute)
+        {
+            try
+            {
+                AddMissingParameters();
+                return execute();
+            }
+            catch (MySqlException ex)
+            {
+                throw new MariaDbException(ex);
+            }
         }
 
         protected override void Dispose(bool disposing)

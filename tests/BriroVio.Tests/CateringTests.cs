@@ -6,6 +6,7 @@ using BRILAVIO.BriroVio.Client.Catering;
 using BRILAVIO.BriroVio.Client.Catering.Support;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.CateringService;
+using BRILAVIO.BriroVio.Server.GlobalService;
 using BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister;
 using Xunit;
 
@@ -121,6 +122,20 @@ namespace BriroVio.Tests
                 ExecRecordResult.Error.ToString(),                // jídelníček: dvě jídla téhož typu
                 ExecRecordResult.ExistRecords.ToString(),         // objednací místo: adresní bod znovu
             }, fixture.Worker.Refusals());
+        }
+
+        [ServerBaseTests.DbFact]
+        public void MenuKindAndCanteenGoThroughTheirAgendaItems()
+        {
+            Assert.Equal(new[] { Ok, "Večeře 2|Jídelna E" }, fixture.Worker.MenuReferencesByAgendaItems());
+        }
+
+        [ServerBaseTests.DbFact]
+        public void SqlErrorReachesTheCallerAsDataExceptionWithItsText()
+        {
+            // the worker's domain serializes the error as remoting does for the client, which has no MySqlConnector
+            System.Data.DataException ex = Assert.Throws<System.Data.DataException>(() => fixture.Worker.ListWithBrokenCondition());
+            Assert.Contains("Neexistuje", ex.Message);
         }
 
         private static readonly string Ok = ExecRecordResult.ExecRecord_OK.ToString();
@@ -380,6 +395,37 @@ namespace BriroVio.Tests
                 detail = service.GetJidelnicekDetail(jidelnicek);
                 result.Add(detail.Jidla[0].Prilohy.Count + "|" + detail.DoplnkyJidla[0].NazevDoplnku);
                 return result.ToArray();
+            }
+
+            /// <summary>
+            /// Jídelníček vyplněný jako editační formulář: hodnota prvku agendy jde do vlastnosti záznamu jména prvku.
+            /// </summary>
+            public string[] MenuReferencesByAgendaItems()
+            {
+                DruhJidla druh = Druh("Večeře 2");
+                Vydejna vydejna = Vydejna("E");
+                Jidelnicek jidelnicek = S(new Jidelnicek(Guid.NewGuid()) { Den = DateTime.Today.AddDays(9), Poznamka = "" }, "DpCateringJidelnicekJidlo", new JidelnicekDetail { Jidla = new List<Jidlo>() });
+                List<string> result = new List<string>();
+                foreach (AgendaPrvekItem item in new CommonService().GetAgendaSloupecAll((int)KodAgenda.Jidelnicek, Guid.Empty).Where(i => i.IsBaseItem && i.IsColumn))
+                {
+                    System.Reflection.PropertyInfo property = typeof(Jidelnicek).GetProperty(item.AliasColumn);
+                    if (property == null)
+                        result.Add(item.AliasColumn);
+                    else if (property.PropertyType == typeof(DruhJidla))
+                        property.SetValue(jidelnicek, druh, null);
+                    else if (property.PropertyType == typeof(Vydejna))
+                        property.SetValue(jidelnicek, vydejna, null);
+                }
+                JidelnicekService service = new JidelnicekService();
+                result.Add(Run(service, jidelnicek, ExecRecordType.Insert));
+                Jidelnicek obj = service.Get(jidelnicek.IdRecord, admin, false);
+                result.Add((obj.DpDruhJidla == null ? "" : obj.DpDruhJidla.Nazev) + "|" + (obj.DPVydejna == null ? "" : obj.DPVydejna.Nazev));
+                return result.ToArray();
+            }
+
+            public void ListWithBrokenCondition()
+            {
+                new RecordService().LoadData((int)KodAgenda.Jidelnicek, null, "BASE.Neexistuje = 1", null, admin);
             }
 
             public string[] Refusals()
