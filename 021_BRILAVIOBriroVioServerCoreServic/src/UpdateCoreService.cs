@@ -132,6 +132,7 @@ BEGIN
 		CALL proc_UzivatelLogInCheck(qIdUzivatel, sDetail, RETURN_VALUE);
 	ELSE
 		INSERT INTO UzivatelLog (ID_Uzivatel, Cas, Prihlaseni, Detail) VALUES (qIdUzivatel, NOW(3), 0, sDetail);
+		INSERT INTO Zurnal (ID_Zurnal, IdZaznam, Operace, Oblast, PopisZaznam, ID_Zmenil, CasZmeny) SELECT UUID(), u.ID_Uzivatel, 6, 4, u.Jmeno, u.ID_Uzivatel, NOW(3) FROM Uzivatel u WHERE u.ID_Uzivatel = qIdUzivatel;
 		SET RETURN_VALUE = 0;
 	END IF;
 END" },
@@ -150,6 +151,7 @@ BEGIN
 		SET RETURN_VALUE = -2;
 	ELSE
 		INSERT INTO UzivatelLog (ID_Uzivatel, Cas, Prihlaseni, Detail) VALUES (qIdUzivatel, NOW(3), 1, sDetail);
+		INSERT INTO Zurnal (ID_Zurnal, IdZaznam, Operace, Oblast, PopisZaznam, ID_Zmenil, CasZmeny) SELECT UUID(), u.ID_Uzivatel, 5, 4, u.Jmeno, u.ID_Uzivatel, NOW(3) FROM Uzivatel u WHERE u.ID_Uzivatel = qIdUzivatel;
 		SET RETURN_VALUE = 0;
 	END IF;
 END" },

@@ -50,7 +50,8 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
         /// <summary>
         /// Tabulka agendy T a její historie HistT (každá verze záznamu, smazání s příznakem Storno) a procedury
         /// proc_TSelect, proc_TSelectList, proc_TInsert (i s ObnovaZaznamu při obnově), proc_TUpdate, proc_TDelete
-        /// (-2: záznam již neexistuje; odkazovaný záznam 547). Navic: sloupce výběru navíc, pripojeni: JOIN k nim.
+        /// (-2: záznam již neexistuje; odkazovaný záznam 547). Vložení, změna, smazání
+        /// a obnova zapíší řádek žurnálu (Zurnal). Navic: sloupce výběru navíc, pripojeni: JOIN k nim.
         /// </summary>
         protected static IEnumerable<KeyValuePair<string, string>> AgendaObjekty(string t, string[] sloupce, string ddl, string navic = "", string pripojeni = "")
         {
@@ -62,6 +63,12 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
             string doHistorie = string.Format("INSERT INTO Hist{0} (ID_Hist{0}, {1}, {2}, ID_Zmenil, CasZmeny, Storno) SELECT {{0}}, t.{1}, {3}, {{1}}, {{2}}, {{3}} FROM {0} t WHERE t.{1} = {1};",
                 t, id, seznam, seznamT);
             string vyber = string.Format("t.{0}, {1}, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny{2}", id, seznamT, navic);
+            // radek zurnalu (Operace 1 vlozeni, 2 zmena, 3 smazani, 4 obnova) s agendou zaznamu (Oblast; casove mody, agendy 10 az 13,
+            // maji jednu tabulku CasovyMod a agendu podle ID_Typ) a jeho nazvem; zurnal sam sebe nezapisuje
+            string oblast = t == "CasovyMod" ? "10 + t.ID_Typ" : ((int)System.Enum.Parse(typeof(KodAgenda), t)).ToString();
+            string popis = jmena.Contains("Nazev") ? "t.Nazev" : jmena.Contains("Jmeno") ? "t.Jmeno" : "''";
+            string doZurnalu = t == "Zurnal" ? "" : string.Format("INSERT INTO Zurnal (ID_Zurnal, IdZaznam, Operace, Oblast, PopisZaznam, ID_Zmenil, CasZmeny) SELECT {{0}}, t.{1}, {{1}}, {2}, {3}, {{2}}, {{3}} FROM {0} t WHERE t.{1} = {1};",
+                t, id, oblast, popis);
 
             yield return Pair(t, string.Format("CREATE TABLE {0} ({1} CHAR(36) NOT NULL PRIMARY KEY, {2}, ID_Zmenil CHAR(36) NOT NULL, CasZmeny datetime(3) NOT NULL{3})",
                 t, id, string.Join(", ", sloupce), ddl == null ? "" : ", " + ddl));
@@ -81,8 +88,9 @@ SELECT {2} FROM {0} t{3} WHERE Podminka IS NULL OR FIND_IN_SET(t.{1}, Podminka) 
 BEGIN
 	INSERT INTO {0} ({1}, {3}, ID_Zmenil, CasZmeny) VALUES ({1}, {3}, ID_Zmenil, NOW(3));
 	{4}
+	{5}
 	SET RETURN_VALUE = 0;
-END", t, id, parametry, seznam, string.Format(doHistorie, "UUID()", "t.ID_Zmenil", "t.CasZmeny", "0")));
+END", t, id, parametry, seznam, string.Format(doHistorie, "UUID()", "t.ID_Zmenil", "t.CasZmeny", "0"), string.Format(doZurnalu, "UUID()", "IF(ObnovaZaznamu, 4, 1)", "t.ID_Zmenil", "t.CasZmeny")));
             yield return Pair("proc_" + t + "Update", string.Format(@"CREATE PROCEDURE proc_{0}Update(IN {1} CHAR(36), IN ID_Zmenil CHAR(36), {2}, INOUT RETURN_VALUE int)
 BEGIN
 	IF NOT EXISTS (SELECT 1 FROM {0} t WHERE t.{1} = {1}) THEN
@@ -90,25 +98,31 @@ BEGIN
 	ELSE
 		UPDATE {0} t SET {3}, t.ID_Zmenil = ID_Zmenil, t.CasZmeny = NOW(3) WHERE t.{1} = {1};
 		{4}
+		{5}
 		SET RETURN_VALUE = 0;
 	END IF;
-END", t, id, parametry, string.Join(", ", jmena.Select(j => "t." + j + " = " + j)), string.Format(doHistorie, "UUID()", "t.ID_Zmenil", "t.CasZmeny", "0")));
+END", t, id, parametry, string.Join(", ", jmena.Select(j => "t." + j + " = " + j)), string.Format(doHistorie, "UUID()", "t.ID_Zmenil", "t.CasZmeny", "0"),
+                string.Format(doZurnalu, "UUID()", "2", "t.ID_Zmenil", "t.CasZmeny")));
             yield return Pair("proc_" + t + "Delete", string.Format(@"CREATE PROCEDURE proc_{0}Delete(IN {1} CHAR(36), IN ID_Zmenil CHAR(36), INOUT RETURN_VALUE int)
 BEGIN
 	DECLARE vHist CHAR(36) DEFAULT UUID();
+	DECLARE vZurnal CHAR(36) DEFAULT UUID();
 	DECLARE EXIT HANDLER FOR SQLEXCEPTION
 	BEGIN
 		DELETE h FROM Hist{0} h WHERE h.ID_Hist{0} = vHist;
+		{4}
 		RESIGNAL;
 	END;
 	IF NOT EXISTS (SELECT 1 FROM {0} t WHERE t.{1} = {1}) THEN
 		SET RETURN_VALUE = -2;
 	ELSE
 		{2}
+		{3}
 		DELETE t FROM {0} t WHERE t.{1} = {1};
 		SET RETURN_VALUE = 0;
 	END IF;
-END", t, id, string.Format(doHistorie, "vHist", "ID_Zmenil", "NOW(3)", "1")));
+END", t, id, string.Format(doHistorie, "vHist", "ID_Zmenil", "NOW(3)", "1"), string.Format(doZurnalu, "vZurnal", "3", "ID_Zmenil", "NOW(3)"),
+                t == "Zurnal" ? "" : "DELETE z FROM Zurnal z WHERE z.ID_Zurnal = vZurnal;"));
         }
 
         /// <summary>

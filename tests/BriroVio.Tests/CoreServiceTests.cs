@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Linq;
 using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
@@ -42,6 +43,13 @@ namespace BriroVio.Tests
                 "License param exceeded",                   // restore is an insert too
                 (int)ExecRestoreRecordResult.OK + ":Správci:" + (int)ExecRestoreRecordResult.CannotShowRestoredRecord_CurrentRecord
             }, fixture.Worker.UserLifeCycle());
+        }
+
+        [ServerBaseTests.DbFact]
+        public void DeleteWritesAJournalRowWhoseRestoreBringsTheRecordBack()
+        {
+            // the deleted role's journal row: its agenda and name; the restore brings it back and is journalled too
+            Assert.Equal("5:Vrátní:Vrátní:1,3,4", fixture.Worker.JournalRestore());
         }
 
         private static string R(ExecRecordResult result)
@@ -145,6 +153,22 @@ namespace BriroVio.Tests
                 roleService.RestoreRecord(role.IdRecord, admin, out restoreResult, out subItems);
                 result.Add(restored + ":" + (int)restoreResult);
                 return result.ToArray();
+            }
+
+            public string JournalRestore()
+            {
+                RoleService roleService = new RoleService();
+                Role role = new Role(Guid.NewGuid()) { Nazev = "Vrátní" };
+                Exec(roleService.ExecRecord, role, ExecRecordType.Insert);
+                Exec(roleService.ExecRecord, roleService.Get(role.IdRecord, admin, false), ExecRecordType.Delete);
+
+                // as the journal's edit form: the deleted record of the entry's agenda is restored
+                Zurnal smazani = new ZurnalService().GetRecords(null).Single(z => z.IdZaznam == role.IdRecord && z.Operace == 3);
+                ExecRestoreRecordResult restoreResult;
+                List<string> subItems;
+                roleService.RestoreRecord(smazani.IdZaznam, admin, out restoreResult, out subItems);
+                return smazani.Oblast + ":" + smazani.PopisZaznam + ":" + roleService.Get(role.IdRecord, admin, false).Nazev + ":"
+                    + string.Join(",", new ZurnalService().GetRecords(null).Where(z => z.IdZaznam == role.IdRecord).Select(z => z.Operace).OrderBy(o => o));
             }
         }
     }
