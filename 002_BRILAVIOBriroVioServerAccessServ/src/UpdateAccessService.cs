@@ -255,7 +255,7 @@ END" },
 SELECT t.ID_Messenger, t.Nazev, t.Aktivni, t.Poznamka, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny FROM Messenger t WHERE sPodminka IS NULL OR FIND_IN_SET(t.ID_Messenger, sPodminka) > 0" },
             new[] { "proc_MessengerInsert", @"CREATE PROCEDURE proc_MessengerInsert(IN qIdMessenger CHAR(36), IN sNazev varchar(100), IN sPoznamka varchar(1000), IN qIdZmenil CHAR(36), IN bObnovaZaznamu BOOLEAN, INOUT RETURN_VALUE int)
 BEGIN
-	CALL proc_MessengerInsertGen(qIdMessenger, qIdZmenil, sNazev, 0, sPoznamka, RETURN_VALUE);
+	CALL proc_MessengerInsertGen(qIdMessenger, qIdZmenil, sNazev, 0, sPoznamka, bObnovaZaznamu, RETURN_VALUE);
 END" },
             new[] { "proc_MessengerUpdate", @"CREATE PROCEDURE proc_MessengerUpdate(IN qIdMessenger CHAR(36), IN sNazev varchar(100), IN sPoznamka varchar(1000), IN qIdZmenil CHAR(36), INOUT RETURN_VALUE int)
 BEGIN
@@ -372,7 +372,7 @@ FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel JOIN PravoPristup
             }
             // strom agend: sloupce tabulky agendy, CasZmeny a datove balicky agendy
             AgendaStromZalozit("Access", 3, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
-                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "SpravceZarizeni" ? " SpravceLinky" : a[0] == "Zona" ? " ZonaPristup" : a[0] == "PristupovyKalendar" ? " PristupovyKalendarPolozka" : a[0] == "Hlaseni" ? " HlaseniPolozka" : a[0] == "AdresovyBod" ? " AdresovyBodVlastnost" : a[0] == "SkupinaSnimacu" ? " PristupPravoSkupinaSnimacu" : a[0] == "SkupinaOpravneni" ? " PristupPravoSkupinaOpravneni" : a[0] == "Identifikator" ? " PristupPravoIdentifikator" : a[0] == "Messenger" ? " MessengerDefinice" : "")).Select(a => a.Replace(" ID_Drzitel ", " Drzitel ")) // držitel identifikátoru je prvek "Drzitel" (vlastnost záznamu)
+                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "SpravceZarizeni" ? " SpravceLinky" : a[0] == "Zona" ? " ZonaPristup" : a[0] == "PristupovyKalendar" ? " PristupovyKalendarPolozka" : a[0] == "Hlaseni" ? " HlaseniPolozka" : a[0] == "AdresovyBod" ? " AdresovyBodVlastnost" : a[0] == "SkupinaSnimacu" ? " PristupPravoSkupinaSnimacu" : a[0] == "SkupinaOpravneni" ? " PristupPravoSkupinaOpravneni" : a[0] == "Identifikator" ? " PristupPravoIdentifikator" : a[0] == "Messenger" ? " MessengerDefinice" : "")).Select(a => a.Replace(" ID_HwStrukturaTyp ", " Typ ").Replace(" ID_", " ")) // prvek odkazu je vlastnost záznamu (ID_Drzitel -> Drzitel)
                 .Concat(new[] { "ModPristup", "ModAktualizace", "ModOtevirani", "ModDochazka" }.Select(m => m + " Poznamka Nazev Hodnota ID_Typ CasZmeny"))
                 .Concat(new[] { "PrijataData CasZmeny HwStruktura AdresovyBod KomunikacniLinka SpravceZarizeni Identifikator Drzitel Hlaseni Smer Udalost CasUdalosti UdalostText Zona" }).ToArray());
             foreach (string[] objekt in messenger)

@@ -92,6 +92,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             }
             set
             {
+                // A new mode has no value yet (the binding hands null or DBNull): all cells default.
+                if (value == null || value is DBNull) value = string.Empty;
                 if (!(value is string))
                     throw new Exception("Incorect type of value!");
                 string strValue = (string)value;
