@@ -150,6 +150,12 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
 
             StringBuilder sql = new StringBuilder();
             sql.AppendFormat("SELECT {0}.[{1}] AS [ID_Record__]", alias, idName);
+            // strom (organizační, HW struktura): nadřízený záznam ze sloupce ID_...Nad... pohledu (ListRecord.IdParent)
+            string parentName = history ? null : GetParentName(viewName);
+            if (parentName != null)
+            {
+                sql.AppendFormat(", {0}.[{1}] AS [ID_Parent__]", alias, parentName);
+            }
             for (int i = 0; i < baseColumns.Count; i++)
             {
                 UzivatelskySloupecDefinice definice = baseColumns[i].UserColumnDefinition;
@@ -206,6 +212,10 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
             dataAccess.ExecuteReader(command, delegate(RowDataReader reader)
             {
                 ListRecord record = new ListRecord(agenda, reader.Get<Guid>("ID_Record__"), null);
+                if (parentName != null)
+                {
+                    record.IdParent = reader.Get<Guid?>("ID_Parent__");
+                }
                 for (int i = 0; i < baseColumns.Count; i++)
                 {
                     object value = reader.Get<object>("c" + i);
@@ -250,6 +260,16 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
                     }
                 }
             }
+        }
+
+        private string GetParentName(string viewName)
+        {
+            string parentName = null;
+            DbCommand command = dataAccess.CreateCommandText(@"SELECT COLUMN_NAME FROM information_schema.COLUMNS
+WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @view AND COLUMN_NAME LIKE 'ID_%Nad%'");
+            dataAccess.CreateParameter(command, "view", BaseDbType.String, ParameterDirection.Input, false, viewName);
+            dataAccess.ExecuteReader(command, delegate(RowDataReader reader) { parentName = reader.Get<string>("COLUMN_NAME"); });
+            return parentName;
         }
 
         private string GetViewName(int agenda, bool history)

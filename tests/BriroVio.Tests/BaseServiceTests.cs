@@ -43,7 +43,7 @@ namespace BriroVio.Tests
         [ServerBaseTests.DbFact]
         public void StructureNeedsAParentOutsideItselfAndItsRootCannotBeDeleted()
         {
-            Assert.Equal(new[] { "Organizace", "OK", "4", "Troubles:OrganizacniStruktura_InvalidNadStruktura", "Troubles:OrganizacniStruktura_InvalidNadStruktura",
+            Assert.Equal(new[] { "Organizace", "OK", "4", "under root", "Troubles:OrganizacniStruktura_InvalidNadStruktura", "Troubles:OrganizacniStruktura_InvalidNadStruktura",
                 "Troubles:OrganizacniStruktura_RootDelete", "OK", "RecordRestored" }, fixture.Worker.Structure());
         }
 
@@ -206,6 +206,9 @@ VALUES (@id, 'Jan', '', 'Novák', '', '', '', '', '100', 1, '1234', @s, '', '', 
                 OrganizacniStruktura uzel = new OrganizacniStruktura(Guid.NewGuid()) { Nazev = "Sklad", Typ = typ, NadStruktura = root };
                 result.Add(Exec(service.ExecRecord, uzel, ExecRecordType.Insert));
                 result.Add(service.Get(uzel.IdRecord, admin, false).ImageIndex.ToString());
+                // the list gives the tree its parent links
+                result.Add(new BRILAVIO.BriroVio.Server.GlobalService.RecordService().LoadData((int)KodAgenda.OrganizacniStruktura, null, null, null, admin)
+                    .Single(r => r.IdRecord == uzel.IdRecord).IdParent == root.IdRecord ? "under root" : "flat");
                 result.Add(Exec(service.ExecRecord, new OrganizacniStruktura(Guid.NewGuid()) { Nazev = "Bez", Typ = typ }, ExecRecordType.Insert));
                 OrganizacniStruktura sebe = service.Get(uzel.IdRecord, admin, false);
                 sebe.NadStruktura = sebe;
