@@ -56,8 +56,10 @@ namespace BRILAVIO.BriroVio.Client.ImportExportWin
                 dialog.ClientSize = new Size(800, 640);
                 dialog.Controls.Add(mapovani);
                 mapovani.BringToFront();
+                // Through the bound editor: the record raises no change that would update it, and
+                // the editor's old value would be written back when it is left.
                 if (dialog.ShowDialog(this) == DialogResult.OK && settingItem.EditAble)
-                    definice.Setting = setting;
+                    ((ButtonEdit)settingItem.Control).EditValue = setting;
             }
         }
     }

@@ -60,5 +60,33 @@ namespace BriroVio.Tests
                 Assert.Null(read.Format);
             }
         }
+
+        private class DavkaDefiniceDialog : frmDialogDavkaDefinice
+        {
+            public DavkaDefiniceDialog(int poradi) : base(poradi) { }
+            public bool OkEnabled { get { return sbtOK.Enabled; } }
+            public void Ok() { Uloz(); }
+        }
+
+        [Fact]
+        public void DialogDavkaDefinice_OkWaitsForADefinitionAndGivesANewItemOfTheFields()
+        {
+            using (DavkaDefiniceDialog dialog = new DavkaDefiniceDialog(3))
+            {
+                Assert.False(dialog.OkEnabled);
+                ImpExpDefinice definice = new ImpExpDefinice(Guid.NewGuid()) { Nazev = "Export" };
+                DavkaDefiniceItem item = new DavkaDefiniceItem(definice, 'I', true, 2);
+                dialog.DavkaDefinice = item;
+                Assert.True(dialog.OkEnabled);
+
+                dialog.Ok();
+                DavkaDefiniceItem result = dialog.DavkaDefinice;
+                Assert.NotSame(item, result);
+                Assert.Same(definice, result.Definice);
+                Assert.Equal('I', result.Smer);
+                Assert.True(result.JeMaster);
+                Assert.Equal(2, result.Poradi);
+            }
+        }
     }
 }

@@ -41,6 +41,7 @@ namespace DevExpress.XtraEditors
       accepted = false;
       var host = new ToolStripControlHost(popup);
       host.Margin = Padding.Empty; host.Padding = Padding.Empty; host.AutoSize = false; host.Size = popup.Size;
+      host.Font = popup.Font; // the drop-down's own font would enlarge the popup's rows beyond the size set
       dropDown = new ToolStripDropDown();
       dropDown.Padding = Padding.Empty;
       dropDown.Items.Add(host);

@@ -92,9 +92,12 @@ namespace DevExpress.XtraEditors
 
     private void BoxTextChanged(object sender, EventArgs e)
     {
-      OnTextChanged(e);
-      if (updating) return;
-      string text = box.Text;
+      if (!updating) TakeText(box.Text);
+      OnTextChanged(e); // after the value holds the text: a handler (a binding's EndCurrentEdit) reads it
+    }
+
+    private void TakeText(string text)
+    {
       if (!Properties.Mask.IsMatch(text) && Properties.Mask.MaskType != MaskType.None) return;
       object value;
       try { value = ParseText(text); } catch (FormatException) { return; } catch (OverflowException) { return; }
