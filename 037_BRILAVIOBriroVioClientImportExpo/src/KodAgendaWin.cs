@@ -6,6 +6,7 @@ namespace BRILAVIO.BriroVio.Client.ImportExportWin
     public enum KodAgendaWin
     {
         AgImpExpDefinice = 261,
-        AgImpExpDavka = 262
+        AgImpExpDavka = 262,
+        AgImpExpLog = 263
     }
 }

@@ -1,9 +1,11 @@
 using System;
+using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.ImportExport;
 using BRILAVIO.BriroVio.Client.ImportExportModules;
 using BRILAVIO.BriroVio.Client.ImportExportModulesWin;
 using BRILAVIO.BriroVio.Client.ImportExportWin;
 using Xunit;
+using Register = BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister.ModuleRegister;
 
 namespace BriroVio.Tests
 {
@@ -14,6 +16,12 @@ namespace BriroVio.Tests
     /// </summary>
     public class ImportExportWinTests
     {
+        [Fact]
+        public void TheNavigatorFindsTheRunLogAgenda()
+        {
+            Assert.IsType<AgendaImpExpLog>(Register.ObjectRegister.GetAgenda(KodAgenda.ImpExpLog));
+        }
+
         [Fact]
         public void DayOfWeekCheckEdits_EditValueIsTheDayMask()
         {
