@@ -95,8 +95,15 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
 	PrenosObdobi datetime NULL, PlatnostDo datetime NULL, Preneseno BOOLEAN NULL, Kopirovat BOOLEAN NOT NULL, Neplatny BOOLEAN NOT NULL, Schvalit BOOLEAN NOT NULL, SchvalilID CHAR(36) NULL, SchvalilDne datetime NULL,
 	Poznamka varchar(4000) NULL, Historie LONGBLOB NULL, INDEX IX_SpocitaneHodnoty (ID_Osoba, Datum))" },
             // zaměstnanec je osoba se stejným id; jeho historie je historie osoby
-            new[] { "Zamestnanec", "CREATE VIEW Zamestnanec AS SELECT o.ID_Osoba AS ID_Zamestnanec, o.* FROM Osoba o" },
-            new[] { "HistZamestnanec", "CREATE VIEW HistZamestnanec AS SELECT h.ID_HistOsoba AS ID_HistZamestnanec, h.ID_Osoba AS ID_Zamestnanec, h.* FROM HistOsoba h" },
+            new[] { "Zamestnanec", "CREATE VIEW Zamestnanec AS SELECT o.ID_Osoba AS ID_Zamestnanec, CONCAT(o.Prijmeni, ' ', o.Jmeno) AS Zamestnanec, o.* FROM Osoba o" },
+            new[] { "HistZamestnanec", "CREATE VIEW HistZamestnanec AS SELECT h.ID_HistOsoba AS ID_HistZamestnanec, h.ID_Osoba AS ID_Zamestnanec, CONCAT(h.Prijmeni, ' ', h.Jmeno) AS Zamestnanec, h.* FROM HistOsoba h" },
+            // seznam zaměstnanců období (typ období, od, do): tabulková funkce stojí jako procedura, která naplní
+            // dočasnou tabulku svého jména (zaměstnanci; hodnoty období doplňuje klient)
+            new[] { "uf_ZamestnanecSpocHodn", @"CREATE PROCEDURE uf_ZamestnanecSpocHodn(IN iTypObdobi int, IN dOd datetime, IN dDo datetime)
+BEGIN
+	DROP TEMPORARY TABLE IF EXISTS uf_ZamestnanecSpocHodn;
+	CREATE TEMPORARY TABLE uf_ZamestnanecSpocHodn AS SELECT z.* FROM Zamestnanec z;
+END" },
             new[] { "proc_ZamestnanecDelete", "CREATE PROCEDURE proc_ZamestnanecDelete(IN ID_Zamestnanec CHAR(36), IN ID_Zmenil CHAR(36), INOUT RETURN_VALUE int) CALL proc_OsobaDelete(ID_Zamestnanec, ID_Zmenil, RETURN_VALUE)" },
             new[] { "proc_ZamestnanecUpdateMSVisibility", @"CREATE PROCEDURE proc_ZamestnanecUpdateMSVisibility(IN qIdMzdovaSlozka CHAR(36), IN Nazev varchar(100), IN ZobrazovatH BOOLEAN, IN ZobrazovatD BOOLEAN, IN ZobrazovatP BOOLEAN, IN ZobrazovatV BOOLEAN)
 INSERT INTO ZamestnanecMSVisibility (ID_MzdovaSlozka, Nazev, ZobrazovatH, ZobrazovatD, ZobrazovatP, ZobrazovatV) VALUES (qIdMzdovaSlozka, Nazev, ZobrazovatH, ZobrazovatD, ZobrazovatP, ZobrazovatV)
@@ -161,7 +168,8 @@ SELECT s.ID_SpocitaneHodnoty, s.CasZmeny, s.ID_Osoba, s.ID_SeznamIntervalu, s.ID
             }
             // strom agend: sloupce tabulky agendy, CasZmeny a datove balicky agendy
             AgendaStromZalozit("Attendance", 4, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
-                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "Smena" ? " DpSmenaMzdovaSlozka DpModelPracovniDoby" : a[0] == "ModelPracovniDoby" ? " DpModelMzdovaSlozka DpModelSmena" : a[0] == "PolozkaSablony" ? " DpPolozkaSablonyMzdovaSlozka" : a[0] == "PlanovanaSmena" ? " DpPlanovanaSmenaMzdovaSlozka" : a[0] == "SablonaKalendare" ? " DpSablonaPolozkaSablony DpSablonaPlanovanaSmena" : a[0] == "MzdovaSlozka" ? " DpMzdovaSlozkaHlaseniPolozka" : "")).ToArray());
+                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "Smena" ? " DpSmenaMzdovaSlozka DpModelPracovniDoby" : a[0] == "ModelPracovniDoby" ? " DpModelMzdovaSlozka DpModelSmena" : a[0] == "PolozkaSablony" ? " DpPolozkaSablonyMzdovaSlozka" : a[0] == "PlanovanaSmena" ? " DpPlanovanaSmenaMzdovaSlozka" : a[0] == "SablonaKalendare" ? " DpSablonaPolozkaSablony DpSablonaPlanovanaSmena" : a[0] == "MzdovaSlozka" ? " DpMzdovaSlozkaHlaseniPolozka" : ""))
+                .Concat(new[] { "Zamestnanec Zamestnanec CasZmeny" }).ToArray());
 
             // systémové mzdové složky: základní průchod (přítomnost) a přestávka
             if (noveSlozky)

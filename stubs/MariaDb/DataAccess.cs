@@ -169,8 +169,9 @@ namespace BRILAVIO.BriroVio.Server.MariaDb
 
         /// <summary>
         /// Rewrites the T-SQL forms that MariaDB does not parse: CAST(... AS nvarchar), a leading SELECT TOP n,
-        /// EXEC proc args (CALL proc(args)), GETDATE() with its day arithmetic, and a table-valued function of one
-        /// argument (FROM f(arg)), which stands as a view f with the argument's column Parametr.
+        /// EXEC proc args (CALL proc(args)), GETDATE() with its day arithmetic, and a table-valued function: of one
+        /// argument (FROM f(arg)) it stands as a view f with the argument's column Parametr, of several as a procedure f
+        /// that fills a temporary table f.
         /// </summary>
         private static string AdaptSql(string sql)
         {
@@ -191,6 +192,12 @@ namespace BRILAVIO.BriroVio.Server.MariaDb
             }
             sql = getDateDays.Replace(sql, "(NOW() $1 INTERVAL $2 DAY)");
             sql = getDate.Replace(sql, "NOW()");
+            // A function of several arguments stands as a procedure that fills a temporary table of its name.
+            Match function = tableFunction.Match(sql);
+            if (function.Success && function.Groups[2].Value.Contains(","))
+            {
+                return "CALL " + function.Groups[1].Value + "(" + function.Groups[2].Value + "); " + sql.Substring(0, function.Index) + "FROM " + function.Groups[1].Value + sql.Substring(function.Index + function.Length);
+            }
             sql = tableFunction.Replace(sql, "FROM (SELECT * FROM $1 WHERE $1.Parametr = $2) $1");
             return sql;
         }

@@ -92,6 +92,18 @@ namespace DevExpress.XtraLayout
     /// <summary>Whether the item's control was shown by the last layout.</summary>
     public bool Visible { get; internal set; }
 
+    /// <summary>The own height of a one-line editor (text, button, pop-up or check edit), kept in a higher item; 0 for other controls.</summary>
+    internal int FixedHeight
+    {
+      get
+      {
+        var edit = control as DevExpress.XtraEditors.BaseEdit;
+        if (edit == null || !edit.Properties.AutoHeight || edit is DevExpress.XtraEditors.MemoEdit) return 0;
+        if (edit is DevExpress.XtraEditors.TextEdit) return ((DevExpress.XtraEditors.TextEdit)edit).MaskBox.PreferredHeight + 4;
+        return edit is DevExpress.XtraEditors.CheckEdit ? 19 : 0;
+      }
+    }
+
     internal override void Arrange(Rectangle b, List<Control> shown, List<Label> labels)
     {
       if (control == null) return;
@@ -109,6 +121,7 @@ namespace DevExpress.XtraLayout
         labels.Add(label);
       }
       if (!FillControlToClientArea) c.Size = new Size(Math.Min(c.Width, control.Width), Math.Min(c.Height, control.Height));
+      if (FixedHeight > 0) c.Height = Math.Min(c.Height, FixedHeight);
       // The layout places its controls itself; a docked control would cover the others.
       control.Dock = DockStyle.None;
       control.Bounds = c;
@@ -162,7 +175,7 @@ namespace DevExpress.XtraLayout
     internal override void Arrange(Rectangle b, List<Control> shown, List<Label> labels)
     {
       Point origin = b.Location;
-      if (groupBordersVisible && Parent != null && TextVisible && Text.Length > 0)
+      if (CaptionShown)
       {
         var caption = new Label { Text = Text, AutoSize = false, Bounds = new Rectangle(b.X, b.Y, b.Width, 18), Font = new Font(Control.DefaultFont, FontStyle.Bold) };
         labels.Add(caption);
@@ -179,16 +192,27 @@ namespace DevExpress.XtraLayout
     /// </summary>
     private void Stack(Rectangle b, List<BaseLayoutItem> shownItems, List<Control> shown, List<Label> labels)
     {
-      int top = b.Y + (groupBordersVisible && Parent != null && TextVisible && Text.Length > 0 ? 18 : 0);
+      int top = b.Y + (CaptionShown ? 18 : 0);
       int fixedHeight = 0, free = 0;
-      foreach (BaseLayoutItem i in shownItems) { if (i.Size.Height > 0) fixedHeight += i.Size.Height; else free++; }
+      foreach (BaseLayoutItem i in shownItems) { if (OwnHeight(i) > 0) fixedHeight += OwnHeight(i); else free++; }
       int share = free == 0 ? 0 : Math.Max(0, (b.Bottom - top - fixedHeight) / free);
       foreach (BaseLayoutItem i in shownItems)
       {
-        int h = i.Size.Height > 0 ? i.Size.Height : share;
+        int h = OwnHeight(i) > 0 ? OwnHeight(i) : share;
         i.Arrange(new Rectangle(b.X, top, b.Width, h), shown, labels);
         top += h;
       }
+    }
+
+    /// <summary>A group's caption is shown above its items, but not on a tab page (its tab shows it).</summary>
+    private bool CaptionShown { get { return groupBordersVisible && Parent != null && !(Parent is TabbedControlGroup) && TextVisible && Text.Length > 0; } }
+
+    /// <summary>The item's given height, or a one-line editor's row (at least a caption high); 0: takes a share.</summary>
+    private static int OwnHeight(BaseLayoutItem i)
+    {
+      var ci = i as LayoutControlItem;
+      if (i.Size.Height > 0 || ci == null || ci.FixedHeight == 0) return i.Size.Height;
+      return Math.Max(ci.FixedHeight, 20) + (ci.TextVisible && ci.Text.Length > 0 && ci.TextLocation == Locations.Top ? 13 + ci.TextToControlDistance : 0) + 4;
     }
 
     /// <summary>Places every shown child at its own location, taken from the group's origin.</summary>
@@ -247,11 +271,12 @@ namespace DevExpress.XtraLayout
       {
         if (tabPages[i].IsHidden) continue;
         int index = i;
-        var head = new Label { Text = tabPages[i].Text, AutoSize = true, Location = new Point(x, b.Y), BorderStyle = BorderStyle.FixedSingle, Cursor = Cursors.Hand, Padding = new System.Windows.Forms.Padding(4, 2, 4, 2) };
+        var head = new Label { Text = tabPages[i].Text, BorderStyle = BorderStyle.FixedSingle, Cursor = Cursors.Hand, TextAlign = ContentAlignment.MiddleCenter };
         if (i == selectedIndex) head.Font = new Font(Control.DefaultFont, FontStyle.Bold);
+        head.Bounds = new Rectangle(x, b.Y, TextRenderer.MeasureText(head.Text, head.Font).Width + 12, 21);
         head.Click += (s, e) => SelectedTabPageIndex = index;
         labels.Add(head);
-        x += TextRenderer.MeasureText(head.Text, head.Font).Width + 16;
+        x += head.Width + 2;
       }
       LayoutGroup page = SelectedTabPage;
       if (page != null && !page.IsHidden) page.Arrange(new Rectangle(b.X, b.Y + 24 - (page.Location.Y - Location.Y), b.Width, b.Height), shown, labels);
@@ -288,7 +313,7 @@ namespace DevExpress.XtraLayout
     private readonly List<Label> labels = new List<Label>();
     private int lockCount;
 
-    public LayoutControl() { root = new LayoutControlGroup(); root.owner = this; root.GroupBordersVisible = false; Appearance = new LayoutAppearance(); }
+    public LayoutControl() { root = new LayoutControlGroup(); root.owner = this; root.GroupBordersVisible = false; Appearance = new LayoutAppearance(); AutoScroll = true; }
 
     public LayoutControlGroup Root { get { return root; } set { if (value == null) return; root.owner = null; root = value; root.owner = this; DoLayout(); } }
     public LayoutAppearance Appearance { get; private set; }
@@ -312,7 +337,8 @@ namespace DevExpress.XtraLayout
       labels.Clear();
       var shown = new List<Control>();
       foreach (BaseLayoutItem i in Items) { var ci = i as LayoutControlItem; if (ci != null) ci.Visible = false; }
-      root.Arrange(new Rectangle(0, 0, Width, Height), shown, labels);
+      // Items that need more room than the control has are scrolled to (from the scrolled-to place).
+      root.Arrange(new Rectangle(AutoScrollPosition.X, AutoScrollPosition.Y, Width, Height), shown, labels);
       // An item's control belongs to the layout control, also when it was only handed to the item.
       foreach (Control c in shown) if (c.Parent != this) Controls.Add(c);
       foreach (Control c in Controls) if (!shown.Contains(c) && !(c is Label && labels.Contains((Label)c))) c.Visible = false;

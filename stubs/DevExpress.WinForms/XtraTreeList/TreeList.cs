@@ -423,6 +423,8 @@ namespace DevExpress.XtraTreeList
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            // A list filled by a loading thread is shown on the tree's own thread (as the grid view does).
+            if (IsHandleCreated && InvokeRequired) { Invoke(new ListChangedEventHandler(OnListChanged), sender, e); return; }
             if (e.ListChangedType == ListChangedType.ItemChanged) { tree.Invalidate(); return; }
             BuildNodes();
         }
