@@ -103,7 +103,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                lsc.Name = agItem.Alias;
                lsc.Caption = agItem.GetCaption();
                lsc.FieldName = agItem.Alias;
-               lsc.Type = (DevExpress.Data.UnboundColumnType)agItem.Type.Value;
+               lsc.Type = (DevExpress.Data.UnboundColumnType)BaseObjects.TypeConvert.GridTypes[agItem.Type.Value];
                lsc.Value = string.Empty;
                lsc.AllWordsOnly = false;
                lsc.CaseSensitive = false;

@@ -115,7 +115,7 @@ namespace DevExpress.XtraBars
 
     protected ToolStripItem Track(ToolStripItem view, BarItemLink link, bool large)
     {
-      view.Tag = large;
+      view.Tag = new KeyValuePair<bool, BarItemLink>(large, link);
       views.Add(view);
       view.Disposed += (s, e) => views.Remove(view);
       UpdateView(view, large);
@@ -129,14 +129,17 @@ namespace DevExpress.XtraBars
       view.Enabled = enabled;
       view.Visible = visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
       view.ToolTipText = SuperTip != null ? SuperTip.ToString() : Hint ?? caption;
+      // A link's own paint style (other than Standard) stands before the item's.
+      BarItemLink link = view.Tag is KeyValuePair<bool, BarItemLink> ? ((KeyValuePair<bool, BarItemLink>)view.Tag).Value : null;
+      BarItemPaintStyle style = link != null && link.PaintStyle != BarItemPaintStyle.Standard ? link.PaintStyle : PaintStyle;
       view.DisplayStyle = view.Image == null ? ToolStripItemDisplayStyle.Text
-        : PaintStyle == BarItemPaintStyle.Standard && !(view is ToolStripMenuItem) && !large ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.ImageAndText;
+        : style == BarItemPaintStyle.Standard && !(view is ToolStripMenuItem) && !large ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.ImageAndText;
       if (large) { view.TextImageRelation = TextImageRelation.ImageAboveText; view.ImageScaling = ToolStripItemImageScaling.None; }
       var menuItem = view as ToolStripMenuItem;
       if (menuItem != null && ItemShortcut != null && ItemShortcut.IsExist) { try { menuItem.ShortcutKeys = ItemShortcut.Key; } catch (InvalidEnumArgumentException) { } }
     }
 
-    public void Refresh() { foreach (var v in views.ToArray()) UpdateView(v, v.Tag is bool && (bool)v.Tag); }
+    public void Refresh() { foreach (var v in views.ToArray()) UpdateView(v, ((KeyValuePair<bool, BarItemLink>)v.Tag).Key); }
   }
 
   /// <summary>The common base of the button and check items.</summary>
@@ -253,7 +256,7 @@ namespace DevExpress.XtraBars
     {
       if (edit == null) return base.CreateView(link, inMenu, large);
       DevExpress.XtraEditors.BaseEdit editor = edit.CreateEditor();
-      editor.EditValue = editValue;
+      editor.ShowValue(editValue);
       editor.Width = Width > 0 ? Width : 120;
       editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
       editors.Add(editor);

@@ -108,6 +108,9 @@ namespace DevExpress.XtraEditors
       OnEditValueChanged();
     }
 
+    /// <summary>Takes a value without raising its change (an in-place editor showing its bar item's value).</summary>
+    internal void ShowValue(object value) { fEditValue = value; UpdateDisplay(); }
+
     protected virtual void OnEditValueChanging(ChangingEventArgs e)
     {
       Properties.RaiseEditValueChanging(this, e);

@@ -96,7 +96,8 @@ namespace DevExpress.XtraBars.Ribbon
 
   public class RibbonBarManager : BarManager
   {
-    public RibbonBarManager(RibbonControl ribbon) { Ribbon = ribbon; }
+    /// <summary>A ribbon's manager sits on the ribbon: its Form is the ribbon control.</summary>
+    public RibbonBarManager(RibbonControl ribbon) { Ribbon = ribbon; Form = ribbon; }
     public RibbonControl Ribbon { get; private set; }
   }
 

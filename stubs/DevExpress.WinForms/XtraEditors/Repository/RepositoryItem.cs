@@ -162,7 +162,16 @@ namespace DevExpress.XtraEditors.Repository
   public class RepositoryItemButtonEdit : RepositoryItemTextEdit
   {
     private readonly EditorButtonCollection buttons = new EditorButtonCollection();
-    public RepositoryItemButtonEdit() { buttons.Add(new EditorButton()); buttons.CollectionChanged += (s, e) => OnPropertiesChanged(); }
+    private EditorButton defaultButton;
+    public RepositoryItemButtonEdit() { buttons.Add(defaultButton = new EditorButton()); buttons.CollectionChanged += (s, e) => { DropDefaultButton(); OnPropertiesChanged(); }; }
+    /// <summary>Buttons added between BeginInit and EndInit (a designer's list) are the whole list: the default button gives way to them.</summary>
+    private void DropDefaultButton()
+    {
+      if (defaultButton == null || !IsLockUpdate || buttons.Count < 2 || buttons[0] != defaultButton) return;
+      EditorButton d = defaultButton;
+      defaultButton = null;
+      buttons.Remove(d);
+    }
     public override string EditorTypeName { get { return "ButtonEdit"; } }
     public EditorButtonCollection Buttons { get { return buttons; } }
     public TextEditStyles TextEditStyle { get; set; }
