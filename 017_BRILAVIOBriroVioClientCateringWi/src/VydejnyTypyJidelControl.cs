@@ -73,13 +73,13 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 		/// <summary>
 		/// Datový zdroj listu.
 		/// </summary>
-		private List<TypJidla> DataSource
+		private System.Collections.IList DataSource
 		{
 			get
 			{
 				// This is null until OnDataChange has assigned a list, because a new BindingSource
 				// has no data source.
-				return (List<TypJidla>)this.BindingSource.DataSource;
+				return (System.Collections.IList)this.BindingSource.DataSource;
 			}
 
 			set
@@ -102,7 +102,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 				if (listForm == null)
 				{
 					// Seznam nabízený pro výběr
-					listForm = new frmList(ModuleRegister.ObjectRegister.GetAgenda(Global.KodAgenda.AG035_SpravaTypuJidel),
+					listForm = new frmList(ModuleRegister.ObjectRegister.GetAgenda(this.VyberAgenda),
 						ListFormShowState.EMBEDED, "BASE.Stav=1");
 					// The handler is subscribed once, when the form is created. The same form is
 					// reused for every Add, so each transfer reaches this handler only once.
@@ -112,6 +112,11 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 			}
 		}
 		frmList listForm;
+
+		/// <summary>
+		/// Agenda, ze které se záznamy vybírají.
+		/// </summary>
+		protected virtual Global.KodAgenda VyberAgenda { get { return Global.KodAgenda.AG035_SpravaTypuJidel; } }
 		#endregion
 
 		#region Privátní metody
@@ -176,9 +181,9 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 				// Records whose IdRecord is already listed are skipped, including ones added
 				// earlier in this batch, because Add writes into the same list. Picking ids 5, 7
 				// and 7 with 5 already listed adds one item.
-				if (this.DataSource.Where(item => item.IdRecord == record.IdRecord).ToList().Count <= 0)
+				if (this.DataSource.Cast<EditRecord>().Where(item => item.IdRecord == record.IdRecord).ToList().Count <= 0)
 				{
-					// The underlying list is a List<TypJidla>, so EditRecord must return a
+					// The underlying list is the Data list (List<TypJidla> here), so EditRecord must return a
 					// TypJidla or the add throws.
 					this.BindingSource.Add(record.EditRecord());
 					bInvalidate = true;
@@ -231,9 +236,9 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 		/// </summary>
 		protected override void OnDataChange()
 		{
-			// Data must be a List<TypJidla> or this cast throws. A null Data leaves the list box
+			// Data must be a list or this cast throws. A null Data leaves the list box
 			// empty.
-			this.DataSource =(List<TypJidla>)this.Data;
+			this.DataSource =(System.Collections.IList)this.Data;
 		}
 		#endregion
 		#region Abstract členy
@@ -438,4 +443,18 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 		#endregion
 	}
 
+	/// <summary>
+	/// ListBox pro vkládání výdejen typu jídla: týž seznam, záznamy z výdejen.
+	/// </summary>
+	public class TypJidlaVydejnyControl : VydejnyTypyJidelControl
+	{
+		protected override Global.KodAgenda VyberAgenda { get { return Global.KodAgenda.Vydejna; } }
+
+		protected override string GetPrvekAlias() { return "DpTypJidlaVydejny"; }
+
+		protected override string GetCaption()
+		{
+			return ResourceManager.ObjectRM.GetString("AgendaItemPrvek_TypJidla_" + this.GetPrvekAlias()) ?? this.GetPrvekAlias();
+		}
+	}
 }

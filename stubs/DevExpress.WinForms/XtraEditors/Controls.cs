@@ -13,7 +13,7 @@ namespace DevExpress.XtraEditors
   public class LabelControl : Label
   {
     private readonly AppearanceObject appearance = new AppearanceObject();
-    public LabelControl() { AutoSize = true; appearance.Changed += (s, e) => { appearance.ApplyTo(this); TextAlign = appearance.TextOptions.ToContentAlignment(); }; }
+    public LabelControl() { AutoSize = true; BackColor = Color.Transparent; appearance.Changed += (s, e) => { appearance.ApplyTo(this); TextAlign = appearance.TextOptions.ToContentAlignment(); }; }
     public AppearanceObject Appearance { get { return appearance; } }
     public LabelAutoSizeMode AutoSizeMode { get { return AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None; } set { AutoSize = value != LabelAutoSizeMode.None && value != LabelAutoSizeMode.Vertical; } }
     public IStyleController StyleController { get; set; }
@@ -99,6 +99,16 @@ namespace DevExpress.XtraEditors
     /// <summary>Repaints the form after a skin change.</summary>
     protected void UpdateSkinPainter() { Invalidate(true); }
     public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
+    /// <summary>Font scaling grows the form's minimum and maximum client size with it, as the framework does (Mono keeps them).</summary>
+    protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+    {
+      Size min = MinimumSize, max = MaximumSize, frame = Size - ClientSize;
+      MinimumSize = MaximumSize = Size.Empty;
+      Func<Size, Size> scale = s => s.IsEmpty ? s : new Size((int)Math.Round((s.Width - frame.Width) * factor.Width) + frame.Width, (int)Math.Round((s.Height - frame.Height) * factor.Height) + frame.Height);
+      base.ScaleControl(factor, specified);
+      MinimumSize = scale(min);
+      MaximumSize = scale(max);
+    }
     /// <summary>A maximized top-level form takes the screen's working area itself (with no window manager nobody else does).</summary>
     protected override void OnShown(EventArgs e)
     {

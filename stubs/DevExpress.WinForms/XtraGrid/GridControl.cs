@@ -247,6 +247,8 @@ namespace DevExpress.XtraGrid
             v.RaiseCustomDrawCell(args);
             if (args.Handled) { e.Handled = true; return; }
             e.PaintBackground(e.CellBounds, true);
+            // Mono paints no selection background there; the text's colour is the selection's.
+            using (SolidBrush back = new SolidBrush(appearance.BackColor)) e.Graphics.FillRectangle(back, e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width - 1, e.CellBounds.Height - 1);
             Rectangle text = new Rectangle(e.CellBounds.X + 2, e.CellBounds.Y, e.CellBounds.Width - 4, e.CellBounds.Height);
             TextRenderer.DrawText(e.Graphics, args.DisplayText, appearance.Font ?? table.Font, text, appearance.ForeColor,
                 TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
