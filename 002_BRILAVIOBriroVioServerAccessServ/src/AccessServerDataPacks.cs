@@ -6,6 +6,7 @@ using System.Linq;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
 using BRILAVIO.BriroVio.Server.BaseService;
@@ -186,6 +187,14 @@ FROM PravoHw p JOIN UzivatelRole ur ON ur.ID_Role = p.ID_Objekt WHERE ur.ID_Uziv
             Prikaz(dataAccess, "UPDATE Identifikator SET ID_Drzitel = NULL WHERE ID_Drzitel = @id", "id", ParentRecord.IdRecord);
             foreach (Identifikator identifikator in data.IdentifikatoryPrirazene)
             {
+                // nová karta (přečtená snímačem) se zakládá službou identifikátorů s jejími kontrolami (vnitřní číslo, licence)
+                if (identifikator.IsNew)
+                {
+                    ExecRecordResponse odpoved;
+                    new IdentifikatorService(dataAccess).ExecRecord(new ExecRecordRequest(identifikator, ExecRecordType.etInsert, idZmenil), out odpoved);
+                    if (odpoved != null && odpoved.ExecResult != ExecRecordResult.erOK)
+                        throw new Exception(odpoved.ExecResult.ToString());
+                }
                 Prikaz(dataAccess, "UPDATE Identifikator SET ID_Drzitel = @id WHERE ID_Identifikator = @ident", "id", ParentRecord.IdRecord, "ident", identifikator.IdRecord);
             }
         }

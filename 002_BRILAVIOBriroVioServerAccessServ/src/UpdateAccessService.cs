@@ -60,6 +60,11 @@ END" },
 SELECT t.ID_HwStruktura, t.Nazev, t.Poznamka, t.ID_AdresovyBod, t.ID_HwNadStruktura, t.ID_HwStrukturaTyp, t.Snimac1, HwImageIndex(t.ID_HwStrukturaTyp) AS ImageIndex, COALESCE(ht.Nazev, '') AS Typ,
 	t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny FROM HwStruktura t LEFT JOIN HwStrukturaTyp ht ON ht.ID_HwStrukturaTyp = t.ID_HwStrukturaTyp
 WHERE Podminka IS NULL OR FIND_IN_SET(t.ID_HwStruktura, Podminka) > 0" },
+            // fyzická HW struktura: správci zařízení, pod nimi jejich linky a pod linkami adresové body (seznam otevírá záznam té agendy, která ho najde)
+            { "HwStrukturaFyzicka", @"CREATE VIEW HwStrukturaFyzicka AS
+SELECT s.ID_SpravceZarizeni AS ID_HwStrukturaFyzicka, CAST(NULL AS CHAR(36)) AS ID_HwNadStrukturaFyzicka, s.Nazev, s.Poznamka, s.ID_Zmenil, s.CasZmeny FROM SpravceZarizeni s
+UNION ALL SELECT k.ID_KomunikacniLinka, k.ID_SpravceZarizeni, COALESCE(NULLIF(k.IpAddress, ''), CONCAT('COM', k.Com)), k.Poznamka, k.ID_Zmenil, k.CasZmeny FROM KomunikacniLinka k
+UNION ALL SELECT a.ID_AdresovyBod, a.ID_KomunikacniLinka, a.Nazev, a.Poznamka, a.ID_Zmenil, a.CasZmeny FROM AdresovyBod a" },
             // fyzická HW struktura s obrázkem své agendy (HwStrukturaFyzickaService.AfterSelect)
             { "proc_HwStrukturaFyzickaSelect", @"CREATE PROCEDURE proc_HwStrukturaFyzickaSelect(IN ID_HwStrukturaFyzicka CHAR(36), IN ID_Zmenil CHAR(36), IN History BOOLEAN)
 BEGIN
@@ -375,6 +380,10 @@ FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel JOIN PravoPristup
                 .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "SpravceZarizeni" ? " SpravceLinky" : a[0] == "Zona" ? " ZonaPristup" : a[0] == "PristupovyKalendar" ? " PristupovyKalendarPolozka" : a[0] == "Hlaseni" ? " HlaseniPolozka" : a[0] == "AdresovyBod" ? " AdresovyBodVlastnost" : a[0] == "SkupinaSnimacu" ? " PristupPravoSkupinaSnimacu" : a[0] == "SkupinaOpravneni" ? " PristupPravoSkupinaOpravneni" : a[0] == "Identifikator" ? " PristupPravoIdentifikator" : a[0] == "Messenger" ? " MessengerDefinice" : "")).Select(a => a.Replace(" ID_HwStrukturaTyp ", " Typ ").Replace(" ID_", " ")) // prvek odkazu je vlastnost záznamu (ID_Drzitel -> Drzitel)
                 .Concat(new[] { "ModPristup", "ModAktualizace", "ModOtevirani", "ModDochazka" }.Select(m => m + " Poznamka Nazev Hodnota ID_Typ CasZmeny"))
                 .Concat(new[] { "PrijataData CasZmeny HwStruktura AdresovyBod KomunikacniLinka SpravceZarizeni Identifikator Drzitel Hlaseni Smer Udalost CasUdalosti UdalostText Zona" }).ToArray());
+            // datové balíčky přístupu u agend modulů Base a Core
+            AgendaPrvkyPridat("Access", "Osoba OsobaBiometrie ObjektIdentifikator PristupPravoObjekt PodminenePruchody SoucasnePruchody",
+                "Vozidlo ObjektIdentifikator PristupPravoObjekt PodminenePruchody SoucasnePruchody", "OrganizacniStruktura PristupPravoObjekt PodminenePruchody",
+                "Uzivatel PristupPravoHW", "Role PristupPravoHW");
             foreach (string[] objekt in messenger)
             {
                 Zalozit(objekt[0], objekt[1]);

@@ -166,6 +166,31 @@ VALUES (@key, @parent, @alias, @sort, @prvek, @pravo, @agenda, @isSkupina, @skup
             UpdateObjectVersion("AgendaStrom" + modul, 0);
         }
 
+        /// <summary>
+        /// Prvky modulu (datove balicky) pod agendami jineho modulu (jednou): kazda agenda zadana jako "Agenda Prvek ..."
+        /// dostane prvky "A{id}|{prvek}" za svymi prvky; agenda, kterou strom nema, se preskoci.
+        /// </summary>
+        protected void AgendaPrvkyPridat(string modul, params string[] agendy)
+        {
+            if (GetObjectVersion("AgendaPrvky" + modul) >= 0)
+            {
+                return;
+            }
+            foreach (string agenda in agendy)
+            {
+                string[] prvky = agenda.Split(' ');
+                string parent = "A" + (int)System.Enum.Parse(typeof(KodAgenda), prvky[0]);
+                for (int i = 1; i < prvky.Length; i++)
+                {
+                    DbCommandText(@"INSERT IGNORE INTO AgendaStrom (KeyField, ParentField, ColumnAlias, Sort, IsPrvek, IdSkupina, IdAgenda, IdPrvek)
+SELECT @key, a.KeyField, @alias, MAX(p.Sort) + 1, 1, a.IdSkupina, a.IdAgenda, MAX(p.IdPrvek) + 1
+FROM AgendaStrom a JOIN AgendaStrom p ON p.ParentField = a.KeyField AND p.IsPrvek = 1 WHERE a.KeyField = @parent GROUP BY a.KeyField, a.IdSkupina, a.IdAgenda",
+                        "key", parent + "|" + prvky[i], "alias", prvky[i], "parent", parent);
+                }
+            }
+            UpdateObjectVersion("AgendaPrvky" + modul, 0);
+        }
+
         protected static KeyValuePair<string, string> Pair(string jmeno, string sql)
         {
             return new KeyValuePair<string, string>(jmeno, sql);

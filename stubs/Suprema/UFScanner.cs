@@ -1,7 +1,7 @@
 // Stand-in for the Suprema fingerprint scanner SDK: one scanner with no sensor. A finger is "placed"
 // by writing a template (raw bytes) to the file that the environment variable SUPREMA_FINGER_FILE
 // names (default: suprema-finger.bin in the temp folder); while capturing, the scanner takes each new
-// content of that file as one finger and extracts it unchanged as the template.
+// content of that file as one finger and extracts it unchanged as the template; an empty file lifts the finger.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -172,7 +172,7 @@ namespace Suprema
             UFS_CAPTURE_PROC handler = CaptureEvent;
             if (handler == null)
                 return;
-            UFScannerCaptureEventArgs args = new UFScannerCaptureEventArgs(true);
+            UFScannerCaptureEventArgs args = new UFScannerCaptureEventArgs(finger.Length > 0);
             if (finger.Length > 0)
             {
                 args.ImageFrame = new System.Drawing.Bitmap(16, (finger.Length + 15) / 16);

@@ -88,6 +88,7 @@ namespace DevExpress.XtraEditors
 
     public PictureEdit()
     {
+      SetStyle(ControlStyles.SupportsTransparentBackColor, true);
       box = new PictureBox();
       box.Dock = DockStyle.Fill;
       ForwardEvents(box);

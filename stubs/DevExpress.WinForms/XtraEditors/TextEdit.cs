@@ -270,6 +270,13 @@ namespace DevExpress.XtraEditors
     }
 
     protected override void SpinValue(bool isUp) { Value = Value + (isUp ? Properties.Increment : -Properties.Increment); }
+
+    /// <summary>A number given as EditValue is kept as a decimal.</summary>
+    protected override void SetEditValue(object value, bool updateDisplay)
+    {
+      TypeCode kod = Convert.GetTypeCode(value);
+      base.SetEditValue(kod >= TypeCode.SByte && kod <= TypeCode.Double ? Convert.ToDecimal(value) : value, updateDisplay);
+    }
   }
 
   /// <summary>A time of day; the spin buttons step the hour.</summary>
