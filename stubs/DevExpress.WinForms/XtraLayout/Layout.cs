@@ -112,10 +112,10 @@ namespace DevExpress.XtraLayout
       Rectangle c = b;
       if (TextVisible && Text.Length > 0)
       {
-        int w = TextSize.Width > 0 ? TextSize.Width : TextRenderer.MeasureText(Text, Control.DefaultFont).Width;
-        int h = TextSize.Height > 0 ? TextSize.Height : 13;
         var label = new Label { Text = Text, AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
         AppearanceItemCaption.ApplyTo(label);
+        int w = TextSize.Width > 0 ? TextSize.Width : TextRenderer.MeasureText(Text, label.Font).Width;
+        int h = TextSize.Height > 0 ? TextSize.Height : 13;
         if (TextLocation == Locations.Top) { label.Bounds = new Rectangle(b.X, b.Y, b.Width, h); c = new Rectangle(b.X, b.Y + h + TextToControlDistance, b.Width, Math.Max(0, b.Height - h - TextToControlDistance)); }
         else { label.Bounds = new Rectangle(b.X, b.Y, w, Math.Min(b.Height, Math.Max(h, 20))); c = new Rectangle(b.X + w + TextToControlDistance + 5, b.Y, Math.Max(0, b.Width - w - TextToControlDistance - 5), b.Height); }
         labels.Add(label);

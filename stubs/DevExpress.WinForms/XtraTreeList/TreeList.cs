@@ -426,6 +426,8 @@ namespace DevExpress.XtraTreeList
             // A list filled by a loading thread is shown on the tree's own thread (as the grid view does).
             if (IsHandleCreated && InvokeRequired) { Invoke(new ListChangedEventHandler(OnListChanged), sender, e); return; }
             if (e.ListChangedType == ListChangedType.ItemChanged) { tree.Invalidate(); return; }
+            // A BindingSource bound before its DataSource was set has no item fields yet (key and parent).
+            properties = ListBindingHelper.GetListItemProperties(list);
             BuildNodes();
         }
 
