@@ -9,7 +9,7 @@ namespace BRILAVIO.BriroVio.Client.Global
     {
         None = 0, Unknow = None,
         OK = 1, Ok = OK, Success = OK, Succeeded = OK, LicenceAndAplikaceChanged = OK,
-        LicenceNotAvailable = 2, NoLicence = LicenceNotAvailable, LicenceDemo = LicenceNotAvailable,
+        LicenceNotAvailable = 2, NoLicence = LicenceNotAvailable, LicenceDemo = LicenceNotAvailable, DemoExpirated = LicenceNotAvailable,
         ExecError = 3, Exception = ExecError, LicenceServerError = ExecError,
         RequestError = 4, WebServiceError = RequestError, ErrorWs = RequestError,
         InValidUniqId = 5, InvalidUniquId = InValidUniqId,
@@ -17,7 +17,7 @@ namespace BRILAVIO.BriroVio.Client.Global
         OutOfLimitParams = 7, OutOfLimits = OutOfLimitParams, LicenceUpgradeException = OutOfLimitParams,
         Corrupted = 8,
         EmptyRezervation = 9,
-        Expired = 10, DemoExpirated = Expired,
+        Expired = 10,
         LicenceInvolved = 11
     }
 }

@@ -133,6 +133,21 @@ namespace DevExpress.Web.ASPxEditors
 		{
 			base.OnInit(e);
 			Page.Validators.Add(this);
+			Page.RegisterRequiresControlState(this);
+		}
+
+		// The value is also kept in control state (by the editor's name): a page that adds an editor's container
+		// twice loses the container's view state, and the editor would take a posted value for a change.
+		protected override object SaveControlState()
+		{
+			return new Pair(base.SaveControlState(), Value);
+		}
+
+		protected override void LoadControlState(object savedState)
+		{
+			Pair state = (Pair)savedState;
+			base.LoadControlState(state.First);
+			ViewState["Value"] = state.Second;
 		}
 
 		protected override void OnUnload(EventArgs e)
@@ -377,13 +392,14 @@ namespace DevExpress.Web.ASPxEditors
 		public int SelectedIndex
 		{
 			get { return Value == null ? -1 : items.IndexOfValue(Value); }
-			set { Value = value >= 0 && value < items.Count ? items[value].Value : null; }
+			// the item's value taken as the editor's value type, as a posted one is
+			set { Value = value >= 0 && value < items.Count ? ParsePosted(Key(items[value].Value)) : null; }
 		}
 
 		public ListEditItem SelectedItem
 		{
 			get { int i = SelectedIndex; return i >= 0 ? items[i] : null; }
-			set { Value = value == null ? null : value.Value; }
+			set { Value = value == null ? null : ParsePosted(Key(value.Value)); }
 		}
 
 		protected override object ParsePosted(string posted)

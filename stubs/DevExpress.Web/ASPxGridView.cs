@@ -391,6 +391,12 @@ namespace DevExpress.Web.ASPxGridView
 				CustomUnboundColumnData(this, e);
 				value = e.Value;
 			}
+			// an unbound column whose field name the row holds shows that field, unless the event gave a value
+			if (value == null && column.UnboundType != UnboundColumnType.Bound && items[listIndex] != null)
+			{
+				System.ComponentModel.PropertyDescriptor property = System.ComponentModel.TypeDescriptor.GetProperties(items[listIndex]).Find(column.FieldName ?? "", false);
+				value = property == null ? null : property.GetValue(items[listIndex]);
+			}
 			return value;
 		}
 

@@ -487,6 +487,9 @@ namespace DevExpress.Web.ASPxTreeList
 					indent.Style[HtmlTextWriterStyle.Width] = "16px";
 					if (level == node.Level && node.HasChildren)
 						indent.Controls.Add(new HyperLink { Text = node.Expanded ? "&minus;" : "+", NavigateUrl = Page == null ? "" : Page.ClientScript.GetPostBackClientHyperlink(this, "EXP|" + node.Key) });
+					if (level == node.Level && settingsSelection.Enabled)
+						indent.Controls.Add(new LiteralControl(string.Format("<input type=\"checkbox\" name=\"{0}$S\" value=\"{1}\"{2} />",
+							UniqueID, System.Web.HttpUtility.HtmlAttributeEncode(node.Key), node.Selected ? " checked=\"checked\"" : "")));
 					row.Cells.Add(indent);
 				}
 				bool editing = node.Key == EditingNodeKey;
@@ -515,9 +518,6 @@ namespace DevExpress.Web.ASPxTreeList
 			TreeListDataColumn dataColumn = column as TreeListDataColumn;
 			if (dataColumn == null)
 			{
-				if (settingsSelection.Enabled)
-					cell.Controls.Add(new LiteralControl(string.Format("<input type=\"checkbox\" name=\"{0}$S\" value=\"{1}\"{2} />",
-						UniqueID, System.Web.HttpUtility.HtmlAttributeEncode(node.Key), node.Selected ? " checked=\"checked\"" : "")));
 				TreeListCommandColumn command = column as TreeListCommandColumn;
 				if (NodeUpdated != null && Page != null && command != null)
 					cell.Controls.Add(new LiteralControl(editing
@@ -543,6 +543,45 @@ namespace DevExpress.Web.ASPxTreeList
 			object value = string.IsNullOrEmpty(dataColumn.FieldName) ? null : node.GetValue(dataColumn.FieldName);
 			string text = dataColumn.Properties != null ? dataColumn.Properties.FormatValue(value) : value == null ? "" : Convert.ToString(value, CultureInfo.CurrentCulture);
 			cell.Text = CellWriter.Text(text, dataColumn.Properties == null || dataColumn.Properties.EncodeHtml);
+		}
+
+		// Columns made in code are kept in view state, so that on a post-back they stand again before
+		// Load; templates are not kept (the page sets them again).
+		protected override object SaveViewState()
+		{
+			ArrayList saved = new ArrayList();
+			foreach (TreeListColumn c in columns)
+			{
+				TreeListDataColumn d = c as TreeListDataColumn;
+				TreeListComboBoxColumn combo = c as TreeListComboBoxColumn;
+				saved.Add(new object[] { c.GetType().AssemblyQualifiedName, c.Name, c.Caption, c.ToolTip, c.Visible, c.VisibleIndex, c.Width.ToString(CultureInfo.InvariantCulture),
+					d == null ? null : d.FieldName, d != null && d.ReadOnly, d == null ? 0 : (int)d.AllowSort,
+					combo == null ? null : combo.PropertiesComboBox.Items.Select(i => new object[] { i.Text, i.Value, i.ImageUrl }).ToArray() });
+			}
+			return new Pair(base.SaveViewState(), saved);
+		}
+
+		protected override void LoadViewState(object savedState)
+		{
+			Pair state = (Pair)savedState;
+			base.LoadViewState(state.First);
+			if (columns.Count > 0 || state.Second == null)
+				return;
+			foreach (object[] v in (ArrayList)state.Second)
+			{
+				TreeListColumn c = (TreeListColumn)Activator.CreateInstance(Type.GetType((string)v[0]));
+				c.Name = (string)v[1]; c.Caption = (string)v[2]; c.ToolTip = (string)v[3]; c.Visible = (bool)v[4]; c.VisibleIndex = (int)v[5];
+				c.Width = Unit.Parse((string)v[6], CultureInfo.InvariantCulture);
+				TreeListDataColumn d = c as TreeListDataColumn;
+				if (d != null)
+				{
+					d.FieldName = (string)v[7]; d.ReadOnly = (bool)v[8]; d.AllowSort = (DefaultBoolean)(int)v[9];
+				}
+				if (c is TreeListComboBoxColumn)
+					foreach (object[] i in (object[])v[10])
+						((TreeListComboBoxColumn)c).PropertiesComboBox.Items.Add((string)i[0], i[1], (string)i[2]);
+				columns.Add(c);
+			}
 		}
 
 		protected override void OnPreRender(EventArgs e)
