@@ -375,10 +375,21 @@ FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel JOIN PravoPristup
             {
                 Zalozit(objekt[0], objekt[1]);
             }
+            // časové módy (agendy 10 až 13) mají záznamy v jedné tabulce CasovyMod s druhem ID_Typ 0 až 3 (přístup i bez druhu);
+            // agenda čte pohled svého jména (Tabulka agendy) a Hist pohled se svými módy, založené před stromem agend (typy prvků)
+            string[] mody = { "ModPristup", "ModAktualizace", "ModOtevirani", "ModDochazka" };
+            for (int typ = 0; typ < mody.Length; typ++)
+            {
+                string podminka = typ == 0 ? "COALESCE(t.ID_Typ, 0) = 0" : "t.ID_Typ = " + typ;
+                Zalozit(mody[typ], string.Format("CREATE VIEW {0} AS SELECT t.ID_CasovyMod AS ID_{0}, t.Poznamka, t.Nazev, t.Hodnota, t.ID_Typ, t.ID_Zmenil, t.CasZmeny FROM CasovyMod t WHERE {1}", mody[typ], podminka));
+                Zalozit("Hist" + mody[typ], string.Format("CREATE VIEW Hist{0} AS SELECT t.ID_HistCasovyMod AS ID_Hist{0}, t.ID_CasovyMod AS ID_{0}, t.Poznamka, t.Nazev, t.Hodnota, t.ID_Typ, t.ID_Zmenil, t.CasZmeny, t.Storno FROM HistCasovyMod t WHERE {1}", mody[typ], podminka));
+            }
+            // změna módu (služby druh neposílají) druh ponechá
+            Zalozit("trg_CasovyModUpdate", "CREATE TRIGGER trg_CasovyModUpdate BEFORE UPDATE ON CasovyMod FOR EACH ROW SET NEW.ID_Typ = COALESCE(NEW.ID_Typ, OLD.ID_Typ)");
             // strom agend: sloupce tabulky agendy, CasZmeny a datove balicky agendy
             AgendaStromZalozit("Access", 3, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
                 .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "SpravceZarizeni" ? " SpravceLinky" : a[0] == "Zona" ? " ZonaPristup" : a[0] == "PristupovyKalendar" ? " PristupovyKalendarPolozka" : a[0] == "Hlaseni" ? " HlaseniPolozka" : a[0] == "AdresovyBod" ? " AdresovyBodVlastnost" : a[0] == "SkupinaSnimacu" ? " PristupPravoSkupinaSnimacu" : a[0] == "SkupinaOpravneni" ? " PristupPravoSkupinaOpravneni" : a[0] == "Identifikator" ? " PristupPravoIdentifikator" : a[0] == "Messenger" ? " MessengerDefinice" : "")).Select(a => a.Replace(" ID_HwStrukturaTyp ", " Typ ").Replace(" ID_", " ")) // prvek odkazu je vlastnost záznamu (ID_Drzitel -> Drzitel)
-                .Concat(new[] { "ModPristup", "ModAktualizace", "ModOtevirani", "ModDochazka" }.Select(m => m + " Poznamka Nazev Hodnota ID_Typ CasZmeny"))
+                .Concat(mody.Select(m => m + " Poznamka Nazev Hodnota ID_Typ CasZmeny"))
                 .Concat(new[] { "PrijataData CasZmeny HwStruktura AdresovyBod KomunikacniLinka SpravceZarizeni Identifikator Drzitel Hlaseni Smer Udalost CasUdalosti UdalostText Zona" }).ToArray());
             // datové balíčky přístupu u agend modulů Base a Core
             AgendaPrvkyPridat("Access", "Osoba OsobaBiometrie ObjektIdentifikator PristupPravoObjekt PodminenePruchody SoucasnePruchody",
@@ -392,11 +403,12 @@ FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel JOIN PravoPristup
             {
                 Zalozit(objekt[0], objekt[0] == "view_AdresovyBodVlastnost" ? string.Format(objekt[1], VlastnostiSloupce()) : objekt[1]);
             }
-            // časové módy (agendy 10 až 13) mají záznamy v jedné tabulce CasovyMod
-            if (GetObjectVersion("AgendaCasovyMod") < 0)
+            // časové módy: Tabulka agendy je její pohled (databáze z verze 0 ji měla na celé tabulce CasovyMod)
+            if (GetObjectVersion("AgendaCasovyMod") < 1)
             {
-                DbCommandText("UPDATE Agenda SET Tabulka = @tabulka WHERE ID_Agenda BETWEEN @od AND @do", "tabulka", "CasovyMod", "od", 10, "do", 13);
-                UpdateObjectVersion("AgendaCasovyMod", 0);
+                for (int typ = 0; typ < mody.Length; typ++)
+                    DbCommandText("UPDATE Agenda SET Tabulka = @tabulka WHERE ID_Agenda = @id", "tabulka", mody[typ], "id", 10 + typ);
+                UpdateObjectVersion("AgendaCasovyMod", 1);
             }
             // kořen stromové agendy: HW struktura (agenda 14) vedle organizační struktury modulu Base
             if (GetObjectVersion("proc_IsRoot") < 1)

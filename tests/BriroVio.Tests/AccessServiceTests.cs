@@ -9,6 +9,7 @@ using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.AccessService;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.BaseService;
+using BRILAVIO.BriroVio.Server.GlobalService;
 using Xunit;
 
 namespace BriroVio.Tests
@@ -62,6 +63,12 @@ namespace BriroVio.Tests
         public void CommServerGetsTheDeviceManagerWithItsLineAndTerminal()
         {
             Assert.Equal("Správce:127.0.0.1|EthernetLinkaInfo:127.0.0.1:7016:255.255.255.255|Vchod:KMC:1:True", fixture.Worker.DeviceManager());
+        }
+
+        [ServerBaseTests.DbFact]
+        public void EachTimeModeListShowsOnlyItsOwnModes()
+        {
+            Assert.Equal(new[] { "10:Vstup", "11:Stahování" }, fixture.Worker.TimeModeLists());
         }
 
         public class Fixture : ServiceDomainFixture<Worker>
@@ -312,6 +319,22 @@ VALUES (@id, '', @spravce, 2, '127.0.0.1', 7016, 0, 0, '10 s', @zmenil, NOW(3))"
                 BRILAVIO.BriroVio.Server.CommServer.Api.AdresovyBodInfo terminal = udp.AdresoveBody.Single();
                 return string.Format("{0}:{1}|{2}:{3}:{4}:{5}|{6}:{7}:{8}:{9}", info.Nazev, info.IPadresa, udp.GetType().Name, udp.IPAddress, udp.Port, udp.RouterIPAddress,
                     terminal.Nazev, terminal.TypAdresovehoBodu, terminal.Parametry_HWAdresa, terminal.Snimac[0].Aktivni);
+            }
+
+            /// <summary>
+            /// An access mode and an update mode (changed: the service sends no kind), both in CasovyMod: the list of agenda 10 and of agenda 11 (column Nazev).
+            /// </summary>
+            public string[] TimeModeLists()
+            {
+                Exec(new ModPristupService().ExecRecord, new ModPristup(Guid.NewGuid()) { Nazev = "Vstup" }, ExecRecordType.Insert);
+                ModAktualizaceService aktualizace = new ModAktualizaceService();
+                ModAktualizace mod = new ModAktualizace(Guid.NewGuid()) { Nazev = "Stahování" };
+                Exec(aktualizace.ExecRecord, mod, ExecRecordType.Insert);
+                mod = aktualizace.Get(mod.IdRecord, admin, false);
+                mod.Poznamka = "změna";
+                Exec(aktualizace.ExecRecord, mod, ExecRecordType.Update);
+                return new[] { 10, 11 }.SelectMany(agenda => new RecordService().LoadData(agenda, new List<Column> { new Column(agenda, "BASE", "Nazev") }, null, null, admin)
+                    .Select(r => agenda + ":" + r.GetColValue("BASE|Nazev")).Where(s => s.EndsWith("Vstup") || s.EndsWith("Stahování"))).ToArray();
             }
 
             public string[] Refusals()
