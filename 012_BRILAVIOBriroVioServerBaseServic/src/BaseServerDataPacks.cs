@@ -374,10 +374,49 @@ VALUES (@osoba, @jednotka, @vedouci, @od, @do, @zmenil)", "osoba", v[0], "jednot
 
         protected abstract PravoObjektType Typ { get; }
 
+        /// <summary>
+        /// Strom k zadání práv: uzly organizační struktury a pod nimi objekty druhu Typ s uloženými volbami;
+        /// volba bez řádku dědí (2/3 podle nadřízeného, viz ObjektPravoItem.SetByParent).
+        /// </summary>
         public override void LoadData()
         {
+            Dictionary<Guid, ObjektPravoItem> items = new Dictionary<Guid, ObjektPravoItem>();
             ObjektPravo data = new ObjektPravo();
-            data.DirectOptions = Nacist(new List<Guid> { ParentRecord.IdRecordForDataLoad });
+            Cist(@"SELECT t.ID, t.ID_Parent, t.Nazev, t.IsStructure, p.Volba, p.Hodnota FROM (
+SELECT s.ID_OrganizacniStruktura AS ID, s.ID_NadStruktura AS ID_Parent, s.Nazev, 1 AS IsStructure FROM OrganizacniStruktura s
+UNION ALL SELECT o.ID_Osoba, o.ID_OrganizacniStruktura, CONCAT(o.Prijmeni, ' ', o.Jmeno), 0 FROM Osoba o WHERE @typ = 2
+UNION ALL SELECT v.ID_Vozidlo, v.ID_OrganizacniStruktura, v.SPZ, 0 FROM Vozidlo v WHERE @typ = 3) t
+LEFT JOIN ObjektPravo p ON p.ID_Objekt = t.ID AND p.ID_Subjekt = @id AND p.ObjektTyp = @typ
+ORDER BY t.IsStructure DESC, t.Nazev, t.ID", delegate(RowDataReader r)
+            {
+                Guid id = r.Get<Guid>("ID");
+                ObjektPravoItem item;
+                if (!items.TryGetValue(id, out item))
+                {
+                    items[id] = item = new ObjektPravoItem(id, r.Get<string>("Nazev")) { IdParent = r.Get<Guid?>("ID_Parent"), IsStructure = r.Get<int>("IsStructure") == 1,
+                        OptionShow = 2, OptionNew = 2, OptionEdit = 2, OptionDelete = 2, OptionEditStructure = 2, OptionEditAccess = 2, OptionWatchData = 2 };
+                    data.DirectOptions.Add(item);
+                }
+                if (r.Get<int?>("Volba") != null)
+                {
+                    Nastavit(item, r.Get<int>("Volba"), r.Get<int>("Hodnota"));
+                }
+            }, "id", ParentRecord.IdRecordForDataLoad, "typ", (int)Typ);
+            ILookup<Guid?, ObjektPravoItem> deti = data.DirectOptions.ToLookup(i => i.IdParent);
+            Action<ObjektPravoItem> zdedit = null;
+            zdedit = rodic =>
+            {
+                foreach (ObjektPravoItem dite in deti[rodic.IdRecord])
+                {
+                    dite.SetByParent(rodic);
+                    zdedit(dite);
+                }
+            };
+            foreach (ObjektPravoItem item in deti[null])
+            {
+                zdedit(item);
+            }
+            data.DirectOptions.ForEach(i => i.Changed = false);
             data.Changed = false;
             Data = data;
         }
@@ -419,20 +458,24 @@ WHERE FIND_IN_SET(p.ID_Subjekt, @subjekty) > 0 AND p.ObjektTyp = @typ ORDER BY F
                     items[id] = item = new ObjektPravoItem(id, r.Get<string>("Nazev"));
                     result.Add(item);
                 }
-                int hodnota = r.Get<int>("Hodnota");
-                switch ((ObjektPravoType)r.Get<int>("Volba"))
-                {
-                    case ObjektPravoType.Show: item.OptionShow = hodnota; break;
-                    case ObjektPravoType.New: item.OptionNew = hodnota; break;
-                    case ObjektPravoType.Edit: item.OptionEdit = hodnota; break;
-                    case ObjektPravoType.Delete: item.OptionDelete = hodnota; break;
-                    case ObjektPravoType.EditStructure: item.OptionEditStructure = hodnota; break;
-                    case ObjektPravoType.EditAccess: item.OptionEditAccess = hodnota; break;
-                    case ObjektPravoType.WatchData: item.OptionWatchData = hodnota; break;
-                }
+                Nastavit(item, r.Get<int>("Volba"), r.Get<int>("Hodnota"));
                 item.Changed = false;
             }, "subjekty", string.Join(",", subjekty), "typ", (int)Typ);
             return result;
+        }
+
+        private static void Nastavit(ObjektPravoItem item, int volba, int hodnota)
+        {
+            switch ((ObjektPravoType)volba)
+            {
+                case ObjektPravoType.Show: item.OptionShow = hodnota; break;
+                case ObjektPravoType.New: item.OptionNew = hodnota; break;
+                case ObjektPravoType.Edit: item.OptionEdit = hodnota; break;
+                case ObjektPravoType.Delete: item.OptionDelete = hodnota; break;
+                case ObjektPravoType.EditStructure: item.OptionEditStructure = hodnota; break;
+                case ObjektPravoType.EditAccess: item.OptionEditAccess = hodnota; break;
+                case ObjektPravoType.WatchData: item.OptionWatchData = hodnota; break;
+            }
         }
 
         public override void Save(BaseDataAccess dataAccess, Guid idZmenil)
@@ -443,6 +486,10 @@ WHERE FIND_IN_SET(p.ID_Subjekt, @subjekty) > 0 AND p.ObjektTyp = @typ ORDER BY F
                 int[] hodnoty = { item.OptionShow, item.OptionNew, item.OptionEdit, item.OptionDelete, item.OptionEditStructure, item.OptionEditAccess, item.OptionWatchData };
                 for (int i = 0; i < volby.Length; i++)
                 {
+                    if (hodnoty[i] > 1)
+                    {
+                        continue; // zděděná volba se neukládá
+                    }
                     Prikaz(dataAccess, "INSERT INTO ObjektPravo (ID_Subjekt, ObjektTyp, ID_Objekt, Volba, Hodnota, ID_Zmenil) VALUES (@id, @typ, @objekt, @volba, @hodnota, @zmenil)",
                         "id", ParentRecord.IdRecord, "typ", (int)Typ, "objekt", item.IdRecord, "volba", (int)volby[i], "hodnota", hodnoty[i], "zmenil", idZmenil);
                 }

@@ -61,6 +61,12 @@ namespace BriroVio.Tests
                 fixture.Worker.Rights());
         }
 
+        [ServerBaseTests.DbFact]
+        public void RightsTreeListsTheStructureWithThePersonUnderItsUnitAndKeepsOnlyTheSetRight()
+        {
+            Assert.Equal(new[] { "Výroba:True:2", "Novák Jan:False:True:2", "Novák Jan:1:3", "1" }, fixture.Worker.RightsTree());
+        }
+
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_base", "BaseServiceTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService") { }
@@ -270,7 +276,7 @@ VALUES (@id, 'Jan', '', 'Novák', '', '', '', '', '100', 1, '1234', @s, '', '', 
                 Role zmena = new RoleService().Get(role.IdRecord, admin, false);
                 Pack<ObjektPravoOsobaDataPack>(zmena, new ObjektPravo { DirectOptions = new List<ObjektPravoItem> { new ObjektPravoItem(struktura, "Výroba") { OptionShow = 1, OptionDelete = 1 } } });
                 Exec(new RoleService().ExecRecord, zmena, ExecRecordType.Update);
-                ObjektPravoItem item = prava.GetObjektPravo(zmena, PravoObjektType.Osoba).DirectOptions.Single();
+                ObjektPravoItem item = prava.GetObjektPravo(zmena, PravoObjektType.Osoba).DirectOptions.Single(i => i.IdRecord == struktura);
                 result.Add(item.Nazev + ":" + item.OptionShow + ":" + item.OptionDelete);
                 result.Add(vysledek(uzivatel));
                 Sql("INSERT INTO ObjektPravo VALUES (@u, 2, @o, 4, 0, @zmenil)", "u", uzivatel, "o", osoba, "zmenil", admin);
@@ -280,6 +286,32 @@ VALUES (@id, 'Jan', '', 'Novák', '', '', '', '', '100', 1, '1234', @s, '', '', 
                 result.Add(Exec(osoby.ExecRecord, cil, ExecRecordType.Delete, uzivatel) + ":" + (osoby.Get(osoba, admin, false) != null));
                 result.Add(Exec(osoby.ExecRecord, cil, ExecRecordType.Delete) + ":" + (osoby.Get(osoba, admin, false) != null));
                 result.Add(Restore(osoby.RestoreRecord, osoba));
+                return result.ToArray();
+            }
+
+            public string[] RightsTree()
+            {
+                Guid osoba = Zaklad();
+                List<string> result = new List<string>();
+                Role role = new Role(Guid.NewGuid()) { Nazev = "Vrátní" };
+                Exec(new RoleService().ExecRecord, role, ExecRecordType.Insert);
+                Role zmena = new RoleService().Get(role.IdRecord, admin, false);
+                ObjektPravo strom = new ObjektPravoService().GetObjektPravo(zmena, PravoObjektType.Osoba);
+                ObjektPravoItem uzel = strom.DirectOptions.Single(i => i.IdRecord == struktura), clen = strom.DirectOptions.Single(i => i.IdRecord == osoba);
+                result.Add(uzel.Nazev + ":" + uzel.IsStructure + ":" + uzel.OptionShow);
+                result.Add(clen.Nazev + ":" + clen.IsStructure + ":" + (clen.IdParent == struktura) + ":" + clen.OptionEdit);
+                clen.OptionEdit = 1;
+                uzel.OptionShow = 1;
+                clen.SetByParent(uzel);
+                Pack<ObjektPravoOsobaDataPack>(zmena, strom);
+                Exec(new RoleService().ExecRecord, zmena, ExecRecordType.Update);
+                clen = new ObjektPravoService().GetObjektPravo(zmena, PravoObjektType.Osoba).DirectOptions.Single(i => i.IdRecord == osoba);
+                result.Add(clen.Nazev + ":" + clen.OptionEdit + ":" + clen.OptionShow);
+                BaseDataAccess dataAccess = BaseDataAccess.DataAccess;
+                System.Data.Common.DbCommand command = dataAccess.CreateCommandText("SELECT COUNT(*) FROM ObjektPravo WHERE ID_Subjekt = @r AND ID_Objekt = @o");
+                dataAccess.CreateParameter(command, "r", role.IdRecord);
+                dataAccess.CreateParameter(command, "o", osoba);
+                dataAccess.ExecuteReader(command, (RowDataReader r) => result.Add(r.Get<long>(0).ToString()));
                 return result.ToArray();
             }
 
