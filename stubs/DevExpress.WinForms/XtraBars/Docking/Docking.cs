@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars.Docking
@@ -75,7 +76,12 @@ namespace DevExpress.XtraBars.Docking
     public RootPanelCollection RootPanels { get { return new RootPanelCollection(rootPanels, this); } }
     public TypeList TopZIndexControls { get { return new TypeList(topZIndexControls); } }
     public void BeginInit() { }
-    public void EndInit() { foreach (var p in rootPanels) p.VisibleChanged += (s, e) => { if (!p.Visible && ClosedPanel != null) ClosedPanel(this, new DockPanelEventArgs(p)); }; }
+    public void EndInit()
+    {
+      foreach (var p in rootPanels) p.VisibleChanged += (s, e) => { if (!p.Visible && ClosedPanel != null) ClosedPanel(this, new DockPanelEventArgs(p)); };
+      // The form's root panels are laid out before its other controls (in their own order), so a filled control gets the space they leave.
+      if (Form != null) foreach (var p in rootPanels.Where(p => p.Parent == Form).OrderBy(p => Form.Controls.GetChildIndex(p)).ToList()) p.SendToBack();
+    }
 
     public void SaveLayoutToStream(Stream stream)
     {
