@@ -120,6 +120,8 @@ namespace DevExpress.XtraEditors
 
   public class XtraUserControl : UserControl
   {
+    /// <summary>Inside an auto-scaling form Mono scales only the user control's location; the framework scales its size too.</summary>
+    protected override void ScaleControl(SizeF factor, BoundsSpecified specified) { base.ScaleControl(factor, specified | BoundsSpecified.Size); }
     public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
   }
 
