@@ -22,7 +22,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         private static readonly string[][] agendy =
         {
             new[] { "SpravceZarizeni", Poznamka + "|" + Nazev + "|IpAddress varchar(255) NOT NULL|RemoteAdminPort int NULL|RemoteAdminNet BOOLEAN NULL", null },
-            new[] { "KomunikacniLinka", "Poznamka varchar(4000) NULL|ID_SpravceZarizeni CHAR(36) NULL|ID_ModAktualizace CHAR(36) NULL|Typ int NULL|Com int NULL|Speed int NULL|IpAddress varchar(255) NULL|Port int NULL|IpAddressRouter varchar(255) NULL|PortRouter int NULL|CBC BOOLEAN NULL|PartialUpdating BOOLEAN NULL|Refresh varchar(100) NULL|UpdatingInterval varchar(100) NULL", null },
+            new[] { "KomunikacniLinka", "Poznamka varchar(4000) NULL|ID_SpravceZarizeni CHAR(36) NULL|ID_ModAktualizace CHAR(36) NULL|Typ int NULL|Com int NULL|Speed int NULL|IpAddress varchar(255) NULL|Port int NULL|IpAddressRouter varchar(255) NULL|PortRouter int NULL|CBC BOOLEAN NULL|PartialUpdating BOOLEAN NOT NULL DEFAULT 0|Refresh varchar(100) NOT NULL DEFAULT ''|UpdatingInterval varchar(100) NOT NULL DEFAULT ''", null },
             new[] { "AdresovyBod", Nazev + "|" + Poznamka + "|ID_KomunikacniLinka CHAR(36) NULL", null },
             new[] { "CasovyMod", "Poznamka varchar(4000) NULL|" + Nazev + "|Hodnota varchar(1056) NULL|ID_Typ int NULL", null },
             new[] { "HwStrukturaTyp", Nazev + "|" + Poznamka + "|ImageIndex int NOT NULL", null },

@@ -66,6 +66,12 @@ namespace BriroVio.Tests
         }
 
         [ServerBaseTests.DbFact]
+        public void AnAddressPointPutInBySqlIsReadWithItsLine()
+        {
+            Assert.Equal("Vrátnice:127.0.0.1:null", fixture.Worker.AddressPointWithLine());
+        }
+
+        [ServerBaseTests.DbFact]
         public void EachTimeModeListShowsOnlyItsOwnModes()
         {
             Assert.Equal(new[] { "10:Vstup", "11:Stahování" }, fixture.Worker.TimeModeLists());
@@ -319,6 +325,18 @@ VALUES (@id, '', @spravce, 2, '127.0.0.1', 7016, 0, 0, '10 s', @zmenil, NOW(3))"
                 BRILAVIO.BriroVio.Server.CommServer.Api.AdresovyBodInfo terminal = udp.AdresoveBody.Single();
                 return string.Format("{0}:{1}|{2}:{3}:{4}:{5}|{6}:{7}:{8}:{9}", info.Nazev, info.IPadresa, udp.GetType().Name, udp.IPAddress, udp.Port, udp.RouterIPAddress,
                     terminal.Nazev, terminal.TypAdresovehoBodu, terminal.Parametry_HWAdresa, terminal.Snimac[0].Aktivni);
+            }
+
+            /// <summary>
+            /// A line and an address point on it put in by SQL with only the columns they need (no periods): the point's Get reads its line.
+            /// </summary>
+            public string AddressPointWithLine()
+            {
+                Guid linka = Guid.NewGuid(), bod = Guid.NewGuid();
+                Sql("INSERT INTO KomunikacniLinka (ID_KomunikacniLinka, Poznamka, Typ, IpAddress, Port, ID_Zmenil, CasZmeny) VALUES (@id, '', 2, '127.0.0.1', 7016, @zmenil, NOW(3))", "id", linka, "zmenil", admin);
+                Sql("INSERT INTO AdresovyBod (ID_AdresovyBod, Nazev, Poznamka, ID_KomunikacniLinka, ID_Zmenil, CasZmeny) VALUES (@id, 'Vrátnice', '', @linka, @zmenil, NOW(3))", "id", bod, "linka", linka, "zmenil", admin);
+                AdresovyBod adresovyBod = new AdresovyBodService().Get(bod, admin, false);
+                return adresovyBod.Nazev + ":" + adresovyBod.KomunikacniLinka.IpAddress + ":" + (adresovyBod.KomunikacniLinka.UpdatingInterval == null ? "null" : "interval");
             }
 
             /// <summary>
