@@ -78,7 +78,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     }
                     else
                     {
-                        cenaStrukturovana = new CenaStrukturovana();
+                        cenaStrukturovana = new CenaStrukturovana(Guid.NewGuid());
                         this.cenaControl1.EditValue = cenaStrukturovana;
                     }
                 }

@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.Remoting;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Catering;
 using BRILAVIO.BriroVio.Client.Catering.Support;
+using BRILAVIO.BriroVio.Client.CateringWin;
 using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Server.AppServer;
 using BRILAVIO.BriroVio.Server.CateringService;
 using BRILAVIO.BriroVio.Server.GlobalService;
 using BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister;
@@ -99,6 +102,12 @@ namespace BriroVio.Tests
         public void MenuSavesItsMealsWithPricesAndIsCopiedToAnotherMenu()
         {
             Assert.Equal(new[] { Ok, "1|Guláš|K1|65.00", Ok, "1|Guláš|K1|65.00|new id" }, fixture.Worker.MenuPacksAndCopy());
+        }
+
+        [ServerBaseTests.DbFact]
+        public void TwoNewMealsFromTheMealDialogKeepPricesOfTheirOwn()
+        {
+            Assert.Equal(new[] { Ok, "2|2" }, fixture.Worker.NewMealsFromTheDialog());
         }
 
         [ServerBaseTests.DbFact]
@@ -354,6 +363,44 @@ namespace BriroVio.Tests
                 List<Jidlo> jidla = new JidelnicekService().GetJidelnicekDetail(jidelnicek).Jidla;
                 return string.Join("|", jidla.Count, jidla[0].Pokrm.Nazev, jidla[0].ObjednavaciKod, jidla[0].Cena.PlnaCena.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture))
                     + (puvodni == Guid.Empty ? "" : jidla[0].IdRecord == puvodni ? "|same id" : "|new id");
+            }
+
+            /// <summary>
+            /// Dvě nová jídla (typy bez vlastní ceny) projdou dialogem jídla, jehož klienti volají server této domény,
+            /// a uloží se v jednom jídelníčku: jídla s cenou a různá id jejich cen.
+            /// </summary>
+            public string[] NewMealsFromTheDialog()
+            {
+                AppServerKernel kernel = new AppServerKernel();
+                kernel.Start(0);
+                try
+                {
+                    RemotingConfiguration.RegisterWellKnownClientType(typeof(TypJidlaClient), "tcp://127.0.0.1:" + kernel.Port + "/TypJidla");
+                    RemotingConfiguration.RegisterWellKnownClientType(typeof(PokrmClient), "tcp://127.0.0.1:" + kernel.Port + "/Pokrm");
+                    DruhJidla druh = Druh("Přesnídávka");
+                    Vydejna vydejna = Vydejna("V8");
+                    List<Jidlo> jidla = new List<Jidlo>();
+                    foreach (string kod in new[] { "P1", "P2" })
+                    {
+                        // jako tlačítko Přidat seznamu jídel
+                        Jidlo jidlo = new Jidlo(Guid.NewGuid()) { IsNew = true, DruhJidla = druh, Prilohy = new List<DoplnekJidla>(), ObjednavaciKod = kod, Cena = new CenaStrukturovana(Guid.NewGuid()) };
+                        jidlo.Pokrm = Pokrm("Rohlík " + kod);
+                        using (frmDialogJidlo dialog = new frmDialogJidlo(jidlo, druh, vydejna, Guid.Empty))
+                        {
+                            // typ jídla vybraný v dialogu
+                            ((BRILAVIO.BriroVio.Client.GlobalWin.Controls.TransferEdit)dialog.Controls.Find("transferEdit2", true)[0]).EditValue = Typ(kod, druh);
+                            jidla.Add(dialog.Jidlo);
+                        }
+                    }
+                    Jidelnicek menu = S(new Jidelnicek(Guid.NewGuid()) { Den = DateTime.Today, DpDruhJidla = druh, Poznamka = "" }, "DpCateringJidelnicekJidlo", new JidelnicekDetail { Jidla = jidla });
+                    string result = Run(new JidelnicekService(), menu, ExecRecordType.Insert);
+                    List<Jidlo> ulozena = new JidelnicekService().GetJidelnicekDetail(menu).Jidla;
+                    return new[] { result, ulozena.Count(j => j.Cena != null) + "|" + ulozena.Where(j => j.Cena != null).Select(j => j.Cena.IdRecord).Distinct().Count() };
+                }
+                finally
+                {
+                    kernel.Stop();
+                }
             }
 
             /// <summary>

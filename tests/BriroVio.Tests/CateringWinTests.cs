@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.Catering;
 using BRILAVIO.BriroVio.Client.CateringWin;
 using BRILAVIO.BriroVio.Client.Global;
+using DevExpress.XtraEditors;
 using Xunit;
 
 namespace BriroVio.Tests
@@ -31,6 +33,23 @@ namespace BriroVio.Tests
             Assert.True(JidloEditListControl.vratCenaStrukturovana(Cena(80), Cena(80)));
             Assert.False(JidloEditListControl.vratCenaStrukturovana(Cena(80), Cena(81)));
             Assert.False(JidloEditListControl.vratCenaStrukturovana(Cena(80), null));
+        }
+
+        [Fact]
+        public void MealDialog_PortionsTypedAndSpunInTheirNumberBoxesReachTheMeal()
+        {
+            var control = new JidelnicekPokrmControl();
+            var jidlo = new Jidlo(Guid.NewGuid()) { Cena = Cena(65) };
+            control.EditValue = jidlo;
+            var max = (SpinEdit)control.Controls.Find("txtMaxPocetPorci", true)[0];
+            var rezerva = (SpinEdit)control.Controls.Find("txtRezervaPorci", true)[0];
+            Assert.True(max.MaskBox.Width >= TextRenderer.MeasureText("120", max.MaskBox.Font).Width, "number box " + max.MaskBox.Width + " px");
+            max.MaskBox.Text = "120";
+            rezerva.MaskBox.Text = "5";
+            rezerva.PerformClick(rezerva.Properties.Buttons[0]);
+            Assert.Same(jidlo, control.EditValue);
+            Assert.Equal(120, jidlo.MaxPorci);
+            Assert.Equal(6, jidlo.RezervaPorci);
         }
 
         [Fact]

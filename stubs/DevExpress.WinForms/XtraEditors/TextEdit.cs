@@ -214,6 +214,24 @@ namespace DevExpress.XtraEditors
   /// <summary>An editor with spin buttons and Up/Down keys; Spin can be handled by the caller.</summary>
   public class BaseSpinEdit : ButtonEdit
   {
+    private bool designerSpinButton;
+
+    public BaseSpinEdit()
+    {
+      foreach (EditorButton b in Properties.Buttons) b.Width = 14; // the spin pair stays narrow beside the number
+      Properties.Buttons.CollectionChanged += (s, e) => DropDesignerSpinButton();
+    }
+
+    /// <summary>A designer's list of buttons (added between BeginInit and EndInit) starts with the spin button, which the
+    /// spin pair already shows: that first one gives way, so the number box keeps its room.</summary>
+    private void DropDesignerSpinButton()
+    {
+      var p = Properties;
+      if (designerSpinButton || !p.IsLockUpdate || p.Buttons.Count < 3) return;
+      designerSpinButton = true;
+      p.Buttons.RemoveAt(2);
+    }
+
     public override string EditorTypeName { get { return "BaseSpinEdit"; } }
     public new RepositoryItemBaseSpinEdit Properties { get { return (RepositoryItemBaseSpinEdit)base.Properties; } }
     public event SpinEventHandler Spin;
