@@ -124,7 +124,7 @@ FROM Hlaseni h JOIN HlaseniPolozka p ON p.ID_Hlaseni = h.ID_Hlaseni WHERE Podmin
             new[] { "proc_PruchodSelect", "CREATE PROCEDURE proc_PruchodSelect(IN qIdPruchod CHAR(36)) " + PruchodSelect + " FROM Pruchod p WHERE p.ID_PrijataData = qIdPruchod" },
             new[] { "proc_PruchodObdobiSelectList", "CREATE PROCEDURE proc_PruchodObdobiSelectList(IN qIdDrzitel CHAR(36), IN qDateBegin datetime, IN qDateEnd datetime) " + PruchodSelect
                 + " FROM Pruchod p WHERE p.ID_Drzitel = qIdDrzitel AND p.CasUdalosti >= qDateBegin AND p.CasUdalosti <= qDateEnd ORDER BY p.CasUdalosti" },
-            new[] { "proc_PruchodHistorySelectList", "CREATE PROCEDURE proc_PruchodHistorySelectList(IN qIdPruchod CHAR(36)) " + PruchodSelect + " FROM HistPruchod p WHERE p.ID_PrijataData = qIdPruchod ORDER BY p.CasZmeny" },
+            new[] { "proc_PruchodHistorySelectList", "CREATE PROCEDURE proc_PruchodHistorySelectList(IN qIdPruchod CHAR(36)) " + PruchodSelect + " FROM HistPruchod p WHERE p.ID_PrijataData = qIdPruchod ORDER BY p.CasZmeny DESC" },
             new[] { "proc_PruchodInsertUpdate", @"CREATE PROCEDURE proc_PruchodInsertUpdate(IN bInsert BOOLEAN, IN qIdPrijataData CHAR(36), IN qIdMzdovaSlozka CHAR(36), IN qIdDrzitel CHAR(36), IN iUdalost int, IN iSmer int,
 	IN dCasUdalosti datetime, IN bJeDochazkovy BOOLEAN, IN bDopocitany BOOLEAN, IN bRucni BOOLEAN, IN iTypMzdoveSlozky smallint, IN iVarovani int, IN qHistorie LONGBLOB, IN qPoznamka varchar(4000),
 	IN qIdSmena CHAR(36), IN bNeplatny BOOLEAN, IN bSmazany BOOLEAN, IN bIgnorovatLimity BOOLEAN, IN bIgnorovatZarovnani BOOLEAN, IN qIdZmenil CHAR(36))

@@ -59,6 +59,12 @@ namespace BriroVio.Tests
                 fixture.Worker.Employees());
         }
 
+        [ServerBaseTests.DbFact]
+        public void PassageSavedForAnEmployeeIsListedInItsPeriodAndItsHistoryStartsWithTheCurrentVersion()
+        {
+            Assert.Equal(new[] { "2026-03-02 08:15:Průchod:True", "0", "07:45,08:15" }, fixture.Worker.Passages());
+        }
+
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_attendance", "AttendanceServiceTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AttendanceService") { }
@@ -153,6 +159,28 @@ namespace BriroVio.Tests
                     smena.PevnePrestavky = ms.ToArray();
                 }
                 return smena;
+            }
+
+            /// <summary>A passage as frmDialogPruchod makes it, saved and read as the employee's passages dock does.</summary>
+            public string[] Passages()
+            {
+                List<string> result = new List<string>();
+                AttendanceCommonService service = new AttendanceCommonService();
+                Guid osoba = Guid.NewGuid();
+                MzdovaSlozka slozka = Slozka(MzdovaSlozka.MSZakladniPruchod);
+                Pruchod novy = new Pruchod(Guid.NewGuid(), osoba, slozka.IdRecord, DateTime.Now, new DateTime(2026, 3, 2, 8, 15, 0), 1, false, false, false, true, true, false, false, (short)slozka.Typ, 0, null, "", null, admin, null, 0);
+                novy.MzdovaSlozka = slozka;
+                novy.IsNew = true;
+                service.SavePruchody(new List<Pruchod> { novy }, admin);
+
+                List<Pruchod> brezen = service.GetPruchody(osoba, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), admin);
+                result.Add(string.Join(",", brezen.Select(p => p.CasUdalosti.ToString("yyyy-MM-dd HH:mm") + ":" + p.MzdovaSlozka.Nazev + ":" + p.Rucni)));
+                result.Add(service.GetPruchody(osoba, new DateTime(2026, 4, 1), new DateTime(2026, 4, 30), admin).Count.ToString());
+
+                brezen[0].CasUdalosti = new DateTime(2026, 3, 2, 7, 45, 0);
+                service.SavePruchody(brezen, admin);
+                result.Add(string.Join(",", service.GetPruchodyHistory(novy.ID, admin).Select(p => p.CasUdalosti.ToString("HH:mm"))));
+                return result.ToArray();
             }
 
             public string[] Calendars()
