@@ -25,16 +25,16 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             speDny.Properties.MinValue = 0;
             speDny.Properties.MaxValue = 365;
             speDny.SetBounds(0, 0, 60, 20);
-            lblDny.SetBounds(64, 3, 40, 20);
+            lblDny.SetBounds(64, 3, 64, 20);
             lblDny.Text = ResourceManager.ObjectRM.GetString("Catering_DayTimeControl_DnuPredem");
-            tmeCas.SetBounds(108, 0, 80, 20);
+            tmeCas.SetBounds(132, 0, 80, 20);
             tmeCas.Properties.EditMask = "t";
             speDny.EditValueChanged += new EventHandler(Value_Changed);
             tmeCas.EditValueChanged += new EventHandler(Value_Changed);
             Controls.Add(speDny);
             Controls.Add(lblDny);
             Controls.Add(tmeCas);
-            Size = new System.Drawing.Size(190, 20);
+            Size = new System.Drawing.Size(214, 20);
             EditValue = new DayTime(0);
         }
 

@@ -10,7 +10,7 @@ namespace BRILAVIO.BriroVio.Client.Global
     /// </summary>
     public enum UzivatelskySloupecEditorType
     {
-        Text, Number, Datetime, Check, Combo, ListCombo
+        Text = 1, Number, Datetime, Check, Combo, ListCombo
     }
 
     /// <summary>

@@ -226,6 +226,18 @@ namespace BriroVio.Tests
         }
 
         [Fact]
+        public void ThePrintDialogPrintsTheWholeListUnlessTheSelectionIsChosen()
+        {
+            server.Register();
+            using (BRILAVIO.BriroVio.Client.GlobalWin.frmDialogListPrint dialog = new BRILAVIO.BriroVio.Client.GlobalWin.frmDialogListPrint())
+            {
+                Assert.False(dialog.PrintSelectionOnly);
+                ((DevExpress.XtraEditors.RadioGroup)dialog.Controls.Find("rdgChoice", true)[0]).SelectedIndex = 1;
+                Assert.True(dialog.PrintSelectionOnly);
+            }
+        }
+
+        [Fact]
         public void DialogLayoutsAndFormOptionsOfAUser()
         {
             server.Register();
