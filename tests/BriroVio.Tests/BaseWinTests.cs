@@ -77,6 +77,33 @@ namespace BriroVio.Tests
         }
 
         [Fact]
+        public void ObjektPravoControl_TheTreeShowsTheRightsAndAnEditedCellSetsTheRight()
+        {
+            ObjektPravoItem root = new ObjektPravoItem(Guid.NewGuid(), "Struktura");
+            root.OptionEdit = 1;
+            ObjektPravo pravo = new ObjektPravo();
+            pravo.DirectOptions.Add(root);
+            ObjektPravoControl control = new ObjektPravoControl();
+            control.CreateControl();
+            int changes = 0;
+            control.DataChanged += (s, e) => changes++;
+            control.DataSource = pravo;
+            var tree = (DevExpress.XtraTreeList.TreeList)typeof(ObjektPravoControl).GetField("trlPravoObjektDirect", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+
+            Assert.Equal(1, tree.FocusedNode.GetValue(tree.Columns["OptionEdit"]));
+
+            // The root's editor offers only forbidden (0) and allowed (1); the chosen value is posted at once.
+            tree.FocusedColumn = tree.Columns["OptionShow"];
+            tree.ShowEditor();
+            var editor = (DevExpress.XtraEditors.ImageComboBoxEdit)tree.ActiveEditor;
+            Assert.Equal(2, editor.Properties.Items.Count);
+            editor.EditValue = 1;
+
+            Assert.Equal(1, root.OptionShow);
+            Assert.Equal(1, changes);
+        }
+
+        [Fact]
         public void FotografieControl_ClearButtonRemovesThePhoto()
         {
             MemoryStream png = new MemoryStream();

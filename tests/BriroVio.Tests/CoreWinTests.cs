@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Reflection;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.CoreWin;
@@ -28,6 +30,23 @@ namespace BriroVio.Tests
             Assert.Equal(6, combo.Properties.Items.Count);
             Assert.Equal(ResourceManager.ObjectRM.GetString("AgendaZurnal_Operace_D"), deletion.Description);
             Assert.Equal(ResourceManager.ObjectRM.GetString("AgendaZurnal_Operace_LO"), combo.Properties.Items.GetItem(6).Description);
+        }
+    
+        [Fact]
+        public void AgendaPravoControl_TheFocusedAgendaListsItsRightsByCaption()
+        {
+            AgendaPravoItem skupina = new AgendaPravoItem("S1", null, null, 0, 1, false, false, false, true, 1, null, null, null, null, null, null);
+            AgendaPravoItem agenda = new AgendaPravoItem("A1", "S1", null, 0, 1, false, false, true, false, 1, (int)KodAgenda.Role, null, null, null, null, null);
+            AgendaPravoItem pravo = new AgendaPravoItem("P1", "A1", null, 0, 1, false, true, false, false, 1, (int)KodAgenda.Role, 1, null, null, null, null);
+            AgendaPravoControl control = new AgendaPravoControl();
+            control.Data = new List<AgendaPravoItem> { skupina, agenda, pravo };
+            var tree = (DevExpress.XtraTreeList.TreeList)typeof(AgendaPravoControl).GetField("trlAgenda", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            var grid = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(AgendaPravoControl).GetField("gdvPA", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+
+            tree.FocusedNode = tree.FindNodeByKeyID("A1");
+
+            Assert.Equal(1, grid.RowCount);
+            Assert.Equal(pravo.GetCaption(), grid.GetRowCellDisplayText(0, grid.Columns[0]));
         }
     }
 }

@@ -15,8 +15,10 @@ namespace DevExpress.XtraEditors
   public interface IStyleController { AppearanceObject Appearance { get; } }
 
   /// <summary>Appearance shared by the editors that name it as their StyleController.</summary>
-  public class StyleController : Component, IStyleController
+  public class StyleController : Component, IStyleController, ISupportInitialize
   {
+    public void BeginInit() { }
+    public void EndInit() { }
     private readonly AppearanceObject appearance = new AppearanceObject();
     public StyleController() { }
     public StyleController(IContainer container) { if (container != null) container.Add(this); }

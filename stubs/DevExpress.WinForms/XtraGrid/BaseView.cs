@@ -231,6 +231,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (ShowingEditor != null) ShowingEditor(this, e);
             return !e.Cancel;
         }
+        /// <summary>The grid's first showing: its focused row counts as newly focused, as when the grid loads its data.</summary>
+        internal void RaiseLoadedFocus() { if (IsValidRowHandle(focusedRowHandle) && FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(InvalidRowHandle, focusedRowHandle)); }
         internal void RaiseSelectionChanged() { if (SelectionChanged != null) SelectionChanged(this, new SelectionChangedEventArgs()); }
         #endregion
 
@@ -262,7 +264,13 @@ namespace DevExpress.XtraGrid.Views.Base
             // (Invoke), so the rows are rebuilt before it changes the list again.
             if (GridControl != null && GridControl.IsHandleCreated && GridControl.InvokeRequired) { GridControl.Invoke(new ListChangedEventHandler(OnListChanged), sender, e); return; }
             if (e.ListChangedType == ListChangedType.ItemChanged) { InvalidateRows(); return; }
-            if (e.ListChangedType == ListChangedType.Reset) unboundValues.Clear();
+            if (e.ListChangedType == ListChangedType.Reset)
+            {
+                unboundValues.Clear();
+                // A BindingSource bound before its DataSource was set gets its item fields only now.
+                PropertyDescriptorCollection now = ListBindingHelper.GetListItemProperties(list);
+                if (properties == null || now.Count != properties.Count) { properties = now; RefreshData(); LayoutChanged(); return; }
+            }
             RefreshData();
         }
 
@@ -415,8 +423,15 @@ namespace DevExpress.XtraGrid.Views.Base
             return result;
         }
 
+        /// <summary>A column is unbound only when the list has no field of its FieldName; a field of that name binds it.</summary>
+        private bool IsUnbound(GridColumn c)
+        {
+            return c.UnboundType != UnboundColumnType.Bound && (properties == null || properties.Find(c.FieldName, true) == null);
+        }
+
         private Type ColumnValueType(GridColumn c)
         {
+            if (!IsUnbound(c)) c = TempColumn(c.FieldName);
             switch (c.UnboundType)
             {
                 case UnboundColumnType.Integer: return typeof(int);
@@ -482,7 +497,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (list == null || listSourceRow < 0 || listSourceRow >= list.Count) return null;
             object row = list[listSourceRow];
-            if (column.UnboundType != UnboundColumnType.Bound)
+            if (IsUnbound(column))
             {
                 Dictionary<int, object> store;
                 object stored = null;
@@ -500,7 +515,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!IsValidRowHandle(rowHandle) || column == null) return;
             int source = rows[rowHandle];
             object row = list[source];
-            if (column.UnboundType != UnboundColumnType.Bound)
+            if (IsUnbound(column))
             {
                 Dictionary<int, object> store;
                 if (!unboundValues.TryGetValue(column, out store)) unboundValues[column] = store = new Dictionary<int, object>();

@@ -103,6 +103,13 @@ namespace DevExpress.XtraGrid
             Controls.Add(table);
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            ColumnView v = View;
+            if (v != null) v.RaiseLoadedFocus();
+        }
+
         internal DataGridView Table { get { return table; } }
         private ColumnView View { get { return mainView as ColumnView; } }
 
@@ -259,8 +266,9 @@ namespace DevExpress.XtraGrid
         {
             ColumnView v = View;
             if (v == null || v.Syncing || table.CurrentCell == null) return;
+            int row = table.CurrentCell.RowIndex;
             v.FocusedColumn = ColumnAt(table.CurrentCell.ColumnIndex);
-            v.FocusedRowHandle = table.CurrentCell.RowIndex;
+            v.FocusedRowHandle = row;
         }
 
         private void Table_SelectionChanged(object sender, EventArgs e)

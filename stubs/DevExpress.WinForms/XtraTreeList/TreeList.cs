@@ -1,5 +1,7 @@
 // Stand-in for the DevExpress control library, written from the calling code: the tree list, which shows its nodes
-// (from a self-referencing DataSource or appended in code) in a TreeView, each node's columns side by side.
+// (from a self-referencing DataSource or appended in code) in a TreeView, each node's columns side by side under a
+// header of their captions; a cell shows its editor (check box, image combo item or text), and a click on an editable
+// cell moves its editor on (next image combo item, check box toggled) and posts the value to the node.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,6 +16,8 @@ using System.Xml;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList.Columns;
@@ -248,6 +252,9 @@ namespace DevExpress.XtraTreeList
         private int lockUpdate;
         private bool building;
         private bool unboundLoad;
+        private readonly Panel header;
+        private readonly Dictionary<TreeListColumn, RepositoryItem> defaultEdits = new Dictionary<TreeListColumn, RepositoryItem>();
+        private BaseEdit activeEditor;
 
         public TreeList()
         {
@@ -275,7 +282,7 @@ namespace DevExpress.XtraTreeList
             tree.AfterCheck += Tree_AfterCheck;
             tree.AfterExpand += (s, e) => { if (!building) ((TreeListNode)e.Node.Tag).Expanded = true; };
             tree.AfterCollapse += (s, e) => { if (!building) ((TreeListNode)e.Node.Tag).Expanded = false; };
-            tree.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Right) tree.SelectedNode = e.Node; };
+            tree.NodeMouseClick += Tree_NodeMouseClick;
             tree.Click += (s, e) => OnClick(e);
             tree.DoubleClick += (s, e) => OnDoubleClick(e);
             tree.MouseDown += (s, e) => OnMouseDown(e);
@@ -289,6 +296,11 @@ namespace DevExpress.XtraTreeList
             tree.DragLeave += (s, e) => OnDragLeave(e);
             tree.GiveFeedback += (s, e) => OnGiveFeedback(e);
             Controls.Add(tree);
+            header = new Panel();
+            header.Dock = DockStyle.Top;
+            header.Height = 20;
+            header.Paint += Header_Paint;
+            Controls.Add(header);
         }
 
         internal bool Building { get { return building; } }
@@ -355,7 +367,8 @@ namespace DevExpress.XtraTreeList
         }
 
         public int VisibleNodesCount { get { int n = 0; foreach (TreeListNode node in AllNodes()) if (IsShown(node)) n++; return n; } }
-        public Control ActiveEditor { get { return null; } }
+        /// <summary>The editor of the focused cell while it is shown (from ShowEditor to CloseEditor).</summary>
+        public BaseEdit ActiveEditor { get { return activeEditor; } }
 
         public object DataSource
         {
@@ -493,9 +506,15 @@ namespace DevExpress.XtraTreeList
             return null;
         }
 
+        /// <summary>A column is bound to the record's field of its name, whatever its UnboundType; other columns keep their values in the node.</summary>
+        private bool InNode(TreeListNode node, TreeListColumn column)
+        {
+            return column != null && (node.record == null || column.UnboundType != Data.UnboundColumnType.Bound && (properties == null || properties.Find(column.FieldName, true) == null));
+        }
+
         internal object GetNodeValue(TreeListNode node, TreeListColumn column, string fieldName)
         {
-            if (column != null && (node.record == null || column.UnboundType != Data.UnboundColumnType.Bound))
+            if (InNode(node, column))
             {
                 object v;
                 return node.values.TryGetValue(column.AbsoluteIndex, out v) ? v : null;
@@ -507,7 +526,7 @@ namespace DevExpress.XtraTreeList
 
         internal void SetNodeValue(TreeListNode node, TreeListColumn column, string fieldName, object value)
         {
-            if (column != null && (node.record == null || column.UnboundType != Data.UnboundColumnType.Bound)) node.values[column.AbsoluteIndex] = value;
+            if (InNode(node, column)) node.values[column.AbsoluteIndex] = value;
             else
             {
                 string field = column != null ? column.FieldName : fieldName;
@@ -516,7 +535,7 @@ namespace DevExpress.XtraTreeList
                 if (value == null && node.record is DataRowView) value = DBNull.Value;
                 pd.SetValue(node.record, value);
             }
-            if (node.view != null) node.view.Text = NodeText(node);
+            if (node.view != null) { node.view.Text = NodeText(node); tree.Invalidate(); }
         }
 
         internal string GetNodeDisplayText(TreeListNode node, TreeListColumn column)
@@ -529,7 +548,33 @@ namespace DevExpress.XtraTreeList
                 GetNodeDisplayValue(this, e);
                 value = e.Value;
             }
-            return column.Format.GetDisplayText(value);
+            // A cell with its own editor shows that editor's text (e.g. a combo item's description).
+            return column.ColumnEdit != null ? column.ColumnEdit.GetDisplayText(value) : column.Format.GetDisplayText(value);
+        }
+
+        /// <summary>The editor a cell shows: the column's, or a check box for a yes/no column and a text editor for others; CustomNodeCellEdit may give another.</summary>
+        private RepositoryItem CellEdit(TreeListNode node, TreeListColumn column)
+        {
+            RepositoryItem item = column.ColumnEdit;
+            if (item == null && !defaultEdits.TryGetValue(column, out item))
+            {
+                PropertyDescriptor pd = properties == null ? null : properties.Find(column.FieldName, true);
+                Type type = pd == null ? null : Nullable.GetUnderlyingType(pd.PropertyType) ?? pd.PropertyType;
+                bool check = type == typeof(bool) || pd == null && column.UnboundType == Data.UnboundColumnType.Boolean;
+                defaultEdits[column] = item = check ? (RepositoryItem)new RepositoryItemCheckEdit() : new RepositoryItemTextEdit();
+            }
+            if (CustomNodeCellEdit != null)
+            {
+                GetCustomNodeCellEditEventArgs e = new GetCustomNodeCellEditEventArgs(node, column, item);
+                CustomNodeCellEdit(this, e);
+                item = e.RepositoryItem ?? item;
+            }
+            return item;
+        }
+
+        private bool CanEdit(TreeListColumn column)
+        {
+            return OptionsBehavior.Editable && column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly;
         }
 
         public object GetDataRecordByNode(TreeListNode node) { return node == null ? null : node.record; }
@@ -598,18 +643,27 @@ namespace DevExpress.XtraTreeList
         #endregion
 
         #region editing
-        public void PostEditor() { }
-        public void CloseEditor() { }
+        /// <summary>Opens the focused cell's editor (the cell's repository item) with the cell's value.</summary>
         public void ShowEditor()
         {
-            if (focusedNode == null || FocusedColumn == null || !OptionsBehavior.Editable) return;
-            RepositoryItem item = FocusedColumn.ColumnEdit;
-            if (CustomNodeCellEdit != null)
-            {
-                GetCustomNodeCellEditEventArgs e = new GetCustomNodeCellEditEventArgs(focusedNode, FocusedColumn, item);
-                CustomNodeCellEdit(this, e);
-            }
+            if (focusedNode == null || FocusedColumn == null || !CanEdit(FocusedColumn)) return;
+            activeEditor = CellEdit(focusedNode, FocusedColumn).CreateEditor();
+            activeEditor.ShowValue(focusedNode.GetValue(FocusedColumn));
             if (ShownEditor != null) ShownEditor(this, EventArgs.Empty);
+        }
+
+        /// <summary>Writes the open editor's value into the focused cell.</summary>
+        public void PostEditor()
+        {
+            if (activeEditor != null && focusedNode != null && FocusedColumn != null && !Equals(focusedNode.GetValue(FocusedColumn), activeEditor.EditValue))
+                focusedNode.SetValue(FocusedColumn, activeEditor.EditValue);
+        }
+
+        public void CloseEditor()
+        {
+            if (activeEditor == null) return;
+            PostEditor();
+            activeEditor = null;
             if (HiddenEditor != null) HiddenEditor(this, EventArgs.Empty);
         }
         #endregion
@@ -665,6 +719,8 @@ namespace DevExpress.XtraTreeList
             {
                 tree.Nodes.Clear();
                 tree.CheckBoxes = OptionsView.ShowCheckBoxes;
+                header.Visible = OptionsView.ShowColumns;
+                header.Invalidate();
                 tree.ShowLines = TreeLineStyle != LineStyle.None;
                 tree.ShowPlusMinus = OptionsView.ShowButtons;
                 tree.ShowRootLines = OptionsView.ShowRoot;
@@ -674,6 +730,10 @@ namespace DevExpress.XtraTreeList
                 if (focusedNode != null && focusedNode.view != null) tree.SelectedNode = focusedNode.view;
             }
             finally { tree.EndUpdate(); building = false; }
+            // The focused node stays in sight (without expanding its parents).
+            TreeNode shown = focusedNode == null ? null : focusedNode.view;
+            for (TreeNode p = shown == null ? null : shown.Parent; p != null && shown != null; p = p.Parent) if (!p.IsExpanded) shown = null;
+            if (shown != null) shown.EnsureVisible();
         }
 
         private Comparison<TreeListNode> CompareNodes(List<TreeListColumn> sorted)
@@ -729,7 +789,26 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        /// <summary>Draws a node's columns side by side; each cell may be drawn by the CustomDrawNodeCell handler.</summary>
+        /// <summary>
+        /// The cells of a row that starts at x: each column ends where its width puts it (counted from the tree's left
+        /// edge, so the columns line up at every level), the first keeps room for the node, the last fills the rest.
+        /// </summary>
+        private List<KeyValuePair<TreeListColumn, Rectangle>> Cells(int x, int y, int height)
+        {
+            List<KeyValuePair<TreeListColumn, Rectangle>> cells = new List<KeyValuePair<TreeListColumn, Rectangle>>();
+            List<TreeListColumn> shown = VisibleColumns;
+            int right = 0;
+            for (int i = 0; i < shown.Count; i++)
+            {
+                right += shown[i].Width;
+                int end = i == shown.Count - 1 ? Math.Max(right, tree.ClientSize.Width) : Math.Max(right, x + 20);
+                cells.Add(new KeyValuePair<TreeListColumn, Rectangle>(shown[i], new Rectangle(x, y, end - x, height)));
+                x = end;
+            }
+            return cells;
+        }
+
+        /// <summary>Draws a node's cells side by side; each cell may be drawn by the CustomDrawNodeCell handler, else it shows its editor.</summary>
         private void Tree_DrawNode(object sender, DrawTreeNodeEventArgs e)
         {
             TreeListNode node = e.Node.Tag as TreeListNode;
@@ -737,27 +816,91 @@ namespace DevExpress.XtraTreeList
             bool selected = (e.State & TreeNodeStates.Selected) != 0;
             Color back = selected ? SystemColors.Highlight : (e.Node.BackColor.IsEmpty ? tree.BackColor : e.Node.BackColor);
             Color fore = selected ? SystemColors.HighlightText : (e.Node.ForeColor.IsEmpty ? tree.ForeColor : e.Node.ForeColor);
-            int x = e.Bounds.X;
-            List<TreeListColumn> shown = VisibleColumns;
-            for (int i = 0; i < shown.Count; i++)
+            foreach (KeyValuePair<TreeListColumn, Rectangle> cell in Cells(e.Bounds.X, e.Bounds.Y, e.Bounds.Height))
             {
-                TreeListColumn c = shown[i];
-                int width = i == shown.Count - 1 ? Math.Max(c.Width, tree.ClientSize.Width - x) : Math.Max(c.Width - (i == 0 ? e.Bounds.X : 0), 20);
-                Rectangle cell = new Rectangle(x, e.Bounds.Y, width, e.Bounds.Height);
+                TreeListColumn c = cell.Key;
                 AppearanceObject appearance = new AppearanceObject();
                 appearance.BackColor = back;
                 appearance.ForeColor = fore;
                 appearance.Font = e.Node.NodeFont ?? tree.Font;
-                CustomDrawNodeCellEventArgs args = new CustomDrawNodeCellEventArgs(e.Graphics, cell, appearance, node, c, GetNodeDisplayText(node, c));
+                CustomDrawNodeCellEventArgs args = new CustomDrawNodeCellEventArgs(e.Graphics, cell.Value, appearance, node, c, GetNodeDisplayText(node, c));
                 if (CustomDrawNodeCell != null) CustomDrawNodeCell(this, args);
-                if (!args.Handled)
-                {
-                    // A handler may assign an appearance without colours: the node's own colours stay.
-                    using (Brush b = new SolidBrush(appearance.BackColor.IsEmpty ? back : appearance.BackColor)) e.Graphics.FillRectangle(b, cell);
-                    TextRenderer.DrawText(e.Graphics, args.CellText, appearance.Font, cell, appearance.ForeColor.IsEmpty ? fore : appearance.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
-                }
-                x += width;
+                if (args.Handled) continue;
+                // A handler may assign an appearance without colours: the node's own colours stay.
+                using (Brush b = new SolidBrush(appearance.BackColor.IsEmpty ? back : appearance.BackColor)) e.Graphics.FillRectangle(b, cell.Value);
+                DrawCell(e.Graphics, cell.Value, CellEdit(node, c), node.GetValue(c), args.CellText, appearance.Font, appearance.ForeColor.IsEmpty ? fore : appearance.ForeColor);
             }
+        }
+
+        /// <summary>
+        /// A check box (grayed for a third value) with the editor's caption; an image combo item's image, with its
+        /// description, or where the image stands alone (centred glyph) with the item's value, since the stand-in's
+        /// images are blank placeholders; else the text.
+        /// </summary>
+        private static void DrawCell(Graphics g, Rectangle cell, RepositoryItem item, object value, string text, Font font, Color fore)
+        {
+            TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix;
+            RepositoryItemCheckEdit check = item as RepositoryItemCheckEdit;
+            RepositoryItemImageComboBox combo = item as RepositoryItemImageComboBox;
+            int glyph = Math.Min(13, cell.Height - 2);
+            if (check != null)
+            {
+                bool alone = check.GlyphAlignment == HorzAlignment.Center && string.IsNullOrEmpty(check.Caption);
+                Rectangle box = new Rectangle(alone ? cell.X + (cell.Width - glyph) / 2 : cell.X + 2, cell.Y + (cell.Height - glyph) / 2, glyph, glyph);
+                CheckState state = check.GetCheckState(value);
+                ControlPaint.DrawCheckBox(g, box, state == CheckState.Checked ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
+                if (state == CheckState.Indeterminate) { box.Inflate(-3, -3); g.FillRectangle(SystemBrushes.ControlDark, box); }
+                TextRenderer.DrawText(g, check.Caption, font, Rectangle.FromLTRB(box.Right + 4, cell.Y, cell.Right, cell.Bottom), fore, flags);
+            }
+            else if (combo != null)
+            {
+                ImageComboBoxItem i = combo.Items.GetItem(value);
+                Image image = i == null ? null : ImageCollection.GetImageListImage(combo.SmallImages, i.ImageIndex);
+                bool alone = combo.GlyphAlignment == HorzAlignment.Center;
+                int x = cell.X + 2;
+                if (image != null)
+                {
+                    int w = Math.Min(image.Width, 16), h = Math.Min(image.Height, cell.Height);
+                    if (alone) x = cell.X + (cell.Width - w) / 2;
+                    g.DrawImage(image, new Rectangle(x, cell.Y + (cell.Height - h) / 2, w, h));
+                    x += w + 2;
+                }
+                if (alone && i != null) TextRenderer.DrawText(g, Convert.ToString(i.Value, CultureInfo.CurrentCulture), font, cell, fore, flags | TextFormatFlags.HorizontalCenter);
+                else TextRenderer.DrawText(g, text, font, Rectangle.FromLTRB(x, cell.Y, cell.Right, cell.Bottom), fore, flags);
+            }
+            else TextRenderer.DrawText(g, text, font, cell, fore, flags);
+        }
+
+        /// <summary>The captions of the shown columns, over their cells.</summary>
+        private void Header_Paint(object sender, PaintEventArgs e)
+        {
+            foreach (KeyValuePair<TreeListColumn, Rectangle> cell in Cells(0, 0, header.Height))
+            {
+                ControlPaint.DrawBorder3D(e.Graphics, cell.Value, Border3DStyle.Etched);
+                TextRenderer.DrawText(e.Graphics, cell.Key.Caption, header.Font, cell.Value, header.ForeColor,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+            }
+        }
+
+        /// <summary>A right click focuses the node; a left click on an editable cell moves its editor on.</summary>
+        private void Tree_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right) { tree.SelectedNode = e.Node; return; }
+            TreeListHitInfo hit = CalcHitInfo(e.Location);
+            if (e.Button != MouseButtons.Left || hit.HitInfoType != HitInfoType.Cell || hit.Column == null || !CanEdit(hit.Column)) return;
+            FocusedNode = hit.Node;
+            FocusedColumn = hit.Column;
+            ShowEditor();
+            ImageComboBoxEdit combo = activeEditor as ImageComboBoxEdit;
+            RepositoryItemImageComboBox comboItem = CellEdit(hit.Node, hit.Column) as RepositoryItemImageComboBox;
+            if (combo != null && comboItem != null && comboItem.CycleOnSingleClick && combo.Properties.Items.Count > 0)
+            {
+                ImageComboBoxItemCollection items = combo.Properties.Items;
+                combo.EditValue = items[(items.IndexOf(items.GetItem(combo.EditValue)) + 1) % items.Count].Value;
+            }
+            CheckEdit check = activeEditor as CheckEdit;
+            if (check != null) check.Checked = !check.Checked;
+            CloseEditor();
         }
 
         private void Tree_DragOver(object sender, DragEventArgs e)
@@ -803,12 +946,10 @@ namespace DevExpress.XtraTreeList
                 case TreeViewHitTestLocations.Image: info.HitInfoType = HitInfoType.SelectImage; break;
                 default: info.HitInfoType = HitInfoType.Cell; break;
             }
-            int x = hit.Node.Bounds.X;
-            foreach (TreeListColumn c in VisibleColumns)
+            foreach (KeyValuePair<TreeListColumn, Rectangle> cell in Cells(hit.Node.Bounds.X, 0, 1))
             {
-                info.Column = c;
-                x += c.Width;
-                if (point.X < x) break;
+                info.Column = cell.Key;
+                if (point.X < cell.Value.Right) break;
             }
             return info;
         }
