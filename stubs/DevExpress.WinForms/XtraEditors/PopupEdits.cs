@@ -13,8 +13,30 @@ namespace DevExpress.XtraEditors
 {
   public class PopupBaseEdit : ButtonEdit
   {
-    private ToolStripDropDown dropDown;
+    private PopupDropDown dropDown;
     private bool accepted;
+
+    /// <summary>The drop-down. Shown, it holds the keyboard (Mono sends every key to it until it is dismissed):
+    /// it leaves the keys to its control (the list moves, Enter chooses) and Escape cancels; choosing or
+    /// cancelling is a click on its item, which ends that hold before it closes.</summary>
+    private class PopupDropDown : ToolStripDropDown
+    {
+      private readonly PopupBaseEdit edit;
+      public PopupDropDown(PopupBaseEdit edit) { this.edit = edit; }
+
+      protected override bool ProcessDialogKey(Keys keyData)
+      {
+        if (keyData != Keys.Escape) return false;
+        edit.ClosePopup(false);
+        return true;
+      }
+
+      public void CloseChosen()
+      {
+        OnItemClicked(new ToolStripItemClickedEventArgs(Items[0]));
+        Close(ToolStripDropDownCloseReason.ItemClicked);
+      }
+    }
 
     public override string EditorTypeName { get { return "PopupBaseEdit"; } }
     public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
@@ -42,7 +64,7 @@ namespace DevExpress.XtraEditors
       var host = new ToolStripControlHost(popup);
       host.Margin = Padding.Empty; host.Padding = Padding.Empty; host.AutoSize = false; host.Size = popup.Size;
       host.Font = popup.Font; // the drop-down's own font would enlarge the popup's rows beyond the size set
-      dropDown = new ToolStripDropDown();
+      dropDown = new PopupDropDown(this);
       dropDown.Padding = Padding.Empty;
       dropDown.Items.Add(host);
       dropDown.Closed += (s, e) => FinishPopup(popup);
@@ -53,7 +75,14 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Closes the drop-down; the chosen value is taken when accept is true.</summary>
-    public void ClosePopup(bool accept) { accepted = accept; if (dropDown != null) dropDown.Close(); }
+    public void ClosePopup(bool accept)
+    {
+      accepted = accept;
+      if (dropDown == null) return;
+      bool chosenInside = dropDown.ContainsFocus;
+      dropDown.CloseChosen();
+      if (chosenInside) Focus(); // the keyboard goes back to the editor, not to the hidden drop-down
+    }
     public void ClosePopup() { ClosePopup(true); }
     public void CancelPopup() { ClosePopup(false); }
 
@@ -96,7 +125,12 @@ namespace DevExpress.XtraEditors
       list.Size = new Size(Math.Max(Width, 80), rows * list.ItemHeight + 4);
       list.SelectedItem = selected;
       list.MouseClick += (s, e) => { if (list.IndexFromPoint(e.Location) >= 0) ClosePopup(true); };
-      list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) ClosePopup(true); else if (e.KeyCode == Keys.Escape) ClosePopup(false); };
+      list.KeyDown += (s, e) =>
+      {
+        if (e.KeyCode == Keys.Enter) ClosePopup(true);
+        else if (e.KeyCode == Keys.Escape) ClosePopup(false);
+        else if ((e.KeyCode == Keys.Down || e.KeyCode == Keys.Up) && list.SelectedIndex < 0 && list.Items.Count > 0) list.SelectedIndex = 0; // Mono's list only focuses the first
+      };
       return list;
     }
   }
