@@ -141,6 +141,34 @@ VALUES (@id, @domainLoginName, @domainAttribute, @bravavelAttribute)");
     }
 
     /// <summary>
+    /// Konfigurace uzivatele (jeho parametry v UzivatelConfig) nebo globalni konfigurace (v GlobalniKonfiguraceConfig), prvek "Konfigurace".
+    /// </summary>
+    public class KonfiguraceServerDataPack : CoreServerDataPack
+    {
+        public override string PrvekAlias { get { return "Konfigurace"; } }
+
+        public override void LoadData()
+        {
+            Data = ParentRecord is Uzivatel ? new UzivatelService(dataAccess).GetUserConfig((Uzivatel)ParentRecord)
+                : new GlobalniKonfiguraceService(dataAccess).GetUserConfig((GlobalniKonfigurace)ParentRecord);
+        }
+
+        public override void Save(BaseDataAccess dataAccess, Guid idZmenil)
+        {
+            foreach (KeyValuePair<string, string> item in ((UserConfig)Data).Values)
+            {
+                DbCommand command = ParentRecord is Uzivatel ? dataAccess.CreateCommandProc("proc_UzivatelConfigUlozit")
+                    : dataAccess.CreateCommandText(@"INSERT INTO GlobalniKonfiguraceConfig (ID_GlobalniKonfigurace, Parameter, Value) VALUES (@qIdUzivatel, @sParameter, @sValue)
+ON DUPLICATE KEY UPDATE Value = @sValue");
+                dataAccess.CreateParameter(command, "qIdUzivatel", BaseDbType.Guid, ParameterDirection.Input, false, ParentRecord.IdRecord);
+                dataAccess.CreateParameterString(command, "sParameter", BaseDbType.String, 100, ParameterDirection.Input, false, item.Key);
+                dataAccess.CreateParameterString(command, "sValue", BaseDbType.String, 4000, ParameterDirection.Input, true, item.Value);
+                dataAccess.ExecuteNonQuery(command);
+            }
+        }
+    }
+
+    /// <summary>
     /// Prava k agendam primo prirazena roli nebo uzivateli (prvek "AgendaPravo").
     /// </summary>
     public class AgendaPravoServerDataPack : CoreServerDataPack

@@ -107,12 +107,26 @@ RETURN COALESCE((SELECT u.Jmeno FROM Uzivatel u WHERE u.ID_Uzivatel = qId),
 	ID_Zmenil CHAR(36) NOT NULL,
 	CasZmeny datetime(3) NOT NULL,
 	PRIMARY KEY (ID_Objekt, KeyField))" },
+            // vysledny stav: pravo prima hodnota, prvek viditelnost shodna s editovatelnosti; agenda z prav a prvku,
+            // skupina z agend (jako AgendaPravoControl.SetResultState: neurceny podrizeny nebo smes null, zadny povoleny false)
             new[] { "proc_AgendaPravoRoleSelectByIDList", @"CREATE PROCEDURE proc_AgendaPravoRoleSelectByIDList(IN sSeznamRoli LONGTEXT)
-SELECT s.KeyField, s.ParentField, s.ColumnAlias, s.ImageIndex AS Imageindex, s.Sort, s.IsPrvek, s.IsPravo, s.IsAgenda, s.IsSkupina, s.IdSkupina,
-	s.IdAgenda, s.IdPravoTyp, s.IdPrvek, s.Zavislost, MAX(p.OptionDirect) AS ResultState, MAX(p.OptionDirect) AS OptionDirect,
+WITH v AS (SELECT s.KeyField, s.ParentField, s.ColumnAlias, s.ImageIndex, s.Sort, s.IsPrvek, s.IsPravo, s.IsAgenda, s.IsSkupina, s.IdSkupina,
+	s.IdAgenda, s.IdPravoTyp, s.IdPrvek, s.Zavislost, MAX(p.OptionDirect) AS OptionDirect,
 	MAX(p.EditableDirect) AS EditableDirect, MAX(p.VisibleDirect) AS VisibleDirect
 FROM AgendaStrom s LEFT JOIN AgendaPravo p ON p.KeyField = s.KeyField AND LOCATE(p.ID_Objekt, sSeznamRoli) > 0
-GROUP BY s.KeyField ORDER BY s.Sort" },
+GROUP BY s.KeyField),
+st AS (SELECT v.*, CASE WHEN v.IsPravo = 1 THEN v.OptionDirect WHEN v.IsPrvek = 1 AND v.VisibleDirect = v.EditableDirect THEN v.VisibleDirect END AS Stav FROM v),
+ag AS (SELECT a.KeyField, a.IdSkupina, CASE WHEN SUM(c.KeyField IS NOT NULL AND c.Stav IS NULL) > 0 THEN NULL WHEN COALESCE(SUM(c.Stav), 0) = 0 THEN 0
+	WHEN SUM(c.Stav) = COUNT(c.KeyField) THEN 1 END AS Stav
+FROM st a LEFT JOIN st c ON (c.IsPravo = 1 OR c.IsPrvek = 1) AND c.IdAgenda = a.IdAgenda WHERE a.IsAgenda = 1 GROUP BY a.KeyField, a.IdSkupina),
+sk AS (SELECT g.KeyField, CASE WHEN SUM(c.KeyField IS NOT NULL AND c.Stav IS NULL) > 0 THEN NULL WHEN COALESCE(SUM(c.Stav), 0) = 0 THEN 0
+	WHEN SUM(c.Stav) = COUNT(c.KeyField) THEN 1 END AS Stav
+FROM st g LEFT JOIN ag c ON c.IdSkupina = g.IdSkupina WHERE g.IsSkupina = 1 GROUP BY g.KeyField)
+SELECT st.KeyField, st.ParentField, st.ColumnAlias, st.ImageIndex AS Imageindex, st.Sort, st.IsPrvek, st.IsPravo, st.IsAgenda, st.IsSkupina, st.IdSkupina,
+	st.IdAgenda, st.IdPravoTyp, st.IdPrvek, st.Zavislost, CASE WHEN st.IsAgenda = 1 THEN ag.Stav WHEN st.IsSkupina = 1 THEN sk.Stav ELSE st.Stav END AS ResultState,
+	st.OptionDirect, st.EditableDirect, st.VisibleDirect
+FROM st LEFT JOIN ag ON ag.KeyField = st.KeyField LEFT JOIN sk ON sk.KeyField = st.KeyField
+ORDER BY st.Sort" },
             new[] { "proc_AgendaPrvekConfigSelectList", @"CREATE PROCEDURE proc_AgendaPrvekConfigSelectList(IN qIdUzivatel CHAR(36), IN bHistory BOOLEAN, IN qIdGlobalniKonfigurace CHAR(36))
 SELECT s.KeyField, s.ParentField, s.ColumnAlias, s.ImageIndex, s.Sort, s.IsPrvek, s.IsAgenda, s.IsSkupina, s.IdSkupina, s.IdAgenda, s.IdPrvek,
 	s.RequireSystem, us.Definice AS UzivSloupecDefinice, us.NazevUzivatel AS UzivSloupecCaption, s.CheckDuplicity, s.RequireCustom
@@ -199,9 +213,9 @@ WHERE l.ID_GlobalniKonfigurace = IF(bHistory, (SELECT h.ID_GlobalniKonfigurace F
                 Zalozit(objekt[0], objekt[1]);
             }
 
-            AgendaStromZalozit("Core", 2, "Uzivatel Jmeno Login Password PasswordCheck Overovani_NT PlatnostOd PlatnostDo Poznamka AutoLogin Blokace CasZmeny sRole AgendaPravo UzivatelOsoba ObjektPravoOsoba ObjektPravoVozidlo",
+            AgendaStromZalozit("Core", 2, "Uzivatel Jmeno Login Password PasswordCheck Overovani_NT PlatnostOd PlatnostDo Poznamka AutoLogin Blokace CasZmeny sRole AgendaPravo UzivatelOsoba ObjektPravoOsoba ObjektPravoVozidlo Konfigurace",
                 "Role Nazev PlatnostOd PlatnostDo Poznamka CasZmeny sUzivatele AgendaPravo ObjektPravoOsoba ObjektPravoVozidlo", "Zurnal Operace Oblast PopisZaznam CasZmeny",
-                "TiskovaSestava Nazev Agenda Definice Poznamka CasZmeny", "GlobalniKonfigurace DBVerze CasZmeny GlobalConfigSystem",
+                "TiskovaSestava Nazev Agenda Definice Poznamka CasZmeny", "GlobalniKonfigurace DBVerze CasZmeny GlobalConfigSystem Konfigurace Licence",
                 "UzivatelskySloupec Agenda Externi NazevSystem NazevUzivatel Definice Poznamka CasZmeny");
 
             if (novaTabulkaUzivatel)

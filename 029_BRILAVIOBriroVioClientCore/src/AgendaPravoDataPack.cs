@@ -8,8 +8,8 @@ namespace BRILAVIO.BriroVio.Client.Core
     /// </summary>
     public enum AgendaPravoOption
     {
-        TreeRole = 1,
-        Tree = 2
+        Tree = 1,
+        TreeRole = 3
     }
 
     /// <summary>

@@ -38,14 +38,26 @@ namespace BRILAVIO.BriroVio.Client.Global
 
         public int GridPageSize { get { return GetInt("GridPageSize", 20); } set { Set("GridPageSize", value.ToString(CultureInfo.InvariantCulture)); } }
         public NavigatorAgendaLastSortType NavigatorAgendaLastSort { get { return (NavigatorAgendaLastSortType)GetInt("NavigatorAgendaLastSort", (int)NavigatorAgendaLastSortType.TimeDown); } set { Set("NavigatorAgendaLastSort", ((int)value).ToString(CultureInfo.InvariantCulture)); } }
+        /// <summary>
+        /// NavigatorAgendaLastSort jako číslo (hodnota položky výběru v editoru konfigurace).
+        /// </summary>
+        public int NavigatorAgendaLastSortINT { get { return (int)NavigatorAgendaLastSort; } set { NavigatorAgendaLastSort = (NavigatorAgendaLastSortType)value; } }
         public int NavigatorAgendaLastCount { get { return GetInt("NavigatorAgendaLastCount", 10); } set { Set("NavigatorAgendaLastCount", value.ToString(CultureInfo.InvariantCulture)); } }
         public bool HSCardProgramming { get { return GetBool("HSCardProgramming"); } set { Set("HSCardProgramming", value.ToString()); } }
         public bool SaveChangesIgnore { get { return GetBool("SaveChangesIgnore"); } set { Set("SaveChangesIgnore", value.ToString()); } }
         public bool BehaviourESC { get { return GetBool("BehaviourESC"); } set { Set("BehaviourESC", value.ToString()); } }
+        public bool BehaviourMultiAgenda { get { return GetBool("BehaviourMultiAgenda"); } set { Set("BehaviourMultiAgenda", value.ToString()); } }
         public string ShowNavig { get { return Get("ShowNavig"); } set { Set("ShowNavig", value); } }
-        public string Skin { get { return Get("Skin"); } set { Set("Skin", value); } }
+        /// <summary>
+        /// Vzhled (téma); bez uloženého ten, s nímž klient startuje. Web z něj bere téma stránek (App_Themes).
+        /// </summary>
+        public string Skin { get { return Get("Skin") ?? "Black"; } set { Set("Skin", value); } }
         public string NavigLayout { get { return Get("NavigLayout"); } set { Set("NavigLayout", value); } }
         public ApplicationLanguage Language { get { return (ApplicationLanguage)GetInt("Language", (int)ApplicationLanguage.Czech); } set { Set("Language", ((int)value).ToString(CultureInfo.InvariantCulture)); } }
+        /// <summary>
+        /// Language jako číslo (hodnota položky výběru v editoru konfigurace).
+        /// </summary>
+        public int LanguageINT { get { return (int)Language; } set { Language = (ApplicationLanguage)value; } }
         /// <summary>
         /// Jméno kultury jazyka (web ho ukládá do cookie ACulture a Global.asax z něj tvoří CultureInfo).
         /// </summary>
@@ -91,7 +103,7 @@ namespace BRILAVIO.BriroVio.Client.Global
         }
 
         /// <summary>
-        /// Barva se ukládá jako ARGB číslo.
+        /// Barva se ukládá jako ARGB číslo; prázdná barva (Color.Empty) jako chybějící hodnota.
         /// </summary>
         private Color GetColor(string parameter)
         {
@@ -101,7 +113,7 @@ namespace BRILAVIO.BriroVio.Client.Global
 
         private void SetColor(string parameter, Color value)
         {
-            Set(parameter, value.ToArgb().ToString(CultureInfo.InvariantCulture));
+            Set(parameter, value.IsEmpty ? null : value.ToArgb().ToString(CultureInfo.InvariantCulture));
         }
     }
 }

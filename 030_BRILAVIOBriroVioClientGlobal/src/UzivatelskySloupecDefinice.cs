@@ -37,7 +37,7 @@ namespace BRILAVIO.BriroVio.Client.Global
         private int comboMaxLength;
         private string comboMask;
         private bool comboTextEditor;
-        private UzivatelskySloupecEditorType editorType;
+        private UzivatelskySloupecEditorType editorType = UzivatelskySloupecEditorType.Text;
         private string editorDataType;
         private bool externi;
         private string externiSelect;

@@ -52,6 +52,12 @@ namespace BriroVio.Tests
             Assert.Equal("5:Vrátní:Vrátní:1,3,4", fixture.Worker.JournalRestore());
         }
 
+        [ServerBaseTests.DbFact]
+        public void KonfiguracePackSavedWithTheUserAndTheGlobalConfigurationIsReadBack()
+        {
+            Assert.Equal("0:Skin A:2,0:Skin B:0", fixture.Worker.KonfiguraceSave());
+        }
+
         private static string R(ExecRecordResult result)
         {
             return ((int)result).ToString();
@@ -153,6 +159,29 @@ namespace BriroVio.Tests
                 roleService.RestoreRecord(role.IdRecord, admin, out restoreResult, out subItems);
                 result.Add(restored + ":" + (int)restoreResult);
                 return result.ToArray();
+            }
+
+            /// <summary>
+            /// The "Konfigurace" pack (as the edit form sends it) of the admin user and of the global configuration.
+            /// </summary>
+            public string KonfiguraceSave()
+            {
+                UzivatelService uzivatelService = new UzivatelService();
+                Uzivatel uzivatel = uzivatelService.Get(admin, admin, false);
+                UserConfig config = new UserConfig { Skin = "Skin A", NavigatorAgendaLastSortINT = 2 };
+                uzivatel.AddEmbeddedDataPack(new KonfiguraceDataPack { ParentRecord = uzivatel, Data = config });
+                string result = Exec(uzivatelService.ExecRecord, uzivatel, ExecRecordType.Update);
+                config = uzivatelService.GetUserConfig(uzivatelService.Get(admin, admin, false));
+                result += ":" + config.Skin + ":" + (int)config.NavigatorAgendaLastSort;
+
+                GlobalniKonfiguraceService globalService = new GlobalniKonfiguraceService();
+                Guid idGlobalni = new Guid("11111111-1111-1111-1111-111111111111");
+                GlobalniKonfigurace globalni = globalService.Get(idGlobalni, admin, false);
+                config = new UserConfig { Skin = "Skin B", LanguageINT = 0 };
+                globalni.AddEmbeddedDataPack(new KonfiguraceDataPack { ParentRecord = globalni, Data = config });
+                result += "," + Exec(globalService.ExecRecord, globalni, ExecRecordType.Update);
+                config = globalService.GetUserConfig(globalService.Get(idGlobalni, admin, false));
+                return result + ":" + config.Skin + ":" + (int)config.Language;
             }
 
             public string JournalRestore()

@@ -48,5 +48,34 @@ namespace BriroVio.Tests
             Assert.Equal(1, grid.RowCount);
             Assert.Equal(pravo.GetCaption(), grid.GetRowCellDisplayText(0, grid.Columns[0]));
         }
+
+        [Fact]
+        public void AgendaPravoControl_ARightSetInTheGridIsStoredDirectAndTheAgendaAndGroupFollow()
+        {
+            AgendaPravoItem skupina = new AgendaPravoItem("S1", null, null, 0, 1, false, false, false, true, 1, null, null, null, null, null, null);
+            AgendaPravoItem agenda = new AgendaPravoItem("A1", "S1", null, 0, 1, false, false, true, false, 1, (int)KodAgenda.Role, null, null, null, null, null);
+            AgendaPravoItem cist = new AgendaPravoItem("P1", "A1", null, 0, 1, false, true, false, false, 1, (int)KodAgenda.Role, 1, null, null, null, null);
+            AgendaPravoItem zapis = new AgendaPravoItem("P2", "A1", null, 0, 2, false, true, false, false, 1, (int)KodAgenda.Role, 2, null, null, null, null);
+            AgendaPravoControl control = new AgendaPravoControl { Agenda = KodAgenda.Role };
+            control.Data = new List<AgendaPravoItem> { skupina, agenda, cist, zapis };
+            var tree = (DevExpress.XtraTreeList.TreeList)typeof(AgendaPravoControl).GetField("trlAgenda", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            var grid = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(AgendaPravoControl).GetField("gdvPA", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            tree.FocusedNode = tree.FindNodeByKeyID("A1");
+            var value = grid.Columns.ColumnByFieldName("OptionResult");
+
+            grid.SetRowCellValue(grid.GetRowHandle(0), value, 1);
+            grid.SetRowCellValue(grid.GetRowHandle(1), value, 1);
+            Assert.True(zapis.OptionDirect);
+            Assert.True(agenda.ResultState);
+            Assert.True(skupina.ResultState);
+
+            grid.SetRowCellValue(grid.GetRowHandle(1), value, 0);
+            Assert.False(zapis.OptionDirect);
+            Assert.Equal(0, grid.GetRowCellValue(grid.GetRowHandle(1), value));
+            Assert.Null(agenda.ResultState);
+
+            grid.SetRowCellValue(grid.GetRowHandle(1), value, 2);
+            Assert.Null(zapis.OptionDirect);
+        }
     }
 }

@@ -95,7 +95,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Sets the value; updateDisplay false keeps the text that the user is typing.</summary>
     protected virtual void SetEditValue(object value, bool updateDisplay)
     {
-      if (Equals(fEditValue, value))
+      if (Equals(fEditValue, value) || (fEditValue == null || fEditValue is DBNull) && (value == null || value is DBNull))
       {
         if (updateDisplay) UpdateDisplay();
         return;

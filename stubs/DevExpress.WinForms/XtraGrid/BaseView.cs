@@ -12,6 +12,9 @@ using System.Windows.Forms;
 using System.Xml;
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Base
@@ -547,6 +550,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (value == null || value is DBNull) return string.Empty;
             string format = column == null ? null : column.DisplayFormat.FormatString;
             if (!string.IsNullOrEmpty(format) && format.Contains("{0")) return string.Format(CultureInfo.CurrentCulture, format, value);
+            // An image standing alone (centred glyph) shows its item's value: the stand-in's images are blank placeholders.
+            RepositoryItemImageComboBox combo = column == null ? null : column.ColumnEdit as RepositoryItemImageComboBox;
+            if (combo != null && combo.GlyphAlignment == HorzAlignment.Center && combo.Items.GetItem(value) != null) return Convert.ToString(value, CultureInfo.CurrentCulture);
             // A cell with its own editor shows that editor's text (e.g. a combo item's description).
             if (column != null && column.ColumnEdit != null) return column.ColumnEdit.GetDisplayText(string.IsNullOrEmpty(format) ? null : column.DisplayFormat, value);
             if (column != null && !string.IsNullOrEmpty(format) && column.DisplayFormat.FormatType == FormatType.None && value is IFormattable)
@@ -641,9 +647,42 @@ namespace DevExpress.XtraGrid.Views.Base
         #endregion
 
         #region editing
-        public Control ActiveEditor { get { return Table == null ? null : Table.EditingControl; } }
-        public bool PostEditor() { if (Table != null && Table.IsCurrentCellInEditMode) return Table.CommitEdit(DataGridViewDataErrorContexts.Commit); return true; }
-        public void CloseEditor() { PostEditor(); if (Table != null) Table.EndEdit(); }
+        private BaseEdit cellEditor;
+
+        /// <summary>The open editor: an image combo opened by a click on its cell, else the table's editing control.</summary>
+        public Control ActiveEditor { get { return cellEditor != null ? cellEditor : Table == null ? null : Table.EditingControl; } }
+        public bool PostEditor()
+        {
+            if (cellEditor != null)
+            {
+                if (!Equals(GetFocusedRowCellValue(focusedColumn), cellEditor.EditValue)) SetRowCellValue(focusedRowHandle, focusedColumn, cellEditor.EditValue);
+                return true;
+            }
+            if (Table != null && Table.IsCurrentCellInEditMode) return Table.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            return true;
+        }
+        public void CloseEditor() { PostEditor(); cellEditor = null; if (Table != null) Table.EndEdit(); }
+
+        /// <summary>
+        /// A click on an editable cell whose image combo cycles on a click: its editor opens with the cell's value
+        /// (ShowingEditor may cancel, ShownEditor may change its items), moves to the next item and closes; the value
+        /// is posted to the row (at once where the editor's change handler posts it, else on closing).
+        /// </summary>
+        internal void CellClicked(int rowHandle, GridColumn column)
+        {
+            RepositoryItemImageComboBox combo = column.ColumnEdit as RepositoryItemImageComboBox;
+            if (combo == null || !combo.CycleOnSingleClick || !OptionsBehavior.Editable || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly) return;
+            FocusedRowHandle = rowHandle;
+            FocusedColumn = column;
+            if (focusedRowHandle != rowHandle || !RaiseShowingEditor()) return;
+            ImageComboBoxEdit editor = (ImageComboBoxEdit)combo.CreateEditor();
+            editor.ShowValue(GetRowCellValue(rowHandle, column));
+            cellEditor = editor;
+            RaiseShownEditor();
+            ImageComboBoxItemCollection items = editor.Properties.Items;
+            if (items.Count > 0) editor.EditValue = items[(items.IndexOf(items.GetItem(editor.EditValue)) + 1) % items.Count].Value;
+            CloseEditor();
+        }
         public void HideEditor() { if (Table != null) Table.CancelEdit(); }
         public void ShowEditor() { if (Table != null) Table.BeginEdit(true); }
         public bool UpdateCurrentRow()

@@ -86,6 +86,7 @@ namespace DevExpress.XtraGrid
             table.SelectionChanged += Table_SelectionChanged;
             table.ColumnHeaderMouseClick += Table_ColumnHeaderMouseClick;
             table.CellBeginEdit += Table_CellBeginEdit;
+            table.CellMouseClick += (s, e) => { ColumnView v = View; GridColumn c = ColumnAt(e.ColumnIndex); if (v != null && c != null && e.RowIndex >= 0 && e.Button == MouseButtons.Left) v.CellClicked(e.RowIndex, c); };
             table.EditingControlShowing += (s, e) => { ColumnView v = View; if (v != null) v.RaiseShownEditor(); };
             table.CurrentCellDirtyStateChanged += (s, e) => { if (table.CurrentCell is DataGridViewCheckBoxCell) table.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             table.DataError += (s, e) => { e.ThrowException = false; };
@@ -297,6 +298,9 @@ namespace DevExpress.XtraGrid
         private void Table_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             ColumnView v = View;
+            // An image combo cell is no text: its editor opens on a click (ColumnView.CellClicked).
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            if (c != null && c.ColumnEdit is RepositoryItemImageComboBox) { e.Cancel = true; return; }
             if (v != null && !v.RaiseShowingEditor()) e.Cancel = true;
         }
 

@@ -108,6 +108,7 @@ namespace DevExpress.XtraLayout
     {
       if (control == null) return;
       Visible = true;
+      var o = Owner; if (o != null && control.Parent != o) o.Controls.Add(control);
       if (Shown != null) Shown(this, EventArgs.Empty);
       Rectangle c = b;
       if (TextVisible && Text.Length > 0)
