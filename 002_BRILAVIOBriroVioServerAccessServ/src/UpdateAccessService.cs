@@ -394,7 +394,7 @@ FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel JOIN PravoPristup
             // datové balíčky přístupu u agend modulů Base a Core
             AgendaPrvkyPridat("Access", "Osoba OsobaBiometrie ObjektIdentifikator PristupPravoObjekt PodminenePruchody SoucasnePruchody",
                 "Vozidlo ObjektIdentifikator PristupPravoObjekt PodminenePruchody SoucasnePruchody", "OrganizacniStruktura PristupPravoObjekt PodminenePruchody",
-                "Uzivatel PristupPravoHW", "Role PristupPravoHW");
+                "Uzivatel PristupPravoHW", "Role PristupPravoHW", "GlobalniKonfigurace GlobalConfigAccess");
             foreach (string[] objekt in messenger)
             {
                 Zalozit(objekt[0], objekt[1]);
