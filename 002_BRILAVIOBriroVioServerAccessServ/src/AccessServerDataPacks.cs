@@ -417,8 +417,6 @@ FROM HwStrukturaStrom h LEFT JOIN ZonaPristup z ON z.ID_HwStruktura = h.ID_HwStr
                 Guid? idGlobalni = r.Get<Guid?>("ID_GlobalniHlaseni");
                 HlaseniPolozka item = new HlaseniPolozka(r.Get<int>("Klavesa"), r.Get<int>("Typ"), r.Get<string>("Popis"),
                     idGlobalni.HasValue ? new GlobalniHlaseniService().Get(idGlobalni.Value, Guid.Empty, false) : null);
-                item.Zarovnani = (HlaseniPolozkaZarovnani)r.Get<int>("Zarovnani");
-                item.Smer = (HlaseniPolozkaSmer)r.Get<int>("Smer");
                 item.Changed = false;
                 list.Add(item);
             }, "id", ParentRecord.IdRecordForDataLoad);

@@ -77,6 +77,12 @@ namespace BriroVio.Tests
             Assert.Equal(new[] { "10:Vstup", "11:Stahování" }, fixture.Worker.TimeModeLists());
         }
 
+        [ServerBaseTests.DbFact]
+        public void AMessageItemKeepsItsTypeWhenTheMessageIsSaved()
+        {
+            Assert.Equal("1:1", fixture.Worker.MessageItemType());
+        }
+
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_access", "AccessServiceTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
@@ -283,6 +289,21 @@ VALUES (@id, 'P-1', '', 'P-1', 0, 1, 0, 0, @drzitel, @zmenil, NOW(3))", "id", id
                 ObjektIdentifikator karty = new AccessBaseService().GetObjektIdentifikator(osoba);
                 result.Add(karty.IdentifikatoryPrirazene.Count + ":" + string.Join(",", new PristupPravoService().GetPristupPravo(karty.IdentifikatoryPrirazene[0]).Where(i => i.IdRecord == dvere).Select(i => i.Nazev + ":" + (i.OptionAccess + 1))));
                 return result.ToArray();
+            }
+
+            /// <summary>
+            /// A message item whose one type (key 1: alignment to the right) was put in by SQL, read and saved with its message as the edit form does.
+            /// </summary>
+            public string MessageItemType()
+            {
+                HlaseniService service = new HlaseniService();
+                Hlaseni hlaseni = new Hlaseni(Guid.NewGuid()) { Nazev = "Typ" };
+                Exec(service.ExecRecord, hlaseni, ExecRecordType.Insert);
+                Sql("INSERT INTO HlaseniPolozka (ID_Hlaseni, Klavesa, Typ, Popis, Zarovnani, Smer) VALUES (@id, 1, 1, 'Vpravo', 1, 0)", "id", hlaseni.IdRecord);
+                hlaseni = service.Get(hlaseni.IdRecord, admin, false);
+                Pack<HlaseniPolozkaDataPack>(hlaseni, service.GetPolozky(hlaseni));
+                Exec(service.ExecRecord, hlaseni, ExecRecordType.Update);
+                return string.Join(",", service.GetPolozky(service.Get(hlaseni.IdRecord, admin, false)).Select(p => p.Klavesa + ":" + (int)p.Zarovnani));
             }
 
             public string[] Passes()
