@@ -45,7 +45,18 @@ namespace DevExpress.XtraEditors
     protected object fEditValue, fOldEditValue;
     private bool isModified;
 
-    public BaseEdit() { SetStyle(ControlStyles.Selectable, true); Size = new Size(100, 20); }
+    public BaseEdit()
+    {
+      SetStyle(ControlStyles.Selectable, true); Size = new Size(100, 20);
+      // An empty editor gives its bound property null: Mono's binding would write DBNull, which no object property takes.
+      DataBindings.CollectionChanged += (s, e) =>
+      {
+        var b = e.Element as Binding;
+        if (e.Action != CollectionChangeAction.Add || b == null || b.PropertyName != "EditValue") return;
+        b.DataSourceNullValue = null;
+        b.Parse += (o, a) => { if (a.Value == DBNull.Value) a.Value = null; };
+      };
+    }
 
     public event EventHandler EditValueChanged;
     public event ChangingEventHandler EditValueChanging;
