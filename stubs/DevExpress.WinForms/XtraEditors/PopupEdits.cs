@@ -204,6 +204,13 @@ namespace DevExpress.XtraEditors
     public new ImageComboBoxItem SelectedItem { get { return (ImageComboBoxItem)base.SelectedItem; } set { base.SelectedItem = value; } }
     protected override object ItemValue(object item) { var i = item as ImageComboBoxItem; return i != null ? i.Value : item; }
     protected override string FormatValue(object value) { return Properties.GetDisplayText(Properties.DisplayFormat, value); }
+
+    /// <summary>A click on a cycling cell: the value moves on to the next item (from the last to the first).</summary>
+    internal void SelectNextItem()
+    {
+      ImageComboBoxItemCollection items = Properties.Items;
+      if (items.Count > 0) EditValue = items[(items.IndexOf(items.GetItem(EditValue)) + 1) % items.Count].Value;
+    }
   }
 
   /// <summary>A lookup: the drop-down lists the rows of DataSource in Columns; the value is the row's ValueMember.</summary>

@@ -13,7 +13,6 @@ using System.Xml;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 
@@ -679,8 +678,7 @@ namespace DevExpress.XtraGrid.Views.Base
             editor.ShowValue(GetRowCellValue(rowHandle, column));
             cellEditor = editor;
             RaiseShownEditor();
-            ImageComboBoxItemCollection items = editor.Properties.Items;
-            if (items.Count > 0) editor.EditValue = items[(items.IndexOf(items.GetItem(editor.EditValue)) + 1) % items.Count].Value;
+            editor.SelectNextItem();
             CloseEditor();
         }
         public void HideEditor() { if (Table != null) Table.CancelEdit(); }

@@ -893,11 +893,7 @@ namespace DevExpress.XtraTreeList
             ShowEditor();
             ImageComboBoxEdit combo = activeEditor as ImageComboBoxEdit;
             RepositoryItemImageComboBox comboItem = CellEdit(hit.Node, hit.Column) as RepositoryItemImageComboBox;
-            if (combo != null && comboItem != null && comboItem.CycleOnSingleClick && combo.Properties.Items.Count > 0)
-            {
-                ImageComboBoxItemCollection items = combo.Properties.Items;
-                combo.EditValue = items[(items.IndexOf(items.GetItem(combo.EditValue)) + 1) % items.Count].Value;
-            }
+            if (combo != null && comboItem != null && comboItem.CycleOnSingleClick) combo.SelectNextItem();
             CheckEdit check = activeEditor as CheckEdit;
             if (check != null) check.Checked = !check.Checked;
             CloseEditor();
