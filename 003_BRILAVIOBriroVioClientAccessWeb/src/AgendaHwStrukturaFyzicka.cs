@@ -189,7 +189,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
         /// The id is tried against three other screens in order: SpravceZarizeni, then
         /// KomunikacniLinka, then AdresovyBod. The first screen that returns a record gives the ida
         /// code in the link. Each miss costs one service call, and null means none of them knew the
-        /// id. urlBack goes into the query string as given.
+        /// id. The link is that screen's own edit link.
         /// </summary>
         public override string UrlShowEditRecord(Guid id, string urlBack, Guid idUser)
         {
@@ -214,11 +214,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
                 return null;
             }
 
-            return string.Format("~/edit.aspx?ida={0}&idr={1}&redir={2}",
-                 (int)agenda.KodAgenda,
-                 id,
-                 urlBack
-                );
+            return agenda.UrlShowEditRecord(id, urlBack, idUser);
         }
     }
 }

@@ -66,13 +66,12 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb
 
     public override string UrlShowEditRecord(System.Guid id, string urlBack, System.Guid idUser)
     {
-      // The editor control path is URL-encoded because it is passed as a query value; urlBack is
-      // inserted as given, so callers must pass it already encoded.
+      // The editor control path and urlBack are URL-encoded because they are passed as query values.
       return string.Format(
-        "~/edit.aspx?ida={0}&idr={1}&redir={2}&ctrl={3}",
+        "~/EditPage.aspx?ida={0}&idr={1}&redir={2}&ctrl={3}",
         (int)KodAgenda,
         id,
-        urlBack,
+        System.Web.HttpUtility.UrlEncode(urlBack),
         System.Web.HttpContext.Current.Server.UrlEncode(BaseWeb.Controls.CinnostCtrl.PathOfASCX));
     }
 

@@ -615,7 +615,11 @@ namespace DevExpress.Web.ASPxEditors
 
 		public event EventHandler CheckedChanged { add { ValueChanged += value; } remove { ValueChanged -= value; } }
 
-		public string Text { get; set; }
+		public string Text
+		{
+			get { return (string)ViewState["Text"]; }
+			set { ViewState["Text"] = value; }
+		}
 
 		public bool Checked
 		{
@@ -724,7 +728,11 @@ namespace DevExpress.Web.ASPxEditors
 
 		public event EventHandler Click;
 
-		public string Text { get; set; }
+		public string Text
+		{
+			get { return (string)ViewState["Text"]; }
+			set { ViewState["Text"] = value; }
+		}
 		public bool AutoPostBack { get; set; } = true;
 		public bool UseSubmitBehavior { get; set; } = true;
 		public bool CausesValidation { get; set; } = true;

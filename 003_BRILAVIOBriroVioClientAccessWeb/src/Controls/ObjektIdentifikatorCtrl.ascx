@@ -3,6 +3,7 @@
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxGridView" TagPrefix="dxwgv" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxMenu" TagPrefix="dxm" %>
 <dxm:ASPxMenu ID="menuDataPack" runat="server" />
+<dxe:ASPxButton ID="btnRefreshCinnosti" runat="server" ClientInstanceName="btnRefreshCinnosti" ClientVisible="false" />
 <dxwgv:ASPxGridView ID="gridDataPack" runat="server" Width="100%">
 <Columns>
 <dxwgv:GridViewDataTextColumn Name="EvidencniCislo" FieldName="EvidencniCislo" />
@@ -15,4 +16,3 @@
 <dxwgv:GridViewDataTextColumn Name="Poznamka" FieldName="Poznamka" />
 </Columns>
 </dxwgv:ASPxGridView>
-<dxe:ASPxButton ID="btnRefreshCinnosti" runat="server" ClientInstanceName="btnRefreshCinnosti" ClientVisible="false" />

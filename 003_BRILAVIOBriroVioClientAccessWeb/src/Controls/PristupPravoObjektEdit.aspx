@@ -9,12 +9,12 @@
 <form id="form1" runat="server">
 <asp:PlaceHolder ID="phBeforeControls" runat="server" />
 <dxm:ASPxMenu ID="menuDataPack" runat="server" />
-<table>
-<tr><td><dxe:ASPxLabel ID="lblVlastni" runat="server" /></td></tr>
-<tr><td><dxe:ASPxLabel ID="lblNadrazenaUroven" runat="server" /></td></tr>
-<tr><td><dxe:ASPxLabel ID="lblSkupinySnimacu" runat="server" /></td></tr>
-<tr><td><dxe:ASPxLabel ID="lblSkupinyOpr" runat="server" /> <gwc:TransferEdit ID="transferSkupinaOpravneni" runat="server" /></td></tr>
-</table>
+<asp:MultiView ID="mltControls" runat="server">
+<asp:View ID="viVlastni" runat="server"><dxe:ASPxLabel ID="lblVlastni" runat="server" /></asp:View>
+<asp:View ID="viDleNU" runat="server"><dxe:ASPxLabel ID="lblNadrazenaUroven" runat="server" /></asp:View>
+<asp:View ID="viSkupinySnimacu" runat="server"><dxe:ASPxLabel ID="lblSkupinySnimacu" runat="server" /></asp:View>
+<asp:View ID="viSkupinyOpravneni" runat="server"><dxe:ASPxLabel ID="lblSkupinyOpr" runat="server" /> <gwc:TransferEdit ID="transferSkupinaOpravneni" runat="server" /></asp:View>
+</asp:MultiView>
 <asp:PlaceHolder ID="phGrid" runat="server" />
 <asp:PlaceHolder ID="placeAgendaList" runat="server" />
 <asp:PlaceHolder ID="phAfterControls" runat="server" />

@@ -86,7 +86,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb.Controls
 						bool groupItem = false;
 						foreach (NavigatorItem item in Navigator.Items)
 						{
-							if ((item.ViewType == NavigatorItemViewType.ASP_panel) && (item.IdGroup == group.IdGroup))
+							if (IsAspPanel(item) && (item.IdGroup == group.IdGroup))
 							{
 								groupItem = true;
 							}
@@ -104,7 +104,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb.Controls
 
 								foreach (NavigatorItem item in Navigator.Items)
 								{
-									if ((item.ViewType == NavigatorItemViewType.ASP_panel) && (item.IdGroup == group.IdGroup) && !item.LayoutSection)
+									if (IsAspPanel(item) && (item.IdGroup == group.IdGroup) && !item.LayoutSection)
 									{
 										TreeListNode childrenNode = this.treeList.AppendNode(item.Id, rootNode);
 										childrenNode["Index"] = item.Index;
@@ -156,7 +156,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb.Controls
 
 								foreach (NavigatorItem item in items)
 								{
-									if ((item.ViewType == NavigatorItemViewType.ASP_panel) && (item.IdGroup == group.IdGroup) && !item.LayoutSection)
+									if (IsAspPanel(item) && (item.IdGroup == group.IdGroup) && !item.LayoutSection)
 									{
 										TreeListNode childrenNode = this.treeList.AppendNode(item.Id);
 										childrenNode["Index"] = item.Index;
@@ -184,6 +184,16 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb.Controls
 			}
 
 			base.OnLoad(e);
+		}
+
+		/// <summary>
+		/// An agenda's list item is a web panel only where the web holds an agenda for its code;
+		/// the navigator lists the agendas of both clients.
+		/// </summary>
+		private static bool IsAspPanel(NavigatorItem item)
+		{
+			return item.ViewType == NavigatorItemViewType.ASP_panel && item.IdAgenda.HasValue
+				&& WebModuleRegister.ObjectRegister.GetAgenda((KodAgenda)item.IdAgenda.Value) != null;
 		}
 
 		private void CreateTreeList()
@@ -298,9 +308,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb.Controls
 				}
 				else
 				{
-					// Falls back to the generic agenda page when the agenda is unknown or has no
-					// URL of its own.
-					anchor.HRef = "~/agenda.aspx?ida=" + agendaID.ToString();
+					// Falls back to the agenda page when the agenda has no URL of its own.
+					anchor.HRef = "~/AgendaPage.aspx?ida=" + agendaID.ToString();
 				}
 			}
 
