@@ -195,7 +195,74 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
     }
 
     /// <summary>
-    /// Položky šablony kalendáře (záznamy agendy PolozkaSablony s ID_SablonaKalendare šablony); ukládají se ve své agendě.
+    /// Místní kalendáře osoby (tabulka OsobaMistniKalendar).
+    /// </summary>
+    public class OsobaMistniKalendarServerDataPack : VazbaServerDataPack<OsobaMistniKalendar>
+    {
+        public override string PrvekAlias { get { return "DpOsobaKalendar"; } }
+        protected override string Tabulka { get { return "OsobaMistniKalendar"; } }
+        protected override string SloupecRodic { get { return "ID_Osoba"; } }
+        protected override string SloupecPolozka { get { return "ID_MistniKalendar"; } }
+
+        protected override OsobaMistniKalendar Polozka(Guid id)
+        {
+            MistniKalendar kalendar = new MistniKalendarService().Get(id, IdUzivatel, false);
+            return kalendar == null ? null : new OsobaMistniKalendar { MistniKalendar = kalendar };
+        }
+
+        protected override Guid IdPolozky(OsobaMistniKalendar polozka)
+        {
+            return polozka.MistniKalendar.IdRecord;
+        }
+    }
+
+    /// <summary>
+    /// Šablony kalendáře osoby (tabulka OsobaSablonaKalendare).
+    /// </summary>
+    public class OsobaSablonaKalendareServerDataPack : VazbaServerDataPack<OsobaSablonaKalendare>
+    {
+        public override string PrvekAlias { get { return "DpOsobaSablonaKalendare"; } }
+        protected override string Tabulka { get { return "OsobaSablonaKalendare"; } }
+        protected override string SloupecRodic { get { return "ID_Osoba"; } }
+        protected override string SloupecPolozka { get { return "ID_SablonaKalendare"; } }
+
+        protected override OsobaSablonaKalendare Polozka(Guid id)
+        {
+            SablonaKalendare sablona = new SablonaKalendareService().Get(id, IdUzivatel, false);
+            return sablona == null ? null : new OsobaSablonaKalendare { SablonaKalendare = sablona };
+        }
+
+        protected override Guid IdPolozky(OsobaSablonaKalendare polozka)
+        {
+            return polozka.SablonaKalendare.IdRecord;
+        }
+    }
+
+    /// <summary>
+    /// Modely pracovní doby osoby (tabulka OsobaModelPracovniDoby).
+    /// </summary>
+    public class OsobaModelServerDataPack : VazbaServerDataPack<OsobaModelPracovniDoby>
+    {
+        public override string PrvekAlias { get { return "DpOsobaModelPracovniDoby"; } }
+        protected override string Tabulka { get { return "OsobaModelPracovniDoby"; } }
+        protected override string SloupecRodic { get { return "ID_Osoba"; } }
+        protected override string SloupecPolozka { get { return "ID_ModelPracovniDoby"; } }
+
+        protected override OsobaModelPracovniDoby Polozka(Guid id)
+        {
+            ModelPracovniDoby model = new ModelPracovniDobyService().Get(id, IdUzivatel, false);
+            return model == null ? null : new OsobaModelPracovniDoby { Model = model };
+        }
+
+        protected override Guid IdPolozky(OsobaModelPracovniDoby polozka)
+        {
+            return polozka.Model.IdRecord;
+        }
+    }
+
+    /// <summary>
+    /// Položky šablony kalendáře (záznamy agendy PolozkaSablony s ID_SablonaKalendare šablony); uloží se jim šablona
+    /// a pořadí, odebrané položky zůstanou bez šablony.
     /// </summary>
     public class SablonaPolozkaSablonyServerDataPack : AttendanceServerDataPack
     {
@@ -208,11 +275,18 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
 
         public override void Save(BaseDataAccess dataAccess, Guid idZmenil)
         {
+            Prikaz(dataAccess, "UPDATE PolozkaSablony SET ID_SablonaKalendare = NULL, Poradi = NULL WHERE ID_SablonaKalendare = @id", "id", ParentRecord.IdRecord);
+            foreach (PolozkaSablony polozka in (List<PolozkaSablony>)Data ?? new List<PolozkaSablony>())
+            {
+                Prikaz(dataAccess, "UPDATE PolozkaSablony SET ID_SablonaKalendare = @id, Poradi = @poradi WHERE ID_PolozkaSablony = @polozka",
+                    "id", ParentRecord.IdRecord, "poradi", polozka.Poradi, "polozka", polozka.IdRecord);
+            }
         }
     }
 
     /// <summary>
-    /// Plánované směny šablony kalendáře (záznamy agendy PlanovanaSmena); ukládají se ve své agendě.
+    /// Plánované směny šablony kalendáře (záznamy agendy PlanovanaSmena s ID_SablonaKalendare šablony); uloží se jim
+    /// šablona, odebrané směny zůstanou bez šablony.
     /// </summary>
     public class SablonaPlanovanaSmenaServerDataPack : AttendanceServerDataPack
     {
@@ -225,6 +299,11 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
 
         public override void Save(BaseDataAccess dataAccess, Guid idZmenil)
         {
+            Prikaz(dataAccess, "UPDATE PlanovanaSmena SET ID_SablonaKalendare = NULL WHERE ID_SablonaKalendare = @id", "id", ParentRecord.IdRecord);
+            foreach (PlanovanaSmena smena in (List<PlanovanaSmena>)Data ?? new List<PlanovanaSmena>())
+            {
+                Prikaz(dataAccess, "UPDATE PlanovanaSmena SET ID_SablonaKalendare = @id WHERE ID_PlanovanaSmena = @smena", "id", ParentRecord.IdRecord, "smena", smena.IdRecord);
+            }
         }
     }
 

@@ -166,10 +166,16 @@ SELECT s.ID_SpocitaneHodnoty, s.CasZmeny, s.ID_Osoba, s.ID_SeznamIntervalu, s.ID
             {
                 Zalozit(objekt[0], objekt[1]);
             }
-            // strom agend: sloupce tabulky agendy, CasZmeny a datove balicky agendy
+            // strom agend: sloupce tabulky agendy (odkaz ID_X pod vlastností záznamu, kterou čte klient), CasZmeny a datove balicky agendy
+            Dictionary<string, string> odkazy = new Dictionary<string, string> { { "Svatek|ID_MistniKalendar", "DpMistniKalendar" }, { "SablonaKalendare|ID_MistniKalendar", "DpMistniKalendar" },
+                { "Smena|ID_TypSmeny", "DPTypSmeny" }, { "PlanovanaSmena|ID_TypSmeny", "DPTypSmeny" }, { "PolozkaSablony|ID_TypSmeny", "DpTypSmeny" },
+                { "PolozkaSablony|ID_SablonaKalendare", "DpSablonaKalendare" }, { "PlanovanaSmena|ID_SablonaKalendare", "DpSablonaKalendare" }, { "PlanovanaSmena|ID_PolozkaSablony", "DpPolozkaSablony" },
+                { "PolozkaSablony|ID_MzdovaSlozka", "DpMzdovaSlozka" }, { "PlanovanaSmena|ID_MzdovaSlozka", "DpMzdovaSlozka" } };
             AgendaStromZalozit("Attendance", 4, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
-                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "Smena" ? " DpSmenaMzdovaSlozka DpModelPracovniDoby" : a[0] == "ModelPracovniDoby" ? " DpModelMzdovaSlozka DpModelSmena" : a[0] == "PolozkaSablony" ? " DpPolozkaSablonyMzdovaSlozka" : a[0] == "PlanovanaSmena" ? " DpPlanovanaSmenaMzdovaSlozka" : a[0] == "SablonaKalendare" ? " DpSablonaPolozkaSablony DpSablonaPlanovanaSmena" : a[0] == "MzdovaSlozka" ? " DpMzdovaSlozkaHlaseniPolozka" : ""))
+                .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0]).Select(s => odkazy.ContainsKey(a[0] + "|" + s) ? odkazy[a[0] + "|" + s] : s)) + " CasZmeny" + (a[0] == "Smena" ? " DpSmenaMzdovaSlozka DpModelPracovniDoby" : a[0] == "ModelPracovniDoby" ? " DpModelMzdovaSlozka DpModelSmena" : a[0] == "PolozkaSablony" ? " DpPolozkaSablonyMzdovaSlozka" : a[0] == "PlanovanaSmena" ? " DpPlanovanaSmenaMzdovaSlozka" : a[0] == "SablonaKalendare" ? " DpSablonaPolozkaSablony DpSablonaPlanovanaSmena" : a[0] == "MzdovaSlozka" ? " DpMzdovaSlozkaHlaseniPolozka" : ""))
                 .Concat(new[] { "Zamestnanec Zamestnanec CasZmeny" }).ToArray());
+            // docházkové balíky osoby (její kalendáře, šablony a modely) u agendy osob modulu Base
+            AgendaPrvkyPridat("Attendance", "Osoba DpOsobaKalendar DpOsobaSablonaKalendare DpOsobaModelPracovniDoby");
 
             // systémové mzdové složky: základní průchod (přítomnost) a přestávka
             if (noveSlozky)

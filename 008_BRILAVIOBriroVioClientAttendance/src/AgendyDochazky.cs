@@ -45,6 +45,50 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         }
 
         /// <summary>
+        /// Výběr záznamu z agendy kodAgenda (odkaz záznamu na jiný záznam).
+        /// </summary>
+        public static IEditAble CreateTransferEdit(string aliasColumn, KodAgenda kodAgenda)
+        {
+            GlobalWin.Controls.TransferEdit edit = new GlobalWin.Controls.TransferEdit();
+            edit.Name = aliasColumn;
+            edit.ListKodAgenda = new List<KodAgenda>(new KodAgenda[] { kodAgenda });
+            edit.AcceptEditAbleSettingForButtonsEnabled = true;
+            edit.AcceptEditAbleSettingForReadOnly = true;
+            edit.ButtonAgendaVisibleAlways = false;
+            edit.DrawItemImage = false;
+            edit.EnableDeleteSystem = true;
+            return edit;
+        }
+
+        /// <summary>
+        /// Datum (s časem, je-li sCasem).
+        /// </summary>
+        public static IEditAble CreateDateEdit(string aliasColumn, bool sCasem)
+        {
+            DateEdit edit = new DateEdit();
+            edit.Name = aliasColumn;
+            edit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            if (sCasem)
+            {
+                edit.Properties.DisplayFormat.FormatString = "g";
+                edit.Properties.EditFormat.FormatString = "g";
+                edit.Properties.Mask.EditMask = "g";
+            }
+            return edit;
+        }
+
+        /// <summary>
+        /// Časy směny (přesčas, ztrátový čas, přestávky) v hodinách a minutách.
+        /// </summary>
+        public static IEditAble CreateTimeSpanEdit(string aliasColumn)
+        {
+            TimeSpanEdit edit = new TimeSpanEdit();
+            edit.Name = aliasColumn;
+            edit.TimeSpanFormat = BRILAVIO.Controls.DevExpr.TimeSpanFormat.HoursMinuteSecond;
+            return edit;
+        }
+
+        /// <summary>
         /// Záznamy agendy podle id; chybu vrátí v exception místo vyhození.
         /// </summary>
         public static bool LoadEditRecords(this GlobalWin.Agenda agenda, List<Guid> idRecords, out List<EditRecord> records, out Exception exception)
@@ -120,6 +164,143 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
     }
 
     /// <summary>
+    /// Agenda svátků (KodAgenda.Svatek) nad SvatekClient: seznam, editace, mazání a obnovení záznamů.
+    /// </summary>
+    public class AgendaSvatek : GlobalWin.Agenda
+    {
+        public AgendaSvatek()
+            : base(KodAgenda.Svatek, 214, ListControlType.Grid)
+        {
+            ConstructorExtend();
+        }
+
+        protected override string GetHistoryCaption() { return ObjectRM.GetString("Agenda_HistoryCaption_Svatek"); }
+        protected override string GetPresentCaption() { return ObjectRM.GetString("Agenda_PresentCaption_Svatek"); }
+        protected override string GetPresentCaptionRecord() { return ObjectRM.GetString("Agenda_PresentCaptionRecord_Svatek"); }
+
+        protected override void DeleteById(Guid id, Guid idUzivatel) { new SvatekClient().DeleteById(id, idUzivatel); }
+        protected override void RestoreRecord(Guid idRecord, Guid idUser, out ExecRestoreRecordResult restoreResult, out List<string> subItems)
+        {
+            new SvatekClient().RestoreRecord(idRecord, idUser, out restoreResult, out subItems);
+        }
+        protected override void ExecRecord(ExecRecordRequest request, out ExecRecordResponse response) { new SvatekClient().ExecRecord(request, out response); }
+        public override EditRecord GetEditRecord(Guid id, Guid idUzivatel, bool history)
+        {
+            return GetEditRecordSpecial(new SvatekClient().GetEditRecord(id, idUzivatel, history));
+        }
+        protected override List<EditRecord> GetEditRecords(List<Guid> idRecords) { return new SvatekClient().GetEditRecords(idRecords); }
+
+        /// <summary>
+        /// Záznam řádku seznamu se načte ze služby celý.
+        /// </summary>
+        public override EditRecord GetEditRecordFromListRecord(ListRecord listRecord)
+        {
+            if (listRecord == null) return null;
+            return GetEditRecordFromListRecordExtentd(listRecord, GetEditRecord(listRecord.IdRecord, AppManager.ObjectAM.IdUser, false));
+        }
+        public override string GetRecordDescriptionFromListRecord(ListRecord listRecord)
+        {
+            return SpecialDescription(listRecord, string.Format("{0}", listRecord.GetColValue(PropertyAlias("Nazev"))));
+        }
+        public override EditRecord GetNewRecord()
+        {
+            EditRecord record = GetNewRecordSpecial(new Svatek(Guid.NewGuid()));
+            record.SetChangedFalse();
+            return record;
+        }
+        protected override object GetPropertyValue(EditRecord editRecord, string propertyName, out bool hasProperty)
+        {
+            return AgendaDochazkyHelper.GetPropertyValue(editRecord, propertyName, out hasProperty);
+        }
+        protected override IEditAble CreateControl(string aliasColumn)
+        {
+            IEditAble control;
+            switch (aliasColumn)
+            {
+                case "Datum": control = AgendaDochazkyHelper.CreateDateEdit(aliasColumn, false); break;
+                case "DpMistniKalendar": control = AgendaDochazkyHelper.CreateTransferEdit(aliasColumn, KodAgenda.MistniKalendar); break;
+                default: control = AgendaDochazkyHelper.CreateControl(aliasColumn); break;
+            }
+            return UpdateControlSpecial(control, aliasColumn);
+        }
+    }
+
+    /// <summary>
+    /// Agenda plánovaných směn (KodAgenda.PlanovanaSmena) nad PlanovanaSmenaClient: seznam, editace, mazání a obnovení záznamů.
+    /// </summary>
+    public class AgendaPlanovanaSmena : GlobalWin.Agenda
+    {
+        public AgendaPlanovanaSmena()
+            : base(KodAgenda.PlanovanaSmena, 216, ListControlType.Grid)
+        {
+            ConstructorExtend();
+        }
+
+        protected override string GetHistoryCaption() { return ObjectRM.GetString("Agenda_HistoryCaption_PlanovanaSmena"); }
+        protected override string GetPresentCaption() { return ObjectRM.GetString("Agenda_PresentCaption_PlanovanaSmena"); }
+        protected override string GetPresentCaptionRecord() { return ObjectRM.GetString("Agenda_PresentCaptionRecord_PlanovanaSmena"); }
+
+        protected override void DeleteById(Guid id, Guid idUzivatel) { new PlanovanaSmenaClient().DeleteById(id, idUzivatel); }
+        protected override void RestoreRecord(Guid idRecord, Guid idUser, out ExecRestoreRecordResult restoreResult, out List<string> subItems)
+        {
+            new PlanovanaSmenaClient().RestoreRecord(idRecord, idUser, out restoreResult, out subItems);
+        }
+        protected override void ExecRecord(ExecRecordRequest request, out ExecRecordResponse response) { new PlanovanaSmenaClient().ExecRecord(request, out response); }
+        public override EditRecord GetEditRecord(Guid id, Guid idUzivatel, bool history)
+        {
+            return GetEditRecordSpecial(new PlanovanaSmenaClient().GetEditRecord(id, idUzivatel, history));
+        }
+        protected override List<EditRecord> GetEditRecords(List<Guid> idRecords) { return new PlanovanaSmenaClient().GetEditRecords(idRecords); }
+
+        /// <summary>
+        /// Záznam řádku seznamu se načte ze služby celý.
+        /// </summary>
+        public override EditRecord GetEditRecordFromListRecord(ListRecord listRecord)
+        {
+            if (listRecord == null) return null;
+            return GetEditRecordFromListRecordExtentd(listRecord, GetEditRecord(listRecord.IdRecord, AppManager.ObjectAM.IdUser, false));
+        }
+        public override string GetRecordDescriptionFromListRecord(ListRecord listRecord)
+        {
+            return SpecialDescription(listRecord, string.Format("{0:g} - {1:g}", listRecord.GetColValue(PropertyAlias("Zacatek")), listRecord.GetColValue(PropertyAlias("Konec"))));
+        }
+        public override EditRecord GetNewRecord()
+        {
+            EditRecord record = GetNewRecordSpecial(new PlanovanaSmena(Guid.NewGuid()));
+            record.SetChangedFalse();
+            return record;
+        }
+        protected override object GetPropertyValue(EditRecord editRecord, string propertyName, out bool hasProperty)
+        {
+            return AgendaDochazkyHelper.GetPropertyValue(editRecord, propertyName, out hasProperty);
+        }
+        protected override IEditAble CreateControl(string aliasColumn)
+        {
+            IEditAble control;
+            switch (aliasColumn)
+            {
+                case "Zacatek":
+                case "Konec": control = AgendaDochazkyHelper.CreateDateEdit(aliasColumn, true); break;
+                case "DPTypSmeny": control = AgendaDochazkyHelper.CreateTransferEdit(aliasColumn, KodAgenda.TypSmeny); break;
+                case "DpSablonaKalendare": control = AgendaDochazkyHelper.CreateTransferEdit(aliasColumn, KodAgenda.SablonaKalendare); break;
+                case "DpPolozkaSablony": control = AgendaDochazkyHelper.CreateTransferEdit(aliasColumn, KodAgenda.PolozkaSablony); break;
+                case "DpMzdovaSlozka": control = AgendaDochazkyHelper.CreateTransferEdit(aliasColumn, KodAgenda.MzdovaSlozka); break;
+                case "PrescasPred":
+                case "PrescasPo":
+                case "ZtratovyCasPred":
+                case "ZtratovyCasPo":
+                case "PrestavkyCelkem": control = AgendaDochazkyHelper.CreateTimeSpanEdit(aliasColumn); break;
+                case "PevnePrestavky":
+                    control = new PevnePrestavkyControl();
+                    control.UserControl.Name = aliasColumn;
+                    break;
+                default: control = AgendaDochazkyHelper.CreateControl(aliasColumn); break;
+            }
+            return UpdateControlSpecial(control, aliasColumn);
+        }
+    }
+
+    /// <summary>
     /// Agenda položek šablony kalendáře (KodAgenda.PolozkaSablony) nad PolozkaSablonyClient: seznam, editace, mazání a obnovení záznamů.
     /// </summary>
     public class AgendaPolozkaSablony : GlobalWin.Agenda
@@ -170,7 +351,34 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         }
         protected override IEditAble CreateControl(string aliasColumn)
         {
-            return UpdateControlSpecial(AgendaDochazkyHelper.CreateControl(aliasColumn), aliasColumn);
+            IEditAble control;
+            switch (aliasColumn)
+            {
+                case "Zacatek":
+                case "Konec":
+                case "PrescasPred":
+                case "PrescasPo":
+                case "ZtratovyCasPred":
+                case "ZtratovyCasPo":
+                case "PrestavkyCelkem": control = AgendaDochazkyHelper.CreateTimeSpanEdit(aliasColumn); break;
+                case "Poradi":
+                case "PoradiDne":
+                    SpinEdit spin = new SpinEdit();
+                    spin.Name = aliasColumn;
+                    spin.Properties.IsFloatValue = false;
+                    spin.Properties.Mask.EditMask = "N00";
+                    control = spin;
+                    break;
+                case "DpTypSmeny": control = AgendaDochazkyHelper.CreateTransferEdit(aliasColumn, KodAgenda.TypSmeny); break;
+                case "DpSablonaKalendare": control = AgendaDochazkyHelper.CreateTransferEdit(aliasColumn, KodAgenda.SablonaKalendare); break;
+                case "DpMzdovaSlozka": control = AgendaDochazkyHelper.CreateTransferEdit(aliasColumn, KodAgenda.MzdovaSlozka); break;
+                case "PevnePrestavky":
+                    control = new PevnePrestavkyControl();
+                    control.UserControl.Name = aliasColumn;
+                    break;
+                default: control = AgendaDochazkyHelper.CreateControl(aliasColumn); break;
+            }
+            return UpdateControlSpecial(control, aliasColumn);
         }
     }
 

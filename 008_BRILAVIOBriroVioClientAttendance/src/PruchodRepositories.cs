@@ -126,11 +126,8 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                     // SmallImages is cleared because the items carry image index -1. With no image
                     // list, only the text is drawn.
                     break;
-                // Passage kind editor. The first three values are boxed as byte while 3 to 6 are
-                // boxed as int. An image combo compares the cell value with each item value by
-                // Equals, so a byte column matches only 0 to 2 and an int column matches only 3 to
-                // 6. Keep these value types in line with the column type of the bound data before
-                // adding or reordering items.
+                // Passage kind editor; the values are bytes like the bound Prichod column (an image
+                // combo compares the cell value with each item value by Equals).
                 case "Prichod":
                     result = new RepositoryItemImageComboBox();
                     ((RepositoryItemImageComboBox)result).ShowDropDown = ShowDropDown.Never;
@@ -138,10 +135,10 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                     new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Attendance_Pruchod_PruchodName_PruchodNerozlisen"), (byte)0, -1), 
                     new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Attendance_Pruchod_PruchodName_PruchodPrichod"), (byte)1, -1), 
                     new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Attendance_Pruchod_PruchodName_PruchodOdchod"), (byte)2, -1), 
-                    new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Attendance_Pruchod_PruchodName_PruchodZacatekPreruseni"), 3, -1), 
-                    new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Attendance_Pruchod_PruchodName_PruchodKonecPreruseni"), 4, -1), 
-                    new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Attendance_Pruchod_PruchodName_PruchodZacatekDne"), 5, -1), 
-                    new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Attendance_Pruchod_PruchodName_PruchodKonecDne"), 6, -1)});
+                    new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Attendance_Pruchod_PruchodName_PruchodZacatekPreruseni"), (byte)3, -1), 
+                    new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Attendance_Pruchod_PruchodName_PruchodKonecPreruseni"), (byte)4, -1), 
+                    new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Attendance_Pruchod_PruchodName_PruchodZacatekDne"), (byte)5, -1), 
+                    new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Attendance_Pruchod_PruchodName_PruchodKonecDne"), (byte)6, -1)});
                     ((RepositoryItemImageComboBox)result).SmallImages = null;
                     ((RepositoryItemImageComboBox)result).GlyphAlignment = DevExpress.Utils.HorzAlignment.Center;
                     ((RepositoryItemImageComboBox)result).ShowDropDown = ShowDropDown.Never;
