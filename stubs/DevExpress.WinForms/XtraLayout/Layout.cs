@@ -108,8 +108,9 @@ namespace DevExpress.XtraLayout
     {
       if (control == null) return;
       Visible = true;
-      var o = Owner; if (o != null && control.Parent != o) o.Controls.Add(control);
+      // the item is shown before its control joins the layout (and loads), as the control's Load expects its data
       if (Shown != null) Shown(this, EventArgs.Empty);
+      var o = Owner; if (o != null && control.Parent != o) o.Controls.Add(control);
       Rectangle c = b;
       if (TextVisible && Text.Length > 0)
       {
