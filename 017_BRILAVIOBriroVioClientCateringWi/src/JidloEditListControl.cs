@@ -242,7 +242,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 
         /// <summary>
         /// Přidá do seznamu jídla jiného jídelníčku, která seznam ještě nemá (stejný pokrm, název,
-        /// typ, kód a cena); kopie dostanou nová id, nulové počty objednávek a druh jídla cíle.
+        /// typ, kód a cena); kopie i jejich přílohy dostanou nová id, nulové počty objednávek a druh jídla cíle.
         /// </summary>
         public static void KopirujJidla(List<Jidlo> listJidel, List<Jidlo> zdroj, DruhJidla druhJidla)
         {
@@ -262,6 +262,20 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     jidlo.Cena.IsNew = true;
                 }
                 jidlo.DruhJidla = druhJidla;
+                // přílohy jídla se kopírují s ním (s vlastními id), zdrojový jídelníček je ponechá
+                foreach (DoplnekJidla priloha in jidlo.Prilohy ?? new List<DoplnekJidla>())
+                {
+                    priloha.IdRecord = Guid.NewGuid();
+                    priloha.IsNew = true;
+                    priloha.IdJidlo = jidlo.IdRecord;
+                    priloha.NyniObjednano = 0;
+                    priloha.NyniVydano = 0;
+                    if (priloha.Cena != null)
+                    {
+                        priloha.Cena.IdRecord = Guid.NewGuid();
+                        priloha.Cena.IsNew = true;
+                    }
+                }
                 listJidel.Add(jidlo);
             }
         }
