@@ -147,7 +147,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         }
 
         /// <summary>
-        /// Builds a record from a list row without calling the service. CasZmeny and Zmenil are
+        /// Builds a record from a list row (only the price id comes from the service). CasZmeny and Zmenil are
         /// read without a guard, so they must be present in the list. The other columns are
         /// optional: a column missing from the list layout raises KeyNotFoundException, which
         /// leaves that property at its default value.
@@ -188,6 +188,12 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             try {
                 record.Poznamka = (string)listRecord.GetColValue(PropertyAlias("Poznamka"));
             } catch (KeyNotFoundException) {}
+
+            // Odkaz na cenu typu řádek seznamu nenese (cena je datový balík): vezme se z uloženého
+            // typu, aby jídlo tohoto typu dostalo jeho cenu.
+            var ulozeny = new Catering.TypJidlaClient().GetEditRecord(listRecord.IdRecord, AppManager.ObjectAM.IdUser, false) as Catering.TypJidla;
+            if (ulozeny != null)
+                record.ID_Cena = ulozeny.ID_Cena;
 
             return record;
         }
