@@ -86,7 +86,9 @@ WHERE (ID_Vydejna IS NULL OR j.ID_Vydejna = ID_Vydejna) AND (ID_DruhJidla IS NUL
                 {
                     // odkaz na cenu mění jen ten, kdo ho předá (jinak ho ukládá balík ceny); obnova ho vezme z poslední verze v historii
                     Zalozit(objekt.Key, objekt.Value.Replace("t.ID_Cena = ID_Cena", "t.ID_Cena = COALESCE(ID_Cena, t.ID_Cena)")
-                        .Replace(", ID_Cena, ID_Zmenil, NOW(3))", string.Format(", COALESCE(ID_Cena, (SELECT h.ID_Cena FROM Hist{0} h WHERE ObnovaZaznamu AND h.ID_{0} = ID_{0} ORDER BY h.CasZmeny DESC LIMIT 1)), ID_Zmenil, NOW(3))", agenda[0])));
+                        .Replace(", ID_Cena, ID_Zmenil, NOW(3))", string.Format(", COALESCE(ID_Cena, (SELECT h.ID_Cena FROM Hist{0} h WHERE ObnovaZaznamu AND h.ID_{0} = ID_{0} ORDER BY h.CasZmeny DESC LIMIT 1)), ID_Zmenil, NOW(3))", agenda[0]))
+                        // popis řádku žurnálu u agend bez názvu, jako popis záznamu klienta (typ jídla "Kod Popis", jídelníček den)
+                        .Replace(", '', ", agenda[0] == "TypJidla" ? ", CONCAT(t.Kod, ' ', t.Popis), " : agenda[0] == "Jidelnicek" ? ", DATE_FORMAT(t.Den, '%e.%c.%Y'), " : ", '', "));
                 }
             }
             foreach (string[] objekt in objekty)
