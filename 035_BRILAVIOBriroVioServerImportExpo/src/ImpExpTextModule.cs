@@ -71,6 +71,9 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
         public ImpExpTextModule(ImpExpDefinice definice, BaseDataAccess dataAccess, Guid user)
             : base(definice, dataAccess, user)
         {
+            // definice bez nastavení (mapování a parametrů souboru) se nespustí; chyba ji jmenuje
+            if (definice.Setting == null || string.IsNullOrEmpty(definice.Setting.ParametryClassName))
+                throw new Exception(string.Format(Properties.Resources.DefiniceBezNastaveni, definice.Nazev));
             // The 'as' cast gives null when the parameters are of another type.
             parametry = definice.Setting.Parametry as ImpExpTextParametry;
         }

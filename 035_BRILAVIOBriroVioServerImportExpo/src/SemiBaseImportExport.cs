@@ -86,6 +86,10 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
 
             try
             {
+                // sloupec s daty bez typu vlastnosti nelze převést; chyba ho jmenuje
+                MapovaniSloupcuItem bezTypu = definice.Setting.Data.FirstOrDefault(item => item.Typ == (byte)TypSloupce.Data && string.IsNullOrEmpty(item.PropertyType));
+                if (bezTypu != null)
+                    throw new Exception(string.Format(Resources.UndefinedTyp, bezTypu.PropertyName ?? bezTypu.IEName));
                 OpenImport(true);
 
                 // pokud se bude předávat data kompletně, nebo je předávka definovaná jako kompletní pak se provede kompletní import

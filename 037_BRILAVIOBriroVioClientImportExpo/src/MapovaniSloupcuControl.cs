@@ -280,10 +280,28 @@ namespace BRILAVIO.BriroVio.Client.ImportExportWin
       // A column that belongs to another agenda records that agenda as related; a column of the
       // current agenda leaves SouvisejiciAgenda null.
       itemFocused.SouvisejiciAgenda = item.Agenda!=idAgenda ? ((int?)item.Agenda) : null;
+      // typ vlastnosti, na který server převádí hodnotu ze souboru (podle datového typu prvku)
+      itemFocused.PropertyType = TypVlastnosti(item.Type);
+      BindingSource.ResetCurrentItem();
 
       // The property-name cell is drawn from AgPrItem in gdvList_CustomDrawCell rather than from a
       // bound field, so it has to be redrawn here by hand.
       gdvList.RefreshRowCell(gdvList.FocusedRowHandle, colResColumnName);
+    }
+
+    /// <summary>
+    /// Jméno typu .NET pro datový typ prvku (Enums.EAttrTyp); ostatní prvky se převádějí jako text.
+    /// </summary>
+    public static string TypVlastnosti(int? typ)
+    {
+      switch ((BRILAVIO.BriroVio.Client.BaseObjects.Enums.EAttrTyp?)typ)
+      {
+        case BRILAVIO.BriroVio.Client.BaseObjects.Enums.EAttrTyp.INT: return typeof(int).FullName;
+        case BRILAVIO.BriroVio.Client.BaseObjects.Enums.EAttrTyp.BOOLEAN: return typeof(bool).FullName;
+        case BRILAVIO.BriroVio.Client.BaseObjects.Enums.EAttrTyp.DECIMAL: return typeof(decimal).FullName;
+        case BRILAVIO.BriroVio.Client.BaseObjects.Enums.EAttrTyp.DATETIME: return typeof(DateTime).FullName;
+        default: return typeof(string).FullName;
+      }
     }
 
     /// <summary>

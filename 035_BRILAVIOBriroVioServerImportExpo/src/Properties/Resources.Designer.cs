@@ -95,6 +95,15 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Definice '{0}' nemá nastavení (parametry souboru a mapování sloupců)..
+        /// </summary>
+        internal static string DefiniceBezNastaveni {
+            get {
+                return ResourceManager.GetString("DefiniceBezNastaveni", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Nejsou namapovány žádné klíče!.
         /// </summary>
         internal static string NemapovaneKlice {
