@@ -245,4 +245,14 @@ namespace DevExpress.Web.ASPxMenu
 			writer.RenderEndTag();
 		}
 	}
+
+	/// <summary>
+	/// A pop-up menu of an element (PopupElementID) opened by the given mouse action: without client
+	/// scripts its items are shown in place, each posting back like the menu's.
+	/// </summary>
+	public class ASPxPopupMenu : ASPxMenu
+	{
+		public string PopupElementID { get; set; }
+		public PopupAction PopupAction { get; set; }
+	}
 }

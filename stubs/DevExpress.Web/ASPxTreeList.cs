@@ -172,6 +172,7 @@ namespace DevExpress.Web.ASPxTreeList
 				TreeList.ExpandedKeys.Remove(Key);
 				if (value)
 					TreeList.ExpandedKeys.Add(Key);
+				TreeList.NodesChanged();
 			}
 		}
 
@@ -260,6 +261,8 @@ namespace DevExpress.Web.ASPxTreeList
 		public event TreeListHtmlRowEventHandler HtmlRowPrepared;
 		public event ASPxClientLayoutHandler ClientLayout;
 		public event ASPxDataUpdatedEventHandler NodeUpdated;
+		/// <summary>A click on a row focused another node (the post-back that a row click sends).</summary>
+		public event EventHandler FocusedNodeChanged;
 
 		public TreeListColumnCollection Columns { get { return columns; } }
 		public CommonSettings Settings { get { return settings; } }
@@ -396,22 +399,37 @@ namespace DevExpress.Web.ASPxTreeList
 			ChildControlsCreated = false;
 		}
 
+		/// <summary>The shown rows are built again (a node was expanded or collapsed).</summary>
+		internal void NodesChanged()
+		{
+			if (!ChildControlsCreated)
+				return;
+			ChildControlsCreated = false;
+			EnsureChildControls();
+		}
+
 		public void ExpandAll()
 		{
 			foreach (TreeListNode node in AllNodes(root))
-				node.Expanded = true;
+				if (!ExpandedKeys.Contains(node.Key))
+					ExpandedKeys.Add(node.Key);
+			NodesChanged();
 		}
 
 		public void CollapseAll()
 		{
 			ExpandedKeys.Clear();
+			NodesChanged();
 		}
 
 		/// <summary>Expands the nodes above the given level (1 = the roots).</summary>
 		public void ExpandToLevel(int level)
 		{
+			ExpandedKeys.Clear();
 			foreach (TreeListNode node in AllNodes(root))
-				node.Expanded = node.Level < level;
+				if (node.Level < level)
+					ExpandedKeys.Add(node.Key);
+			NodesChanged();
 		}
 
 		/// <summary>The layout: the expanded node keys.</summary>
@@ -629,7 +647,10 @@ namespace DevExpress.Web.ASPxTreeList
 						node.Expanded = !node.Expanded;
 					break;
 				case "FOCUS":
+					bool changed = (string)ViewState["FocusedKey"] != part[1];
 					ViewState["FocusedKey"] = part[1];
+					if (changed && FocusedNodeChanged != null)
+						FocusedNodeChanged(this, EventArgs.Empty);
 					break;
 				case "PAGE":
 					PageIndex = int.Parse(part[1], CultureInfo.InvariantCulture);

@@ -6,12 +6,14 @@ using System.Text.RegularExpressions;
 using System.Web;
 using BRILAVIO.BriroVio.Client.AccessWeb.Controls;
 using BRILAVIO.BriroVio.Client.BaseWeb;
+using BRILAVIO.BriroVio.Client.CoreWeb.Controls;
+using BRILAVIO.BriroVio.Client.Global;
 using Xunit;
 
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Webový klient (issue 29): značky ovládacích prvků, odkaz na editaci činnosti.
+    /// Webový klient (issues 29, 22): značky ovládacích prvků, odkaz na editaci činnosti, práva uživatele k agendám.
     /// </summary>
     public class WebIssue29Tests
     {
@@ -61,6 +63,36 @@ namespace BriroVio.Tests
             {
                 HttpContext.Current = null;
             }
+        }
+
+        private static AgendaPravoItem Pravo(string key, int typ, int? zavislost)
+        {
+            return new AgendaPravoItem(key, "A2", null, 0, typ, false, true, false, false, 1, 2, typ, null, zavislost, null, null);
+        }
+
+        [Fact]
+        public void AChangedAgendaRightSetsTheRightsItDependsOnAndThoseThatDependOnItAndTheAgendasState()
+        {
+            AgendaPravoItem agenda = new AgendaPravoItem("A2", "S1", null, 0, 0, false, false, true, false, 1, 2, null, null, null, null, null);
+            AgendaPravoItem prohlizet = Pravo("A2#1", 1, null), editovat = Pravo("A2#3", 3, 1 << 1);
+            AgendaPravoShowCtrl ctrl = new AgendaPravoShowCtrl();
+            ctrl.DataSource = new System.Collections.Generic.List<AgendaPravoItem> { agenda, prohlizet, editovat };
+            typeof(AgendaPravoShowCtrl).GetField("treeAgenda", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ctrl, new DevExpress.Web.ASPxTreeList.ASPxTreeList());
+            int changes = 0;
+            ctrl.DataChanged += delegate { changes++; };
+            MethodInfo changed = typeof(AgendaPravoShowCtrl).GetMethod("PristupPravoObjektStromCtrl_DataChanged", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            // the option cell of a right sets its choice and reports the item
+            editovat.OptionResult = 1;
+            changed.Invoke(ctrl, new object[] { null, new AgendaPravoItemDataChangeArgs(editovat) });
+            Assert.Equal(true, prohlizet.OptionDirect);
+            Assert.Equal(true, agenda.ResultState);
+
+            prohlizet.OptionResult = 0;
+            changed.Invoke(ctrl, new object[] { null, new AgendaPravoItemDataChangeArgs(prohlizet) });
+            Assert.Equal(false, editovat.OptionDirect);
+            Assert.Equal(false, agenda.ResultState);
+            Assert.Equal(2, changes);
         }
     }
 }

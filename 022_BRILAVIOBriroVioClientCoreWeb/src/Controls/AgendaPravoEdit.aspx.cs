@@ -5,17 +5,13 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
-using BRILAVIO.BriroVio.Client.CoreWeb.Data;
 using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 
-using BRILAVIO.Toold;
-using BRILAVIO.Utils;
 
-using BRILAVIO.WebControls.ASPxGridView;
 using BRILAVIO.WebControls.DevExpr.ASPxEditors;
 using BRILAVIO.WebControls.DevExpr.ASPxMenu;
 
@@ -23,7 +19,7 @@ using DevExpress.Web.ASPxClasses;
 
 using BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
-using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseDataAccess;
+using BRILAVIO.BriroVio.Server.BaseDbObjects;
 
 using MenuItem = BRILAVIO.WebControls.DevExpr.ASPxMenu.MenuItem;
 
@@ -154,7 +150,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWeb.Controls
             // The resource key is built from the agenda and the alias, for example
             // "AgendaItemPrvek_{agenda}_AgendaPravo". If no resource exists under that key, the
             // plain alias is used as the caption.
-            string caption = string.Format("AgendaItemPrvek_{0}_{1}", ParentAgenda.ToString(), GetPrvekAlias());
+            string caption = string.Format("AgendaItemPrvek_{0}_{1}", ParentAgenda, GetPrvekAlias());
             caption = WebResourceManager.GetString(caption);
             if (caption == null)
                 caption = GetPrvekAlias();
@@ -222,7 +218,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWeb.Controls
 
             //Refresh
             menuItem = new MenuItem();
-            menuItem.Image.Url = WebResourceManager.GetIconWithRelativeUrl((int)EnPictureIndexes.Refresh16);
+            menuItem.Image.Url = WebResourceManager.GetIconWithRelativeUrl(MenuIcon.Obnovit);
             menuItem.Text = WebResourceManager.GetString("FormMenuItem_bbiZaznamObnovitData");
             menuItem.Name = MI_REFRESH;
             menuItem.BeginGroup = true;
@@ -230,7 +226,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWeb.Controls
 
             //End
             menuItem = new MenuItem();
-            menuItem.Image.Url = WebResourceManager.GetIconWithRelativeUrl((int)EnPictureIndexes.Close16);
+            menuItem.Image.Url = WebResourceManager.GetIconWithRelativeUrl(MenuIcon.Zavrit);
             menuItem.Text = WebResourceManager.GetString("FormMenuItem_bbiMenuZavrit");
             menuItem.BeginGroup = true;
             // Close is handled entirely in the browser through NavigateUrl, so it never raises
@@ -318,11 +314,11 @@ namespace BRILAVIO.BriroVio.Client.CoreWeb.Controls
 
             // The server data pack is fetched on every save and receives the current apItems
             // together with the parent record.
-            ServerDataPack = ServerModuleRegister.ServerModuleRegister.ObjectRegister.GetServerEmbeddedDataPack(PrvekAlias);
+            ServerDataPack = ServerModuleRegister.ObjectRegister.GetServerEmbeddedDataPack(PrvekAlias);
 
             ServerDataPack.Data = apItems;
             ServerDataPack.ParentRecord = ParentRecord;
-            ServerDataPack.Save(DataAccess, this.UserID);
+            ServerDataPack.Save(BaseDataAccess.DataAccess, this.UserID);
           }
         }
 

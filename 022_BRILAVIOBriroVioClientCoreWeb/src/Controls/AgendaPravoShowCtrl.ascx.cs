@@ -9,13 +9,9 @@ using System.Web.UI.HtmlControls;
 using BRILAVIO.WebControls.DevExpr;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Client.GlobalWeb.Controls;
-using BRILAVIO.WebControls.Editors;
-using BRILAVIO.LocalObject.DataDef.CommDef;
-using BRILAVIO.BriroVio.Client.Global.Objects;
 using DevExpress.Web.ASPxGridView;
 using BRILAVIO.BriroVio.Client.Global;
 using DevExpress.Web.ASPxClasses;
-using DevExpress.Web.ASPxSplitter;
 using Unit = System.Web.UI.WebControls.Unit;
 
 namespace BRILAVIO.BriroVio.Client.CoreWeb.Controls
