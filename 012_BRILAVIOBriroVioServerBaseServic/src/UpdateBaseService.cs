@@ -32,7 +32,8 @@ namespace BRILAVIO.BriroVio.Server.BaseService
                 "CONSTRAINT FK_Osoba_OrganizacniStruktura FOREIGN KEY (ID_OrganizacniStruktura) REFERENCES OrganizacniStruktura (ID_OrganizacniStruktura)", ", NULL AS ImageIndex", "" },
             new[] { "Vozidlo", "SPZ varchar(30) NOT NULL|Poznamka varchar(4000) NOT NULL|TovarniZnacka varchar(100) NOT NULL|PIN varchar(4) NOT NULL|ID_OrganizacniStruktura CHAR(36) NULL",
                 "UNIQUE (SPZ), CONSTRAINT FK_Vozidlo_OrganizacniStruktura FOREIGN KEY (ID_OrganizacniStruktura) REFERENCES OrganizacniStruktura (ID_OrganizacniStruktura)", ", NULL AS ImageIndex", "" },
-            new[] { "CinnostTyp", "Nazev varchar(100) NOT NULL|Poznamka varchar(4000) NOT NULL", null, "", "" },
+            // DatumOd, DatumDo: činnost tohoto typu má datum od, do (klienti podle nich povolí data činnosti)
+            new[] { "CinnostTyp", "Nazev varchar(100) NOT NULL|Poznamka varchar(4000) NOT NULL|DatumOd BOOLEAN NOT NULL|DatumDo BOOLEAN NOT NULL", null, "", "" },
             // Storno činnosti (všechny její objekty stornované) nastavují balíky vazeb; v historii je Storno příznak smazání
             new[] { "Cinnost", "Cislo varchar(18) NOT NULL|Popis varchar(1000) NULL|DatumOd datetime NULL|DatumDo datetime NULL|ID_CinnostTyp CHAR(36) NULL|Poznamka varchar(4000) NOT NULL",
                 "Storno BOOLEAN NOT NULL DEFAULT 0, UNIQUE (Cislo), CONSTRAINT FK_Cinnost_CinnostTyp FOREIGN KEY (ID_CinnostTyp) REFERENCES CinnostTyp (ID_CinnostTyp)", ", t.Storno", "" },
@@ -150,11 +151,13 @@ END" },
         {
             bool novaStruktura = GetObjectVersion("OrganizacniStruktura") < 0;
 
+            // číslo nové činnosti (klienti ho nezadávají, služba posílá prázdné) je další číslo po největším dosud daném (i smazané činnosti v historii)
+            string cisloCinnosti = "BEGIN\n\tIF Cislo IS NULL OR Cislo = '' THEN SET Cislo = (SELECT CAST(COALESCE(MAX(CAST(h.Cislo AS UNSIGNED)), 0) + 1 AS char(18)) FROM HistCinnost h); END IF;";
             foreach (string[] agenda in agendy)
             {
                 foreach (KeyValuePair<string, string> objekt in AgendaObjekty(agenda[0], agenda[1].Split('|'), agenda[2], agenda[3], agenda[4]))
                 {
-                    Zalozit(objekt.Key, objekt.Value);
+                    Zalozit(objekt.Key, objekt.Key == "proc_CinnostInsert" ? objekt.Value.Replace("BEGIN", cisloCinnosti) : objekt.Value);
                 }
             }
             foreach (string[] objekt in objekty)
@@ -162,7 +165,7 @@ END" },
                 Zalozit(objekt[0], objekt[1]);
             }
             // strom agend: sloupce tabulky agendy (odkaz ID_X pod vlastností záznamu, kterou čte klient), CasZmeny a datove balicky agendy
-            Dictionary<string, string> odkazy = new Dictionary<string, string> { { "ID_OrganizacniStruktura", "OrganizacniStruktura" }, { "ID_NadStruktura", "NadStruktura" }, { "ID_OrganizacniStrukturaTyp", "Typ" }, { "ID_CinnostTyp", "Typ" } };
+            Dictionary<string, string> odkazy = new Dictionary<string, string> { { "ID_OrganizacniStruktura", "OrganizacniStruktura" }, { "ID_NadStruktura", "NadStruktura" }, { "ID_OrganizacniStrukturaTyp", "Typ" }, { "ID_CinnostTyp", "Typ*" } }; // činnost bez typu klienti neuloží (ObjektCinnostDataPackClient)
             AgendaStromZalozit("Base", 1, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
                 .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0]).Select(s => odkazy.ContainsKey(s) ? odkazy[s] : s)) + " CasZmeny" + (a[0] == "Osoba" ? " Fotografie ObjektCinnost DpOsobaNakladovyOkruh DpOsobaPracovniJednotka" : a[0] == "Vozidlo" ? " Fotografie ObjektCinnost" : a[0] == "OrganizacniStruktura" ? " ObjektCinnost" : a[0] == "Cinnost" ? " CinnostObjekt" : a[0] == "PracovniJednotka" ? " dpClenJednotky dpVedouciJednotky" : "")).ToArray());
 

@@ -169,6 +169,32 @@ ON DUPLICATE KEY UPDATE Value = @sValue");
     }
 
     /// <summary>
+    /// Konfigurace sloupcu agend v globalni konfiguraci (prvek "Columns"): povinnost (RequireCustom) a kontrola duplicity
+    /// prvku agend ve stromu agend.
+    /// </summary>
+    public class AgendaPrvekConfigServerDataPack : CoreServerDataPack
+    {
+        public override string PrvekAlias { get { return "Columns"; } }
+
+        public override void LoadData()
+        {
+            Data = new GlobalniKonfiguraceService(dataAccess).GetColumns((GlobalniKonfigurace)ParentRecord);
+        }
+
+        public override void Save(BaseDataAccess dataAccess, Guid idZmenil)
+        {
+            foreach (AgendaPrvekConfig item in ((List<AgendaPrvekConfig>)Data).Where(i => i.IsPrvek))
+            {
+                DbCommand command = dataAccess.CreateCommandText("UPDATE AgendaStrom SET RequireCustom = @requireCustom, CheckDuplicity = @checkDuplicity WHERE KeyField = @keyField AND IsPrvek = 1");
+                dataAccess.CreateParameter(command, "requireCustom", item.RequireCustom);
+                dataAccess.CreateParameter(command, "checkDuplicity", item.CheckDuplicity);
+                dataAccess.CreateParameter(command, "keyField", item.KeyField);
+                dataAccess.ExecuteNonQuery(command);
+            }
+        }
+    }
+
+    /// <summary>
     /// Prava k agendam primo prirazena roli nebo uzivateli (prvek "AgendaPravo").
     /// </summary>
     public class AgendaPravoServerDataPack : CoreServerDataPack

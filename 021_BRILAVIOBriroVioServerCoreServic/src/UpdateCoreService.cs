@@ -213,10 +213,11 @@ WHERE l.ID_GlobalniKonfigurace = IF(bHistory, (SELECT h.ID_GlobalniKonfigurace F
                 Zalozit(objekt[0], objekt[1]);
             }
 
-            AgendaStromZalozit("Core", 2, "Uzivatel Jmeno Login Password PasswordCheck Overovani_NT PlatnostOd PlatnostDo Poznamka AutoLogin Blokace CasZmeny sRole AgendaPravo UzivatelOsoba ObjektPravoOsoba ObjektPravoVozidlo Konfigurace",
+            // povinné (*): jméno a přihlašovací jméno uživatele, jeho heslo a jeho kontrola (AgendaUzivatel.FilterRequiredItems), název uživatelského sloupce
+            AgendaStromZalozit("Core", 2, "Uzivatel Jmeno* Login* Password* PasswordCheck* Overovani_NT PlatnostOd PlatnostDo Poznamka AutoLogin Blokace CasZmeny sRole AgendaPravo UzivatelOsoba ObjektPravoOsoba ObjektPravoVozidlo Konfigurace",
                 "Role Nazev PlatnostOd PlatnostDo Poznamka CasZmeny sUzivatele AgendaPravo ObjektPravoOsoba ObjektPravoVozidlo", "Zurnal Operace Oblast PopisZaznam CasZmeny",
-                "TiskovaSestava Nazev Agenda Definice Poznamka CasZmeny", "GlobalniKonfigurace DBVerze CasZmeny GlobalConfigSystem Konfigurace Licence",
-                "UzivatelskySloupec Agenda Externi NazevSystem NazevUzivatel Definice Poznamka CasZmeny");
+                "TiskovaSestava Nazev Agenda Definice Poznamka CasZmeny", "GlobalniKonfigurace DBVerze CasZmeny GlobalConfigSystem Konfigurace Licence Columns",
+                "UzivatelskySloupec Agenda Externi NazevSystem NazevUzivatel* Definice Poznamka CasZmeny");
 
             if (novaTabulkaUzivatel)
             {

@@ -481,9 +481,10 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
                 int sort = reader.Get<int>("Sort");
                 int? typ = reader.Get<int?>("Typ");
                 // prvek agendy (join BASE) je základní položkou; každý je editovatelný, v seznamu i v historii je vidět sloupec s typem
-                // (datový balík ani prvek, který není sloupcem tabulky, např. kontrola hesla, ne)
+                // (datový balík ani prvek, který není sloupcem tabulky, např. kontrola hesla, ne); povinný je ze systému nebo z konfigurace sloupců
                 result.Add(new AgendaPrvekItem(alias, aliasJoin, typ, agendaId, reader.Get<int?>("IdPrvek"), 100, sort, null,
-                    reader.Get<string>("ParentField"), aliasJoin == "BASE", isColumn, null, true, null) { Sort = sort, ShowInPresentList = isColumn && typ.HasValue, ShowInHistoryList = isColumn && typ.HasValue, Editable = true });
+                    reader.Get<string>("ParentField"), aliasJoin == "BASE", isColumn, null, true, null) { Sort = sort, ShowInPresentList = isColumn && typ.HasValue, ShowInHistoryList = isColumn && typ.HasValue, Editable = true,
+                    Required = reader.Get<bool?>("RequireSystem") == true || reader.Get<bool?>("RequireCustom") == true });
             });
             return result;
         }

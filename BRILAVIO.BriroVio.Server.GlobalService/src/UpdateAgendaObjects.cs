@@ -130,6 +130,7 @@ END", t, id, string.Format(doHistorie, "vHist", "ID_Zmenil", "NOW(3)", "1"), str
         /// "Agenda Prvek ..." (prvek je sloupec tabulky agendy, "Join|Sloupec" nebo alias datoveho balicku)
         /// s prvky "A{id}|{prvek}" a pravy "A{id}#{druh}" (kazdy druh OptionTypeAgenda zavisi na Prohlizet).
         /// Prvek, ktery je sloupcem tabulky agendy, dostane typ (Enums.EAttrTyp) podle SQL typu sloupce.
+        /// Povinny (RequireSystem, zaroven vychozi RequireCustom) je nazev agendy (Nazev) a prvek zadany s hvezdickou ("Login*").
         /// </summary>
         protected void AgendaStromZalozit(string modul, int skupina, params string[] agendy)
         {
@@ -137,16 +138,19 @@ END", t, id, string.Format(doHistorie, "vHist", "ID_Zmenil", "NOW(3)", "1"), str
             {
                 return;
             }
-            string sql = @"INSERT IGNORE INTO AgendaStrom (KeyField, ParentField, ColumnAlias, Sort, IsPrvek, IsPravo, IsAgenda, IsSkupina, IdSkupina, IdAgenda, IdPravoTyp, IdPrvek, Zavislost, Typ)
+            string sql = @"INSERT IGNORE INTO AgendaStrom (KeyField, ParentField, ColumnAlias, Sort, IsPrvek, IsPravo, IsAgenda, IsSkupina, IdSkupina, IdAgenda, IdPravoTyp, IdPrvek, Zavislost,
+	RequireSystem, RequireCustom, CheckDuplicity, Typ)
 VALUES (@key, @parent, @alias, @sort, @prvek, @pravo, @agenda, @isSkupina, @skupina, @idAgenda, @typ, @idPrvek, @zavislost,
+	IF(@prvek, @povinny, NULL), IF(@prvek, @povinny, NULL), IF(@prvek, 0, NULL),
 	(SELECT CASE WHEN c.COLUMN_TYPE = 'tinyint(1)' THEN 3 WHEN c.DATA_TYPE IN ('int', 'bigint', 'smallint', 'mediumint', 'tinyint') THEN 1
 		WHEN c.DATA_TYPE IN ('decimal', 'float', 'double') THEN 4 WHEN c.DATA_TYPE IN ('datetime', 'date', 'time', 'timestamp') THEN 5 ELSE 2 END
 	FROM information_schema.COLUMNS c WHERE c.TABLE_SCHEMA = DATABASE() AND c.TABLE_NAME = @tabulka AND c.COLUMN_NAME = @alias AND @prvek))";
             string[] prava = { "Prohlizet", "Novy", "Editovat", "Mazat", "Tisk", "ObnovitZaznam", "EditovatZobrazeni" }; // OptionTypeAgenda 1..7
             string tabulka = null;
             System.Action<string, string, string, int, int, int?, int?, int?> radek = (key, parent, alias, sort, druh, idAgenda, typ, idPrvek) =>
-                DbCommandText(sql, "key", key, "parent", parent, "alias", alias, "sort", sort, "prvek", druh == 0, "pravo", druh == 1, "agenda", druh == 2, "isSkupina", druh == 3,
-                    "skupina", skupina, "idAgenda", idAgenda, "typ", typ, "idPrvek", idPrvek, "zavislost", typ > 1 ? (object)(1 << 1) : null, "tabulka", tabulka);
+                DbCommandText(sql, "key", key, "parent", parent, "alias", alias.TrimEnd('*'), "sort", sort, "prvek", druh == 0, "pravo", druh == 1, "agenda", druh == 2, "isSkupina", druh == 3,
+                    "skupina", skupina, "idAgenda", idAgenda, "typ", typ, "idPrvek", idPrvek, "zavislost", typ > 1 ? (object)(1 << 1) : null, "tabulka", tabulka,
+                    "povinny", alias == "Nazev" || alias.EndsWith("*"));
             radek("S" + skupina, null, modul, skupina, 3, null, null, null);
             foreach (string agenda in agendy)
             {
@@ -156,7 +160,7 @@ VALUES (@key, @parent, @alias, @sort, @prvek, @pravo, @agenda, @isSkupina, @skup
                 radek("A" + id, "S" + skupina, prvky[0], id, 2, id, null, null);
                 for (int i = 1; i < prvky.Length; i++)
                 {
-                    radek("A" + id + "|" + prvky[i], "A" + id, prvky[i], i, 0, id, null, i);
+                    radek("A" + id + "|" + prvky[i].TrimEnd('*'), "A" + id, prvky[i], i, 0, id, null, i);
                 }
                 for (int typ = 1; typ <= prava.Length; typ++)
                 {
@@ -182,8 +186,8 @@ VALUES (@key, @parent, @alias, @sort, @prvek, @pravo, @agenda, @isSkupina, @skup
                 string parent = "A" + (int)System.Enum.Parse(typeof(KodAgenda), prvky[0]);
                 for (int i = 1; i < prvky.Length; i++)
                 {
-                    DbCommandText(@"INSERT IGNORE INTO AgendaStrom (KeyField, ParentField, ColumnAlias, Sort, IsPrvek, IdSkupina, IdAgenda, IdPrvek)
-SELECT @key, a.KeyField, @alias, MAX(p.Sort) + 1, 1, a.IdSkupina, a.IdAgenda, MAX(p.IdPrvek) + 1
+                    DbCommandText(@"INSERT IGNORE INTO AgendaStrom (KeyField, ParentField, ColumnAlias, Sort, IsPrvek, IdSkupina, IdAgenda, IdPrvek, RequireSystem, RequireCustom, CheckDuplicity)
+SELECT @key, a.KeyField, @alias, MAX(p.Sort) + 1, 1, a.IdSkupina, a.IdAgenda, MAX(p.IdPrvek) + 1, 0, 0, 0
 FROM AgendaStrom a JOIN AgendaStrom p ON p.ParentField = a.KeyField AND p.IsPrvek = 1 WHERE a.KeyField = @parent GROUP BY a.KeyField, a.IdSkupina, a.IdAgenda",
                         "key", parent + "|" + prvky[i], "alias", prvky[i], "parent", parent);
                 }

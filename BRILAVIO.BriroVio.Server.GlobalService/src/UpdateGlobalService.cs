@@ -91,7 +91,7 @@ BEGIN
 	END IF;
 END" },
             new string[] { "proc_AgendaPrvekSelect", "DROP PROCEDURE IF EXISTS proc_AgendaPrvekSelect", @"CREATE PROCEDURE proc_AgendaPrvekSelect(IN iAgenda int)
-SELECT s.ColumnAlias, s.ParentField, s.IdPrvek, s.Sort, s.Typ FROM AgendaStrom s WHERE s.IsPrvek = 1 AND s.IdAgenda = iAgenda ORDER BY s.Sort" },
+SELECT s.ColumnAlias, s.ParentField, s.IdPrvek, s.Sort, s.Typ, s.RequireSystem, s.RequireCustom FROM AgendaStrom s WHERE s.IsPrvek = 1 AND s.IdAgenda = iAgenda ORDER BY s.Sort" },
             new string[] { "proc_AgendaKorenSelect", "DROP PROCEDURE IF EXISTS proc_AgendaKorenSelect", @"CREATE PROCEDURE proc_AgendaKorenSelect(IN iAgenda int)
 BEGIN
 	-- kořen stromové agendy T: záznam, jehož odkaz na nadřízený záznam (sloupec ID_...Nad...) je prázdný

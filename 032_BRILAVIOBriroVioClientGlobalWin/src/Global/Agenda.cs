@@ -130,7 +130,22 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
         public virtual bool ValidateRecord(EditRecord record) { return true; }
 
-        public virtual bool ValidateEmbeddedData(EditRecord record) { return true; }
+        /// <summary>
+        /// Kontrola vložených datových balíků záznamu jejich klienty (ValidateData ukáže důvod sám).
+        /// </summary>
+        public virtual bool ValidateEmbeddedData(EditRecord record)
+        {
+            foreach (EmbeddedDataPack dataPack in record.EmbeddedDataPacks)
+            {
+                EmbeddedDataPackClient client = GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetEmbeddedDataPackClient(dataPack.PrvekAlias);
+                if (client == null)
+                    continue;
+                client.DataPack = dataPack;
+                if (!client.ValidateData())
+                    return false;
+            }
+            return true;
+        }
 
         /// <summary>
         /// Agenda, která umí potíže při uložení vyřešit, vrací true (záznam se uloží znovu).
