@@ -108,6 +108,8 @@ namespace BRILAVIO.BriroVio.Server.BaseService
 						item.LockChanging();
 						item.Nazev = dataReader.Get<string>("Nazev");
 						item.Poznamka = dataReader.Get<string>("Poznamka");
+						item.DatumOd = dataReader.Get<bool?>("DatumOd") == true;
+						item.DatumDo = dataReader.Get<bool?>("DatumDo") == true;
 						// Every returned column whose name is a user-defined column of agenda 27
 						// is copied onto the record; columns not in that dictionary are ignored.
 						for (int i = 0; i < reader.FieldCount; i++)
@@ -159,6 +161,8 @@ namespace BRILAVIO.BriroVio.Server.BaseService
 						item.LockChanging();
 						item.Nazev = dataReader.Get<string>(iNazev);
 						item.Poznamka = dataReader.Get<string>(iPoznamka);
+						item.DatumOd = dataReader.Get<bool>("DatumOd");
+						item.DatumDo = dataReader.Get<bool>("DatumDo");
 						for (int i = 0; i < reader.FieldCount; i++)
 						{
 							if (userColumns.ContainsKey(reader.GetName(i)))
@@ -239,6 +243,8 @@ namespace BRILAVIO.BriroVio.Server.BaseService
 			// procedure receives.
 			this.dataAccess.CreateParameterString(cmd, "Nazev", BaseDbType.String, 100, ParameterDirection.Input, false, (obj.Nazev == null ? string.Empty : obj.Nazev));
 			this.dataAccess.CreateParameterString(cmd, "Poznamka", BaseDbType.String, 4000, ParameterDirection.Input, false, (obj.Poznamka == null ? string.Empty : obj.Poznamka));
+			this.dataAccess.CreateParameter(cmd, "DatumOd", BaseDbType.Boolean, ParameterDirection.Input, false, obj.DatumOd);
+			this.dataAccess.CreateParameter(cmd, "DatumDo", BaseDbType.Boolean, ParameterDirection.Input, false, obj.DatumDo);
 
 			// Marks this insert as a restore from history, which is the only difference from the
 			// insert made for a new record.
@@ -269,6 +275,8 @@ namespace BRILAVIO.BriroVio.Server.BaseService
 			this.dataAccess.CreateParameter(cmd, "ID_Zmenil", BaseDbType.Guid, ParameterDirection.Input, false, request.IdUzivatel);
 			this.dataAccess.CreateParameterString(cmd, "Nazev", BaseDbType.String, 100, ParameterDirection.Input, false, (obj.Nazev == null ? string.Empty : obj.Nazev));
 			this.dataAccess.CreateParameterString(cmd, "Poznamka", BaseDbType.String, 4000, ParameterDirection.Input, false, (obj.Poznamka == null ? string.Empty : obj.Poznamka));
+			this.dataAccess.CreateParameter(cmd, "DatumOd", BaseDbType.Boolean, ParameterDirection.Input, false, obj.DatumOd);
+			this.dataAccess.CreateParameter(cmd, "DatumDo", BaseDbType.Boolean, ParameterDirection.Input, false, obj.DatumDo);
 
 			// tvorba parametru procedury specifickych pro danou agendu
 			cmd = this.ParameterModify(cmd, obj, MethodType.PUTNew);
@@ -295,6 +303,8 @@ namespace BRILAVIO.BriroVio.Server.BaseService
 			this.dataAccess.CreateParameter(cmd, "ID_Zmenil", BaseDbType.Guid, ParameterDirection.Input, false, request.IdUzivatel);
 			this.dataAccess.CreateParameterString(cmd, "Nazev", BaseDbType.String, 100, ParameterDirection.Input, false, (obj.Nazev == null ? string.Empty : obj.Nazev));
 			this.dataAccess.CreateParameterString(cmd, "Poznamka", BaseDbType.String, 4000, ParameterDirection.Input, false, (obj.Poznamka == null ? string.Empty : obj.Poznamka));
+			this.dataAccess.CreateParameter(cmd, "DatumOd", BaseDbType.Boolean, ParameterDirection.Input, false, obj.DatumOd);
+			this.dataAccess.CreateParameter(cmd, "DatumDo", BaseDbType.Boolean, ParameterDirection.Input, false, obj.DatumDo);
 
 			// tvorba parametru procedury specifickych pro danou agendu
 			cmd = this.ParameterModify(cmd, obj, MethodType.PUTEdit);

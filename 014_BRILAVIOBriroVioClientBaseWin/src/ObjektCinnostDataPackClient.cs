@@ -79,3 +79,18 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
         }
     }
 }
+
+namespace BRILAVIO.BriroVio.Client.BaseWin
+{
+    /// <summary>
+    /// Objekty činnosti (prvek "CinnostObjekt" záznamu Cinnost): balík CinnostObjektDataPack v CinnostObjektControl,
+    /// protějšek činností objektu (ObjektCinnostDataPackClient).
+    /// </summary>
+    public class CinnostObjektDataPackClient : EmbeddedDataPackClient
+    {
+        protected override string GetPrvekAlias()
+        {
+            return "CinnostObjekt";
+        }
+    }
+}

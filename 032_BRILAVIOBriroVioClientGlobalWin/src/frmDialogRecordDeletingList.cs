@@ -78,7 +78,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                     if (!string.IsNullOrEmpty(troubles))
                         troubles = ResourceManager.ObjectRM.GetString(troubles);
                 }
-                item.SubItems[1].Text = ResultText(response.ExecResult, troubles);
+                item.SubItems[1].Text = ResultText(response.ExecResult, record.GetDescription(), troubles);
                 // Seznam smazaný záznam odebere sám (EditRecordExecuted), i s vazbou mřížky.
                 if (response.ExecResult == ExecRecordResult.OK)
                     AppManager.ObjectAM.RecordExecuted(null, new EditRecordExecutedEventArgs(agenda, editRecord, ExecRecordType.Delete));
@@ -88,13 +88,13 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
         private void AddResult(string caption, ExecRecordResult result, string troubles)
         {
-            lvResult.Items.Add(caption).SubItems.Add(ResultText(result, troubles));
+            lvResult.Items.Add(caption).SubItems.Add(ResultText(result, caption, troubles));
         }
 
         /// <summary>
-        /// Text výsledku "DialogResultDelete_ExecRecord_{výsledek}", u potíží s jejich popisem.
+        /// Text výsledku "DialogResultDelete_ExecRecord_{výsledek}" se záznamem ({0}), u potíží s jejich popisem ({1}).
         /// </summary>
-        private static string ResultText(ExecRecordResult result, string troubles)
+        private static string ResultText(ExecRecordResult result, string description, string troubles)
         {
             string key;
             switch (result)
@@ -108,8 +108,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                 case ExecRecordResult.LicenceRestriction: return ResourceManager.ObjectRM.GetString("Echo_ExecRecord_ErrorLicence");
                 default: key = "ErrorDbConsistence"; break;
             }
-            string text = ResourceManager.ObjectRM.GetString("DialogResultDelete_ExecRecord_" + key);
-            return string.IsNullOrEmpty(troubles) ? text : text + " " + troubles;
+            return string.Format(ResourceManager.ObjectRM.GetString("DialogResultDelete_ExecRecord_" + key), description, troubles);
         }
     }
 }
