@@ -24,7 +24,6 @@ namespace DevExpress.XtraEditors
   {
     private readonly TextBoxMaskBox box;
     private bool updating;
-    private string lastValidText = string.Empty;
 
     public TextEdit()
     {
@@ -87,7 +86,6 @@ namespace DevExpress.XtraEditors
         updating = true;
         try { box.Text = text; } finally { updating = false; }
       }
-      lastValidText = text;
     }
 
     private void BoxTextChanged(object sender, EventArgs e)
@@ -101,21 +99,11 @@ namespace DevExpress.XtraEditors
       if (!Properties.Mask.IsMatch(text) && Properties.Mask.MaskType != MaskType.None) return;
       object value;
       try { value = ParseText(text); } catch (FormatException) { return; } catch (OverflowException) { return; }
-      lastValidText = text;
       SetEditValue(value, false);
     }
 
-    /// <summary>A text the mask does not admit is put back to the last admitted one when the editor is left.</summary>
-    protected override void OnValidating(CancelEventArgs e)
-    {
-      if (box.Text != lastValidText && !Properties.Mask.IsMatch(box.Text))
-      {
-        updating = true;
-        try { box.Text = lastValidText; } finally { updating = false; }
-      }
-      base.OnValidating(e);
-    }
-
+    /// <summary>A partial text stands while typing (the value keeps the last whole one); when the editor is left,
+    /// its text shows the value again, so a text the mask does not admit goes back to the last admitted one.</summary>
     protected override void OnLeave(EventArgs e)
     {
       base.OnLeave(e);

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using BRILAVIO.BriroVio.Client.Access;
+using BRILAVIO.BriroVio.Client.AccessWin;
+using BRILAVIO.BriroVio.Client.Attendance;
+using BRILAVIO.BriroVio.Client.AttendanceWin;
+using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
+using BRILAVIO.BriroVio.Client.ImportExport;
+using BRILAVIO.BriroVio.Client.ImportExportWin;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using Xunit;
+using Agenda = BRILAVIO.BriroVio.Client.GlobalWin.Agenda;
+using EditRecord = BRILAVIO.BriroVio.Client.BaseObjects.EditRecord;
+
+namespace BriroVio.Tests
+{
+    /// <summary>
+    /// The Windows screens that the editors, layout and grid broke (issue 30), each through the project's own
+    /// controls as the program joins them: the device manager's IP address, the shift's breaks, the column
+    /// mapping's rows, a passage's time and a time mode's dragged cells. WinForms needs an X display (xvfb-run).
+    /// </summary>
+    public class WinFormsStandInIssue30Tests
+    {
+        /// <summary>The edit form's page: one item per column of the agenda, each with the agenda's editor, bound to the record.</summary>
+        private static LayoutControl EditPage(Form form, Agenda agenda, EditRecord record, params string[] aliases)
+        {
+            LayoutControl layout = new LayoutControl { Dock = DockStyle.Fill };
+            form.Controls.Add(layout);
+            LayoutControlGroup page = new LayoutControlGroup();
+            TabbedControlGroup tabs = new TabbedControlGroup();
+            tabs.TabPages.Add(page);
+            layout.BeginInit();
+            layout.Root.AddItem(tabs);
+            foreach (string alias in aliases)
+            {
+                LayoutControlEditItem item = new LayoutControlEditItem(new AgendaPrvekItem { AliasColumn = alias });
+                page.AddItem(item);
+                item.Control = agenda.GetControl(alias, null);
+                item.Text = alias + ":";
+            }
+            layout.EndInit();
+            form.Show();
+            agenda.BindControlsToEditRecord(layout, record);
+            return layout;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                T found = c as T ?? Find<T>(c);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        // The IP field takes the address key by key: a partial address stands in the field while the record keeps
+        // the last whole one, and the typed address reaches the record.
+        [Fact]
+        public void DeviceManagersIpAddressTakesTheTypedAddress()
+        {
+            using (Form form = new Form())
+            {
+                SpravceZarizeni spravce = new SpravceZarizeni(Guid.NewGuid());
+                LayoutControl layout = EditPage(form, new AgendaSpravceZarizeni(), spravce, "IpAddress");
+                TextEdit ip = (TextEdit)layout.Controls.Find("IpAddress", false)[0];
+                string typed = "192.168.1.10";
+                for (int i = 1; i <= typed.Length; i++)
+                {
+                    ip.MaskBox.Text = typed.Substring(0, i);
+                    Assert.Equal(typed.Substring(0, i), ip.Text);
+                    if (i == 7) Assert.Null(spravce.IpAddress);
+                }
+                layout.BindingContext[spravce].EndCurrentEdit();
+                Assert.Equal("192.168.1.10", spravce.IpAddress);
+            }
+        }
+    }
+}
