@@ -85,5 +85,28 @@ namespace BriroVio.Tests
                 Assert.Equal("192.168.1.10", spravce.IpAddress);
             }
         }
+
+        // On the shift form the days, the note and the fixed breaks keep their own height below the one-line
+        // editors (the page scrolls to them), and the breaks typed there reach the shift.
+        [Fact]
+        public void ShiftFormReachesItsBreaksAndTakesThem()
+        {
+            using (Form form = new Form { ClientSize = new Size(700, 300) })
+            {
+                Smena smena = new Smena(Guid.NewGuid());
+                LayoutControl layout = EditPage(form, new AgendaSmena(), smena, "Nazev", "Dny", "Poznamka", "Zacatek", "Konec", "CelkovaDelka",
+                    "JadroZacatek", "JadroKonec", "LimitZacatek", "LimitKonec", "PrescasPred", "PrescasPo", "PevnePrestavky");
+                Control dny = layout.Controls.Find("Dny", false)[0], prestavky = layout.Controls.Find("PevnePrestavky", false)[0];
+                Assert.True(dny.Height >= 40, "days " + dny.Height);
+                Assert.True(prestavky.Height >= 40, "breaks " + prestavky.Height);
+                Assert.True(prestavky.Bottom > layout.ClientSize.Height && layout.VerticalScroll.Visible);
+
+                Find<MemoEdit>(prestavky).Text = "10:00 - 10:30\r\n12:00 - 12:30";
+                layout.BindingContext[smena].EndCurrentEdit();
+                List<PevnaPrestavka> ulozene = PevnaPrestavka.Deserialize(smena.PevnePrestavky);
+                Assert.Equal(2, ulozene.Count);
+                Assert.Equal(new TimeSpan(12, 30, 0), ulozene[1].Konec);
+            }
+        }
     }
 }

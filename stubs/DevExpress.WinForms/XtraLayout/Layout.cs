@@ -83,7 +83,9 @@ namespace DevExpress.XtraLayout
     private Control control;
     public LayoutControlItem() { }
     public LayoutControlItem(LayoutControl layoutControl, Control control) { Control = control; if (layoutControl != null) layoutControl.Root.AddItem(this); }
-    public Control Control { get { return control; } set { control = value; Relayout(); } }
+    public Control Control { get { return control; } set { control = value; ControlHeight = value == null ? 0 : value.Height; Relayout(); } }
+    /// <summary>The control's own height when it was handed to the item: the least that a stacked item gives it.</summary>
+    internal int ControlHeight { get; private set; }
     public Image Image { get; set; }
     /// <summary>False: the control keeps its own size within the item instead of filling it.</summary>
     public bool FillControlToClientArea { get; set; } = true;
@@ -189,7 +191,8 @@ namespace DevExpress.XtraLayout
 
     /// <summary>
     /// Items added in code without a size: one under another across the whole width; items with a
-    /// height keep it, the others share the rest (below a group caption).
+    /// height keep it, the others share the rest (below a group caption), each at least its control's own
+    /// height: what does not fit is scrolled to.
     /// </summary>
     private void Stack(Rectangle b, List<BaseLayoutItem> shownItems, List<Control> shown, List<Label> labels)
     {
@@ -199,7 +202,8 @@ namespace DevExpress.XtraLayout
       int share = free == 0 ? 0 : Math.Max(0, (b.Bottom - top - fixedHeight) / free);
       foreach (BaseLayoutItem i in shownItems)
       {
-        int h = OwnHeight(i) > 0 ? OwnHeight(i) : share;
+        var ci = i as LayoutControlItem;
+        int h = OwnHeight(i) > 0 ? OwnHeight(i) : Math.Max(share, ci == null ? 0 : ci.ControlHeight);
         i.Arrange(new Rectangle(b.X, top, b.Width, h), shown, labels);
         top += h;
       }
