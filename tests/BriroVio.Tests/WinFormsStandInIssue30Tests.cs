@@ -108,5 +108,31 @@ namespace BriroVio.Tests
                 Assert.Equal(new TimeSpan(12, 30, 0), ulozene[1].Konec);
             }
         }
+
+        // Each row of the column mapping keeps what was typed while it was focused.
+        [Fact]
+        public void ColumnMappingRowsKeepTheirOwnValues()
+        {
+            using (Form form = new Form { ClientSize = new Size(800, 600) })
+            {
+                MapovaniSloupcuControl control = new MapovaniSloupcuControl { Dock = DockStyle.Fill };
+                MapovaniSloupcu setting = new MapovaniSloupcu();
+                setting.Data.Add(new MapovaniSloupcuItem { Sql = "sql1" });
+                setting.Data.Add(new MapovaniSloupcuItem());
+                form.Controls.Add(control);
+                control.DataSource = setting;
+                form.Show();
+                DevExpress.XtraGrid.Views.Grid.GridView rows = Field<DevExpress.XtraGrid.Views.Grid.GridView>(control, "gdvList");
+                TextEdit sql = Field<TextEdit>(control, "txeSql");
+
+                rows.FocusedRowHandle = 1;
+                Assert.Equal(string.Empty, sql.Text);
+                sql.Text = "sql2";
+                rows.FocusedRowHandle = 0;
+                Assert.Equal("sql1", sql.Text);
+                Assert.Equal("sql1", setting.Data[0].Sql);
+                Assert.Equal("sql2", setting.Data[1].Sql);
+            }
+        }
     }
 }
