@@ -134,5 +134,41 @@ namespace BriroVio.Tests
                 Assert.Equal("sql2", setting.Data[1].Sql);
             }
         }
+
+        private class PruchodyPanel : DockZamestnanecPruchody
+        {
+            public void Nacti(List<Pruchod> pruchody) { OnPruchodyDataChange(this, new PruchodyDataChangeEventArgs(pruchody)); }
+        }
+
+        // A passage's time edited in its cell keeps the passage's day; a text that is no time leaves it.
+        [Fact]
+        public void PassageTimeEditedInTheGridKeepsItsDate()
+        {
+            using (Form form = new Form { ClientSize = new Size(900, 400) })
+            using (PruchodyPanel panel = new PruchodyPanel { Dock = DockStyle.Fill })
+            {
+                Pruchod pruchod = new Pruchod(Guid.NewGuid()) { CasUdalosti = new DateTime(2026, 12, 3, 8, 0, 0) };
+                form.Controls.Add(panel);
+                panel.InitManager(new DochazkaDataManager());
+                panel.Nacti(new List<Pruchod> { pruchod });
+                form.Show();
+                DataGridView table = Find<DataGridView>(panel);
+
+                Edit(table, "09:15");
+                Assert.Equal(new DateTime(2026, 12, 3, 9, 15, 0), pruchod.CasUdalosti);
+                Assert.True(pruchod.Rucni);
+                Edit(table, "25:99");
+                Assert.Equal(new DateTime(2026, 12, 3, 9, 15, 0), pruchod.CasUdalosti);
+            }
+        }
+
+        private static void Edit(DataGridView table, string text)
+        {
+            table.CurrentCell = table.Rows[0].Cells["colCas"];
+            table.BeginEdit(true);
+            table.EditingControl.Text = text;
+            table.EndEdit();
+            table.CancelEdit();
+        }
     }
 }

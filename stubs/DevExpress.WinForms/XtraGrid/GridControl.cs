@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -80,6 +81,7 @@ namespace DevExpress.XtraGrid
             table.RowHeadersWidth = 24;
             table.CellValueNeeded += Table_CellValueNeeded;
             table.CellValuePushed += Table_CellValuePushed;
+            table.CellValidating += Table_CellValidating;
             table.CellFormatting += Table_CellFormatting;
             table.CellPainting += Table_CellPainting;
             table.CurrentCellChanged += Table_CurrentCellChanged;
@@ -218,7 +220,29 @@ namespace DevExpress.XtraGrid
         {
             ColumnView v = View;
             GridColumn c = ColumnAt(e.ColumnIndex);
-            if (v != null && c != null) v.SetRowCellValue(e.RowIndex, c, e.Value);
+            object value = typedCell == new Point(e.ColumnIndex, e.RowIndex) ? typedValue : e.Value;
+            typedCell = NoCell;
+            if (v != null && c != null) v.SetRowCellValue(e.RowIndex, c, value);
+        }
+
+        private static readonly Point NoCell = new Point(-1, -1);
+        private object typedValue;
+        private Point typedCell = NoCell;
+
+        /// <summary>A typed cell text is read by the column's editor, which keeps what the text does not tell (a time keeps
+        /// its date); that value is pushed to the row (Mono's table raises no CellParsing).</summary>
+        private void Table_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            typedCell = NoCell;
+            ColumnView v = View;
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            DevExpress.XtraEditors.TextEdit editor = v == null || c == null || c.ColumnEdit == null || !table.IsCurrentCellInEditMode ? null : c.ColumnEdit.CreateEditor() as DevExpress.XtraEditors.TextEdit;
+            if (editor == null) return;
+            editor.ShowValue(v.GetRowCellValue(e.RowIndex, c));
+            editor.Text = Convert.ToString(e.FormattedValue, CultureInfo.CurrentCulture);
+            typedValue = editor.EditValue;
+            typedCell = new Point(e.ColumnIndex, e.RowIndex);
+            editor.Dispose();
         }
 
         private void Table_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
