@@ -170,5 +170,43 @@ namespace BriroVio.Tests
             table.EndEdit();
             table.CancelEdit();
         }
+
+        // Cells chosen by dragging the mouse over a time mode's grid take the chosen value (access forbidden, 1).
+        [Fact]
+        public void TimeModeCellsChosenByDraggingAreStored()
+        {
+            using (Form form = new Form { ClientSize = new Size(900, 400) })
+            {
+                ModHodnotaControl control = new ModHodnotaControl { Dock = DockStyle.Fill };
+                control.KodAgenda = KodAgenda.ModPristup;
+                control.EditValue = null;
+                control.EditAble = true;
+                form.Controls.Add(control);
+                form.Show();
+                foreach (Control c in Field<Control>(control, "tbpPristup").Controls)
+                {
+                    CheckEdit check = c as CheckEdit;
+                    if (check != null && Convert.ToString(check.Tag) == "1") check.Checked = true;
+                }
+                DataGridView table = Find<DataGridView>(Field<Control>(control, "gdcMod"));
+
+                Mouse(table, "OnMouseDown", table.GetCellDisplayRectangle(8, 0, false), MouseButtons.Left);
+                Mouse(table, "OnMouseMove", table.GetCellDisplayRectangle(10, 0, false), MouseButtons.Left);
+                Mouse(table, "OnMouseMove", table.GetCellDisplayRectangle(11, 1, false), MouseButtons.Left);
+                Mouse(table, "OnMouseUp", table.GetCellDisplayRectangle(11, 1, false), MouseButtons.Left);
+
+                string hodnota = (string)control.EditValue;
+                Assert.Equal("00000000111100000", hodnota.Substring(0, 17));
+                Assert.Equal("00000000111100000", hodnota.Substring(96, 17));
+                Assert.Equal(8, hodnota.Replace("0", string.Empty).Length);
+            }
+        }
+
+        /// <summary>A mouse event at the middle of a cell, as the table gets it from the window system.</summary>
+        private static void Mouse(DataGridView table, string method, Rectangle cell, MouseButtons button)
+        {
+            MouseEventArgs e = new MouseEventArgs(button, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            typeof(DataGridView).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(MouseEventArgs) }, null).Invoke(table, new object[] { e });
+        }
     }
 }

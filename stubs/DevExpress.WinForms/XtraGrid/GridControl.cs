@@ -98,6 +98,8 @@ namespace DevExpress.XtraGrid
             table.MouseDown += (s, e) => OnMouseDown(e);
             table.MouseMove += (s, e) => OnMouseMove(e);
             table.MouseUp += Table_MouseUp;
+            table.CellMouseDown += (s, e) => { dragAnchor = e.Button == MouseButtons.Left && e.RowIndex >= 0 && e.ColumnIndex >= 0 ? new Point(e.ColumnIndex, e.RowIndex) : NoCell; dragEnd = dragAnchor; };
+            table.CellMouseMove += Table_CellMouseMove;
             table.MouseWheel += (s, e) => { OnMouseWheel(e); if (mainView != null) mainView.RaiseMouseWheel(e); };
             table.DragOver += (s, e) => OnDragOver(e);
             table.DragDrop += (s, e) => OnDragDrop(e);
@@ -328,8 +330,25 @@ namespace DevExpress.XtraGrid
             if (v != null && !v.RaiseShowingEditor()) e.Cancel = true;
         }
 
+        private Point dragAnchor = NoCell, dragEnd = NoCell;
+
+        /// <summary>A drag with the left button from a cell selects the cells (or rows) from that cell to the one under the mouse.</summary>
+        private void Table_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            Point cell = new Point(e.ColumnIndex, e.RowIndex);
+            if (e.Button != MouseButtons.Left || dragAnchor == NoCell || !table.MultiSelect || e.RowIndex < 0 || e.ColumnIndex < 0 || cell == dragEnd) return;
+            dragEnd = cell;
+            table.ClearSelection();
+            for (int r = Math.Min(dragAnchor.Y, cell.Y); r <= Math.Max(dragAnchor.Y, cell.Y); r++)
+            {
+                if (table.SelectionMode != DataGridViewSelectionMode.CellSelect) { table.Rows[r].Selected = true; continue; }
+                for (int c = Math.Min(dragAnchor.X, cell.X); c <= Math.Max(dragAnchor.X, cell.X); c++) table.Rows[r].Cells[c].Selected = true;
+            }
+        }
+
         private void Table_MouseUp(object sender, MouseEventArgs e)
         {
+            dragAnchor = dragEnd = NoCell;
             OnMouseUp(e);
             if (mainView != null) mainView.RaiseMouseUp(e);
             GridView gv = View as GridView;

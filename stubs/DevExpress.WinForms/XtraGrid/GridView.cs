@@ -196,6 +196,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             t.SelectionMode = OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
             t.RowHeadersVisible = OptionsView.ShowIndicator;
             t.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+            // Columns are sized by their headers; without them (where Mono's table sizes them by their cells' borders) a drag selects.
+            t.AllowUserToResizeColumns = OptionsView.ShowColumnHeaders;
             t.CellBorderStyle = OptionsView.ShowHorzLines && OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.Single
                 : OptionsView.ShowHorzLines ? DataGridViewCellBorderStyle.SingleHorizontal
                 : OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
