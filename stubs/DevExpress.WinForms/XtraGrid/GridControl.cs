@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -80,6 +81,7 @@ namespace DevExpress.XtraGrid
             table.RowHeadersWidth = 24;
             table.CellValueNeeded += Table_CellValueNeeded;
             table.CellValuePushed += Table_CellValuePushed;
+            table.CellValidating += Table_CellValidating;
             table.CellFormatting += Table_CellFormatting;
             table.CellPainting += Table_CellPainting;
             table.CurrentCellChanged += Table_CurrentCellChanged;
@@ -96,6 +98,8 @@ namespace DevExpress.XtraGrid
             table.MouseDown += (s, e) => OnMouseDown(e);
             table.MouseMove += (s, e) => OnMouseMove(e);
             table.MouseUp += Table_MouseUp;
+            table.CellMouseDown += (s, e) => { dragAnchor = e.Button == MouseButtons.Left && e.RowIndex >= 0 && e.ColumnIndex >= 0 ? new Point(e.ColumnIndex, e.RowIndex) : NoCell; dragEnd = dragAnchor; };
+            table.CellMouseMove += Table_CellMouseMove;
             table.MouseWheel += (s, e) => { OnMouseWheel(e); if (mainView != null) mainView.RaiseMouseWheel(e); };
             table.DragOver += (s, e) => OnDragOver(e);
             table.DragDrop += (s, e) => OnDragDrop(e);
@@ -218,7 +222,29 @@ namespace DevExpress.XtraGrid
         {
             ColumnView v = View;
             GridColumn c = ColumnAt(e.ColumnIndex);
-            if (v != null && c != null) v.SetRowCellValue(e.RowIndex, c, e.Value);
+            object value = typedCell == new Point(e.ColumnIndex, e.RowIndex) ? typedValue : e.Value;
+            typedCell = NoCell;
+            if (v != null && c != null) v.SetRowCellValue(e.RowIndex, c, value);
+        }
+
+        private static readonly Point NoCell = new Point(-1, -1);
+        private object typedValue;
+        private Point typedCell = NoCell;
+
+        /// <summary>A typed cell text is read by the column's editor, which keeps what the text does not tell (a time keeps
+        /// its date); that value is pushed to the row (Mono's table raises no CellParsing).</summary>
+        private void Table_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            typedCell = NoCell;
+            ColumnView v = View;
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            DevExpress.XtraEditors.TextEdit editor = v == null || c == null || c.ColumnEdit == null || !table.IsCurrentCellInEditMode ? null : c.ColumnEdit.CreateEditor() as DevExpress.XtraEditors.TextEdit;
+            if (editor == null) return;
+            editor.ShowValue(v.GetRowCellValue(e.RowIndex, c));
+            editor.Text = Convert.ToString(e.FormattedValue, CultureInfo.CurrentCulture);
+            typedValue = editor.EditValue;
+            typedCell = new Point(e.ColumnIndex, e.RowIndex);
+            editor.Dispose();
         }
 
         private void Table_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -304,8 +330,25 @@ namespace DevExpress.XtraGrid
             if (v != null && !v.RaiseShowingEditor()) e.Cancel = true;
         }
 
+        private Point dragAnchor = NoCell, dragEnd = NoCell;
+
+        /// <summary>A drag with the left button from a cell selects the cells (or rows) from that cell to the one under the mouse.</summary>
+        private void Table_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            Point cell = new Point(e.ColumnIndex, e.RowIndex);
+            if (e.Button != MouseButtons.Left || dragAnchor == NoCell || !table.MultiSelect || e.RowIndex < 0 || e.ColumnIndex < 0 || cell == dragEnd) return;
+            dragEnd = cell;
+            table.ClearSelection();
+            for (int r = Math.Min(dragAnchor.Y, cell.Y); r <= Math.Max(dragAnchor.Y, cell.Y); r++)
+            {
+                if (table.SelectionMode != DataGridViewSelectionMode.CellSelect) { table.Rows[r].Selected = true; continue; }
+                for (int c = Math.Min(dragAnchor.X, cell.X); c <= Math.Max(dragAnchor.X, cell.X); c++) table.Rows[r].Cells[c].Selected = true;
+            }
+        }
+
         private void Table_MouseUp(object sender, MouseEventArgs e)
         {
+            dragAnchor = dragEnd = NoCell;
             OnMouseUp(e);
             if (mainView != null) mainView.RaiseMouseUp(e);
             GridView gv = View as GridView;
