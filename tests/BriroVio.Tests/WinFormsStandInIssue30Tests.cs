@@ -208,5 +208,16 @@ namespace BriroVio.Tests
             MouseEventArgs e = new MouseEventArgs(button, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
             typeof(DataGridView).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(MouseEventArgs) }, null).Invoke(table, new object[] { e });
         }
+
+        // The received data's direction and a dish's kind show what their values mean, in Czech like the rest.
+        [Fact]
+        public void DirectionAndDishKindShowWhatTheirValuesMean()
+        {
+            DevExpress.XtraEditors.Repository.RepositoryItem smer = new AgendaPrijataData().GetRepository("Smer");
+            Assert.Equal(new[] { "Průchod", "Příchod", "Odchod" }, new[] { smer.GetDisplayText(0), smer.GetDisplayText(1), smer.GetDisplayText(2) });
+            DevExpress.XtraEditors.Repository.RepositoryItem druh = new BRILAVIO.BriroVio.Client.CateringWin.AgendaPokrm().GetRepository("DruhPokrmu");
+            Assert.Equal("Polévka", druh.GetDisplayText(3));
+            Assert.Equal("Přídavek", druh.GetDisplayText(8));
+        }
     }
 }
