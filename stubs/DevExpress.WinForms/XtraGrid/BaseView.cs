@@ -509,6 +509,17 @@ namespace DevExpress.XtraGrid.Views.Base
                 return e.Value;
             }
             PropertyDescriptor pd = properties == null ? null : properties.Find(column.FieldName, true);
+            if (pd == null && column.FieldName.Contains("."))
+            {
+                // a nested field ("Record.Nazev"): the field of the row's field, empty where a link is empty
+                object value = row;
+                foreach (string field in column.FieldName.Split('.'))
+                {
+                    pd = value == null ? null : TypeDescriptor.GetProperties(value).Find(field, true);
+                    value = pd == null ? null : pd.GetValue(value);
+                }
+                return value;
+            }
             return pd == null ? null : pd.GetValue(row);
         }
 
