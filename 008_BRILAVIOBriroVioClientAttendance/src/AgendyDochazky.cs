@@ -335,6 +335,27 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             if (listRecord == null) return null;
             return GetEditRecordFromListRecordExtentd(listRecord, GetEditRecord(listRecord.IdRecord, AppManager.ObjectAM.IdUser, false));
         }
+        /// <summary>
+        /// Časy položky (v seznamu minuty) jako hh:mm.
+        /// </summary>
+        public override object GetListRecordValue(ListRecord listRecord, AgendaPrvekItem prvek)
+        {
+            object hodnota = base.GetListRecordValue(listRecord, prvek);
+            switch (prvek.AliasColumn)
+            {
+                case "Zacatek":
+                case "Konec":
+                case "PrescasPred":
+                case "PrescasPo":
+                case "ZtratovyCasPred":
+                case "ZtratovyCasPo":
+                case "PrestavkyCelkem":
+                    if (hodnota is int)
+                        hodnota = string.Format("{0:D2}:{1:D2}", (int)hodnota / 60, (int)hodnota % 60);
+                    break;
+            }
+            return hodnota;
+        }
         public override string GetRecordDescriptionFromListRecord(ListRecord listRecord)
         {
             return SpecialDescription(listRecord, string.Format("{0}", listRecord.GetColValue(PropertyAlias("Nazev"))));
