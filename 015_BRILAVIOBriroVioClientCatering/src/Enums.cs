@@ -25,6 +25,10 @@ namespace BRILAVIO.BriroVio.Client.Catering
     /// </summary>
     public enum EZpusobPlatby
     {
+        /// <summary>
+        /// Nezvolený (žádná položka výběru), jak ho čte kontrola povinných údajů parametrů kategorie.
+        /// </summary>
+        UNDEFINED = -1,
         VHotovosti = 0,
         SrazkaZeMzdy = 1,
         Slozenkou = 2,
@@ -94,6 +98,10 @@ namespace BRILAVIO.BriroVio.Client.Catering
     }
     public enum EDruhKonta
     {
+        /// <summary>
+        /// Nezvolený (žádná položka výběru), jak ho čte kontrola povinných údajů parametrů kategorie.
+        /// </summary>
+        UNDEFINED = -1,
         Kreditni = 0,
         Debetni = 1,
     }

@@ -197,6 +197,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             if (base.DataPack.ParentRecord is Kategorie)
             {
                 base.EmbeddedControl.Agenda = KodAgenda.AG038_SeznamParametru;
+                // parametry upravují kategorii tohoto balíku (její kód, název, stav a poznámku)
+                base.EmbeddedControl.ParentRecord = base.DataPack.ParentRecord;
             }
         }
         #endregion

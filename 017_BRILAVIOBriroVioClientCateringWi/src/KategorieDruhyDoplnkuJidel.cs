@@ -7,13 +7,11 @@ using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Catering;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BRILAVIO.BriroVio.Client.GlobalWin.Dialogs;
 using BRILAVIO.BriroVio.Client.Catering.Support;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList;
-using Global;
 
 namespace BRILAVIO.BriroVio.Client.CateringWin
 {
@@ -67,16 +65,16 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             {
                 switch (value)
                 {
-                    case EZpusobVypoctuCeny.kNeznamy:
+                    case EZpusobVypoctuCeny.Zjidelnicku:
                         enabledCena(false);
                         this.txtCena.Text = "";
                         this.txtSazbaDPH.Text = "";
                         break;
-                    case EZpusobVypoctuCeny.kDleFormulare:
+                    case EZpusobVypoctuCeny.ZDruhuJidlaKategorie:
                         enabledCena(true);
                         this.radioButtonChanged();
                         break;
-                    case EZpusobVypoctuCeny.kDleTypuJidla:
+                    case EZpusobVypoctuCeny.ZTypuJidlaKategorie:
                         enabledCena(true);
                         this.radioButtonChanged();
                         break;
@@ -91,13 +89,13 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             {
                 switch (value)
                 {
-                    case EZdrojPrispevku.kNeurceny:
+                    case EZdrojPrispevku.ZPrispevatelu:
                         enabledPrispevek(false);
                         this.txtPrispevekKc.Text = "";
                         this.txtPrispevekPr.Text = "";
                         this.checkBoxPrispevkyZvlast.Enabled = false;
                         break;
-                    case EZdrojPrispevku.kNastaven:
+                    case EZdrojPrispevku.ZKategorie:
                         enabledPrispevek(true);
                         this.radioButtonChanged();
                         this.checkBoxPrispevkyZvlast.Enabled = true;
@@ -131,7 +129,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             // starting at 1. For example, the third name gets (DruhPokrmuEnum)3.
             foreach (string text in Enum.GetNames(typeof(DruhPokrmuEnum)))
             {
-                if (text != DruhPokrmuEnum.dpuPrilohaKNabidceJidla.ToString() && text != DruhPokrmuEnum.dpuPrilohaKObjednavceJidla.ToString())
+                if (text != DruhPokrmuEnum.HlavniJidlo.ToString() && text != DruhPokrmuEnum.Priloha.ToString())
                 {
                     DruhTypJidlaKategorieSupport item2 = new DruhTypJidlaKategorieSupport(Guid.NewGuid());
                     item2.IdParent = item.IdRecord;
@@ -277,7 +275,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 this.selectedParent.PrispevekProDoplnkyZvlast = selectedParent.PrispevekProDoplnkyZvlast;
                 checkBoxPrispevkyZvlast.Checked = selectedParent.PrispevekProDoplnkyZvlast;
 
-                if (zdrojCeny != EZpusobVypoctuCeny.kNeznamy)
+                if (zdrojCeny != EZpusobVypoctuCeny.Zjidelnicku)
                 {
                     txtCena.Text = selectedParent.Cena.PlnaCena.ToString();
                     txtSazbaDPH.Text = selectedParent.Cena.SazbaDPH.ToString();
@@ -289,9 +287,9 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 // states are left as they are.
                 if (level == 0)
                 {
-                    if (zdrojCeny != EZpusobVypoctuCeny.kNeznamy)
+                    if (zdrojCeny != EZpusobVypoctuCeny.Zjidelnicku)
                         this.enabledCena(true);
-                    if (zdrojPrispevku == EZdrojPrispevku.kNastaven)
+                    if (zdrojPrispevku == EZdrojPrispevku.ZKategorie)
                         this.enabledPrispevek(true);
                 }
 
@@ -434,22 +432,22 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             DruhPokrmuEnum druhPokrmu = item;
             switch (druhPokrmu)
             {
-                case DruhPokrmuEnum.dpuDitkoJidla:
+                case DruhPokrmuEnum.Polevka:
                     tmp = BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_3");
                     break;
-                case DruhPokrmuEnum.dpuPolevka:
+                case DruhPokrmuEnum.Dezert:
                     tmp = BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_4");
                     break;
-                case DruhPokrmuEnum.dpuPrilohaKJidlu:
+                case DruhPokrmuEnum.Salat:
                     tmp = BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_5");
                     break;
-                case DruhPokrmuEnum.dpuPrilohaKNapojum:
+                case DruhPokrmuEnum.Napoj:
                     tmp = BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_6");
                     break;
-                case DruhPokrmuEnum.dpuPrilohaZMenu:
+                case DruhPokrmuEnum.Ostatni:
                     tmp = BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_7");
                     break;
-                case DruhPokrmuEnum.dpuSalatomatRaw:
+                case DruhPokrmuEnum.Pridavek:
                     tmp = BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_8");
                     break;
             }
@@ -857,7 +855,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 }
                 else
                 {
-                    XtraMessageBox.Show(ResourceManager.ObjectRM.GetString("Catering_KategorieDruhyDoplnkuJidel_PridatFull"), ResourceManager.ObjectRM.GetString("Catering_Kategorie_MessageBoxCaption"), MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ResourceManager.ObjectRM.GetString("Catering_KategorieDruhyDoplnkuJidel_PridatFull"), ResourceManager.ObjectRM.GetString("Catering_Kategorie_MessageBoxCaption"), MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 }
             }
         }
@@ -922,7 +920,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     this.checkBoxPrispevkyZvlast.Checked = selectedParent.PrispevekProDoplnkyZvlast;
                     switch (zdrojCeny)
                     {
-                        case EZpusobVypoctuCeny.kNeznamy:
+                        case EZpusobVypoctuCeny.Zjidelnicku:
                             this.txtCena.Text = "";
                             this.txtSazbaDPH.Text = "";
                             this.enabledCena(false);
@@ -943,7 +941,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     }
                     switch (zdrojPrispevku)
                     {
-                        case EZdrojPrispevku.kNastaven:
+                        case EZdrojPrispevku.ZKategorie:
                             this.checkBoxPrispevkyZvlast.Enabled = true;
                             if (selectedParent.Prispevek.IsUse)
                             {
@@ -958,7 +956,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                             
                             this.enabledPrispevek(true);
                             break;
-                        case EZdrojPrispevku.kNeurceny:
+                        case EZdrojPrispevku.ZPrispevatelu:
                             this.enabledPrispevek(false);
                             this.checkBoxPrispevkyZvlast.Enabled = false;
                             break;
@@ -970,7 +968,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     this.checkBoxPrispevkyZvlast.Checked = selectedParent.PrispevekProDoplnkyZvlast;
                     switch (zdrojCeny)
                     {
-                        case EZpusobVypoctuCeny.kNeznamy:
+                        case EZpusobVypoctuCeny.Zjidelnicku:
                             this.enabledCena(false);
                             this.txtCena.Text = "";
                             this.txtSazbaDPH.Text = "";
@@ -991,7 +989,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     }
                     switch (zdrojPrispevku)
                     {
-                        case EZdrojPrispevku.kNastaven:
+                        case EZdrojPrispevku.ZKategorie:
                             this.checkBoxPrispevkyZvlast.Enabled = true;
                             this.enabledPrispevek(true);
                             if (selectedTree.Prispevek.IsUse)
@@ -1005,7 +1003,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                                 this.txtPrispevekPr.Text = "";
                             }
                             break;
-                        case EZdrojPrispevku.kNeurceny:
+                        case EZdrojPrispevku.ZPrispevatelu:
                             this.enabledPrispevek(false);
                             this.checkBoxPrispevkyZvlast.Enabled = false;
                             break;
@@ -1041,7 +1039,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     }
                     // The two excluded kinds are skipped here as well as in
                     // setDruhDoplnkuDruhuJidlaKategorie, so they never become child rows.
-                    if (flag && text != DruhPokrmuEnum.dpuPrilohaKNabidceJidla.ToString() && text != DruhPokrmuEnum.dpuPrilohaKObjednavceJidla.ToString())
+                    if (flag && text != DruhPokrmuEnum.HlavniJidlo.ToString() && text != DruhPokrmuEnum.Priloha.ToString())
                     {
                         DruhTypJidlaKategorieSupport item = new DruhTypJidlaKategorieSupport(Guid.NewGuid());
                         item.Cena = new CenaStrukturovana(Guid.NewGuid());
@@ -1085,7 +1083,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 
                 if (level == 0)
                 {
-                    if (zdrojCeny != EZpusobVypoctuCeny.kNeznamy)
+                    if (zdrojCeny != EZpusobVypoctuCeny.Zjidelnicku)
                     {
                         selectedParent.Cena = ((frmDialogPrispevekCena)sender).cena;
                         // The dialog may return null. A null price is then stored on the row and
@@ -1095,7 +1093,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                             selectedParent.Cena.IsUse = true;
                         }
                     }
-                    if (EZdrojPrispevku.kNeurceny != zdrojPrispevku)
+                    if (EZdrojPrispevku.ZPrispevatelu != zdrojPrispevku)
                     {
                         selectedParent.Prispevek = ((frmDialogPrispevekCena)sender).prispevek;
                         if (selectedParent.Prispevek != null)
@@ -1108,7 +1106,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 }
                 else
                 {
-                    if (zdrojCeny != EZpusobVypoctuCeny.kNeznamy)
+                    if (zdrojCeny != EZpusobVypoctuCeny.Zjidelnicku)
                     {
                         selectedTree.Cena = ((frmDialogPrispevekCena)sender).cena;
                         if (selectedTree.Cena != null)
@@ -1116,7 +1114,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                             selectedTree.Cena.IsUse = true;
                         }
                     }
-                    if (EZdrojPrispevku.kNeurceny != zdrojPrispevku)
+                    if (EZdrojPrispevku.ZPrispevatelu != zdrojPrispevku)
                     {
                         selectedTree.Prispevek = ((frmDialogPrispevekCena)sender).prispevek;
                         if (selectedTree.Prispevek != null)
@@ -1319,11 +1317,11 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 this.txtPrispevekPr.Text = "";
                 if (level == 0)
                 {
-                    if (zdrojCeny != EZpusobVypoctuCeny.kNeznamy)
+                    if (zdrojCeny != EZpusobVypoctuCeny.Zjidelnicku)
                     {
                         this.enabledCena(true);
                     }
-                    if (zdrojPrispevku == EZdrojPrispevku.kNastaven)
+                    if (zdrojPrispevku == EZdrojPrispevku.ZKategorie)
                     {
                         this.enabledPrispevek(true);
                     }
@@ -1332,11 +1330,11 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 {
                     // For a side dish, the price is re-enabled only when the price comes from the
                     // meal type. At level 0, any known source re-enables it.
-                    if (zdrojCeny == EZpusobVypoctuCeny.kDleTypuJidla)
+                    if (zdrojCeny == EZpusobVypoctuCeny.ZTypuJidlaKategorie)
                     {
                         this.enabledCena(true);
                     }
-                    if (zdrojPrispevku == EZdrojPrispevku.kNastaven)
+                    if (zdrojPrispevku == EZdrojPrispevku.ZKategorie)
                     {
                         this.enabledPrispevek(true);
                     }
@@ -1399,13 +1397,13 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     string doplnekText = "";
                     if (level == 0)
                     {
-                        zadaniPrispevkuCeny = EZadaniPrispevkuCeny.kNastaveniDruhuJidlaKategorie;
+                        zadaniPrispevkuCeny = EZadaniPrispevkuCeny.DruhJidlaKategorie;
                         cena = selectedParent.Cena;
                         prispevek = selectedParent.Prispevek;
                     }
                     else if (level == 1)
                     {
-                        zadaniPrispevkuCeny = EZadaniPrispevkuCeny.kNastaveniDruhuDoplnkuDruhuJidlaKategorie;
+                        zadaniPrispevkuCeny = EZadaniPrispevkuCeny.DruhDoplnkuDruhuJidla;
                         cena = selectedTree.Cena;
                         // A side dish is edited with its own price but with the parent's
                         // contribution object.

@@ -107,7 +107,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 // host should set it before the user starts editing rows.
                 switch (value)
                 {
-                    case EZpusobVypoctuCeny.ZJidelnicku:
+                    case EZpusobVypoctuCeny.Zjidelnicku:
                         {
                             // When the price comes from the menu, the price boxes are cleared and
                             // locked, because no price is kept on this screen in that mode.
@@ -209,7 +209,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 this.selectedParent.PrispevekProDoplnkyZvlast = selectedParent.PrispevekProDoplnkyZvlast;
                 
                 // In menu-price mode the boxes stay empty, so they are not filled from the row.
-                if (this.zdrojCeny != EZpusobVypoctuCeny.ZJidelnicku)
+                if (this.zdrojCeny != EZpusobVypoctuCeny.Zjidelnicku)
                 {
                     this.txtCena.Text = selectedParent.Cena.PlnaCena.ToString();
                     this.txtSazba.Text = selectedParent.Cena.SazbaDPH.ToString();
@@ -221,7 +221,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 if (this.level == 0)
                 {
 
-                    if (this.zdrojCeny != EZpusobVypoctuCeny.ZJidelnicku)
+                    if (this.zdrojCeny != EZpusobVypoctuCeny.Zjidelnicku)
                     {
                         this.enabledCena(true);
                     }
@@ -358,8 +358,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                         }
                     }
                 }
-                string whereClause = string.Format("Base.ID_DruhJidla NOT IN({0})", nacist);
-                listForm = new frmList(ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.TypyJidla), ListFormShowState.EditByClickOnCell,whereClause);
+                string whereClause = string.Format("BASE.ID_DruhJidla NOT IN({0})", nacist);
+                listForm = new frmList(ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.DruhJidla), ListFormShowState.EditByClickOnCell,whereClause);
 
                 listForm.OnRecordTransfer += new RecordTransferEventHandler(ListForm_OnRecordTransfer);
                 return listForm;
@@ -391,7 +391,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                         }
                     }
                 }
-                string whereClause = string.Format("Base.ID_DruhJidla='{0}' AND BASE.ID_TypJidla NOT IN({1})",selectedParent.DruhJidla.IdRecord.ToString(), nacist);
+                string whereClause = string.Format("BASE.ID_DruhJidla='{0}' AND BASE.ID_TypJidla NOT IN({1})",selectedParent.DruhJidla.IdRecord.ToString(), nacist);
                 listFormTyp = new frmList(ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Strava_TypyJidel), ListFormShowState.EditByClickOnCell, whereClause);
                 listFormTyp.OnRecordTransfer += new RecordTransferEventHandler(ListFormTyp_OnRecordTransfer);
                 return listFormTyp;
@@ -927,7 +927,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 if (this.level == 0)
                 {
                     // The price is taken from the dialog unless the price comes from the menu.
-                    if (this.zdrojCeny != EZpusobVypoctuCeny.ZJidelnicku)
+                    if (this.zdrojCeny != EZpusobVypoctuCeny.Zjidelnicku)
                     {
                         selectedParent.Cena = ((frmDialogPrispevekCena)sender).cena;
                         
@@ -954,7 +954,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 {
                     // At the type level the values go to the selected type row rather than to its
                     // kind.
-                    if (this.zdrojCeny != EZpusobVypoctuCeny.ZJidelnicku)
+                    if (this.zdrojCeny != EZpusobVypoctuCeny.Zjidelnicku)
                     {
                         selectedTree.Cena = ((frmDialogPrispevekCena)sender).cena;
                         if (selectedTree.Cena != null)
@@ -1014,13 +1014,13 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     // level it gets ZeStravnika and the type name.
                     if (level == 0)
                     {
-                        zadaniPrispevkuCeny = EZadaniPrispevkuCeny.ZeStromu;
+                        zadaniPrispevkuCeny = EZadaniPrispevkuCeny.DruhJidlaKategorie;
                         cena = selectedParent.Cena;
                         prispevek = selectedParent.Prispevek;
                     }
                     else
                     {
-                        zadaniPrispevkuCeny = EZadaniPrispevkuCeny.ZeStravnika;
+                        zadaniPrispevkuCeny = EZadaniPrispevkuCeny.TypJidlaKategorie;
                         cena = selectedTree.Cena;
                         prispevek = selectedTree.Prispevek;
                         nazev = selectedTree.Nazev;
@@ -1204,7 +1204,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         /// contribution; in the all-types mode each kind also gets one row per meal type from the
         /// server.
         /// </summary>
-        void ListForm_OnRecordTransfer(frmList sender, RecordTransferEventArgs e)
+        void ListForm_OnRecordTransfer(object sender, RecordTransferEventArgs e)
         {
             bool reloadData = false;
             foreach (ListRecord record in e.Records)
@@ -1262,7 +1262,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         /// <summary>
         /// Every chosen type is added under the currently selected kind.
         /// </summary>
-        void ListFormTyp_OnRecordTransfer(frmList sender, RecordTransferEventArgs e)
+        void ListFormTyp_OnRecordTransfer(object sender, RecordTransferEventArgs e)
         {
             bool reloadData = false;
             foreach (ListRecord record in e.Records)
@@ -1378,7 +1378,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                             // reset whenever a kind gets focus.
                             selectedParent.ObjNaVydeji = false;
                             selectedParent.CheckBoxVychozi = false;
-                            if (zdrojCeny == EZpusobVypoctuCeny.ZJidelnicku)//kontrola ceny ze jde o celou Menu
+                            if (zdrojCeny == EZpusobVypoctuCeny.Zjidelnicku)//kontrola ceny ze jde o celou Menu
                             {
                                 txtCena.Text = "";
                                 txtSazba.Text = "";
@@ -1498,7 +1498,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                                         break;
                                     }
                                     //ceny se vkladaji ze strany stravnika
-                                case EZpusobVypoctuCeny.ZJidelnicku: 
+                                case EZpusobVypoctuCeny.Zjidelnicku: 
                                     {
                                         txtCena.Text = "";
                                         txtSazba.Text = "";
@@ -1730,7 +1730,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 // level.
                 if (level == 0)
                 {
-                    if (zdrojCeny != EZpusobVypoctuCeny.ZJidelnicku)
+                    if (zdrojCeny != EZpusobVypoctuCeny.Zjidelnicku)
                     {
                         enabledCena(true);
                     }

@@ -89,7 +89,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         private void addItem()
         {
             this.radioZdrojCeny.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(EZpusobVypoctuCeny.ZJidelnicku, ResourceManager.ObjectRM.GetString("Catering_EZpusobVypoctuCeny_Zjidelnicku")),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(EZpusobVypoctuCeny.Zjidelnicku, ResourceManager.ObjectRM.GetString("Catering_EZpusobVypoctuCeny_Zjidelnicku")),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(EZpusobVypoctuCeny.ZDruhuJidlaKategorie, ResourceManager.ObjectRM.GetString("Catering_EZpusobVypoctuCeny_ZDruhuJidlaKategorie")),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(EZpusobVypoctuCeny.ZTypuJidlaKategorie, ResourceManager.ObjectRM.GetString("Catering_EZpusobVypoctuCeny_ZTypuJidlaKategorie"))});
 
@@ -149,9 +149,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 {
                     money = money.Substring(0, money.IndexOf(","));
                 }
-                // The date text is parsed with the current culture. SetValue writes it as
-                // day.month.year, so the two stay consistent only under a culture that reads that
-                // order.
+                // The date text is parsed with the current culture, in which SetValue writes it.
                 seznamParametru.PlatnostOd = Convert.ToDateTime(datePlatnostOd.Text);
                 // The combo holds localized strings only, so the selected index is cast straight
                 // to the enum. The item order added in addItem must match the enum's numeric
@@ -184,9 +182,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             this.seznamParametru = value;
             if (seznamParametru != null)
             {
-                // Built by hand as day.month.year without zero padding, e.g. 5.3.2024. GetValue
-                // parses it back with the current culture.
-                string date = seznamParametru.PlatnostOd.Day + "." + seznamParametru.PlatnostOd.Month + "." + seznamParametru.PlatnostOd.Year;
+                // Written in the current culture's short date form, which GetValue parses back.
+                string date = seznamParametru.PlatnostOd.ToShortDateString();
                 datePlatnostOd.Text = date;
                 // An enum value outside the item range makes SelectedIndex invalid for the combo,
                 // so new enum members need matching items in addItem.

@@ -122,11 +122,11 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
  
             switch (this.ZdrojPrispevku)
             {
-                case EZdrojPrispevku.prevzatPrispevek:
+                case EZdrojPrispevku.ZPrispevatelu:
                     checkBoxPrispevkyPrevzaty.Checked = true;
                     prispevekEnable(false);
                     break;
-                case EZdrojPrispevku.vlastniPrispevek:
+                case EZdrojPrispevku.ZKategorie:
                     checkBoxPrispevkyPrevzaty.Checked = false;
                     prispevekEnable(true);
                     break;
@@ -137,8 +137,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             // was already cleared by prispevekEnable(false).
             switch (this.ZadaniPrispevkuCeny)
             {
-                case EZadaniPrispevkuCeny.prisp:
-                    if (this.ZdrojPrispevku == EZdrojPrispevku.vlastniPrispevek)
+                case EZadaniPrispevkuCeny.TypJidlaKategorie:
+                    if (this.ZdrojPrispevku == EZdrojPrispevku.ZKategorie)
                     {
                        if(!checkBoxPrispevkyZvlast.Checked)
                         {
@@ -146,7 +146,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                         }
                     }
                     break;
-                case EZadaniPrispevkuCeny.prispCeny:
+                case EZadaniPrispevkuCeny.DruhJidlaKategorie:
                     prispevekZvlastLblHlavniJidlo();
                     if (!checkBoxPrispevkyZvlast.Checked)
                     {
@@ -156,14 +156,14 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 // This comes after prispevekEnable in the first switch, which has already enabled
                 // the main-dish row. In strava mode the row is then disabled again, so swapping
                 // the two switches would leave it editable.
-                case EZadaniPrispevkuCeny.strava:
+                case EZadaniPrispevkuCeny.DruhDoplnkuDruhuJidla:
                     lblHlavniJidlo.Enabled = false;
                     txtHlavniJidloCastka.Enabled = false;
                     txtHlavniJidloCastkaPr.Enabled = false;
                     txtHlavniJidloCastkaFKSP.Enabled = false;
                     txtHlavniJidloCastkaPrFKSP.Enabled = false;
                     prispevekZvlastLblHlavniJidlo();
-                    if (this.ZdrojPrispevku == EZdrojPrispevku.vlastniPrispevek)
+                    if (this.ZdrojPrispevku == EZdrojPrispevku.ZKategorie)
                     {
                         if (!checkBoxPrispevkyZvlast.Checked)
                         {
@@ -293,7 +293,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                             // over the percentage. Example: amount 0, percent 50 gives (0, 50);
                             // amount 12, percent 50 gives (12, 0). The value is stored here but
                             // not sent to the parent.
-                            if (this.zadaniPrispevkuCeny == Catering.EZadaniPrispevkuCeny.strava && this.DruhDoplnku == DruhPokrmuEnum.Dezert.ToString())
+                            if (this.zadaniPrispevkuCeny == Catering.EZadaniPrispevkuCeny.DruhDoplnkuDruhuJidla && this.DruhDoplnku == DruhPokrmuEnum.Dezert.ToString())
                             {
                                 if (item.Prispevek.PrispCelkemCastka != 0)
                                 {
@@ -319,7 +319,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                             txtPolevkaCastka.Enabled = true;
                             lblPolevka.Enabled = true;
                             polozkaPolevka = true;
-                            if (this.zadaniPrispevkuCeny == Catering.EZadaniPrispevkuCeny.strava && this.DruhDoplnku == DruhPokrmuEnum.Polevka.ToString())
+                            if (this.zadaniPrispevkuCeny == Catering.EZadaniPrispevkuCeny.DruhDoplnkuDruhuJidla && this.DruhDoplnku == DruhPokrmuEnum.Polevka.ToString())
                             {
                                 if (item.Prispevek.PrispCelkemCastka != 0)
                                 {
@@ -345,7 +345,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                             txtSalatCastka.Enabled = true;
                             lblSalat.Enabled = true;
                             polozkaSalat = true;
-                            if (this.zadaniPrispevkuCeny == Catering.EZadaniPrispevkuCeny.strava && this.DruhDoplnku == DruhPokrmuEnum.Salat.ToString())
+                            if (this.zadaniPrispevkuCeny == Catering.EZadaniPrispevkuCeny.DruhDoplnkuDruhuJidla && this.DruhDoplnku == DruhPokrmuEnum.Salat.ToString())
                             {
                                 if (item.Prispevek.PrispCelkemCastka != 0)
                                 {
@@ -371,7 +371,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                             txtNapojCastka.Enabled = true;
                             lblNapoj.Enabled = true;
                             polozkaNapoj = true;
-                            if (this.zadaniPrispevkuCeny == Catering.EZadaniPrispevkuCeny.strava && this.DruhDoplnku == DruhPokrmuEnum.Napoj.ToString())
+                            if (this.zadaniPrispevkuCeny == Catering.EZadaniPrispevkuCeny.DruhDoplnkuDruhuJidla && this.DruhDoplnku == DruhPokrmuEnum.Napoj.ToString())
                             {
                                 if (item.Prispevek.PrispCelkemCastka != 0)
                                 {
@@ -397,7 +397,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                             txtOstatniCastka.Enabled = true;
                             lblOstatni.Enabled = true;
                             polozkaOstatni = true;
-                            if (this.zadaniPrispevkuCeny == Catering.EZadaniPrispevkuCeny.strava  && this.DruhDoplnku == DruhPokrmuEnum.Ostatni.ToString())
+                            if (this.zadaniPrispevkuCeny == Catering.EZadaniPrispevkuCeny.DruhDoplnkuDruhuJidla  && this.DruhDoplnku == DruhPokrmuEnum.Ostatni.ToString())
                             {
                                 if (item.Prispevek.PrispCelkemCastka != 0)
                                 {
@@ -423,7 +423,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                             txtPridavekCastka.Enabled = true;
                             lblPridavek.Enabled = true;
                             polozkaPridavek = true;
-                            if (this.zadaniPrispevkuCeny == Catering.EZadaniPrispevkuCeny.strava && this.DruhDoplnku == DruhPokrmuEnum.Pridavek.ToString())
+                            if (this.zadaniPrispevkuCeny == Catering.EZadaniPrispevkuCeny.DruhDoplnkuDruhuJidla && this.DruhDoplnku == DruhPokrmuEnum.Pridavek.ToString())
                             {
                                 if (item.Prispevek.PrispCelkemCastka != 0)
                                 {
@@ -571,7 +571,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 // The diner subsidy is taken from the main dish except in strava mode with an
                 // inherited subsidy. As elsewhere, a non-zero amount wins: amount 25 with percent
                 // 30 gives (25, 0), and amount 0 with percent 30 gives (0, 30).
-                if (!(this.zadaniPrispevkuCeny == EZadaniPrispevkuCeny.strava && this.checkBoxPrispevkyPrevzaty.Checked))
+                if (!(this.zadaniPrispevkuCeny == EZadaniPrispevkuCeny.DruhDoplnkuDruhuJidla && this.checkBoxPrispevkyPrevzaty.Checked))
                 {
                     if (this.prispevek.PrispCelkemCastka != 0)
                     {
@@ -659,7 +659,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         /// </summary>
         private void setPrispevekProStravnikaCastka(string castka, string doplnek)
         {
-            if (this.zadaniPrispevkuCeny == EZadaniPrispevkuCeny.strava && this.druhDoplnku == doplnek)
+            if (this.zadaniPrispevkuCeny == EZadaniPrispevkuCeny.DruhDoplnkuDruhuJidla && this.druhDoplnku == doplnek)
             {
                 this.prispevekProStravnika = System.Convert.ToDecimal(castka);
                 this.prispevekProStravnikaProc = 0;
@@ -669,7 +669,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 
         private void setPrispevekProStravnikaProc (string procenta, string doplnek)
         {
-            if (this.zadaniPrispevkuCeny == EZadaniPrispevkuCeny.strava  && this.druhDoplnku == doplnek)
+            if (this.zadaniPrispevkuCeny == EZadaniPrispevkuCeny.DruhDoplnkuDruhuJidla  && this.druhDoplnku == doplnek)
             {
                 this.prispevekProStravnika = 0;
                 this.prispevekProStravnikaProc = System.Convert.ToDecimal(procenta);
@@ -691,12 +691,12 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             this.vypocetCelkem(PrispevekControl.VypocetCeny.prispevekFKSP);
             switch (this.ZadaniPrispevkuCeny)
             {
-                case EZadaniPrispevkuCeny.prisp:
+                case EZadaniPrispevkuCeny.TypJidlaKategorie:
                     break;
-                case EZadaniPrispevkuCeny.prispCeny:
+                case EZadaniPrispevkuCeny.DruhJidlaKategorie:
                     prispevekZvlastLblHlavniJidlo();
                     break;
-                case EZadaniPrispevkuCeny.strava:
+                case EZadaniPrispevkuCeny.DruhDoplnkuDruhuJidla:
                     prispevekZvlastLblHlavniJidlo();
                     break;
             }
@@ -735,7 +735,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             if (textNullValue(this.txtHlavniJidloCastka.Text) != 0)
             {
                 this.txtHlavniJidloCastkaPr.Text = "0";
-                if (zadaniPrispevkuCeny == EZadaniPrispevkuCeny.prispCeny || zadaniPrispevkuCeny == EZadaniPrispevkuCeny.prisp )
+                if (zadaniPrispevkuCeny == EZadaniPrispevkuCeny.DruhJidlaKategorie || zadaniPrispevkuCeny == EZadaniPrispevkuCeny.TypJidlaKategorie )
                 {
                     this.prispevekProStravnika = System.Convert.ToDecimal(this.txtHlavniJidloCastka.Text);
                     this.prispevekProStravnikaProc = 0;
@@ -757,7 +757,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             {
                 this.txtHlavniJidloCastka.Text = "0";
                 vypocetCelkem(VypocetCeny.prispevek);
-                if (zadaniPrispevkuCeny == EZadaniPrispevkuCeny.prispCeny || zadaniPrispevkuCeny == EZadaniPrispevkuCeny.prisp)
+                if (zadaniPrispevkuCeny == EZadaniPrispevkuCeny.DruhJidlaKategorie || zadaniPrispevkuCeny == EZadaniPrispevkuCeny.TypJidlaKategorie)
                 {
                     this.prispevekProStravnika = 0;
                     this.prispevekProStravnikaProc = System.Convert.ToDecimal(this.txtHlavniJidloCastkaPr.Text);

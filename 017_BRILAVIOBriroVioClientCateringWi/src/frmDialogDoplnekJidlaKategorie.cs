@@ -87,18 +87,18 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     if(druh == druhP.ToString())
                         neni = true;
                 }
-                if(!neni && druh != DruhPokrmuEnum.POLEVKA.ToString() && druh != DruhPokrmuEnum.HLAVNI_JIDLO.ToString())
+                if(!neni && druh != DruhPokrmuEnum.Priloha.ToString() && druh != DruhPokrmuEnum.HlavniJidlo.ToString())
                 {
                     string txt = "";
                     // A kind without a case gets an empty caption but still takes a slot.
                     switch((DruhPokrmuEnum)id)
                     {
-                        case DruhPokrmuEnum.PRISNE_DIETNI_JIDLO: txt = ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_3"); break;
-                        case DruhPokrmuEnum.DIETNI_JIDLO:        txt = ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_4"); break;
-                        case DruhPokrmuEnum.OSTATNI:             txt = ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_5"); break;
-                        case DruhPokrmuEnum.SLADKY_DEZERT:       txt = ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_6"); break;
-                        case DruhPokrmuEnum.TEPLE_NAPOJE:        txt = ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_7"); break;
-                        case DruhPokrmuEnum.CHLADNE_NAPOJE:      txt = ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_8"); break;
+                        case DruhPokrmuEnum.Polevka: txt = ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_3"); break;
+                        case DruhPokrmuEnum.Dezert:        txt = ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_4"); break;
+                        case DruhPokrmuEnum.Salat:             txt = ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_5"); break;
+                        case DruhPokrmuEnum.Napoj:       txt = ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_6"); break;
+                        case DruhPokrmuEnum.Ostatni:        txt = ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_7"); break;
+                        case DruhPokrmuEnum.Pridavek:      txt = ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_8"); break;
                     }
                     this.druhyPokrmu[cislo++] = new DevExpress.XtraEditors.Controls.CheckedListBoxItem(txt);
                 }

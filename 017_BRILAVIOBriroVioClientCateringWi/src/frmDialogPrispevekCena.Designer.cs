@@ -66,8 +66,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             this.prispevekControl1.PrispevkyZvlast = false;
             this.prispevekControl1.Size = new System.Drawing.Size(380, 332);
             this.prispevekControl1.TabIndex = 1;
-            this.prispevekControl1.ZadaniPrispevkuCeny = BRILAVIO.BriroVio.Client.Catering.EZadaniPrispevkuCeny.typJidlaKategorie;
-            this.prispevekControl1.ZdrojPrispevku = BRILAVIO.BriroVio.Client.Catering.EZdrojPrispevku.neurcen;
+            this.prispevekControl1.ZadaniPrispevkuCeny = BRILAVIO.BriroVio.Client.Catering.EZadaniPrispevkuCeny.TypJidlaKategorie;
+            this.prispevekControl1.ZdrojPrispevku = BRILAVIO.BriroVio.Client.Catering.EZdrojPrispevku.ZPrispevatelu;
             // 
             // groupCena
             // 

@@ -96,20 +96,20 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             switch (zadaniPrispevkuCeny)
             {
                 //prispevky a ceny pro druh, typ a kategorii
-                case EZadaniPrispevkuCeny.typJidlaKategorie:
+                case EZadaniPrispevkuCeny.TypJidlaKategorie:
                     lblTyp.Text = ResourceManager.ObjectRM.GetString("Catering_DialogPrispevekCena_Typ");
                     lblCenaProStravnika.Text = ResourceManager.ObjectRM.GetString("Catering_DialogPrispevekCena_TypJidlaKategorie_CenaProStravinka");
                     break;
 
                 //prispevky a ceny pro druh a kategorii
-                case EZadaniPrispevkuCeny.druhJidlaKategorie:
+                case EZadaniPrispevkuCeny.DruhJidlaKategorie:
                     lblTyp.Visible = false;
                     txtTyp.Visible = false;
                     lblCenaProStravnika.Text = ResourceManager.ObjectRM.GetString("Catering_DialogPrispevekCena_DruhJidlaKategorie_CenaProStravinka");
                     break;
 
                 //prispevky a ceny pro doplnky
-                case EZadaniPrispevkuCeny.doplnek:
+                case EZadaniPrispevkuCeny.DruhDoplnkuDruhuJidla:
 
                     //nastaveni textu labelu typ, protoze ten je pro doplnky jine
                     lblTyp.Text = ResourceManager.ObjectRM.GetString("Catering_DialogPrispevekCena_Doplnek");
@@ -156,7 +156,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             // state.
             switch (zdrojCeny)
             {
-                case EZpusobVypoctuCeny.potravinyVKategoriiRuzneJidla:
+                case EZpusobVypoctuCeny.Zjidelnicku:
                     checkBoxCenaPrevzata.Checked = true;//nastavim checkbox na true
                     cenaEditListControl21.Enabled = false;//deaktivuji CenaEditListControl2
                     break;
@@ -275,7 +275,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 
             //zjisteni prispevku, ktere se budou porovnavat v pripade prispevku pro doplnky a volby nastaveni zvlast pro dany typ
             //jinak se vezmou ty, ktere u objektu zustaly
-            if (this.zadaniPrispevkuCeny == EZadaniPrispevkuCeny.doplnek && this.prispevkyZvlast)
+            if (this.zadaniPrispevkuCeny == EZadaniPrispevkuCeny.DruhDoplnkuDruhuJidla && this.prispevkyZvlast)
             {
                 // If several entries match typJidla, the last one wins. If none match, all four
                 // values stay at 0 and the price and FKSP checks pass trivially.
@@ -322,7 +322,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 
             //VALIDACE CENY A PRISPEVKU
             //kontrola jestli cena prispevku neni vyssi nez cena (pokud existuje)
-            if (this.zdrojCeny != EZpusobVypoctuCeny.potravinyVKategoriiRuzneJidla)
+            if (this.zdrojCeny != EZpusobVypoctuCeny.Zjidelnicku)
             {
                 // Only the total amount is compared with the full price; a percentage is checked
                 // only against the 100 limit.
@@ -352,7 +352,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             }
 
             //VALIDACE CENY A FORMU - CENA A FORMA MUSI BYT VYPLNENA BUD CEROU NEBO NIZSIM NEZ 0
-            if (this.zdrojCeny != EZpusobVypoctuCeny.potravinyVKategoriiRuzneJidla)
+            if (this.zdrojCeny != EZpusobVypoctuCeny.Zjidelnicku)
             {
                 // Same exemption as the price check: a price that was taken over has no overhead
                 // base to validate.

@@ -160,7 +160,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             switch (this.parametr.ZdrojCenyJidla)
             {
 
-                case BRILAVIO.BriroVio.Client.Catering.EZpusobVypoctuCeny.False:
+                case BRILAVIO.BriroVio.Client.Catering.EZpusobVypoctuCeny.ZDruhuJidlaKategorie:
                     //jen jidlo
                     foreach (BRILAVIO.BriroVio.Client.Catering.DruhJidlaKategorie druh in this.parametr.ColDruhJidlaKategorie)
                     {
@@ -179,7 +179,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 
                     break;
 
-                case BRILAVIO.BriroVio.Client.Catering.EZpusobVypoctuCeny.True:
+                case BRILAVIO.BriroVio.Client.Catering.EZpusobVypoctuCeny.ZTypuJidlaKategorie:
 
 
                     foreach (BRILAVIO.BriroVio.Client.Catering.DruhJidlaKategorie druh in this.parametr.ColDruhJidlaKategorie)
