@@ -1317,7 +1317,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
 
                                 break;
 
-                            case PeriodaJednotka.Seconds:
+                            case PeriodaJednotka.s:
 
                                 if (bMaAAleNepatriDoRozsahu)
                                 {
@@ -1358,7 +1358,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
 
                                     break;
 
-                                case PeriodaJednotka.Seconds:
+                                case PeriodaJednotka.s:
 
                                     if (bMaAAleNepatriDoRozsahu)
                                     {

@@ -9,6 +9,7 @@ using System.Web.UI.HtmlControls;
 using DevExpress.Web.ASPxEditors;
 using DevExpress.Web.ASPxGridView;
 using DevExpress.Web.ASPxTreeList;
+using DevExpress.Web.ASPxTreeList.Internal;
 
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
@@ -243,7 +244,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
         public ListEditItem[] CreateListCollection(AdresovyBodVlastnost adresovyBodVlastnost, out Type valueType)
         {
             ListEditItem[] lst = new ListEditItem[0];
-            // This default stays in place for v2010 and for any code without a case below.
+            // This default stays in place for any code without a case below.
             valueType = typeof(Nullable);
 
             switch (adresovyBodVlastnost.Kod)
@@ -252,14 +253,14 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                     valueType = typeof(AdresovyBodTyp);
                     lst = new ListEditItem[]
                                   {
-                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item6"), AdresovyBodTyp.Item6), 
-                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item7"), AdresovyBodTyp.Item7), 
-                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item8"), AdresovyBodTyp.Item8),
-                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item9"), AdresovyBodTyp.Item9),
-                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item10"), AdresovyBodTyp.Item10),
-                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item11"), AdresovyBodTyp.Item11),
-                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item12"), AdresovyBodTyp.Item12),
-                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item13"), AdresovyBodTyp.Item13)
+                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item6"), AdresovyBodTyp.KMC_E512k), 
+                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item7"), AdresovyBodTyp.KMC_E1M), 
+                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item8"), AdresovyBodTyp.TMC),
+                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item9"), AdresovyBodTyp.MMC),
+                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item10"), AdresovyBodTyp.TMC_L),
+                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item11"), AdresovyBodTyp.TMC_L_MMC),
+                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item12"), AdresovyBodTyp.TSC_E),
+                                      new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodTyp_Item13"), AdresovyBodTyp.KSC_E)
 
                                   };
                     break;
@@ -268,10 +269,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                     valueType = typeof(SnimacTyp);
                     lst = new ListEditItem[]
                               {
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item0"), SnimacTyp.Item0,WebResourceManager.GetAccessIconWithRelativeUrl(84)),
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item1"), SnimacTyp.Item1,WebResourceManager.GetAccessIconWithRelativeUrl(85)),
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item2"), SnimacTyp.Item2,WebResourceManager.GetAccessIconWithRelativeUrl(86)),
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item3"), SnimacTyp.Item3,WebResourceManager.GetAccessIconWithRelativeUrl(87))
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item0"), SnimacTyp.Snimac,WebResourceManager.GetAccessIconWithRelativeUrl(84)),
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item1"), SnimacTyp.TerminalSeSnimacem,WebResourceManager.GetAccessIconWithRelativeUrl(85)),
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item2"), SnimacTyp.Terminal36preruseniSeSnimacem,WebResourceManager.GetAccessIconWithRelativeUrl(86)),
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacTyp_Item3"), SnimacTyp.Displej2na20ZnakuSeSnimacem,WebResourceManager.GetAccessIconWithRelativeUrl(87))
                               };
                     break;
                 case "v3120":
@@ -279,12 +280,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                     valueType = typeof(SmerPruchodu);
                     lst = new ListEditItem[]
                               {
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item0"), SmerPruchodu.Item0),
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item1"), SmerPruchodu.Item1),
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item2"), SmerPruchodu.Item2)
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item0"), SmerPruchodu.Pruchod),
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item1"), SmerPruchodu.Prichod),
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item2"), SmerPruchodu.Odchod)
                               }; 
                     break;
                 case "v2010":
+                    valueType = typeof(int);
                     AgendaAdresovyBod ada = new AgendaAdresovyBod();
                     // The items for v2010 depend on the parent's current entry-point type, so they
                     // differ from row to row.
@@ -294,21 +296,21 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                     valueType = typeof(SnimacFormat);
                     lst = new ListEditItem[]
                               {
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacFormat_Item0"), SnimacFormat.Auto),
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacFormat_Item1"), SnimacFormat.Item1),
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacFormat_Item2"), SnimacFormat.Item2),
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacFormat_Item3"), SnimacFormat.Item3),
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacFormat_Item4"), SnimacFormat.Item4),
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacFormat_Item5"), SnimacFormat.Item5),  
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacFormat_Item6"), SnimacFormat.Item6)
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacFormat_Item0"), SnimacFormat.Wiegand),
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacFormat_Item1"), SnimacFormat.WiegandMV),
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacFormat_Item2"), SnimacFormat.ABATrackII),
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacFormat_Item3"), SnimacFormat.CasiRusco),
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacFormat_Item4"), SnimacFormat.HIDPinKey),
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacFormat_Item5"), SnimacFormat.Alimex),  
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodSnimacFormat_Item6"), SnimacFormat.HIDProx2)
                               };
                     break;
                 case "v2020":
                     valueType = typeof(Vycitani);
                     lst = new ListEditItem[]
                               {
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodVycitani_Item0"), Vycitani.Identifikace),
-                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodVycitani_Item1"), Vycitani.Heslo)
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodVycitani_Item0"), Vycitani.OnLine),
+                                  new ListEditItem(WebResourceManager.GetString("Access_AdresovyBodVycitani_Item1"), Vycitani.Periodicky)
                               }; 
                     break;
             }
