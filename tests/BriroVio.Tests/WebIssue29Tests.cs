@@ -94,5 +94,16 @@ namespace BriroVio.Tests
             Assert.Equal(false, agenda.ResultState);
             Assert.Equal(2, changes);
         }
+
+        [Theory]
+        [InlineData(typeof(PristupPravoObjektEdit))]
+        [InlineData(typeof(AgendaPravoEdit))]
+        [InlineData(typeof(BRILAVIO.BriroVio.Client.BaseWeb.Controls.ObjektPravoOsobaEdit))]
+        public void APopupOpenedWithInvalidParametersStillHasATitle(Type page)
+        {
+            // Page_Load shows "Neplatné parametry" and leaves the parent agenda unset; the title is read when the page renders.
+            MethodInfo caption = page.GetMethod("GetCaption", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.False(string.IsNullOrEmpty((string)caption.Invoke(Activator.CreateInstance(page), null)));
+        }
     }
 }

@@ -104,7 +104,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
 
         protected string GetCaption()
         {
-            string itemAlias = string.Format("AgendaItemPrvek_{0}_{1}", this.ParentAgenda.ToString(), base.GetPrvekAlias());
+            string itemAlias = string.Format("AgendaItemPrvek_{0}_{1}", this.ParentAgenda, base.GetPrvekAlias());
             itemAlias = WebResourceManager.GetString(itemAlias);
             if (itemAlias == null)
             {

@@ -121,7 +121,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
             string key, ret;
             // The resource key combines the parent agenda and this element alias; when no
             // translation exists, the alias itself is shown as the caption.
-            key = $"AgendaItemPrvek_{ParentAgenda.ToString()}_{GetPrvekAlias()}";
+            key = $"AgendaItemPrvek_{ParentAgenda}_{GetPrvekAlias()}";
             ret = WebResourceManager.GetString(key);
             if (ret == null)
             {

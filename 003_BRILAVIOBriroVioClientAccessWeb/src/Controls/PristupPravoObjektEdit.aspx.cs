@@ -154,7 +154,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
         /// </summary>
         protected string GetCaption()
         {
-            string myTrace = string.Format("AgendaItemPrvek_Osoba_{1}", ParentAgenda.ToString(), GetPrvekAlias());
+            string myTrace = string.Format("AgendaItemPrvek_Osoba_{1}", ParentAgenda, GetPrvekAlias());
             myTrace = WebResourceManager.GetString(myTrace);
             if (myTrace == null)
                 myTrace = GetPrvekAlias();

@@ -165,7 +165,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
         {
             // The format string uses only argument {1}, so the key is built from the element alias
             // alone.
-            string caption = string.Format("AgendaItemPrvek_Osoba_{1}", this.ParentAgenda.ToString(), GetPrvekAlias());
+            string caption = string.Format("AgendaItemPrvek_Osoba_{1}", this.ParentAgenda, GetPrvekAlias());
             caption = WebResourceManager.GetString(caption);
             // Falls back to the alias when the resource has no text for the key.
             if (caption == null)

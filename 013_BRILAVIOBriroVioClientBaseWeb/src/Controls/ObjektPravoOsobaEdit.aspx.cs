@@ -130,7 +130,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
         {
             // Only the prvek alias goes into the resource key; the agenda argument has no
             // placeholder. A missing resource falls back to the alias itself.
-            string caption = string.Format("AgendaItemPrvek_Osoba_{1}", ParentAgenda.ToString(), GetPrvekAlias());
+            string caption = string.Format("AgendaItemPrvek_Osoba_{1}", ParentAgenda, GetPrvekAlias());
             caption = WebResourceManager.GetString(caption);
             if (caption == null)
                 caption = GetPrvekAlias();
