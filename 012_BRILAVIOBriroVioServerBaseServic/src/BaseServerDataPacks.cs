@@ -153,8 +153,9 @@ FROM CinnostObjekt co WHERE co." + sloupec + " = @id", delegate(RowDataReader r)
             Prikaz(dataAccess, "DELETE FROM CinnostObjekt WHERE " + sloupec + " = @id", "id", id);
             foreach (object[] v in vazby)
             {
+                // objekt stornovaný ve formuláři činnosti nese jen důvod: stornoval ho ukládající uživatel, teď
                 Prikaz(dataAccess, @"INSERT INTO CinnostObjekt (ID_Cinnost, ID_Objekt, Agenda, ID_Stornoval, StornoCas, StornoDuvod, ID_Zmenil, CasZmeny)
-VALUES (@cinnost, @objekt, @agenda, @stornoval, @cas, @duvod, @zmenil, NOW(3))",
+VALUES (@cinnost, @objekt, @agenda, COALESCE(@stornoval, IF(@duvod IS NULL, NULL, @zmenil)), COALESCE(@cas, IF(@duvod IS NULL, NULL, NOW())), @duvod, @zmenil, NOW(3))",
                     "cinnost", v[0], "objekt", v[1], "agenda", v[2], "stornoval", v[3], "cas", v[4], "duvod", v[5], "zmenil", idZmenil);
             }
             Prikaz(dataAccess, @"UPDATE Cinnost c SET c.Storno = EXISTS (SELECT 1 FROM CinnostObjekt co WHERE co.ID_Cinnost = c.ID_Cinnost)

@@ -37,6 +37,12 @@ namespace BriroVio.Tests
             Assert.Equal(new[] { "1", "2", "True", "3", "2" }, fixture.Worker.ActivityNumbers());
         }
 
+        [ServerBaseTests.DbFact]
+        public void AnObjectCancelledInTheActivitysFormWithOnlyAReasonIsCancelledByTheSavingUser()
+        {
+            Assert.Equal(new[] { "True", "konec:Systémový uživatel:True" }, fixture.Worker.ObjectCancelledInForm());
+        }
+
         [Fact]
         public void TheActivitysObjectsHaveAPackClient()
         {
@@ -75,6 +81,23 @@ namespace BriroVio.Tests
                 return new[] { nacteny.DatumOd + ":" + nacteny.DatumDo, vSeznamu.DatumOd + ":" + vSeznamu.DatumDo,
                     string.Join(",", new BRILAVIO.BriroVio.Server.GlobalService.CommonService().GetAgendaSloupecAll((int)KodAgenda.CinnostTyp, Guid.Empty)
                         .Select(i => i.AliasColumn).Where(a => a.StartsWith("Datum"))) };
+            }
+
+            /// <summary>frmEditCinnost.StornoObjektCinnost puts each object back with its reason only and saves the activity.</summary>
+            public string[] ObjectCancelledInForm()
+            {
+                CinnostService cinnosti = new CinnostService();
+                ExecRecordResponse response;
+                Cinnost cinnost = new Cinnost(Guid.NewGuid());
+                cinnosti.ExecRecord(new ExecRecordRequest(cinnost, ExecRecordType.Insert, admin), out response);
+                Cinnost zmena = cinnosti.Get(cinnost.IdRecord, admin, false);
+                CinnostObjektDataPack pack = new CinnostObjektDataPack();
+                zmena.AddEmbeddedDataPack(pack);
+                pack.ParentRecord = zmena;
+                pack.Data = new List<CinnostObjekt> { new CinnostObjekt(new OrganizacniStrukturaService().GetRoot(), null, "konec", null, null) };
+                cinnosti.ExecRecord(new ExecRecordRequest(zmena, ExecRecordType.Update, admin), out response);
+                CinnostObjekt objekt = cinnosti.GetObjekty(zmena)[0];
+                return new[] { cinnosti.Get(cinnost.IdRecord, admin, false).Storno.ToString(), objekt.StornoDuvod + ":" + objekt.Stornoval + ":" + objekt.StornoCas.HasValue };
             }
 
             public string[] ActivityNumbers()
