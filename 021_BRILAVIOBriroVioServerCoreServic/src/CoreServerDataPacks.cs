@@ -195,6 +195,7 @@ ON DUPLICATE KEY UPDATE Value = @sValue");
             DbCommand command = dataAccess.CreateCommandProc("proc_AgendaPravoRoleSelectByIDList");
             dataAccess.CreateParameterString(command, "sSeznamRoli", BaseDbType.String, int.MaxValue, ParameterDirection.Input, false,
                 string.Join(",", ids.Select(id => "'" + id.ToString() + "'")));
+            dataAccess.CreateParameter(command, "bPrima", BaseDbType.Boolean, ParameterDirection.Input, false, true);
             List<T> data = new List<T>();
             dataAccess.ExecuteReader(command, delegate(RowDataReader r)
             {

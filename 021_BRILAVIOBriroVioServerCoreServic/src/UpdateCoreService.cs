@@ -109,10 +109,11 @@ RETURN COALESCE((SELECT u.Jmeno FROM Uzivatel u WHERE u.ID_Uzivatel = qId),
 	PRIMARY KEY (ID_Objekt, KeyField))" },
             // vysledny stav: pravo prima hodnota, prvek viditelnost shodna s editovatelnosti; agenda z prav a prvku,
             // skupina z agend (jako AgendaPravoControl.SetResultState: neurceny podrizeny nebo smes null, zadny povoleny false)
-            new[] { "proc_AgendaPravoRoleSelectByIDList", @"CREATE PROCEDURE proc_AgendaPravoRoleSelectByIDList(IN sSeznamRoli LONGTEXT)
+            // bPrima: hodnoty ulozene primo (bez ulozene hodnoty null); jinak zdedene z roli, kde zadna role hodnotu neuklada, zakazano (0)
+            new[] { "proc_AgendaPravoRoleSelectByIDList", @"CREATE PROCEDURE proc_AgendaPravoRoleSelectByIDList(IN sSeznamRoli LONGTEXT, IN bPrima BOOLEAN)
 WITH v AS (SELECT s.KeyField, s.ParentField, s.ColumnAlias, s.ImageIndex, s.Sort, s.IsPrvek, s.IsPravo, s.IsAgenda, s.IsSkupina, s.IdSkupina,
-	s.IdAgenda, s.IdPravoTyp, s.IdPrvek, s.Zavislost, MAX(p.OptionDirect) AS OptionDirect,
-	MAX(p.EditableDirect) AS EditableDirect, MAX(p.VisibleDirect) AS VisibleDirect
+	s.IdAgenda, s.IdPravoTyp, s.IdPrvek, s.Zavislost, IF(bPrima, MAX(p.OptionDirect), COALESCE(MAX(p.OptionDirect), 0)) AS OptionDirect,
+	IF(bPrima, MAX(p.EditableDirect), COALESCE(MAX(p.EditableDirect), 0)) AS EditableDirect, IF(bPrima, MAX(p.VisibleDirect), COALESCE(MAX(p.VisibleDirect), 0)) AS VisibleDirect
 FROM AgendaStrom s LEFT JOIN AgendaPravo p ON p.KeyField = s.KeyField AND LOCATE(p.ID_Objekt, sSeznamRoli) > 0
 GROUP BY s.KeyField),
 st AS (SELECT v.*, CASE WHEN v.IsPravo = 1 THEN v.OptionDirect WHEN v.IsPrvek = 1 AND v.VisibleDirect = v.EditableDirect THEN v.VisibleDirect END AS Stav FROM v),
