@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.Common;
+using System.Text.RegularExpressions;
 
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects;
@@ -194,6 +195,38 @@ namespace BRILAVIO.BriroVio.Server.CoreService
       }
     }
 
+    /// <summary>
+    /// Systemovy nazev sloupce: "US_" a nazev zadany uzivatelem (jen pismena bez diakritiky, cislice, _), jinak "US_" a id.
+    /// </summary>
+    private void NazevSystemNastavit(UzivatelskySloupec obj)
+    {
+      string nazev = obj.NazevSystem ?? string.Empty;
+      if (!Regex.IsMatch(nazev, "^US_[A-Za-z0-9_]+$"))
+        obj.NazevSystem = "US_" + (Regex.IsMatch(nazev, "^[A-Za-z0-9_]+$") ? nazev : obj.IdRecord.ToString("N"));
+    }
+
+    /// <summary>
+    /// Uzivatelsky sloupec v agende: neexterni ma sloupec NazevSystem v tabulce agendy (a v jeji historii), kam
+    /// CommonService.SaveUDS uklada hodnoty zaznamu; kazdy ma prvek agendy ve stromu agend (za jejimi prvky, textovy),
+    /// ktery cte GetAgendaSloupecAll.
+    /// </summary>
+    private void SloupecZalozit(UzivatelskySloupec obj)
+    {
+      string tabulka = GetAgendaViewName(obj.Agenda);
+      if (!obj.Externi && tabulka != null)
+      {
+        dataAccess.ExecuteNonQuery(dataAccess.CreateCommandText("ALTER TABLE " + tabulka + " ADD COLUMN IF NOT EXISTS " + obj.NazevSystem + " varchar(4000) NULL"));
+        dataAccess.ExecuteNonQuery(dataAccess.CreateCommandText("ALTER TABLE Hist" + tabulka + " ADD COLUMN IF NOT EXISTS " + obj.NazevSystem + " varchar(4000) NULL"));
+      }
+      DbCommand command = dataAccess.CreateCommandText(@"INSERT IGNORE INTO AgendaStrom (KeyField, ParentField, ColumnAlias, Sort, IsPrvek, IdSkupina, IdAgenda, IdPrvek, Typ)
+SELECT CONCAT(a.KeyField, '|', @nazev), a.KeyField, @nazev, (SELECT COALESCE(MAX(p.Sort), 0) + 1 FROM AgendaStrom p WHERE p.ParentField = a.KeyField AND p.IsPrvek = 1),
+	1, a.IdSkupina, a.IdAgenda, (SELECT COALESCE(MAX(p.IdPrvek), 0) + 1 FROM AgendaStrom p WHERE p.IdAgenda = a.IdAgenda), 2
+FROM AgendaStrom a WHERE a.IsAgenda = 1 AND a.IdAgenda = @agenda");
+      dataAccess.CreateParameter(command, "nazev", obj.NazevSystem);
+      dataAccess.CreateParameter(command, "agenda", obj.Agenda);
+      dataAccess.ExecuteNonQuery(command);
+    }
+
     #region IAgendaService Members
 
     public BaseDataAccess DataAccess
@@ -238,6 +271,7 @@ namespace BRILAVIO.BriroVio.Server.CoreService
     public override void DeleteById(Guid id, Guid idUzivatel)
     {
       CheckBeforeDelete(id, idUzivatel);
+      UzivatelskySloupec sloupec = Get(id, idUzivatel, false);
 
       DbCommand command = dataAccess.CreateCommandProc("proc_UzivatelskySloupecDelete");
       dataAccess.CreateParameterReturn(command);
@@ -246,6 +280,15 @@ namespace BRILAVIO.BriroVio.Server.CoreService
 
       EditOperations edit = new EditOperations(dataAccess);
       edit.ExecDelete(command, new UzivatelskySloupec(id), idUzivatel);
+
+      // smazany sloupec neni prvkem sve agendy (hodnoty v tabulce zustavaji)
+      if (sloupec != null)
+      {
+        command = dataAccess.CreateCommandText("DELETE FROM AgendaStrom WHERE IsPrvek = 1 AND IdAgenda = @agenda AND ColumnAlias = @nazev");
+        dataAccess.CreateParameter(command, "agenda", sloupec.Agenda);
+        dataAccess.CreateParameter(command, "nazev", sloupec.NazevSystem);
+        dataAccess.ExecuteNonQuery(command);
+      }
     }
 
     public override UzivatelskySloupec Get(Guid id, Guid idUzivatel, bool history)
@@ -395,6 +438,7 @@ namespace BRILAVIO.BriroVio.Server.CoreService
     private void Insert(UzivatelskySloupec obj, Guid idUzivatel, List<IServerEmbeddedDataPack> serverEmbDataPack)
     {
       CheckBeforeInsert(obj, idUzivatel);
+      NazevSystemNastavit(obj);
 
       DbCommand command = dataAccess.CreateCommandProc("proc_UzivatelskySloupecInsert");
       dataAccess.CreateParameterReturn(command);
@@ -412,6 +456,7 @@ namespace BRILAVIO.BriroVio.Server.CoreService
 
       EditOperations edit = new EditOperations(dataAccess);
       edit.ExecInsert(agendaId, command, obj, idUzivatel, serverEmbDataPack);
+      SloupecZalozit(obj);
 
       AfterOperation(MethodType.Insert);
     }
@@ -424,6 +469,7 @@ namespace BRILAVIO.BriroVio.Server.CoreService
       // check
       if ((response = CheckBeforeInsert(obj, request.IdUzivatel, response)) != null)        
         return;
+      NazevSystemNastavit(obj);
 
       DbCommand command = dataAccess.CreateCommandProc("proc_UzivatelskySloupecInsert");
       dataAccess.CreateParameterReturn(command);
@@ -441,6 +487,7 @@ namespace BRILAVIO.BriroVio.Server.CoreService
       EditOperations edit = new EditOperations(dataAccess);
 
       response = edit.ExecInsertUpdate(this, command, obj, request.IdUzivatel, request.CheckDuplicity);
+      if (response.ExecResult == ExecRecordResult.OK) SloupecZalozit(obj);
 
       AfterOperation(MethodType.InsertUpdate);
     }
@@ -455,6 +502,7 @@ namespace BRILAVIO.BriroVio.Server.CoreService
       // check
       if ((response = CheckBeforeUpdate(obj, request.IdUzivatel, response)) != null)
         return;
+      NazevSystemNastavit(obj);
 
       DbCommand command = dataAccess.CreateCommandProc("proc_UzivatelskySloupecUpdate");
       dataAccess.CreateParameterReturn(command);
@@ -471,6 +519,7 @@ namespace BRILAVIO.BriroVio.Server.CoreService
 
       EditOperations edit = new EditOperations(dataAccess);
       response = edit.ExecInsertUpdate(this, command, obj, request.IdUzivatel, request.CheckDuplicity);
+      if (response.ExecResult == ExecRecordResult.OK) SloupecZalozit(obj);
 
       AfterOperation(MethodType.Update);
     }

@@ -228,7 +228,7 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
 
         /// <summary>
         /// Aktualizace licence. OnLine/OnlyXml: server by licenci k aktivačnímu číslu stáhl z licenční
-        /// služby, ta tu dostupná není (RequestError). Ostatní: content je text licence; uloží se jen
+        /// služby, ta tu dostupná není (RequestError, chyba požadavku v outOfLimitParams). Ostatní: content je text licence; uloží se jen
         /// licence, která projde kontrolou (LicenseChecker), jinak se vrátí výsledek kontroly.
         /// </summary>
         public override LicenceExecResult LicenceUpdate(Guid idUzivatel, string content, LicenceDownlodType type, out List<string> outOfLimitParams)
@@ -236,6 +236,7 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
             outOfLimitParams = new List<string>();
             if (type == LicenceDownlodType.OnLine || type == LicenceDownlodType.OnlyXml)
             {
+                outOfLimitParams.Add("licenční služba není dostupná");
                 return LicenceExecResult.RequestError;
             }
             BRILAVIO.LicenseCommon.License license;
@@ -480,10 +481,13 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
                 }
                 int sort = reader.Get<int>("Sort");
                 int? typ = reader.Get<int?>("Typ");
+                // uživatelský sloupec agendy: jeho definice (externí podle záznamu sloupce) a název
+                UzivatelskySloupecDefinice definice = reader.Get<string>("UzivSloupecDefinice") == null ? null : GetUSDef(reader.Get<string>("UzivSloupecDefinice"));
+                if (definice != null) { definice.Externi = reader.Get<bool>("UzivSloupecExterni"); }
                 // prvek agendy (join BASE) je základní položkou; každý je editovatelný, v seznamu i v historii je vidět sloupec s typem
                 // (datový balík ani prvek, který není sloupcem tabulky, např. kontrola hesla, ne)
                 result.Add(new AgendaPrvekItem(alias, aliasJoin, typ, agendaId, reader.Get<int?>("IdPrvek"), 100, sort, null,
-                    reader.Get<string>("ParentField"), aliasJoin == "BASE", isColumn, null, true, null) { Sort = sort, ShowInPresentList = isColumn && typ.HasValue, ShowInHistoryList = isColumn && typ.HasValue, Editable = true });
+                    reader.Get<string>("ParentField"), aliasJoin == "BASE", isColumn, definice, true, reader.Get<string>("UzivSloupecCaption")) { Sort = sort, ShowInPresentList = isColumn && typ.HasValue, ShowInHistoryList = isColumn && typ.HasValue, Editable = true });
             });
             return result;
         }

@@ -62,7 +62,8 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
             string parametry = string.Join(", ", sloupce.Select(s => "IN " + s.Split(' ')[0] + " " + s.Split(' ')[1]));
             string doHistorie = string.Format("INSERT INTO Hist{0} (ID_Hist{0}, {1}, {2}, ID_Zmenil, CasZmeny, Storno) SELECT {{0}}, t.{1}, {3}, {{1}}, {{2}}, {{3}} FROM {0} t WHERE t.{1} = {1};",
                 t, id, seznam, seznamT);
-            string vyber = string.Format("t.{0}, {1}, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny{2}", id, seznamT, navic);
+            // t.* naposled: sloupce přidané uživatelskými sloupci agendy (jejich hodnoty čte služba podle jména)
+            string vyber = string.Format("t.{0}, {1}, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny{2}, t.*", id, seznamT, navic);
             // radek zurnalu (Operace 1 vlozeni, 2 zmena, 3 smazani, 4 obnova) s agendou zaznamu (Oblast; casove mody, agendy 10 az 13,
             // maji jednu tabulku CasovyMod a agendu podle ID_Typ) a jeho nazvem; zurnal sam sebe nezapisuje
             string oblast = t == "CasovyMod" ? "10 + t.ID_Typ" : ((int)System.Enum.Parse(typeof(KodAgenda), t)).ToString();

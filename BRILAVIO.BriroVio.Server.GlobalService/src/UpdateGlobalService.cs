@@ -91,7 +91,8 @@ BEGIN
 	END IF;
 END" },
             new string[] { "proc_AgendaPrvekSelect", "DROP PROCEDURE IF EXISTS proc_AgendaPrvekSelect", @"CREATE PROCEDURE proc_AgendaPrvekSelect(IN iAgenda int)
-SELECT s.ColumnAlias, s.ParentField, s.IdPrvek, s.Sort, s.Typ FROM AgendaStrom s WHERE s.IsPrvek = 1 AND s.IdAgenda = iAgenda ORDER BY s.Sort" },
+SELECT s.ColumnAlias, s.ParentField, s.IdPrvek, s.Sort, s.Typ, us.Definice AS UzivSloupecDefinice, us.NazevUzivatel AS UzivSloupecCaption, us.Externi AS UzivSloupecExterni
+FROM AgendaStrom s LEFT JOIN UzivatelskySloupec us ON us.Agenda = s.IdAgenda AND us.NazevSystem = s.ColumnAlias WHERE s.IsPrvek = 1 AND s.IdAgenda = iAgenda ORDER BY s.Sort" },
             new string[] { "proc_AgendaKorenSelect", "DROP PROCEDURE IF EXISTS proc_AgendaKorenSelect", @"CREATE PROCEDURE proc_AgendaKorenSelect(IN iAgenda int)
 BEGIN
 	-- kořen stromové agendy T: záznam, jehož odkaz na nadřízený záznam (sloupec ID_...Nad...) je prázdný
@@ -128,6 +129,22 @@ UNION ALL
 (SELECT CONCAT('L', n.ID_Agenda), NULL, s.ColumnAlias, s.ImageIndex, 0, 0, 103, n.ID_Agenda, n.CasZmeny, n.Pocet
 FROM NavigatorNaposledy n JOIN AgendaStrom s ON s.IsAgenda = 1 AND s.IdAgenda = n.ID_Agenda WHERE n.ID_Uzivatel = qIdUzivatel)
 ORDER BY IsSkupina DESC, Sort" },
+            new string[] { "NavigatorPolozka", "DROP TABLE IF EXISTS NavigatorPolozka", @"CREATE TABLE NavigatorPolozka
+(
+	ID_Uzivatel char(36) NOT NULL,
+	Id varchar(100) NOT NULL,
+	IdParent varchar(100) NULL,
+	ID_Layout char(36) NULL,
+	ID_Agenda int NULL,
+	IdSkupina int NULL,
+	IdGroup int NOT NULL,
+	ViewType int NOT NULL,
+	Nazev nvarchar(200) NULL,
+	ImageIndex int NULL,
+	Expand BOOLEAN NOT NULL,
+	Poradi int NOT NULL,
+	CONSTRAINT PK_NavigatorPolozka PRIMARY KEY (ID_Uzivatel, Id)
+)" },
             new string[] { "proc_NavigatorNaposledyDelete", "DROP PROCEDURE IF EXISTS proc_NavigatorNaposledyDelete", @"CREATE PROCEDURE proc_NavigatorNaposledyDelete(IN qIdUzivatel char(36))
 DELETE FROM NavigatorNaposledy WHERE ID_Uzivatel = qIdUzivatel" },
             new string[] { "ListOrEditLayout", "DROP TABLE IF EXISTS ListOrEditLayout", @"CREATE TABLE ListOrEditLayout
