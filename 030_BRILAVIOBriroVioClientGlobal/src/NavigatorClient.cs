@@ -12,5 +12,6 @@ namespace BRILAVIO.BriroVio.Client.Global
 		// Členy přepisuje NavigatorService na serveru.
 		public virtual Navigator Get(Guid idUser) { throw new NotImplementedException(); }
 		public virtual void ClearLastSection(Guid idUser) { throw new NotImplementedException(); }
+		public virtual void Save(Guid idUser, Navigator navigator) { throw new NotImplementedException(); }
 	}
 }

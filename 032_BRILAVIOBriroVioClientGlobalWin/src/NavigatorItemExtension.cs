@@ -41,7 +41,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                 }
                 if (navigatorItem.ViewType == NavigatorItemViewType.Graph)//graf
                     s = navigatorItem.Nazev;
-                if (navigatorItem.ViewType == NavigatorItemViewType.Layout)
+                if (navigatorItem.ViewType == NavigatorItemViewType.Layout || navigatorItem.ViewType == NavigatorItemViewType.Folder)
                     s = navigatorItem.Nazev;
                 // The item id "LAYOUTS" overrides any caption chosen above.
                 if (navigatorItem.Id == "LAYOUTS")

@@ -172,7 +172,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             if (!ConnectionLost)
+            {
                 navigator.PropertiesFromNavigatorToDataSource();
+                new NavigatorClient().Save(AppManager.ObjectAM.IdUser, navigator.DataSource);
+            }
             base.OnFormClosing(e);
         }
     }

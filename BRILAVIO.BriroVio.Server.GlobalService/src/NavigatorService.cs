@@ -66,8 +66,66 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
                     }
                 }
             });
+            // vlastní položky uživatele (oblíbené, složky, rozvržení)
+            command = dataAccess.CreateCommandText(@"SELECT p.Id, p.IdParent, p.ID_Layout, p.ID_Agenda, p.IdSkupina, p.IdGroup, p.ViewType, p.Nazev, p.ImageIndex, p.Expand, p.Poradi
+FROM NavigatorPolozka p WHERE p.ID_Uzivatel = @idUser ORDER BY p.Poradi");
+            dataAccess.CreateParameter(command, "idUser", idUser);
+            dataAccess.ExecuteReader(command, delegate(RowDataReader reader)
+            {
+                items.Add(new NavigatorItem(reader.Get<string>("Id"), reader.Get<string>("IdParent"), reader.Get<Guid?>("ID_Layout"), idUser, reader.Get<int?>("ID_Agenda"),
+                    reader.Get<int?>("IdSkupina"), reader.Get<int>("IdGroup"), (NavigatorItemViewType)reader.Get<int>("ViewType"), reader.Get<string>("Nazev"),
+                    reader.Get<int?>("ImageIndex"), reader.Get<bool>("Expand"), reader.Get<int>("Poradi"), null, null, NavigatorItemType.Custom, false));
+            });
             UserConfig config = new CommonService(dataAccess).GetUserConfig(idUser);
             return new Navigator(groups, items, config == null ? null : config.NavigLayout);
+        }
+
+        /// <summary>
+        /// Uloží navigátor uživatele: vlastní položky, naposledy otevřené agendy a rozložení (NavigLayout).
+        /// </summary>
+        public override void Save(Guid idUser, Navigator navigator)
+        {
+            ClearLastSection(idUser);
+            DbCommand command = dataAccess.CreateCommandText("DELETE FROM NavigatorPolozka WHERE ID_Uzivatel = @idUser");
+            dataAccess.CreateParameter(command, "idUser", idUser);
+            dataAccess.ExecuteNonQuery(command);
+            foreach (NavigatorItem item in navigator.Items)
+            {
+                if (item.Type == NavigatorItemType.Last && item.IdAgenda.HasValue)
+                {
+                    command = dataAccess.CreateCommandText(@"INSERT INTO NavigatorNaposledy (ID_Uzivatel, ID_Agenda, Pocet, CasZmeny) VALUES (@idUser, @agenda, @pocet, @cas)
+ON DUPLICATE KEY UPDATE Pocet = Pocet + @pocet, CasZmeny = GREATEST(CasZmeny, @cas)");
+                    dataAccess.CreateParameter(command, "agenda", item.IdAgenda.Value);
+                    dataAccess.CreateParameter(command, "pocet", item.Pocet ?? 1);
+                    dataAccess.CreateParameter(command, "cas", item.ChangeTime ?? DateTime.Now);
+                }
+                else if (item.Type == NavigatorItemType.Custom)
+                {
+                    command = dataAccess.CreateCommandText(@"INSERT INTO NavigatorPolozka (ID_Uzivatel, Id, IdParent, ID_Layout, ID_Agenda, IdSkupina, IdGroup, ViewType, Nazev, ImageIndex, Expand, Poradi)
+VALUES (@idUser, @id, @idParent, @layout, @agenda, @skupina, @group, @viewType, @nazev, @imageIndex, @expand, @poradi)");
+                    dataAccess.CreateParameter(command, "id", item.Id);
+                    dataAccess.CreateParameter(command, "idParent", item.IdParent);
+                    dataAccess.CreateParameter(command, "layout", item.IdListOrEditLayout);
+                    dataAccess.CreateParameter(command, "agenda", item.IdAgenda);
+                    dataAccess.CreateParameter(command, "skupina", item.IdAgendaSkupina);
+                    dataAccess.CreateParameter(command, "group", item.IdGroup);
+                    dataAccess.CreateParameter(command, "viewType", (int)item.ViewType);
+                    dataAccess.CreateParameter(command, "nazev", item.Nazev);
+                    dataAccess.CreateParameter(command, "imageIndex", item.ImageIndexBase);
+                    dataAccess.CreateParameter(command, "expand", item.Expand);
+                    dataAccess.CreateParameter(command, "poradi", item.Index);
+                }
+                else
+                {
+                    continue;
+                }
+                dataAccess.CreateParameter(command, "idUser", idUser);
+                dataAccess.ExecuteNonQuery(command);
+            }
+            CommonService common = new CommonService(dataAccess);
+            UserConfig config = common.GetUserConfig(idUser) ?? new UserConfig();
+            config.NavigLayout = navigator.Config;
+            common.SetUserConfig(config, idUser);
         }
 
         /// <summary>

@@ -629,8 +629,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
 
         /// <summary>
         /// Copies the node and, by recursion, its children as Custom items in the target tree's
-        /// group. Non-Header nodes become plain folders. In a layout section only List nodes keep
-        /// their agenda and layout. Only the top call reloads the tree.
+        /// group. A List node (an agenda) keeps its agenda and layout; other non-Header nodes become
+        /// plain folders. Only the top call reloads the tree.
         /// </summary>
         string NavigatorItemAdd(ApplicationNavigatorTree tree, TreeListNode node, string idParent, bool refreshDataSource)
         {
@@ -641,7 +641,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
             int? idAgendaItem = nodeItem.IdAgenda;
             Guid? idListOrEditLayout = nodeItem.IdListOrEditLayout;
 
-            if (nodeItem.LayoutSection)
+            if (nodeItem.LayoutSection || nodeItem.ViewType == NavigatorItemViewType.List)
             {
                 viewType = nodeItem.ViewType == NavigatorItemViewType.List ? NavigatorItemViewType.List : NavigatorItemViewType.Folder;
                 imageIndexItem = nodeItem.ViewType == NavigatorItemViewType.List ? nodeItem.ImageIndexBase : 94;
