@@ -21,9 +21,9 @@ namespace BRILAVIO.BriroVio.Client.Global
         public DateTime? SupportExpiration { get; private set; }
 
         /// <summary>
-        /// Leaves every property null.
+        /// No licence (demo mode): empty texts, no dates.
         /// </summary>
-        public LicenceInfo() { }
+        public LicenceInfo() : this(string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, null, null, null) { }
 
         public LicenceInfo(string licenseType, string licenseVersion, string licenseNumber, string type, string owner, DateTime? productExpiration, DateTime? updatesExpiration, DateTime? supportExpiration)
 		{

@@ -230,7 +230,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
 
                         case LED.RequestError   :
-                            XtraMessageBox.Show(ResourceManager.ObjectRM.GetString("Echo_Licence_RequestError"), ResourceManager.ObjectRM.GetString("ApplicationName"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                            XtraMessageBox.Show(string.Format(ResourceManager.ObjectRM.GetString("Echo_Licence_RequestError"), string.Join(", ", outOfLimitParams.ToArray())), ResourceManager.ObjectRM.GetString("ApplicationName"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                             exitFlag = true;
                             if (!DemoProvoz) return result;
                             break;
