@@ -419,15 +419,30 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                 if (e.Item.Name == printBarItemNamePrintOuts)
                 {
                     frmList printOutsList = new frmList(ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.X2x0), ListFormShowState.FromPrintOutItem);
+                    // Přenos vytiskne vybrané sestavy nad seznamem, z jehož nabídky tisku byl seznam sestav otevřen.
+                    printOutsList.OnRecordTransfer += delegate(object s, RecordTransferEventArgs args)
+                    {
+                        foreach (ListRecord record in args.Records) { PrintReport((frmList)form, record.IdRecord); }
+                    };
                     printOutsList.Show();
                     return;
                 }
             }
             else
             {
+                PrintReport((frmList)form, item.IdTiskovaSestava);
+            }
+        }
+
+        /// <summary>
+        /// Vytiskne uloženou tiskovou sestavu nad řádky seznamu.
+        /// </summary>
+        private void PrintReport(frmList form, Guid idTiskovaSestava)
+        {
+            {
                 byte[] value = null;
 
-                value = new FormManagerClient().GetListPrintValue(item.IdTiskovaSestava);
+                value = new FormManagerClient().GetListPrintValue(idTiskovaSestava);
 
                 Report report = new Report();
 
@@ -438,7 +453,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
                 // Stored print-outs are added only to menus of List-type forms, so the form is
                 // treated as a frmList here. A null data source means nothing is previewed.
-                ReportDataSource dataSource = ((frmList)form).GetDataSourceForPrint(columnsForPrint);
+                ReportDataSource dataSource = form.GetDataSourceForPrint(columnsForPrint);
 
                 if (dataSource != null)
                 {

@@ -205,11 +205,17 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         }
 
         /// <summary>
-        /// Data pro návrh tiskové sestavy: položky seznamu agendy (sloupce), záznamy žádné.
+        /// Data pro návrh tiskové sestavy: položky seznamu agendy (sloupce pod svými aliasy, jak je tisk
+        /// seznamu hledá), záznamy žádné.
         /// </summary>
         public virtual object GetPrintOutDataSource()
         {
-            return new List<ListRecord>();
+            ReportDataSource result = new ReportDataSource();
+            foreach (AgendaPrvekItem item in GetItems(true) ?? new List<AgendaPrvekItem>())
+            {
+                if (item.ShowInPresentList) { result.AddDataMember(new ReportDataMember(item)); }
+            }
+            return result;
         }
 
         public List<EditRecord> GetEditRecordsById(List<Guid> idRecords)
