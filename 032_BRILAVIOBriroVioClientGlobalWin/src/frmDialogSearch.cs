@@ -160,6 +160,18 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin {
 			this.Hide();
 		}
 
+		/// <summary>
+		/// The resources hold the column's empty designer value; a language change keeps the chosen column
+		/// (an empty one matches no condition).
+		/// </summary>
+		protected override void Localize() {
+			object column = lueColumn.EditValue;
+			lueColumn.EditValueChanged -= lueColumn_EditValueChanged;
+			base.Localize();
+			lueColumn.EditValue = column;
+			lueColumn.EditValueChanged += lueColumn_EditValueChanged;
+		}
+
 		private void lueColumn_EditValueChanged(object sender, EventArgs e) {
 			SetValueEditorVisible(GetValueEditorByType());
 			RefreshSearchButton();
