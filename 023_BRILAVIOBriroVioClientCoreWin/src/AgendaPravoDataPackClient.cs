@@ -49,8 +49,29 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
             AgendaPravoInherit();
         }
 
+        /// <summary>
+        /// Zděděná práva dostane ovládací prvek, když už má data práv (po jejich načtení při zobrazení).
+        /// </summary>
+        protected override void OnEmbeddedControlShow(EmbeddedControl embeddedControl)
+        {
+            AgendaPravoInherit();
+        }
+
         private void AgendaPravoInherit()
         {
+            // Role uživatele, dokud je nenačetla jejich záložka: načte je balík role záznamu (sRole).
+            Core.AgendaPravoDataPack pack = (Core.AgendaPravoDataPack)DataPack;
+            if (pack.DataRole == null && DataPack.ParentRecord is Core.Uzivatel)
+            {
+                EmbeddedDataPack role = DataPack.ParentRecord.EmbeddedDataPacks.FirstOrDefault(p => p.PrvekAlias == "sRole");
+                if (role != null)
+                {
+                    role.ReLoadData(AppManager.ObjectAM.IdUser);
+                    pack.DataRole = (List<Core.Role>)role.Data;
+                    pack.AgendaPravoInheritToHandle = true;
+                }
+            }
+
             // Inherited rights are loaded once per request; the flag is cleared after they reach
             // the control.
             if (!((DataPack as Core.AgendaPravoDataPack).AgendaPravoInheritToHandle)) { return; }

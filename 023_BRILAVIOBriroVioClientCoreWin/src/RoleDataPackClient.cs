@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 
@@ -11,6 +13,17 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
         protected override string GetPrvekAlias()
         {
             return "sRole";
+        }
+
+        /// <summary>
+        /// Změněné role uživatele: práva agend záznamu zdědí jejich práva, až se znovu zobrazí.
+        /// </summary>
+        protected override void OnEmbeddedControlDataChange(IEmbeddedControl embeddedControl)
+        {
+            Core.AgendaPravoDataPack prava = DataPack.ParentRecord.EmbeddedDataPacks.OfType<Core.AgendaPravoDataPack>().FirstOrDefault();
+            if (prava == null) { return; }
+            prava.DataRole = (List<Core.Role>)DataPack.Data;
+            prava.AgendaPravoInheritToHandle = true;
         }
     }
 }
