@@ -6,7 +6,10 @@ using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.Controls.DevExpr.Interface;
-using MemoEdit = BRILAVIO.Controls.DevExpr.XtraEditors.MemoEdit;
+using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
+using BRILAVIO.Controls.DevExpr.XtraEditors;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
 {
@@ -33,13 +36,73 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         protected override IEditAble CreateControl(string aliasColumn)
         {
             IEditAble ctrl = null;
-            if (aliasColumn == "Poznamka")
+            switch (aliasColumn)
             {
-                ctrl = new MemoEdit();
-                ctrl.UserControl.Name = aliasColumn;
-                ((MemoEdit)ctrl.UserControl).Properties.MaxLength = 4000;
+                case "Poznamka":
+                    ctrl = new MemoEdit();
+                    ((MemoEdit)ctrl.UserControl).Properties.MaxLength = 4000;
+                    break;
+                case "Typ":
+                case "Speed":
+                    // položky hodnot výčtu (typ linky z prostředků, rychlost číslem, bez rychlosti prázdná)
+                    ImageComboBoxEdit combo = new ImageComboBoxEdit();
+                    foreach (object value in Enum.GetValues(aliasColumn == "Typ" ? typeof(KomunikacniLinkaTyp) : typeof(KomunikacniLinkaSpeed)))
+                        combo.Properties.Items.Add(new ImageComboBoxItem(aliasColumn == "Typ" ? ResourceManager.ObjectRM.GetString("Access_KomunikacniLinkaTyp_Item" + (int)value)
+                            : KomunikacniLinkaSpeed.S_NULL.Equals(value) ? string.Empty : value.ToString().Substring(2), value, -1));
+                    ctrl = combo;
+                    break;
+                case "IpAddress":
+                case "IpAddressRouter":
+                    ctrl = new TextEdit();
+                    ((TextEdit)ctrl.UserControl).Properties.MaxLength = 255;
+                    break;
+                case "Com":
+                case "Port":
+                case "PortRouter":
+                    ctrl = new SpinEdit();
+                    ((SpinEdit)ctrl.UserControl).Properties.IsFloatValue = false;
+                    ((SpinEdit)ctrl.UserControl).Properties.Mask.EditMask = "N00";
+                    ((SpinEdit)ctrl.UserControl).Properties.MaxValue = 65535;
+                    break;
+                case "CBC":
+                case "PartialUpdating":
+                    ctrl = new CheckEdit();
+                    ((CheckEdit)ctrl.UserControl).Properties.Caption = string.Empty;
+                    ((CheckEdit)ctrl.UserControl).Properties.GlyphAlignment = HorzAlignment.Near;
+                    break;
+                case "Refresh":
+                case "UpdatingInterval":
+                    ctrl = new PeriodaSpinEdit();
+                    break;
+                case "SpravceZarizeni":
+                case "ModAktualizace":
+                    TransferEdit transfer = new TransferEdit();
+                    transfer.ListKodAgenda = new List<KodAgenda> { aliasColumn == "SpravceZarizeni" ? KodAgenda.SpravceZarizeni : KodAgenda.ModAktualizace };
+                    transfer.AcceptEditAbleSettingForButtonsEnabled = true;
+                    transfer.AcceptEditAbleSettingForReadOnly = true;
+                    transfer.ButtonAgendaVisibleAlways = false;
+                    transfer.DrawItemImage = false;
+                    transfer.EnableDeleteSystem = true;
+                    ctrl = transfer;
+                    break;
             }
+            if (ctrl != null)
+                ctrl.UserControl.Name = aliasColumn;
             return UpdateControlSpecial(ctrl, aliasColumn);
+        }
+
+        /// <summary>
+        /// Číselné prvky (Com, porty) dávají decimal, vlastnosti linky jsou int?: hodnota se převede na celé číslo.
+        /// </summary>
+        public override void BindControlsToEditRecord(DevExpress.XtraLayout.LayoutControl layoutControl, EditRecord editRecord)
+        {
+            base.BindControlsToEditRecord(layoutControl, editRecord);
+            foreach (DevExpress.XtraLayout.BaseLayoutItem layoutItem in layoutControl.Items)
+            {
+                LayoutControlEditItem item = layoutItem as LayoutControlEditItem;
+                if (item != null && item.Control.UserControl is SpinEdit && !(item.Control.UserControl is PeriodaSpinEdit) && item.Control.UserControl.DataBindings["EditValue"] != null)
+                    item.Control.UserControl.DataBindings["EditValue"].Parse += (sender, e) => { if (e.Value is decimal) e.Value = decimal.ToInt32((decimal)e.Value); };
+            }
         }
 
         protected override string GetHistoryCaption()

@@ -72,6 +72,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             if (items["CBC"] != null) items["CBC"].SetEditAbleSystem(komunikacniLinka.Typ != KomunikacniLinkaTyp.PortCOM);
 
             if (items["Refresh"] != null) items["Refresh"].SetEditAbleSystem((komunikacniLinka.CBC == true));
+
+            // typ a CBC mění hodnoty těchto položek v záznamu: prvky je znovu načtou
+            foreach (LayoutControlEditItem item in items.Values)
+                if (item != null && item.Control.UserControl.DataBindings["EditValue"] != null)
+                    item.Control.UserControl.DataBindings["EditValue"].ReadValue();
         }
 
         protected override void Dispose(bool disposing)
