@@ -93,6 +93,44 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         /// Tries device, then line, then address point; a row none of them finds is treated as a
         /// reader under its parent address point.
         /// </summary>
+        /// <summary>
+        /// Nový záznam stromu patří agendě úrovně pod vybraným uzlem: pod správcem zařízení nová linka, pod linkou
+        /// nový adresový bod (s vybraným nadřízeným), jinak nový správce zařízení.
+        /// </summary>
+        protected override frmEdit CreateEditForm(bool newRecord)
+        {
+            if (!newRecord)
+                return base.CreateEditForm(newRecord);
+
+            Agenda ag = new AgendaSpravceZarizeni();
+            EditRecord nadrazeny = null;
+            ListRecord focused = ListControl.FocusedRecord;
+            if (focused != null)
+            {
+                nadrazeny = new AgendaSpravceZarizeni().GetEditRecord(focused.IdRecord, AppManager.ObjectAM.IdUser, false);
+                if (nadrazeny != null)
+                    ag = new AgendaKomunikacniLinka();
+                else if ((nadrazeny = new AgendaKomunikacniLinka().GetEditRecord(focused.IdRecord, AppManager.ObjectAM.IdUser, false)) != null)
+                    ag = new AgendaAdresovyBod();
+            }
+
+            frmEdit ef = ag.GetFormEdit(ag, LastHistoryRecord) ?? new frmEdit(ag, LastHistoryRecord);
+            // nadřízený se nastaví novému záznamu, až ho formulář zobrazí
+            if (nadrazeny != null)
+                ef.Shown += (sender, e) => ef.BeginInvoke(new MethodInvoker(() =>
+                {
+                    string polozka = ef.EditRecord is Access.KomunikacniLinka ? "SpravceZarizeni" : "KomunikacniLinka";
+                    if (ef.EditRecord is Access.KomunikacniLinka)
+                        ((Access.KomunikacniLinka)ef.EditRecord).SpravceZarizeni = (Access.SpravceZarizeni)nadrazeny;
+                    else
+                        ((Access.AdresovyBod)ef.EditRecord).KomunikacniLinka = (Access.KomunikacniLinka)nadrazeny;
+                    LayoutControlEditItem item = ef.GetLayoutControlEditItemByPropertyName(polozka);
+                    if (item != null && item.Control.UserControl.DataBindings["EditValue"] != null)
+                        item.Control.UserControl.DataBindings["EditValue"].ReadValue();
+                }));
+            return ef;
+        }
+
         private frmEdit CreateEditForm(Guid id, out bool isSnimac)
         {
             isSnimac = false;

@@ -285,8 +285,8 @@ namespace DevExpress.XtraTreeList
             tree.NodeMouseClick += Tree_NodeMouseClick;
             tree.Click += (s, e) => OnClick(e);
             tree.DoubleClick += (s, e) => OnDoubleClick(e);
-            tree.MouseDown += (s, e) => OnMouseDown(e);
-            tree.MouseMove += (s, e) => OnMouseMove(e);
+            tree.MouseDown += (s, e) => OnMouseDown(Posun(e));
+            tree.MouseMove += (s, e) => OnMouseMove(Posun(e));
             tree.MouseUp += Tree_MouseUp;
             tree.KeyDown += (s, e) => OnKeyDown(e);
             tree.ItemDrag += (s, e) => { if (OptionsBehavior.DragNodes) tree.DoDragDrop(((TreeNode)e.Item).Tag, DragDropEffects.Move | DragDropEffects.Copy); };
@@ -886,7 +886,9 @@ namespace DevExpress.XtraTreeList
         private void Tree_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             if (e.Button == MouseButtons.Right) { tree.SelectedNode = e.Node; return; }
-            TreeListHitInfo hit = CalcHitInfo(e.Location);
+            // a click on the focused node selects it (a reload keeps the focus but may clear the selection)
+            if (e.Button == MouseButtons.Left && e.Node.Tag == focusedNode && !Selection.Contains(focusedNode) && (ModifierKeys & Keys.Control) == 0) Selection.Set(focusedNode);
+            TreeListHitInfo hit = CalcHitInfo(Posun(e).Location);
             if (e.Button != MouseButtons.Left || hit.HitInfoType != HitInfoType.Cell || hit.Column == null || !CanEdit(hit.Column)) return;
             FocusedNode = hit.Node;
             FocusedColumn = hit.Column;
@@ -910,9 +912,9 @@ namespace DevExpress.XtraTreeList
 
         private void Tree_MouseUp(object sender, MouseEventArgs e)
         {
-            OnMouseUp(e);
+            OnMouseUp(Posun(e));
             if (e.Button != MouseButtons.Right) return;
-            TreeListHitInfo hit = CalcHitInfo(e.Location);
+            TreeListHitInfo hit = CalcHitInfo(Posun(e).Location);
             TreeListMenu menu = new TreeListMenu(this, hit.Node == null ? TreeListMenuType.User : TreeListMenuType.Node);
             TreeListMenuEventArgs args = new TreeListMenuEventArgs(menu, e.Location);
             if (ShowTreeListMenu != null) ShowTreeListMenu(this, args);
@@ -928,11 +930,17 @@ namespace DevExpress.XtraTreeList
             return MouseButtons == MouseButtons.None ? DragDropEffects.None : base.DoDragDrop(data, allowedEffects);
         }
 
-        /// <summary>Where a point of the control lies: on which node and column.</summary>
+        /// <summary>A mouse event of the inner tree in the tree list's coordinates (the column header lies above the tree).</summary>
+        private MouseEventArgs Posun(MouseEventArgs e)
+        {
+            return new MouseEventArgs(e.Button, e.Clicks, e.X + tree.Left, e.Y + tree.Top, e.Delta);
+        }
+
+        /// <summary>Where a point of the control (in the tree list's coordinates) lies: on which node and column.</summary>
         public TreeListHitInfo CalcHitInfo(Point point)
         {
             TreeListHitInfo info = new TreeListHitInfo();
-            TreeViewHitTestInfo hit = tree.HitTest(point);
+            TreeViewHitTestInfo hit = tree.HitTest(point.X - tree.Left, point.Y - tree.Top);
             if (hit.Node == null) { info.HitInfoType = HitInfoType.Empty; return info; }
             info.Node = (TreeListNode)hit.Node.Tag;
             switch (hit.Location)
