@@ -1,3 +1,4 @@
+using System;
 using BRILAVIO.BriroVio.Client.Global;
 
 namespace BRILAVIO.BriroVio.Client.Access
@@ -5,6 +6,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// <summary>
     /// Chybové atributy demagenty Demo
     /// </summary>
+    [Serializable]
     public class DemoExecRecordTroubles : ExecRecordTroubles
 	{ 
 

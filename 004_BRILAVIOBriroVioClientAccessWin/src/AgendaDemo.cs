@@ -91,6 +91,19 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         }
 
         /// <summary>
+        /// Číslo se vybírá ze seznamu čísel 0 až 99 (v editaci i ve sloupci seznamu).
+        /// </summary>
+        protected override RepositoryItem CreateRepository(string aliasColumn)
+        {
+            if (aliasColumn != "Cislo")
+                return null;
+            RepositoryItemImageComboBox cisla = new RepositoryItemImageComboBox();
+            for (int cislo = 0; cislo < 100; cislo++)
+                cisla.Items.Add(new ImageComboBoxItem(cislo.ToString(), cislo, -1));
+            return cisla;
+        }
+
+        /// <summary>
         /// Builds the edit control for one column; an alias not listed here leaves the result null
         /// before it goes through UpdateControlSpecial.
         /// </summary>
