@@ -149,12 +149,12 @@ namespace BRILAVIO.BriroVio.Server.AccessService
             if (pristupInfo == null)
                 pristupInfo = GetPristupPravoInfo();
 
-            if (pristupInfo.Typ == PristupPravoObjektTyp.Unknown)
+            // bez nadřízené úrovně (kořen, osoba nebo vozidlo bez organizační struktury) není odkud dědit
+            if (pristupInfo.Typ == PristupPravoObjektTyp.Unknown && idnadObjekt.HasValue)
             {
                 PristupPravoObjektServerDataPack pack = new PristupPravoObjektServerDataPack();
                 // The parent unit is loaded with the same History flag so inherited rights come
-                // from the same point in time; idnadObjekt.Value throws if this unit has no
-                // parent, so an Unknown type is only expected below the root.
+                // from the same point in time.
                 pack.ParentRecord = new OrganizacniStruktura(idnadObjekt.Value, DateTime.Now, Guid.Empty, "", parentRecord.History);
                 // Assigning null makes the setter query the parent's own rights, so the recursion
                 // climbs upward until some ancestor has a concrete type.
@@ -202,10 +202,10 @@ namespace BRILAVIO.BriroVio.Server.AccessService
             // row arrives, ret stays null and LoadData fails on pristupInfo.Typ.
             dataAccess.ExecuteReader(cmd, (dataReader) =>
             {
-                // A root unit (no parent) with no stored rights type is treated as having its own
-                // rights list, since there is nothing to inherit from; this stops LoadData
-                // recursing past the root.
-                if (parentRecord is OrganizacniStruktura && !idnadObjekt.HasValue && dataReader.Get<int>("TypPristup") == (int)PristupPravoObjektTyp.Unknown) // pokud je root
+                // An object with no parent (a root unit, a person or vehicle without a unit) and
+                // no stored rights type is treated as having its own rights list, since there is
+                // nothing to inherit from; this stops LoadData recursing past the root.
+                if (!idnadObjekt.HasValue && dataReader.Get<int>("TypPristup") == (int)PristupPravoObjektTyp.Unknown) // pokud je root
                     ret = new PristupPravoObjektInfo( idnadObjekt, PristupPravoObjektTyp.OrganizacniStruktura, (!idnadObjekt.HasValue ? PristupPravoObjektTyp.OrganizacniStruktura : GetParentObjektPravoTyp(idnadObjekt.Value)), 
                     dataReader.Get<string>("OrganizacniStruktura"),
                     (!(dataReader.Get<Guid?>("ID_SkupinaOpravneni").HasValue)) ? null : new SkupinaOpravneniService().Get(dataReader.Get<Guid>("ID_SkupinaOpravneni"), Guid.Empty, false));

@@ -171,13 +171,17 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         #region Metody
 
         /// <summary>
-        /// A unit with no parent unit cannot inherit, so the inherited option is offered only for
-        /// units that have a NadStruktura; staff and vehicles always have it.
+        /// A unit with no parent unit, a person or a vehicle with no unit cannot inherit, so the
+        /// inherited option is offered only where there is a level above.
         /// </summary>
         private void SetAllowByParentLevel()
         {
             if (parentRecord is OrganizacniStruktura)
                 AllowByParentLevel = (((OrganizacniStruktura)ParentRecord).NadStruktura != null);
+            else if (parentRecord is Osoba)
+                AllowByParentLevel = (((Osoba)ParentRecord).OrganizacniStruktura != null);
+            else if (parentRecord is Vozidlo)
+                AllowByParentLevel = (((Vozidlo)ParentRecord).OrganizacniStruktura != null);
             else
                 AllowByParentLevel = true;
         }
