@@ -420,6 +420,10 @@ FROM HwStrukturaStrom h LEFT JOIN ZonaPristup z ON z.ID_HwStruktura = h.ID_HwStr
                 item.Changed = false;
                 list.Add(item);
             }, "id", ParentRecord.IdRecordForDataLoad);
+            // nové hlášení dostane položku pro každou klávesu terminálu: řádky informace 1 až 3, přerušení 49 až 66 a 90 až 107
+            if (list.Count == 0)
+                list = Enumerable.Range(1, 3).Concat(Enumerable.Range(49, 18)).Concat(Enumerable.Range(90, 18)).Select(klavesa => new HlaseniPolozka(klavesa, 0, string.Empty, null)).ToList();
+            list.ForEach(item => item.Changed = false);
             Data = list;
         }
 
