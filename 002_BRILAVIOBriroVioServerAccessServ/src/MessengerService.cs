@@ -396,6 +396,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                 obj.IdRecord);
             dataAccess.CreateParameterString(cmd, "sNazev", BaseDbType.String, 100, ParameterDirection.Input,
                 false, (obj.Nazev == null ? "" : obj.Nazev));
+            dataAccess.CreateParameter(cmd, "bAktivni", BaseDbType.Bool, ParameterDirection.Input, true, obj.Aktivni);
             dataAccess.CreateParameterString(cmd, "sPoznamka", BaseDbType.String, 1000, ParameterDirection.Input,
                 false, (obj.Poznamka == null ? "" : obj.Poznamka));
             dataAccess.CreateParameter(cmd, "qIdZmenil", BaseDbType.Guid, ParameterDirection.Input, false,
@@ -432,6 +433,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                 clsRequest.IdRecord);
             dataAccess.CreateParameterString(cmd, "sNazev", BaseDbType.String, 100, ParameterDirection.Input,
                 false, clsRequest.Nazev);
+            dataAccess.CreateParameter(cmd, "bAktivni", BaseDbType.Bool, ParameterDirection.Input, true, clsRequest.Aktivni);
             dataAccess.CreateParameterString(cmd, "sPoznamka", BaseDbType.String, 1000, ParameterDirection.Input,
                 false, clsRequest.Poznamka);
             dataAccess.CreateParameter(cmd, "qIdZmenil", BaseDbType.Guid, ParameterDirection.Input, false,
@@ -621,6 +623,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                 clsRequest.IdRecord);
             dataAccess.CreateParameterString(cmd, "sNazev", BaseDbType.String, 100, ParameterDirection.Input, false,
                 clsRequest.Nazev);
+            dataAccess.CreateParameter(cmd, "bAktivni", BaseDbType.Bool, ParameterDirection.Input, true, clsRequest.Aktivni);
             dataAccess.CreateParameterString(cmd, "sPoznamka", BaseDbType.String, 1000, ParameterDirection.Input,
                 false, clsRequest.Poznamka);
             dataAccess.CreateParameter(cmd, "qIdZmenil", BaseDbType.Guid, ParameterDirection.Input, false,

@@ -258,13 +258,13 @@ BEGIN
 END" },
             new[] { "proc_MessengerSelectList", @"CREATE PROCEDURE proc_MessengerSelectList(IN sPodminka LONGTEXT)
 SELECT t.ID_Messenger, t.Nazev, t.Aktivni, t.Poznamka, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny FROM Messenger t WHERE sPodminka IS NULL OR FIND_IN_SET(t.ID_Messenger, sPodminka) > 0" },
-            new[] { "proc_MessengerInsert", @"CREATE PROCEDURE proc_MessengerInsert(IN qIdMessenger CHAR(36), IN sNazev varchar(100), IN sPoznamka varchar(1000), IN qIdZmenil CHAR(36), IN bObnovaZaznamu BOOLEAN, INOUT RETURN_VALUE int)
+            new[] { "proc_MessengerInsert", @"CREATE PROCEDURE proc_MessengerInsert(IN qIdMessenger CHAR(36), IN sNazev varchar(100), IN bAktivni BOOLEAN, IN sPoznamka varchar(1000), IN qIdZmenil CHAR(36), IN bObnovaZaznamu BOOLEAN, INOUT RETURN_VALUE int)
 BEGIN
-	CALL proc_MessengerInsertGen(qIdMessenger, qIdZmenil, sNazev, 0, sPoznamka, bObnovaZaznamu, RETURN_VALUE);
+	CALL proc_MessengerInsertGen(qIdMessenger, qIdZmenil, sNazev, COALESCE(bAktivni, 0), sPoznamka, bObnovaZaznamu, RETURN_VALUE);
 END" },
-            new[] { "proc_MessengerUpdate", @"CREATE PROCEDURE proc_MessengerUpdate(IN qIdMessenger CHAR(36), IN sNazev varchar(100), IN sPoznamka varchar(1000), IN qIdZmenil CHAR(36), INOUT RETURN_VALUE int)
+            new[] { "proc_MessengerUpdate", @"CREATE PROCEDURE proc_MessengerUpdate(IN qIdMessenger CHAR(36), IN sNazev varchar(100), IN bAktivni BOOLEAN, IN sPoznamka varchar(1000), IN qIdZmenil CHAR(36), INOUT RETURN_VALUE int)
 BEGIN
-	CALL proc_MessengerUpdateGen(qIdMessenger, qIdZmenil, sNazev, (SELECT m.Aktivni FROM Messenger m WHERE m.ID_Messenger = qIdMessenger), sPoznamka, RETURN_VALUE);
+	CALL proc_MessengerUpdateGen(qIdMessenger, qIdZmenil, sNazev, COALESCE(bAktivni, 0), sPoznamka, RETURN_VALUE);
 END" },
             new[] { "proc_MessengerDelete", @"CREATE PROCEDURE proc_MessengerDelete(IN qIdMessenger CHAR(36), IN qIdZmenil CHAR(36), INOUT RETURN_VALUE int)
 BEGIN
@@ -398,6 +398,13 @@ FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel JOIN PravoPristup
             foreach (string[] objekt in messenger)
             {
                 Zalozit(objekt[0], objekt[1]);
+                // vložení a změna s Aktivni (verze 1) nahradí procedury bez něj
+                if (objekt[1].Contains("bAktivni") && GetObjectVersion(objekt[0]) < 1)
+                {
+                    DataAccess.ExecuteNonQuery("DROP PROCEDURE IF EXISTS " + objekt[0]);
+                    DataAccess.ExecuteNonQuery(objekt[1]);
+                    UpdateObjectVersion(objekt[0], 1);
+                }
             }
             foreach (string[] objekt in spravce)
             {
