@@ -161,6 +161,23 @@ namespace BRILAVIO.BriroVio.Client.Access
         }
 
         /// <summary>
+        /// Event handlers do not travel with the record (the definition is built on the server), so
+        /// the forwarding of the global part's and the read items' changes is hooked up again.
+        /// </summary>
+        [System.Runtime.Serialization.OnDeserialized]
+        private void PoDeserializaci(System.Runtime.Serialization.StreamingContext context)
+        {
+            this.global.ChangedData += new BaseObjectPropertyChangeEvent(Global_ChangedData);
+            if (udalosti != null) foreach (var item in udalosti) item.ChangedData += new BaseObjectPropertyChangeEvent(UdalostItem_ChangedData);
+            if (logickeVazbyVstupu != null) foreach (var item in logickeVazbyVstupu) item.ChangedData += new BaseObjectPropertyChangeEvent(LogickeVazbyVstupuItem_ChangedData);
+            if (objekty != null) foreach (var item in objekty) item.ChangedData += new BaseObjectPropertyChangeEvent(ObjektItem_ChangedData);
+            if (zony != null) foreach (var item in zony) item.ChangedData += new BaseObjectPropertyChangeEvent(ZonaItem_ChangedData);
+            if (hw != null) foreach (var item in hw) item.ChangedData += new BaseObjectPropertyChangeEvent(HwItem_ChangedData);
+            if (adresoveBody != null) foreach (var item in adresoveBody) item.ChangedData += new BaseObjectPropertyChangeEvent(AdresovyBodItem_ChangedData);
+            if (spravciZarizeni != null) foreach (var item in spravciZarizeni) item.ChangedData += new BaseObjectPropertyChangeEvent(SpravceZarizeniItem_ChangedData);
+        }
+
+        /// <summary>
         /// Global changes are forwarded with a "Global." prefix. RefreshChanges relies on these
         /// prefixes to decide which cached summary is stale.
         /// </summary>
@@ -233,8 +250,10 @@ namespace BRILAVIO.BriroVio.Client.Access
         {
             get
             {
-                if (udalosti == null && udalosti != null)
+                if (udalosti == null)
                 {
+                    // read from the server on first use (the parts of a definition are loaded only when a page needs them)
+                    udalosti = new MessengerClient().GetDefiniceUdalosti(idMessenger, Guid.Empty);
                     foreach (MessengerDefiniceUdalostItem item in udalosti)
                         item.ChangedData += new BaseObjectPropertyChangeEvent(UdalostItem_ChangedData);
                 }
@@ -248,8 +267,10 @@ namespace BRILAVIO.BriroVio.Client.Access
         {
             get
             {
-                if (logickeVazbyVstupu == null && logickeVazbyVstupu != null)
+                if (logickeVazbyVstupu == null)
                 {
+                    // read from the server on first use (the parts of a definition are loaded only when a page needs them)
+                    logickeVazbyVstupu = new MessengerClient().GetDefiniceLogickeVazbyVstupu(idMessenger, Guid.Empty);
                     foreach (MessengerDefiniceLogickeVazbyVstupuItem item in logickeVazbyVstupu)
                         item.ChangedData += new BaseObjectPropertyChangeEvent(LogickeVazbyVstupuItem_ChangedData);
                 }
@@ -263,8 +284,10 @@ namespace BRILAVIO.BriroVio.Client.Access
         {
             get
             {
-                if (objekty == null && objekty != null)
+                if (objekty == null)
                 {
+                    // read from the server on first use (the parts of a definition are loaded only when a page needs them)
+                    objekty = new MessengerClient().GetDefiniceObjekty(idMessenger, Guid.Empty);
                     foreach (MessengerDefiniceObjektItem item in objekty)
                         item.ChangedData += new BaseObjectPropertyChangeEvent(ObjektItem_ChangedData);
                 }
@@ -278,8 +301,10 @@ namespace BRILAVIO.BriroVio.Client.Access
         {
             get
             {
-                if (zony == null && zony != null)
+                if (zony == null)
                 {
+                    // read from the server on first use (the parts of a definition are loaded only when a page needs them)
+                    zony = new MessengerClient().GetDefiniceZony(idMessenger, Guid.Empty);
                     foreach (MessengerDefiniceZonaItem item in zony)
                         item.ChangedData += new BaseObjectPropertyChangeEvent(ZonaItem_ChangedData);
                 }
@@ -293,8 +318,10 @@ namespace BRILAVIO.BriroVio.Client.Access
         {
             get
             {
-                if (hw == null && hw != null)
+                if (hw == null)
                 {
+                    // read from the server on first use (the parts of a definition are loaded only when a page needs them)
+                    hw = new MessengerClient().GetDefiniceHw(idMessenger, Guid.Empty);
                     foreach (MessengerDefiniceHwItem item in hw)
                         item.ChangedData += new BaseObjectPropertyChangeEvent(HwItem_ChangedData);
                 }
@@ -308,8 +335,10 @@ namespace BRILAVIO.BriroVio.Client.Access
         {
             get
             {
-                if (adresoveBody == null && adresoveBody != null)
+                if (adresoveBody == null)
                 {
+                    // read from the server on first use (the parts of a definition are loaded only when a page needs them)
+                    adresoveBody = new MessengerClient().GetDefiniceAdresoveBody(idMessenger, Guid.Empty);
                     foreach (MessengerDefiniceAdresovyBodItem item in adresoveBody)
                         item.ChangedData += new BaseObjectPropertyChangeEvent(AdresovyBodItem_ChangedData);
                 }
@@ -323,8 +352,10 @@ namespace BRILAVIO.BriroVio.Client.Access
         {
             get
             {
-                if (spravciZarizeni == null && spravciZarizeni != null)
+                if (spravciZarizeni == null)
                 {
+                    // read from the server on first use (the parts of a definition are loaded only when a page needs them)
+                    spravciZarizeni = new MessengerClient().GetDefiniceSpravciZarizeni(idMessenger, Guid.Empty);
                     foreach (MessengerDefiniceSpravceZarizeniItem item in spravciZarizeni)
                         item.ChangedData += new BaseObjectPropertyChangeEvent(SpravceZarizeniItem_ChangedData);
                 }
@@ -338,7 +369,28 @@ namespace BRILAVIO.BriroVio.Client.Access
         {
             get
             {
+                if (abRecords == null)
+                    abRecords = new MessengerClient().GetAbRecords(Guid.Empty);
                 return abRecords;
+            }
+        }
+
+        /// <summary>
+        /// A part's list as far as it has been read (null when no page read it), by the property's name;
+        /// the server pack saves only the parts that were read.
+        /// </summary>
+        public System.Collections.IList NactenaCast(string nazev)
+        {
+            switch (nazev)
+            {
+                case "Udalosti": return udalosti;
+                case "LogickeVazbyVstupu": return logickeVazbyVstupu;
+                case "Objekty": return objekty;
+                case "Zony": return zony;
+                case "Hw": return hw;
+                case "AdresoveBody": return adresoveBody;
+                case "SpravciZarizeni": return spravciZarizeni;
+                default: return null;
             }
         }
 

@@ -114,7 +114,40 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         /// <returns>Provedeno uspěšně nebo ne</returns>
         public bool Delete(BaseDataAccess dataAccess, Guid idZmenil, DateTime? casZmeny)
         {
+            foreach (string tabulka in new[] { "Global", "Udalost", "Lvv", "Objekt", "Zona", "Hw", "AdresovyBod", "SpravceZarizeni" })
+                Smazat(dataAccess, tabulka);
             return true;
+        }
+
+        private void Smazat(BaseDataAccess dataAccess, string tabulka)
+        {
+            DbCommand command = dataAccess.CreateCommandText("DELETE FROM MessengerDefinice" + tabulka + " WHERE ID_Messenger = @id");
+            dataAccess.CreateParameter(command, "id", parentRecord.IdRecord);
+            dataAccess.ExecuteNonQuery(command);
+        }
+
+        /// <summary>
+        /// Writes the rows of one part of the definition again (only a part that the client read; the others stay as stored).
+        /// </summary>
+        private void Zapsat<T>(BaseDataAccess dataAccess, string cast, string tabulka, string sloupce, Func<T, object[]> hodnoty, Func<T, bool> vyplneno = null)
+        {
+            System.Collections.IList seznam = data.NactenaCast(cast);
+            if (seznam == null)
+                return;
+            Smazat(dataAccess, tabulka);
+            string[] jmena = sloupce.Split(',');
+            foreach (T item in seznam)
+            {
+                if (vyplneno != null && !vyplneno(item))
+                    continue;
+                DbCommand command = dataAccess.CreateCommandText(string.Format("INSERT INTO MessengerDefinice{0} (ID_Messenger, {1}) VALUES (@id, @{2})",
+                    tabulka, sloupce.Replace(",", ", "), string.Join(", @", jmena)));
+                dataAccess.CreateParameter(command, "id", parentRecord.IdRecord);
+                object[] h = hodnoty(item);
+                for (int i = 0; i < jmena.Length; i++)
+                    dataAccess.CreateParameter(command, jmena[i], h[i]);
+                dataAccess.ExecuteNonQuery(command);
+            }
         }
 
         /// <summary>
@@ -124,7 +157,52 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         /// <param name="idZmenil">Identifikictor toho, kdo update provádí - jako kdo se update provádí</param>
         public void Save(BaseDataAccess dataAccess, Guid idZmenil)
         {
+            if (data == null)
+                return;
+            // the global part as GetMessengerDefiniceGlobal reads it back
+            MessengerDefiniceGlobal g = data.Global;
+            Smazat(dataAccess, "Global");
+            DbCommand command = dataAccess.CreateCommandText(@"INSERT INTO MessengerDefiniceGlobal (ID_Messenger, Akce, AkceAdbAkce, AkceAdbVystup, AkceAdbVz, AkceAplikace, AkceEmail, AkcePC, AkceTcpIp,
+    CoCas, CoCasOd, CoCasDo, CoDatum, CoDatumOd, CoDatumDo, CoDenTyden, CoDenTydenValue, HwsTyp, LvvMultiCon, ObjTyp, Zzp)
+VALUES (@id, @akce, @adbAkce, @adbVystup, @adbVz, @aplikace, @email, @pc, @tcpIp, @coCas, @coCasOd, @coCasDo, @coDatum, @coDatumOd, @coDatumDo, @coDenTyden, @coDenTydenValue, @hwsTyp, @lvvMultiCon, @objTyp, @zzp)");
+            dataAccess.CreateParameter(command, "id", parentRecord.IdRecord);
+            dataAccess.CreateParameter(command, "akce", g.Akce == null ? null : g.Akce.DbValue);
+            dataAccess.CreateParameter(command, "adbAkce", ((int)g.AkceAdresovyBodAkce).ToString() + (g.AkceAdresovyBodAkceDelka.HasValue ? "|" + g.AkceAdresovyBodAkceDelka.Value.ToString(System.Globalization.CultureInfo.CurrentCulture) : ""));
+            dataAccess.CreateParameter(command, "adbVystup", (int)g.AkceAdresovyBodVystup);
+            dataAccess.CreateParameter(command, "adbVz", g.AkceAdresovyBodIdVystupniZarizeni);
+            dataAccess.CreateParameter(command, "aplikace", g.AkceAplikace != null && g.AkceAplikace.Valid ? g.AkceAplikace.Definice : null);
+            dataAccess.CreateParameter(command, "email", g.AkceEmail != null && g.AkceEmail.Valid ? g.AkceEmail.Definice : null);
+            dataAccess.CreateParameter(command, "pc", g.AkceZpravaPc != null && g.AkceZpravaPc.Valid ? g.AkceZpravaPc.Definice : null);
+            dataAccess.CreateParameter(command, "tcpIp", g.AkceDataTcpIp != null && g.AkceDataTcpIp.Valid ? g.AkceDataTcpIp.Definice : null);
+            dataAccess.CreateParameter(command, "coCas", g.CasoveOmezeniCas);
+            dataAccess.CreateParameter(command, "coCasOd", g.CasoveOmezeniCasOd);
+            dataAccess.CreateParameter(command, "coCasDo", g.CasoveOmezeniCasDo);
+            dataAccess.CreateParameter(command, "coDatum", g.CasoveOmezeniDatum);
+            dataAccess.CreateParameter(command, "coDatumOd", g.CasoveOmezeniDatumOd);
+            dataAccess.CreateParameter(command, "coDatumDo", g.CasoveOmezeniDatumDo);
+            dataAccess.CreateParameter(command, "coDenTyden", g.CasoveOmezeniDenTyden);
+            dataAccess.CreateParameter(command, "coDenTydenValue", g.CasoveOmezeniDenTyden && g.CasoveOmezeniDenTydenHodnota != null ? g.CasoveOmezeniDenTydenHodnota.DbValue : null);
+            dataAccess.CreateParameter(command, "hwsTyp", (int)g.TypHw);
+            dataAccess.CreateParameter(command, "lvvMultiCon", g.IdRidiciMulticon);
+            dataAccess.CreateParameter(command, "objTyp", (int)g.TypObjekt);
+            dataAccess.CreateParameter(command, "zzp", g.ZpusobZpracovaniPodminek == MessengerDefiniceZpusobZpracovaniPodminek.CORCAND);
+            dataAccess.ExecuteNonQuery(command);
 
+            // the parts in the columns that MessengerMethods reads
+            Zapsat<MessengerDefiniceUdalostItem>(dataAccess, "Udalosti", "Udalost", "ID_Polozka,ID_Parent,Nazev,Typ,Kod,Oblast,NodeCode,IsList,OptionValue",
+                i => new object[] { i.IdRecord, i.IdParent, i.Nazev, (int)i.Typ, i.Kod, (int)i.Oblast, i.NodeCode, i.IsList, i.Option });
+            Zapsat<MessengerDefiniceLogickeVazbyVstupuItem>(dataAccess, "LogickeVazbyVstupu", "Lvv", "ID_AdresovyBod,Vstup,Negace",
+                i => new object[] { i.IdAdresovyBod, i.Vstup.HasValue ? (int?)i.Vstup.Value : null, i.Negace ?? false }, i => i.IdAdresovyBod.HasValue);
+            Zapsat<MessengerDefiniceObjektItem>(dataAccess, "Objekty", "Objekt", "ID_Polozka,ID_Parent,ImageIndex,Nazev,Typ,OptionValue",
+                i => new object[] { i.IdRecord, i.IdParent, i.ImageIndex, i.Nazev, (int)i.Typ, i.Option });
+            Zapsat<MessengerDefiniceZonaItem>(dataAccess, "Zony", "Zona", "ID_Zona,Vstup,Vystup,Operator,Pocet",
+                i => new object[] { i.IdRecord, i.Vstup, i.Vystup, i.ItemOperator.HasValue ? (int?)i.ItemOperator.Value : null, i.Pocet ?? 0 });
+            Zapsat<MessengerDefiniceHwItem>(dataAccess, "Hw", "Hw", "ID_Polozka,ID_Parent,ImageIndex,Nazev,Typ,OptionValue",
+                i => new object[] { i.IdRecord, i.IdParent, i.ImageIndex, i.Nazev, (int)i.Typ, i.Option });
+            Zapsat<MessengerDefiniceAdresovyBodItem>(dataAccess, "AdresoveBody", "AdresovyBod", "ID_Polozka,ID_Parent,Nazev,Typ,TypSnimac,OptionValue",
+                i => new object[] { i.IdRecord, i.IdParent, i.Nazev, (int)i.Typ, i.TypSnimac.HasValue ? (int?)i.TypSnimac.Value : null, i.Option });
+            Zapsat<MessengerDefiniceSpravceZarizeniItem>(dataAccess, "SpravciZarizeni", "SpravceZarizeni", "ID_Polozka,ID_Parent,ImageIndex,Nazev,OptionValue",
+                i => new object[] { i.IdRecord, i.IdParent, i.ImageIndex, i.Nazev, i.Option });
         }
 
         /// <summary>
@@ -219,10 +297,10 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                     tmpVal = dataReader.Get<string>("AkceAdbAkce");
                     // The stored value is "action|length": the first part is cast to
                     // MessengerDefiniceAkceAdresovyBodAkce, and the second part is parsed as a
-                    // DateTime only when the action is Delej. For any other action, the length
-                    // stays null and the second part is never read.
+                    // DateTime only when the action is Delej and a length is stored. Otherwise the
+                    // length stays null.
                     obj.AkceAdresovyBodAkce = (MessengerDefiniceAkceAdresovyBodAkce)Convert.ToInt32(tmpVal.Split('|')[0]);
-                    obj.AkceAdresovyBodAkceDelka = obj.AkceAdresovyBodAkce == MessengerDefiniceAkceAdresovyBodAkce.Delej ? Convert.ToDateTime(tmpVal.Split('|')[1]) : (DateTime?)null;
+                    obj.AkceAdresovyBodAkceDelka = obj.AkceAdresovyBodAkce == MessengerDefiniceAkceAdresovyBodAkce.Delej && tmpVal.Contains("|") ? Convert.ToDateTime(tmpVal.Split('|')[1]) : (DateTime?)null;
                     obj.AkceAdresovyBodVystup = (MessengerDefiniceAkceAdresovyBodVystup)dataReader.Get<int>("AkceAdbVystup");
                     obj.AkceAdresovyBodIdVystupniZarizeni = dataReader.Get<Guid?>("AkceAdbVz");
                     // The action columns are read only when they are not empty, so an action that

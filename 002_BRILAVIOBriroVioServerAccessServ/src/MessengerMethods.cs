@@ -8,7 +8,8 @@ namespace BRILAVIO.BriroVio.Server.AccessService
 {
     /// <summary>
     /// Čtení částí definice messengeru (události, logické vazby vstupů, objekty, zóny, HW, adresové body,
-    /// správci zařízení) a adresových bodů pro akce; tabulky MessengerDefinice* podle ID_Messenger.
+    /// správci zařízení) a adresových bodů pro akce; tabulky MessengerDefinice* podle ID_Messenger. Typ, adresa, čtečky,
+    /// společné dveře a relé 3 adresového bodu jsou jeho vlastnosti (v1010, v2010, v3000, v4000, v2070, v6170/v6190).
     /// </summary>
     public class MessengerMethods
     {
@@ -64,7 +65,10 @@ namespace BRILAVIO.BriroVio.Server.AccessService
         public List<MessengerAbRecord> GetAbRecords(Guid idUzivatel)
         {
             List<MessengerAbRecord> list = new List<MessengerAbRecord>();
-            dataAccess.ExecuteReader(dataAccess.CreateCommandText(@"SELECT a.ID_AdresovyBod, a.ID_KomunikacniLinka, a.Nazev, a.Typ, a.Adresa, a.SpolecneDvere, a.Snimac1, a.Snimac2, a.Vvr3 FROM AdresovyBod a ORDER BY a.Nazev"),
+            dataAccess.ExecuteReader(dataAccess.CreateCommandText(@"SELECT a.ID_AdresovyBod, a.ID_KomunikacniLinka, a.Nazev, AbvInt(a.ID_AdresovyBod, 'v1010') AS Typ, AbvInt(a.ID_AdresovyBod, 'v2010') AS Adresa,
+    COALESCE(AbvBool(a.ID_AdresovyBod, 'v2070'), 0) AS SpolecneDvere, COALESCE(AbvBool(a.ID_AdresovyBod, 'v3000'), 0) AS Snimac1, COALESCE(AbvBool(a.ID_AdresovyBod, 'v4000'), 0) AS Snimac2,
+    COALESCE(AbvBool(a.ID_AdresovyBod, 'v6170') OR AbvBool(a.ID_AdresovyBod, 'v6190'), 0) AS Vvr3
+FROM AdresovyBod a ORDER BY a.Nazev"),
                 delegate(RowDataReader r)
                 {
                     list.Add(new MessengerAbRecord(r.Get<Guid>("ID_AdresovyBod"), r.Get<Guid?>("ID_KomunikacniLinka"), r.Get<string>("Nazev"), (AdresovyBodTyp?)r.Get<int?>("Typ"),

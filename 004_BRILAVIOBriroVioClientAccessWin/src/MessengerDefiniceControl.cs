@@ -115,6 +115,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 {
                     this.DataSource.RefreshChanges();
                     this.RefreshDefinitions();
+                    // the changed definition goes into the record's data pack (saved with the record)
+                    this.ThrowDataChangeEvent();
                 }
             }
         }

@@ -69,6 +69,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             Text+=string.Format("[{0}]",messenger.GetDescription());
             // Assigned last, after the form is built and titled.
             DataSource = dataSource;
+            // the page shown first is built here (later pages when they are shown)
+            InitPage(tbcDefinice.SelectedTabPageIndex);
         }        
     }
 }

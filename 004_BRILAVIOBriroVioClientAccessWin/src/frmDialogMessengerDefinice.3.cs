@@ -71,7 +71,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 show = true;
                 // A node stays visible when the global filter is Vsechny, when the item itself is
                 // Vsechny, or when the item's type matches the filter.
-                if (!(DataSource.Global.TypObjekt == MessengerDefiniceTypObjekt.Vsechny || item.Typ == MessengerDefiniceTypObjekt.Vsechny || item.Typ == DataSource.Global.TypObjekt))
+                if (!(DataSource.Global.TypObjekt == MessengerDefiniceTypObjekt.VseStruktura || item.Typ == MessengerDefiniceTypObjekt.VseStruktura || item.Typ == DataSource.Global.TypObjekt))
                     show = false;
                 // FindNodeByFieldValue returns a node for each item only if the tree holds the
                 // same records as DataSource.Objekty.
@@ -94,7 +94,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 trlHW.FindNodeByFieldValue(trlHW.KeyFieldName, item.IdRecord).Visible = show;
             }
             // The Organizace structure uses a different tree line style from the other structures.
-            trlHW.TreeLineStyle = DataSource.Global.TypHw == MessengerDefiniceHwStrukturaTyp.Organizace ? (LineStyle)12 : (LineStyle)1;
+            trlHW.TreeLineStyle = DataSource.Global.TypHw == MessengerDefiniceHwStrukturaTyp.HwStruktura ? (LineStyle)12 : (LineStyle)1;
         }
 
         /// <summary>
@@ -144,12 +144,12 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 if (item.Typ.HasValue)
                 {
-                    // This relies on the enum order. Only types from Jas8 through MultiControl
-                    // that are attached to a communication line are offered.
+                    // This relies on the enum order. Only the MultiCon controllers (KMC256k through
+                    // KMC_E1M) that are attached to a communication line are offered.
                     if (
                         item.IdKomunikacniLinka.HasValue &&
-                        item.Typ >= AdresovyBodTyp.Jas8 &&
-                        item.Typ <= AdresovyBodTyp.MultiControl)
+                        item.Typ >= AdresovyBodTyp.KMC256k &&
+                        item.Typ <= AdresovyBodTyp.KMC_E1M)
                         cbeLogickeVazbyVstupu.Properties.Items.Add(new ImageComboBoxItem(string.Format("{0} [{1}]", item.Nazev, item.Adresa.Value.ToString("000")), item.IdAdresovyBod, -1));
                 }
             }
@@ -205,15 +205,15 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         {
             cbeAkceAbVystupniZarizeni.Properties.Items.Clear();
             //načtení výstupních adresovácých bodů...
-            if (DataSource.Global.ZpusobZpracovaniPodminek == MessengerDefiniceZpusobZpracovaniPodminek.Exe)
+            if (DataSource.Global.ZpusobZpracovaniPodminek == MessengerDefiniceZpusobZpracovaniPodminek.GlobalniMessenger)
             {
-                // In Exe mode, any device of type Jas8 through Jas10 can be an output, whatever
+                // In the global messenger mode, any MultiCon controller can be an output, whatever
                 // line it is on.
                 foreach (MessengerAbRecord item in DataSource.AbRecords)
                 {
                     if (item.Typ.HasValue)
                     {
-                        if (item.Typ >= AdresovyBodTyp.Jas8 && item.Typ <= AdresovyBodTyp.Jas10)
+                        if (item.Typ >= AdresovyBodTyp.KMC256k && item.Typ <= AdresovyBodTyp.KMC_E1M)
                             cbeAkceAbVystupniZarizeni.Properties.Items.Add(new ImageComboBoxItem(string.Format("{0} [{1}]", item.Nazev, item.Adresa.Value.ToString("000")), item.IdAdresovyBod, -1));
                     }
                 }
@@ -221,10 +221,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             //nebo multicona
             else
             {
-                // Otherwise, the choice is limited to devices sharing the line of the current
-                // output device. Indexing [0] assumes that device is set and present, because no
-                // HasValue check comes before this.
-                MessengerAbRecord multiCon = DataSource.AbRecords.Where(item => item.IdAdresovyBod == DataSource.Global.AkceAdresovyBodIdVystupniZarizeni).ToList()[0];
+                // Otherwise, the choice is limited to devices sharing the line of the controlling
+                // MultiCon; with no MultiCon chosen yet the list stays empty.
+                MessengerAbRecord multiCon = DataSource.AbRecords.FirstOrDefault(item => item.IdAdresovyBod == DataSource.Global.IdRidiciMulticon);
+                if (multiCon != null)
                 foreach (MessengerAbRecord item in DataSource.AbRecords)
                 {
                     if (item.IdKomunikacniLinka.HasValue)
@@ -313,7 +313,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     break;
                 case 3: //Page_Hw - 4. krok
                     //Adresová paměť
-                    if (PageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.AdresovaPamet))
+                    if (PageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.Objekt))
                         PageIndex = 2;
                     // If no area needs the object page, the fallback is the trigger page (1).
                     if (PageIndex == -1)
@@ -325,38 +325,38 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 case 5: //Page_SpravceZarizeni - 6. krok
                     if (PageIndex == -1)
                         //Operátor na adresový bod
-                        if (DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.OperatorNaAdresovyBod) ||
+                        if (DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.HwStruktura) ||
                             //Adresová paměť
-                            DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.AdresovaPamet))
+                            DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.Objekt))
                             PageIndex = 4;
                     if (PageIndex == -1)
                         PageIndex = 1;
                     break;
                 case 6: //Page_CasoveOmezeni - 7. krok
                     //Správce zařízení
-                    if (PageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.SpravceZarizeni))
+                    if (PageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.AdresovyBod))
                         PageIndex = 5;
                     if (PageIndex == -1)
                         //Operátor na adresový bod
-                        if (DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.OperatorNaAdresovyBod) ||
+                        if (DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.HwStruktura) ||
                             //Adresová paměť
-                            DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.AdresovaPamet))
+                            DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.Objekt))
                             PageIndex = 4;
                     if (PageIndex == -1)
                         PageIndex = 1;
                     break;
                 case 7: //Page_LogickeVazbyVstupu - 8. krok
                     //Stavový automat
-                    if (PageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.StavovyAutomat))
+                    if (PageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.SpravceZarizeni))
                         PageIndex = 6;
                     //Správce zařízení
-                    if (PageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.SpravceZarizeni))
+                    if (PageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.AdresovyBod))
                         PageIndex = 5;
                     if (PageIndex == -1)
                         //Operátor na adresový bod
-                        if (DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.OperatorNaAdresovyBod) ||
+                        if (DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.HwStruktura) ||
                             //Adresová paměť
-                            DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.AdresovaPamet))
+                            DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.Objekt))
                             PageIndex = 4;
                     if (PageIndex == -1)
                         PageIndex = 1;
@@ -369,7 +369,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 case 9: //Page_ObsahujeAkci - 10. krok
                     // This is the reverse of step 1. With conditions it goes back through logical
                     // input links (7), otherwise through the condition-processing page (8).
-                    PageIndex = (bool)rgZpusobZpracovani.EditValue ? 7 : 8;
+                    PageIndex = DataSource.Global.ZpusobZpracovaniPodminek == MessengerDefiniceZpusobZpracovaniPodminek.GlobalniMessenger ? 7 : 8;
                     break;
                 case 10: //Page_AkceNaAdresovyBod - 11. krok
                     PageIndex = 9;
@@ -440,19 +440,19 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     // When EditValue is true the wizard goes through the trigger pages starting at
                     // 1. Otherwise it jumps to the condition-processing page (8). EditValue must
                     // hold a bool here, or the cast throws.
-                    TabPageIndex = (bool)rgZpusobZpracovani.EditValue ? 1 : 8;
+                    TabPageIndex = DataSource.Global.ZpusobZpracovaniPodminek == MessengerDefiniceZpusobZpracovaniPodminek.GlobalniMessenger ? 1 : 8;
                     break;
                 case 1: //Page_SpusteniDefinice - 2. krok
-                    // Only the first matching area decides the next page, so AdresovaPamet takes
+                    // Only the first matching area decides the next page, so the object area takes
                     // priority over the other areas. The last page of the trigger branch (7) is
                     // the fallback.
-                    if (TabPageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.AdresovaPamet))
+                    if (TabPageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.Objekt))
                         TabPageIndex = 2;
-                    if (TabPageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.OperatorNaAdresovyBod))
+                    if (TabPageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.HwStruktura))
                         TabPageIndex = 3;
-                    if (TabPageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.SpravceZarizeni))
+                    if (TabPageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.AdresovyBod))
                         TabPageIndex = 5;
-                    if (TabPageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.StavovyAutomat))
+                    if (TabPageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.SpravceZarizeni))
                         TabPageIndex = 6;
                     if (TabPageIndex == -1)
                         TabPageIndex = 7;
@@ -466,15 +466,15 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     TabPageIndex = 4;
                     break;
                 case 4: //Page_AdresovyBod - 5. krok
-                    if (TabPageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.SpravceZarizeni))
+                    if (TabPageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.AdresovyBod))
                         TabPageIndex = 5;
-                    if (TabPageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.StavovyAutomat))
+                    if (TabPageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.SpravceZarizeni))
                         TabPageIndex = 6;
                     if (TabPageIndex == -1)
                         TabPageIndex = 7;
                     break;
                 case 5: //Page_SpravceZarizeni - 6. krok
-                    if (TabPageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.StavovyAutomat))
+                    if (TabPageIndex == -1 && DataSource.GetUdalostOblast(MessengerDefiniceUdalostOblast.SpravceZarizeni))
                         TabPageIndex = 6;
                     if (TabPageIndex == -1)
                         TabPageIndex = 7;
@@ -655,7 +655,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // Only objects of type Vsechny or of the globally chosen type count. An object counts
             // when its Option is 1 or 3. If no such object exists, the page is invalid.
             return (from item in DataSource.Objekty 
-                    where (item.Typ == MessengerDefiniceTypObjekt.Vsechny || item.Typ == DataSource.Global.TypObjekt) 
+                    where (item.Typ == MessengerDefiniceTypObjekt.VseStruktura || item.Typ == DataSource.Global.TypObjekt) 
                     && (item.Option == 1 || item.Option == 3) select item).ToList().Count > 0;
         }
 

@@ -88,31 +88,31 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // the event and action data, so either of them marks both Udalost and Akce.
             if (InitializedPageIndexes.Contains(0))
             {
-                defTypes.Add(MessengerDefiniceDefPartType.Global);
+                defTypes.Add(MessengerDefiniceDefPartType.ZpusobZpracovani);
             }
             if (InitializedPageIndexes.Contains(1) || InitializedPageIndexes.Contains(8))
             {
-                defTypes.Add(MessengerDefiniceDefPartType.Udalost);
+                defTypes.Add(MessengerDefiniceDefPartType.Udalosti_LogickeVazbyVstupu);
             }
             if (InitializedPageIndexes.Contains(2))
             {
-                defTypes.Add(MessengerDefiniceDefPartType.Objekt);
+                defTypes.Add(MessengerDefiniceDefPartType.Objekty);
             }
             if (InitializedPageIndexes.Contains(4))
             {
-                defTypes.Add(MessengerDefiniceDefPartType.AdresovyBod);
+                defTypes.Add(MessengerDefiniceDefPartType.AdresoveBody);
             }
             if (InitializedPageIndexes.Contains(5))
             {
-                defTypes.Add(MessengerDefiniceDefPartType.SpravceZarizeni);
+                defTypes.Add(MessengerDefiniceDefPartType.SpravciZarizeni);
             }
             if (InitializedPageIndexes.Contains(6))
             {
-                defTypes.Add(MessengerDefiniceDefPartType.Hw);
+                defTypes.Add(MessengerDefiniceDefPartType.Zony);
             }
             if (InitializedPageIndexes.Contains(7))
             {
-                defTypes.Add(MessengerDefiniceDefPartType.LogickeVazbyVstupu);
+                defTypes.Add(MessengerDefiniceDefPartType.Udalosti_LogickeVazbyVstupu);
             }
             if (InitializedPageIndexes.Contains(1) || InitializedPageIndexes.Contains(8))
             {
@@ -425,11 +425,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             }
             else if (sender == cheAkceAb_ApbDr1)
             {
-                DataSource.Global.AkceAdresovyBodVystup = MessengerDefiniceAkceAdresovyBodVystup.ApbDr1;
+                DataSource.Global.AkceAdresovyBodVystup = MessengerDefiniceAkceAdresovyBodVystup.AntipassbackDvere1;
             }
             else if (sender == cheAkceAb_ApbDr2)
             {
-                DataSource.Global.AkceAdresovyBodVystup = MessengerDefiniceAkceAdresovyBodVystup.ApbDr2;
+                DataSource.Global.AkceAdresovyBodVystup = MessengerDefiniceAkceAdresovyBodVystup.AntipassbackDvere2;
             }
         }
 
@@ -456,11 +456,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             }
             else if (sender == cheAkceAb_ArVypnout)
             {
-                DataSource.Global.AkceAdresovyBodAkce = MessengerDefiniceAkceAdresovyBodAkce.ArVypnout;
+                DataSource.Global.AkceAdresovyBodAkce = MessengerDefiniceAkceAdresovyBodAkce.AutomatickyRezimVypnout;
             }
             else if (sender == cheAkceAb_ArZapnout)
             {
-                DataSource.Global.AkceAdresovyBodAkce = MessengerDefiniceAkceAdresovyBodAkce.ArZapnout;
+                DataSource.Global.AkceAdresovyBodAkce = MessengerDefiniceAkceAdresovyBodAkce.AutomatickyRezimZapnout;
             }
         }
 
@@ -489,13 +489,15 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
         private void tbcDefinice_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
         {
+            // a page is built (its editors bound to the definition) when it is first shown
+            InitPage(tbcDefinice.SelectedTabPageIndex);
             lcgDefinice.Text = e.Page.Text;
             lcgDefinice.CaptionImageIndex = e.Page.ImageIndex;
             if (e.Page == tbpAkce)
             {
                 // The first action can be unchecked only when conditions are combined with AND; in
                 // other modes it is forced on.
-                clbAkce.Items[0].Enabled = DataSource.Global.ZpusobZpracovaniPodminek == MessengerDefiniceZpusobZpracovaniPodminek.AND;
+                clbAkce.Items[0].Enabled = DataSource.Global.ZpusobZpracovaniPodminek == MessengerDefiniceZpusobZpracovaniPodminek.GlobalniMessenger;
                 if (clbAkce.Items[0].Enabled == false)
                 {
                     clbAkce.Items[0].CheckState = CheckState.Checked;

@@ -41,8 +41,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
                     this.rgZpusobZpracovani.Properties.Items.Clear();
                     this.rgZpusobZpracovani.Properties.Items.AddRange(new RadioGroupItem[] {
-                        new RadioGroupItem(MessengerDefiniceZpusobZpracovaniPodminek.Global, ResourceManager.ObjectRM.GetString("Access_MessengerDefinice_ZpusobZpracovaniGlobalniMessenger")),
-                        new RadioGroupItem(MessengerDefiniceZpusobZpracovaniPodminek.OutputControl, ResourceManager.ObjectRM.GetString("Access_MessengerDefinice_ZpusobZpracovaniPrimeRizeniVystupu"))});
+                        new RadioGroupItem(MessengerDefiniceZpusobZpracovaniPodminek.GlobalniMessenger, ResourceManager.ObjectRM.GetString("Access_MessengerDefinice_ZpusobZpracovaniGlobalniMessenger")),
+                        new RadioGroupItem(MessengerDefiniceZpusobZpracovaniPodminek.PrimeRizeniVystupu, ResourceManager.ObjectRM.GetString("Access_MessengerDefinice_ZpusobZpracovaniPrimeRizeniVystupu"))});
                     // Items are added before the binding so the bound ZpusobZpracovaniPodminek
                     // value already has a matching radio item when the first value is pushed into
                     // the editor.
@@ -81,9 +81,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     // registered agenda, so they match that agenda's own module; only the "all"
                     // entry uses a fixed image index.
                     this.cbeTypObjekt.Properties.Items.AddRange(new ImageComboBoxItem[] {
-                        new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_TypObjektVse"), MessengerDefiniceTypObjekt.All, 59),
-                        new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.ObjektovaHierarchie).PresentCaption, MessengerDefiniceTypObjekt.Object, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.ObjektovaHierarchie).ImageIndex),
-                        new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.DistribucniOblasti).PresentCaption, MessengerDefiniceTypObjekt.DistribucniOblasti, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.DistribucniOblasti).ImageIndex)});
+                        new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_TypObjektVse"), MessengerDefiniceTypObjekt.VseStruktura, 59),
+                        new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Osoba).PresentCaption, MessengerDefiniceTypObjekt.Osoby, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Osoba).ImageIndex),
+                        new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Vozidlo).PresentCaption, MessengerDefiniceTypObjekt.Vozidla, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Vozidlo).ImageIndex)});
                     this.cbeTypObjekt.DataBindings.Add("EditValue", DataSource.Global, "TypObjekt", true, DataSourceUpdateMode.OnPropertyChanged);
                     // The state column shares the editor RpsZonaItemOperator with the zone,
                     // address point and device manager pages, so all of them offer the same
@@ -107,9 +107,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     this.cbeTypHW.Properties.SmallImages = ResourceManager.ObjectRM.SmallImages;
                     this.cbeTypHW.Properties.Items.Clear();
                     this.cbeTypHW.Properties.Items.AddRange(new ImageComboBoxItem[] {
-                        new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.HardwareckaStrukturaSite).PresentCaption, MessengerDefiniceHwStrukturaTyp.Group, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.HardwareckaStrukturaSite).ImageIndex),
-                        new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.HardwareckaStrukturaRidici).PresentCaption, MessengerDefiniceHwStrukturaTyp.Controller, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.HardwareckaStrukturaRidici).ImageIndex),
-                        new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.HardwareckaStrukturaTerminaly).PresentCaption, MessengerDefiniceHwStrukturaTyp.Device, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.HardwareckaStrukturaTerminaly).ImageIndex)});
+                        new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.HwStruktura).PresentCaption, MessengerDefiniceHwStrukturaTyp.HwStruktura, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.HwStruktura).ImageIndex),
+                        new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.SkupinaSnimacu).PresentCaption, MessengerDefiniceHwStrukturaTyp.SkupinaSnimacu, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.SkupinaSnimacu).ImageIndex),
+                        new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.SkupinaOpravneni).PresentCaption, MessengerDefiniceHwStrukturaTyp.SkupinaOpravneni, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.SkupinaOpravneni).ImageIndex)});
                     this.cbeTypHW.DataBindings.Add("EditValue", DataSource.Global, "TypOblast", true, DataSourceUpdateMode.OnPropertyChanged);
                     this.colHwStav.ColumnEdit = this.RpsZonaItemOperator;
                     // The HW tree binds the same DataSource.Objekty list as the object tree, and
@@ -258,10 +258,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                         case MessengerDefiniceAkceAdresovyBodVystup.Ok2:
                             this.cheAkceAb_Ok2.Checked = true;
                             break;
-                        case MessengerDefiniceAkceAdresovyBodVystup.AudioDrivak1:
+                        case MessengerDefiniceAkceAdresovyBodVystup.AntipassbackDvere1:
                             this.cheAkceAb_ApbDr1.Checked = true;
                             break;
-                        case MessengerDefiniceAkceAdresovyBodVystup.AudioDrivak2:
+                        case MessengerDefiniceAkceAdresovyBodVystup.AntipassbackDvere2:
                             this.cheAkceAb_ApbDr2.Checked = true;
                             break;
                     }
@@ -276,10 +276,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                         case MessengerDefiniceAkceAdresovyBodAkce.Prepnout:
                             this.cheAkceAb_Prepnout.Checked = true;
                             break;
-                        case MessengerDefiniceAkceAdresovyBodAkce.ArVypnout:
+                        case MessengerDefiniceAkceAdresovyBodAkce.AutomatickyRezimVypnout:
                             this.cheAkceAb_ArVypnout.Checked = true;
                             break;
-                        case MessengerDefiniceAkceAdresovyBodAkce.ArZapnout:
+                        case MessengerDefiniceAkceAdresovyBodAkce.AutomatickyRezimZapnout:
                             this.cheAkceAb_ArZapnout.Checked = true;
                             break;
                     }

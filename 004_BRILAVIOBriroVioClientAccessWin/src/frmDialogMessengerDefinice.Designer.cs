@@ -396,7 +396,6 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // 
             this.trlUdalost.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
             this.tlcUdalostValue});
-            this.trlUdalost.DataMember = "tblMessengerUdalost";
             this.trlUdalost.Dock = System.Windows.Forms.DockStyle.Fill;
             this.trlUdalost.EditAble = false;
             this.trlUdalost.Location = new System.Drawing.Point(0, 0);

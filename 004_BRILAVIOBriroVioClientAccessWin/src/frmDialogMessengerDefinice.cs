@@ -210,22 +210,19 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             get { return (DialogMessengerPage)tbcDefinice.SelectedTabPageIndex; }
             set
             {
-                // Returns early when the page is already selected, so the Micro redirect below
+                // Returns early when the page is already selected, so the redirect below
                 // only runs on a real page change. This property also casts the tab index straight
                 // to DialogMessengerPage, so the enum values must match the tab page order in
                 // tbcDefinice. Reordering or inserting tab pages without changing the enum shifts
                 // every page.
                 if (tbcDefinice.SelectedTabPageIndex == (int)value) { return; }
                 tbcDefinice.SelectedTabPageIndex = (int)value;
-                // Choosing the Micro page is only honoured when conditions are processed in the
-                // MicrosoftExcel mode; in every other mode the selection is moved on to the
-                // TimeLimit page. The Micro page index is still set first, so a
-                // SelectedPageChanged handler on the tab control can fire twice, once for Micro
-                // and once for TimeLimit. DataSource must be non-null when Micro is requested,
-                // because its Global settings are read here.
-                if (value == DialogMessengerPage.Micro && DataSource.Global.ZpusobZpracovaniPodminek != MessengerDefiniceZpusobZpracovaniPodminek.MicrosoftExcel)
+                // The page of the inputs' logical links is only honoured when the outputs are
+                // controlled directly; in the global messenger mode the selection moves on to the
+                // time limit page.
+                if (value == DialogMessengerPage.LogickeVazbyVstupu && DataSource.Global.ZpusobZpracovaniPodminek != MessengerDefiniceZpusobZpracovaniPodminek.PrimeRizeniVystupu)
                 {
-                    tbcDefinice.SelectedTabPageIndex = (int)DialogMessengerPage.TimeLimit;
+                    tbcDefinice.SelectedTabPageIndex = (int)DialogMessengerPage.CasoveOmezeni;
                 }
             }
         }
@@ -327,7 +324,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupVstup5"), MessengerDefiniceLvvVstup.Vstup5, -1),
                             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupPrunik"), MessengerDefiniceLvvVstup.Prunik, -1),
                             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupDobaOtevreni"), MessengerDefiniceLvvVstup.DobaOtevreni, -1),
-                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupPokusPruchod"), MessengerDefiniceLvvVstup.PokusVstupu, -1),
+                            new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupPokusPruchod"), MessengerDefiniceLvvVstup.PokusPruchod, -1),
                             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupZapnuti"), MessengerDefiniceLvvVstup.Zapnuti, -1),
                             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupChybaRTC"), MessengerDefiniceLvvVstup.ChybaRTC, -1),
                             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(GlobalWin.ResourceManager.ObjectRM.GetString("Access_MessengerDefiniceControl_LvvVstupChybaTiskarna"), MessengerDefiniceLvvVstup.ChybaTiskarna, -1),

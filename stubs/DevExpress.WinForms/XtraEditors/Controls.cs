@@ -186,9 +186,12 @@ namespace DevExpress.XtraEditors
   }
 
   /// <summary>A list of check boxes over CheckedListBoxItems.</summary>
-  public class CheckedListBoxControl : CheckedListBox
+  public class CheckedListBoxControl : CheckedListBox, System.ComponentModel.ISupportInitialize
   {
     private readonly CheckedItems items;
+    /// <summary>Designer code brackets its settings with these; nothing waits for them.</summary>
+    public void BeginInit() { }
+    public void EndInit() { }
     private bool updating;
     public CheckedListBoxControl()
     {
@@ -205,7 +208,14 @@ namespace DevExpress.XtraEditors
     public new CheckedItems Items { get { return items; } }
     public new event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
 
-    private void BeginInvokeItemCheck(int index, CheckState state) { if (ItemCheck != null) ItemCheck(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(index, state)); }
+    /// <summary>Raised after an item's check changed (a binding of the items' states listens to it).</summary>
+    public event EventHandler EditValueChanged;
+
+    private void BeginInvokeItemCheck(int index, CheckState state)
+    {
+      if (ItemCheck != null) ItemCheck(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(index, state));
+      if (EditValueChanged != null) EditValueChanged(this, EventArgs.Empty);
+    }
 
     internal void Sync()
     {

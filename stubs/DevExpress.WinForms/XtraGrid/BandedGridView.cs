@@ -65,7 +65,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public BandedGridView() { Bands = new GridBandCollection(this); }
         public GridBandCollection Bands { get; private set; }
         public int BandPanelRowHeight { get; set; }
-        public int IndicatorWidth { get; set; }
 
         internal override GridColumn CreateColumn() { return new BandedGridColumn(); }
 

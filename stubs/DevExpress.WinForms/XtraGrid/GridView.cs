@@ -154,6 +154,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView(GridControl gridControl) : this() { GridControl = gridControl; }
 
         public GridOptionsView OptionsView { get; private set; }
+        /// <summary>The width of the row indicator; a banded view gives it to its row headers.</summary>
+        public int IndicatorWidth { get; set; }
         public GridOptionsCustomization OptionsCustomization { get; private set; }
         public GridOptionsMenu OptionsMenu { get; private set; }
         public GridOptionsDetail OptionsDetail { get; private set; }

@@ -284,6 +284,11 @@ namespace DevExpress.XtraLayout
     }
   }
 
+  public class LayoutControlOptionsView
+  {
+    public System.Drawing.Color ItemBorderColor { get; set; }
+  }
+
   /// <summary>Lays out the controls of its Root group; a control of an item that is not shown is hidden.</summary>
   public class LayoutControl : ContainerControl, ISupportInitialize, DevExpress.XtraEditors.IStyleController, DevExpress.XtraPrinting.IPrintable
   {
@@ -318,6 +323,8 @@ namespace DevExpress.XtraLayout
 
     public LayoutControlGroup Root { get { return root; } set { if (value == null) return; root.owner = null; root = value; root.owner = this; DoLayout(); } }
     public LayoutAppearance Appearance { get; private set; }
+    /// <summary>View settings (item border colour); kept, they change nothing.</summary>
+    public LayoutControlOptionsView OptionsView { get; } = new LayoutControlOptionsView();
     public bool AllowCustomizationMenu { get; set; }
     public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; root.AddItem(g); return g; }
     public LayoutControlItem AddItem(string text, Control control) { return root.AddItem(text, control); }

@@ -481,6 +481,8 @@ namespace DevExpress.XtraEditors.Repository
   {
     public RepositoryItemHyperLinkEdit() { Buttons.Clear(); }
     public override string EditorTypeName { get { return "HyperLinkEdit"; } }
+    /// <summary>The picture beside the link; kept only (the stand-in draws the link as text).</summary>
+    public System.Drawing.Image Image { get; set; }
     public event OpenLinkEventHandler OpenLink;
     internal void RaiseOpenLink(object sender, OpenLinkEventArgs e) { if (OpenLink != null) OpenLink(sender, e); }
   }
