@@ -391,6 +391,8 @@ FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel JOIN PravoPristup
                 .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "SpravceZarizeni" ? " SpravceLinky" : a[0] == "Zona" ? " ZonaPristup" : a[0] == "PristupovyKalendar" ? " PristupovyKalendarPolozka" : a[0] == "Hlaseni" ? " HlaseniPolozka" : a[0] == "AdresovyBod" ? " AdresovyBodVlastnost" : a[0] == "SkupinaSnimacu" ? " PristupPravoSkupinaSnimacu" : a[0] == "SkupinaOpravneni" ? " PristupPravoSkupinaOpravneni" : a[0] == "Identifikator" ? " PristupPravoIdentifikator" : a[0] == "Messenger" ? " MessengerDefinice" : "")).Select(a => a.Replace(" ID_HwStrukturaTyp ", " Typ ").Replace(" ID_", " ")) // prvek odkazu je vlastnost záznamu (ID_Drzitel -> Drzitel)
                 .Concat(mody.Select(m => m + " Poznamka Nazev Hodnota ID_Typ CasZmeny"))
                 .Concat(new[] { "PrijataData CasZmeny HwStruktura AdresovyBod KomunikacniLinka SpravceZarizeni Identifikator Drzitel Hlaseni Smer Udalost CasUdalosti UdalostText Zona" }).ToArray());
+            // monitor správců zařízení (agenda 80): jen prvek ovládacího prvku monitoru
+            AgendaStromZalozit("AccessMonitor", 3, "Monitor dpMonitor");
             // datové balíčky přístupu u agend modulů Base a Core
             AgendaPrvkyPridat("Access", "Osoba OsobaBiometrie ObjektIdentifikator PristupPravoObjekt PodminenePruchody SoucasnePruchody",
                 "Vozidlo ObjektIdentifikator PristupPravoObjekt PodminenePruchody SoucasnePruchody", "OrganizacniStruktura PristupPravoObjekt PodminenePruchody",

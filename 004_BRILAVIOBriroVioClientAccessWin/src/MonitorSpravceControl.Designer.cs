@@ -55,7 +55,6 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             this.columnCasPosledniAktualizace,
             this.columnStavPosledniAktualizace,
             this.columnPrubeh});
-      this.treeList1.EditAble = false;
       resources.ApplyResources(this.treeList1, "treeList1");
       this.treeList1.Name = "treeList1";
       this.treeList1.OptionsBehavior.Editable = false;

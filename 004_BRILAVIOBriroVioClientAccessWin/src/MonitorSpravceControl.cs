@@ -275,28 +275,28 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
       // States not listed here leave the previous text in the column unchanged.
       switch (stav.AktualniStav) 
       {
-        case StavAktualizace.Ok:
+        case StavAktualizace.OK:
           node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_StavAktOK"));
           break;
-        case StavAktualizace.ChybaZarizeni:
+        case StavAktualizace.Chyba_AdresovehoBodu:
           node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_StavAktChybaZ"));
           break;
-        case StavAktualizace.ChybaSiteAdresovehoBodu:
+        case StavAktualizace.Chyba_SiteAdresovyBodSpravce:
           node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_StavAktChybaSitAdrBod"));
           break;
-        case StavAktualizace.ChybaSiteServeru:
+        case StavAktualizace.Chyba_SiteSpravceServer:
           node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_StavAktChybaSitServer"));
           break;
-        case StavAktualizace.ProbihaCastecnaAktualizace:
+        case StavAktualizace.Probiha_CastecnaAktualizace:
           node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_StavAktProbihaCastAkt"));
           break;
-        case StavAktualizace.ProbihaPlnaAktualizace:
+        case StavAktualizace.Probiha_PlnaAktualizace:
           node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_StavAktProbihaPlnaAkt"));
           break;
-        case StavAktualizace.Firmware:
+        case StavAktualizace.Probiha_AktualizaceFirmware:
           node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_StavAktFW"));
           break;
-        case StavAktualizace.NacitaniRAMethernet:
+        case StavAktualizace.Probiha_NacitaniRAM:
           node.SetValue(columnStavPosledniAktualizace, ResourceManager.ObjectRM.GetString("Access_MonitorControl_NacitaniRAM"));
           break;
       }
@@ -304,7 +304,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
       // Pocet > 0 guards against division by zero. Multiplying before dividing keeps integer
       // precision: position 30 of 120 gives 30*100/120 = 25, shown as "25%". The remainder is
       // truncated. The column is cleared once the state is Ok.
-      if (stav.Prubeh_Pocet > 0 && stav.AktualniStav != StavAktualizace.Ok)
+      if (stav.Prubeh_Pocet > 0 && stav.AktualniStav != StavAktualizace.OK)
         node.SetValue(columnPrubeh, String.Format("{0}%",stav.Prubeh_AktualniPozice * 100 / stav.Prubeh_Pocet));
       else
         node.SetValue(columnPrubeh, "");

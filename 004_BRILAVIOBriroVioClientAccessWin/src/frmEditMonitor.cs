@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 
 namespace BRILAVIO.BriroVio.Client.AccessWin
@@ -34,19 +35,19 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         #region Metody
         /// <summary>
         /// Enables the device commands for the given selection. A null info disables all of them;
-        /// TSL devices keep only the clock, full update and reset commands.
+        /// TSC devices keep only the clock, full update and reset commands.
         /// </summary>
         public void MonitorMenuEnable(BRILAVIO.BriroVio.Server.CommServer.Api.AdresovyBodInfo info)
         {
-            bbiMonitorAktualizovatFW.Enabled = (info != null) && (info.TypAdresovehoBodu != BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TSL);
-            bbiMonitorNahratFW.Enabled = (info != null) && (info.TypAdresovehoBodu != BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TSL);
+            bbiMonitorAktualizovatFW.Enabled = (info != null) && (info.TypAdresovehoBodu != BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TSC);
+            bbiMonitorNahratFW.Enabled = (info != null) && (info.TypAdresovehoBodu != BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TSC);
             bbiMonitorNastavitCas.Enabled = (info != null);
             bbiMonitorPlnaAktualizace.Enabled = (info != null);
             bbiMonitorReset.Enabled = (info != null);
-            bbiMonitorZalohovatRAM.Enabled = (info != null) && (info.TypAdresovehoBodu != BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TSL);
+            bbiMonitorZalohovatRAM.Enabled = (info != null) && (info.TypAdresovehoBodu != BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TSC);
             bbiMonitorZjistitCas.Enabled = (info != null);
-            bbiMonitorZjistitKonfiguraci.Enabled = (info != null) && (info.TypAdresovehoBodu != BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TSL);
-            bbiMonitorPrubeh.Enabled = (info != null) && (info.TypAdresovehoBodu != BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TSL);
+            bbiMonitorZjistitKonfiguraci.Enabled = (info != null) && (info.TypAdresovehoBodu != BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TSC);
+            bbiMonitorPrubeh.Enabled = (info != null) && (info.TypAdresovehoBodu != BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TSC);
         }
         #endregion
         #region Konstruktory
@@ -102,41 +103,33 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
         /// <summary>
         /// Maps a device type to the three-letter prefix its firmware hex files must start with.
-        /// Returns null for types that take no uploaded firmware and throws for any type not
-        /// listed, so a new device type must be added here.
+        /// Returns null for types that take no uploaded firmware.
         /// </summary>
         private String dejPrefixSouboru(BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu typZarizeni)
         {
             switch (typZarizeni)
             {
-                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.MonitoringObecneZarizeni:
-                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.MonitoringBranaTuryqetKliku:
-                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TerminalUnimat:
-                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TerminalTarq:
-                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TerminalTargetProxi:
-                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TerminalVenator:
-                    return null;
-
-                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TerminalInoveoSmartUni:
-                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TerminalInoveoUni:
+                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.KPC_256k:
+                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.KPC_1M:
                     return "KPC";
 
-                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TerminalRS485i:
-                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TerminalRS485ii:
+                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.KMC_256k:
+                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.KMC_1M:
+                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.KMC:
                     return "KMC";
 
-                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TerminalESA485i:
-                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TerminalESA485ii:
+                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.KMCE_512k:
+                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.KMCE_1M:
                     return "KME";
 
-                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TSL:
+                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.TSC:
                     return "TSL";
 
-                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.KSL:
+                case BRILAVIO.BriroVio.Server.CommServer.Api.TypAdresovehoBodu.KSC:
                     return "KSL";
 
                 default:
-                    throw new NotImplementedException();
+                    return null;
             }
         }
 
@@ -307,7 +300,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                                 // update, version "123".
                                 if (rest.StartsWith("ZAV", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    fui.UpdateTyp = BRILAVIO.BriroVio.Server.CommServer.Api.UpdateTyp.Plny;
+                                    fui.UpdateTyp = BRILAVIO.BriroVio.Server.CommServer.Api.UpdateTyp.Zavadec;
                                     fui.Verze = rest.Substring(3);
                                     fui.UpdateHexa = System.IO.File.ReadAllText(ofd.FileName);
                                 }
@@ -350,6 +343,31 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager.ObjectRM.GetString("Access_Monitor_NahratFWDialogTitle2"),
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning,
+                    MessageBoxDefaultButton.Button1);
+            }
+        }
+
+        /// <summary>
+        /// Saves the RAM dump of the one selected device into a file the user chooses.
+        /// </summary>
+        private void bbiMonitorZalohovatRAM_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            Guid[] idVybranychBodu = dejIdVybranychBodu().ToArray();
+            if (idVybranychBodu.Length != 1)
+            {
+                return;
+            }
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Title = BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager.ObjectRM.GetString("Access_Monitor_RAMDialogTitle");
+            sfd.DefaultExt = "bin";
+            if (sfd.ShowDialog() == DialogResult.OK)
+            {
+                System.IO.File.WriteAllBytes(sfd.FileName, Monitor.OvladaniSpravce.DejVypisRAM(idVybranychBodu[0]));
+                XtraMessageBox.Show(
+                    BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager.ObjectRM.GetString("Access_Monitor_RAMDialogResultOK"),
+                    BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager.ObjectRM.GetString("Access_Monitor_RAMDialogTitle"),
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Asterisk,
                     MessageBoxDefaultButton.Button1);
             }
         }

@@ -98,6 +98,8 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get; private set; }
         public TreeList TreeList { get { return treeList; } }
         public int Count { get { return list.Count; } }
+        /// <summary>The object to lock while the nodes are walked from another thread.</summary>
+        public object SyncRoot { get { return list; } }
         public TreeListNode this[int index] { get { return list[index]; } }
         public TreeListNode FirstNode { get { return list.Count > 0 ? list[0] : null; } }
         public TreeListNode LastNode { get { return list.Count > 0 ? list[list.Count - 1] : null; } }
