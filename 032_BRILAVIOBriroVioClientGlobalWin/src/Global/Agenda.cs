@@ -333,14 +333,15 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         }
 
         /// <summary>
-        /// Naváže editační prvek každé položky formuláře na vlastnost záznamu se jménem aliasu položky.
+        /// Naváže editační prvek každé položky formuláře na vlastnost záznamu se jménem aliasu položky
+        /// (uživatelský sloupec vlastnost nemá, jeho hodnotu dává a bere frmEdit.BindCustomControls).
         /// </summary>
         public virtual void BindControlsToEditRecord(LayoutControl layoutControl, EditRecord editRecord)
         {
             foreach (BaseLayoutItem layoutItem in layoutControl.Items)
             {
                 LayoutControlEditItem item = layoutItem as LayoutControlEditItem;
-                if (item == null || !(item.Control.UserControl is DevExpress.XtraEditors.BaseEdit || item.Control.UserControl is SpecialControl))
+                if (item == null || item.Prvek.UserColumnDefinition != null || !(item.Control.UserControl is DevExpress.XtraEditors.BaseEdit || item.Control.UserControl is SpecialControl))
                     continue;
                 // Stará vazba se zahodí, aby nová na jiný záznam nepřidala druhou vazbu EditValue.
                 item.Control.UserControl.DataBindings.Clear();
