@@ -266,7 +266,12 @@ namespace BRILAVIO.BriroVio.Client.Access
     {
         Pruchod = 0,
         Prichod = 1,
-        Odchod = 2
+        Odchod = 2,
+        // Directions that the web properties' type cascade sets for the input/output types of
+        // AdresovyBodTyp (101 and on); no member above means them.
+        Zadni = 3,
+        Vlevo = 4,
+        StredZadni = 5
     }
 
     public enum PruchodPravoTyp
@@ -405,7 +410,9 @@ namespace BRILAVIO.BriroVio.Client.Access
         CasiRusco,
         HIDPinKey,
         Alimex,
-        HIDProx2
+        HIDProx2,
+        // Set by the web properties' type cascade for the button and contact types of AdresovyBodTyp.
+        Holte = 7
     }
 
     public enum SnimacTyp
@@ -413,7 +420,11 @@ namespace BRILAVIO.BriroVio.Client.Access
         Snimac,
         TerminalSeSnimacem,
         Terminal36preruseniSeSnimacem,
-        Displej2na20ZnakuSeSnimacem
+        Displej2na20ZnakuSeSnimacem,
+        // Set by the web properties' type cascade for the input/output types of AdresovyBodTyp.
+        Isonoc = 4,
+        SuprevCtecky = 5,
+        None = 6
     }
 
     /// <summary>
@@ -474,7 +485,40 @@ namespace BRILAVIO.BriroVio.Client.Access
         AWT = 15,
         TPC_E = 16,
         TPC_E_FP = 17,
-        APERIO = 100
+        APERIO = 100,
+        /// <summary>
+        /// Input/output types (buttons, contacts, detectors, gates, passages) that the web properties'
+        /// type cascade fills reader, direction and format defaults for; none of the types above
+        /// means one of them, so they follow APERIO (the communication server's types end at 100).
+        /// </summary>
+        EnterButton = 101,
+        EnterButton_obj = 102,
+        ExitButton = 103,
+        ExitButton_obj = 104,
+        ExitButton_delayed = 105,
+        Button = 106,
+        Kontakt = 107,
+        Kontakt10_obj = 108,
+        Kontakt10_t = 109,
+        Detektor = 110,
+        Detektor_C = 111,
+        Detektor_O = 112,
+        Detektor_R = 113,
+        Detektor_T = 114,
+        Bzucak = 115,
+        BranOtvCtrl = 116,
+        BranOtvNeCtrl = 117,
+        BranZavCtrl = 118,
+        BranZavNeCtrl = 119,
+        PodmPristup = 120,
+        PristupBeze_s = 121,
+        PristupBeze_s_v = 122,
+        PristupBeze_v = 123,
+        Projizdeni = 124,
+        Projizdeni_s = 125,
+        Projizdeni_v = 126,
+        SipkaLevaPrava = 127,
+        SplzActiveR = 128
     }
 
     public enum SnimacKaretCommandState
