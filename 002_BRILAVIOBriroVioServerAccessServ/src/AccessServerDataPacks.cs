@@ -524,6 +524,8 @@ VALUES (@idv, @id, @parent, @kod, @typy, @typ, @hodnota, @vychozi, @sort)");
         private static string Text(object hodnota)
         {
             if (hodnota == null) return null;
+            // záznam (hlášení, zóna, kalendář, ...) se ukládá svým Id (pohled view_AdresovyBodVlastnost ho čte jako Guid)
+            if (hodnota is EditRecord) return ((EditRecord)hodnota).IdRecord.ToString();
             return hodnota is Enum ? Convert.ToInt32(hodnota).ToString(CultureInfo.InvariantCulture) : Convert.ToString(hodnota, CultureInfo.InvariantCulture);
         }
 
@@ -531,6 +533,12 @@ VALUES (@idv, @id, @parent, @kod, @typy, @typ, @hodnota, @vychozi, @sort)");
         {
             if (typ == null || text == null) return null;
             if (typ.IsEnum) return Enum.ToObject(typ, int.Parse(text, CultureInfo.InvariantCulture));
+            if (typ == typeof(Perioda)) return new Perioda(text);
+            if (typeof(EditRecord).IsAssignableFrom(typ))
+            {
+                Guid id = new Guid(text);
+                return BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister.ServerModuleRegister.ObjectRegister.GetEditRecord(((EditRecord)Activator.CreateInstance(typ, id)).IdAgenda, id);
+            }
             return Convert.ChangeType(text, typ, CultureInfo.InvariantCulture);
         }
     }
