@@ -498,7 +498,10 @@ namespace DevExpress.Web.ASPxTreeList
 			}
 			foreach (TreeListNode node in ShownNodes())
 			{
+				// The row and its cells join the page before the cell templates are bound, so the view and
+				// control state that their editors load on joining comes before the bound values, not after.
 				TableRow row = new TableRow();
+				table.Rows.Add(row);
 				for (int level = 1; level <= node.Level; level++)
 				{
 					TableCell indent = new TableCell();
@@ -521,12 +524,11 @@ namespace DevExpress.Web.ASPxTreeList
 						first = cell;
 						cell.ColumnSpan = depth - node.Level + 1;
 					}
-					FillCell(cell, node, column, editing);
 					row.Cells.Add(cell);
+					FillCell(cell, node, column, editing);
 				}
 				if (settingsBehavior.AllowFocusedRow && Page != null)
 					row.Attributes["onclick"] = Page.ClientScript.GetPostBackEventReference(this, "FOCUS|" + node.Key);
-				table.Rows.Add(row);
 				rows.Add(new KeyValuePair<TreeListNode, TableRow>(node, row));
 			}
 		}

@@ -1298,26 +1298,26 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                     {
                         Perioda periodaTmp = (Perioda)DataItems["v2030"].Hodnota;
 
-                        // For types 6 to 13, seconds are kept in seconds and capped at 54. Other
-                        // types convert seconds to ticks capped at 255. For example, 300 s on type
-                        // 2 becomes 255 ticks. A 70 s value on type 7 becomes 54 s.
+                        // For types 6 to 13, minutes are kept in minutes and capped at 54. Other
+                        // types convert minutes to seconds capped at 255. For example, 5 m on type
+                        // 2 becomes 255 s. A 70 m value on type 7 becomes 54 m.
                         bool bMaAAleNepatriDoRozsahu = (iAdresovyBodTyp >= 6) && (iAdresovyBodTyp <= 13);
-                        // Ticks are capped at 127 for types 6 to 13 and at 255 otherwise. For
-                        // example, 200 ticks on type 9 becomes 127.
+                        // Seconds are capped at 127 for types 6 to 13 and at 255 otherwise. For
+                        // example, 200 s on type 9 becomes 127.
                         int maxValue = (iAdresovyBodTyp >= 6) && (iAdresovyBodTyp <= 13) ? 127 : 255;
 
                         int maxTimeValue = (iAdresovyBodTyp >= 6) && (iAdresovyBodTyp <= 13) ? 54 : -1;
 
                         switch (periodaTmp.Jednotka)
                         {
-                            case PeriodaJednotka.Ticks:
+                            case PeriodaJednotka.s:
 
                                 if (periodaTmp.Hodnota > maxValue)
                                     periodaTmp.Hodnota = maxValue;
 
                                 break;
 
-                            case PeriodaJednotka.s:
+                            case PeriodaJednotka.m:
 
                                 if (bMaAAleNepatriDoRozsahu)
                                 {
@@ -1330,7 +1330,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                                         > maxValue
                                         ? maxValue
                                         : periodaTmp.SecondsValue;
-                                    periodaTmp.Jednotka = PeriodaJednotka.Ticks;
+                                    periodaTmp.Jednotka = PeriodaJednotka.s;
                                 }
                                 break;
                         }
@@ -1351,14 +1351,14 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
 
                             switch (periodaTmp.Jednotka)
                             {
-                                case PeriodaJednotka.Ticks:
+                                case PeriodaJednotka.s:
 
                                     if (periodaTmp.Hodnota > maxValue)
                                         periodaTmp.Hodnota = maxValue;
 
                                     break;
 
-                                case PeriodaJednotka.s:
+                                case PeriodaJednotka.m:
 
                                     if (bMaAAleNepatriDoRozsahu)
                                     {
@@ -1371,7 +1371,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                                             > maxValue
                                             ? maxValue
                                             : periodaTmp.SecondsValue;
-                                        periodaTmp.Jednotka = PeriodaJednotka.Ticks;
+                                        periodaTmp.Jednotka = PeriodaJednotka.s;
                                     }
                                     break;
                             }
@@ -1900,8 +1900,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
         {
 
             // Only nodes in the bound tree are read, and the tree holds only visible items. Hidden
-            // items keep their last Hodnota. Each write raises ChangedData, so the cascades run in
-            // tree order during the save.
+            // items keep their last Hodnota. All editors are read first: each write raises
+            // ChangedData, whose DataBind builds the editors again from the items, so the cascades
+            // run in tree order during the save.
+            List<KeyValuePair<AdresovyBodVlastnost, object>> results = new List<KeyValuePair<AdresovyBodVlastnost, object>>();
             foreach (TreeListNode node in this.treeVlastnosti.GetAllNodes())
             {
                 AdresovyBodVlastnost item = node.DataItem as AdresovyBodVlastnost;
@@ -1910,18 +1912,34 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                 {
                     if (lstEditableControls.ContainsKey(item.Kod))
                     {
-                        object result = lstEditableControls[item.Kod].EditValue;
-
-                        item.Hodnota = result;
+                        results.Add(new KeyValuePair<AdresovyBodVlastnost, object>(item, lstEditableControls[item.Kod].EditValue));
                     }
                 }
 
+            }
+            foreach (KeyValuePair<AdresovyBodVlastnost, object> result in results)
+            {
+                result.Key.Hodnota = result.Value;
             }
 
             // Reloads from the in-memory Data without a database rebind, so visibility reflects
             // the values just saved.
             SaveDataPack();
             GridDataLoad(false);
+        }
+
+        /// <summary>
+        /// The properties are saved only when the server takes the address point's own update: it
+        /// refuses it past the licence (every update, since v1020 can switch the point on).
+        /// </summary>
+        protected override bool ParentReSave(EditRecord record, Guid userID)
+        {
+            Global.ExecRecordResponse response;
+            if (!Agenda.ExecRecordTry(new Global.ExecRecordRequest(record, Global.ExecRecordType.Update, userID, null, false, false, null), out response))
+                return false;
+            if (response != null && response.ExecResult == Global.ExecRecordResult.LicenceRestriction)
+                WebMessageBox.Show(WebResourceManager.GetString("Echo_ExecRecord_ErrorLicence"));
+            return response != null && response.ExecResult == Global.ExecRecordResult.OK;
         }
 
         public void SaveDataPack()
