@@ -96,6 +96,16 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
             }
         }
 
+        /// <summary>
+        /// True when the server saved the record; a refusal past the licence shows its message.
+        /// </summary>
+        public static bool ExecRecordSucceeded(ExecRecordResponse response)
+        {
+            if (response != null && response.ExecResult == ExecRecordResult.LicenceRestriction)
+                WebMessageBox.Show(WebResourceManager.GetString("Echo_ExecRecord_ErrorLicence"));
+            return response != null && response.ExecResult == ExecRecordResult.OK;
+        }
+
         public bool DeleteRecordById(Guid id, Guid idUzivatel, out Exception exception)
         {
             exception = null;

@@ -90,7 +90,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
         {
             ExecRecordRequest req = new ExecRecordRequest(record, ExecRecordType.Update, UserID, null, false, false, null);
             ExecRecordResponse resp = null;
-            return ParentAgenda.ExecRecordTry(req, out resp);
+            return ParentAgenda.ExecRecordTry(req, out resp) && Agenda.ExecRecordSucceeded(resp);
         }
 
         /// <summary>

@@ -1928,20 +1928,6 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
             GridDataLoad(false);
         }
 
-        /// <summary>
-        /// The properties are saved only when the server takes the address point's own update: it
-        /// refuses it past the licence (every update, since v1020 can switch the point on).
-        /// </summary>
-        protected override bool ParentReSave(EditRecord record, Guid userID)
-        {
-            Global.ExecRecordResponse response;
-            if (!Agenda.ExecRecordTry(new Global.ExecRecordRequest(record, Global.ExecRecordType.Update, userID, null, false, false, null), out response))
-                return false;
-            if (response != null && response.ExecResult == Global.ExecRecordResult.LicenceRestriction)
-                WebMessageBox.Show(WebResourceManager.GetString("Echo_ExecRecord_ErrorLicence"));
-            return response != null && response.ExecResult == Global.ExecRecordResult.OK;
-        }
-
         public void SaveDataPack()
         {
             // The change time is stamped before ParentReSave. The property rows are saved only

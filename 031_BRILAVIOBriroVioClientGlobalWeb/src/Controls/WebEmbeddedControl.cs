@@ -154,14 +154,14 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb.Controls
         }
 
         /// <summary>
-        /// Saves the parent record again as an update; the return value reports success and the
-        /// response is discarded.
+        /// Saves the parent record again as an update; the return value reports success (a refusal past
+        /// the licence shows its message, and the caller saves nothing of its own).
         /// </summary>
         protected virtual bool ParentReSave(BaseObjects.EditRecord record, Guid userID)
         {
             ExecRecordRequest request = new ExecRecordRequest(record, ExecRecordType.Update, userID, null, false, false, null);
             ExecRecordResponse response = null;
-            return this.Agenda.ExecRecordTry(request, out response);
+            return this.Agenda.ExecRecordTry(request, out response) && Agenda.ExecRecordSucceeded(response);
         }
 
         /// <summary>
