@@ -469,8 +469,23 @@ FROM HwStrukturaStrom h LEFT JOIN ZonaPristup z ON z.ID_HwStruktura = h.ID_HwStr
                 item.Changed = false;
                 list.Add(item);
             });
+            // a property that the point does not store yet (every one for a new point) comes with its default value,
+            // under its group (v2000 ... v8000; v3000 and v4000 are the readers)
+            foreach (int kod in Kody.Split(' ').Select(int.Parse).OrderBy(k => k))
+            {
+                string nazev = "v" + kod;
+                if (list.Exists(i => i.Kod == nazev)) continue;
+                AdresovyBodVlastnost skupina = kod < 2000 || kod % 1000 == 0 ? null : list.Find(i => i.Kod == "v" + (kod / 1000 * 1000));
+                list.Add(new AdresovyBodVlastnost(Guid.NewGuid(), skupina == null ? (Guid?)null : skupina.IdRecord, nazev, new List<int>(), null, kod));
+            }
             Data = list;
         }
+
+        private const string Kody = "1010 1020 2000 2010 2020 2021 2030 2040 2060 2065 2070 2080 2090 2100 2110 2120 "
+            + "3000 3010 3020 3030 3040 3050 3060 3065 3070 3080 3090 3100 3110 3120 3130 3140 3145 3147 3150 3160 3170 3175 3180 "
+            + "4000 4010 4020 4030 4040 4050 4060 4065 4070 4080 4090 4100 4110 4120 4130 4140 4145 4147 4150 4160 4170 4175 4180 "
+            + "5000 5010 5020 5030 6000 6010 6020 6030 6040 6050 6060 6070 6080 6090 6100 6110 6120 6130 6140 6150 6160 6170 6180 6190 "
+            + "7000 7010 7020 7030 7040 7050 7060 7070 8000 8010 8015 8020 8022 8024";
 
         void IServerEmbeddedDataPack.LoadData()
         {

@@ -369,7 +369,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 // mask.
                 if (adresovyBodVlastnost.Kod == "v8015")
                 {
-                    ((RepositoryItemTextEdit)repository_item).Properties.MaxLength = 4;
+                    ((RepositoryItemTextEdit)repository_item).MaxLength = 4;
                     ((RepositoryItemTextEdit)repository_item).Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
                     ((RepositoryItemTextEdit)repository_item).Mask.EditMask = "[0-9]{1,4}";
                     ((RepositoryItemTextEdit)repository_item).Mask.UseMaskAsDisplayFormat = true;
@@ -682,15 +682,15 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 imageComboBoxItems = new ImageComboBoxItem[]{
                     #region AdresovyBodTyp
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item6"), AdresovyBodTyp.SnimacDveZony, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item7"), AdresovyBodTyp.ZamekSDohledemDveri, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item8"), AdresovyBodTyp.ZamekStyl2, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item9"), AdresovyBodTyp.ZamekStyl3, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item10"), AdresovyBodTyp.ZamekStyl4, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item11"), AdresovyBodTyp.PritomnostTlakoveRohoze, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item12"), AdresovyBodTyp.ZamekStyl5, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item13"), AdresovyBodTyp.ZamekStyl6, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item100"), AdresovyBodTyp.Hikvision, -1)
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item6"), AdresovyBodTyp.KMC_E512k, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item7"), AdresovyBodTyp.KMC_E1M, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item8"), AdresovyBodTyp.TMC, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item9"), AdresovyBodTyp.MMC, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item10"), AdresovyBodTyp.TMC_L, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item11"), AdresovyBodTyp.TMC_L_MMC, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item12"), AdresovyBodTyp.TSC_E, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item13"), AdresovyBodTyp.KSC_E, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodTyp_Item100"), AdresovyBodTyp.APERIO, -1)
                     #endregion
 
                 };
@@ -699,10 +699,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 imageComboBoxItems = new ImageComboBoxItem[]{
                     #region AdresovyBodSnimacTyp
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item0"), SnimacTyp.NeboToNeniZamek, 84),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item1"), SnimacTyp.NeboToJeZamek, 85),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item2"), SnimacTyp.NeboToNeniZamekANovaOpakovaciPerioda, 86),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item3"), SnimacTyp.NeboToJeZamekANovaOpakovaciPerioda, 87)
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item0"), SnimacTyp.Snimac, 84),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item1"), SnimacTyp.TerminalSeSnimacem, 85),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item2"), SnimacTyp.Terminal36preruseniSeSnimacem, 86),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacTyp_Item3"), SnimacTyp.Displej2na20ZnakuSeSnimacem, 87)
                     #endregion
                 };
             }
@@ -710,9 +710,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 imageComboBoxItems = new ImageComboBoxItem[]{
                     #region AdresovyBodSnimacSmerPruchodu
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item0"), SmerPruchodu.Vstup, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item1"), SmerPruchodu.Vystup, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item2"), SmerPruchodu.VstupAVystup, -1)
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item0"), SmerPruchodu.Prichod, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item1"), SmerPruchodu.Odchod, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item2"), SmerPruchodu.Pruchod, -1)
                     #endregion
                 };
             }
@@ -726,13 +726,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 imageComboBoxItems = new ImageComboBoxItem[]{
                     #region AdresovyBodSnimacFormat
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item0"), SnimacFormat.PrevodnikNeboSwg, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item1"), SnimacFormat.Wiegand26bit, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item2"), SnimacFormat.Wiegand36bit, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item3"), SnimacFormat.Wiegand56bit, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item4"), SnimacFormat.Wiegand66bit, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item5"), SnimacFormat.Magnet, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item6"), SnimacFormat.Generic, -1)
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item0"), SnimacFormat.Wiegand, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item1"), SnimacFormat.WiegandMV, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item2"), SnimacFormat.ABATrackII, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item3"), SnimacFormat.CasiRusco, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item4"), SnimacFormat.HIDPinKey, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item5"), SnimacFormat.Alimex, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacFormat_Item6"), SnimacFormat.HIDProx2, -1)
                     #endregion
                 };
             }
@@ -740,8 +740,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 imageComboBoxItems = new ImageComboBoxItem[]{
                     #region Vycitani
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodVycitani_Item0"), Vycitani.KeyDatabase, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodVycitani_Item1"), Vycitani.Stranka, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodVycitani_Item0"), Vycitani.OnLine, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodVycitani_Item1"), Vycitani.Periodicky, -1),
                     #endregion
                 };
             }
@@ -851,7 +851,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     {
                         Int32 vycitani = this.GetDataValueInt("v2020");
                         // Shown only when v2020 is set to Stranka, or when no type is chosen.
-                        adresovyBodVlastnost.Visible = iAdresovyBodTyp < 0 ? true : vycitani == (int)Vycitani.Stranka;
+                        adresovyBodVlastnost.Visible = iAdresovyBodTyp < 0 ? true : vycitani == (int)Vycitani.Periodicky;
                         adresovyBodVlastnost.Enabled = iAdresovyBodTyp >= 0 && iAdresovyBodTyp != 100;
                         break;
                     }
@@ -943,7 +943,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 case "v3030":
                     {
                         Int32 vycitani = this.GetDataValueInt("v3020");
-                        adresovyBodVlastnost.Visible = iAdresovyBodTyp < 0 ? true : ((iAdresovyBodTyp == 0 || iAdresovyBodTyp == 8 || iAdresovyBodTyp == 10 || iAdresovyBodTyp == 11 || iAdresovyBodTyp == 12 || iAdresovyBodTyp == 14 || iAdresovyBodTyp == 15 || (iAdresovyBodTyp >= 2 && iAdresovyBodTyp <= 7 && vycitani != (int)SnimacTyp.NeboToNeniZamek)) && bSnimac1);
+                        adresovyBodVlastnost.Visible = iAdresovyBodTyp < 0 ? true : ((iAdresovyBodTyp == 0 || iAdresovyBodTyp == 8 || iAdresovyBodTyp == 10 || iAdresovyBodTyp == 11 || iAdresovyBodTyp == 12 || iAdresovyBodTyp == 14 || iAdresovyBodTyp == 15 || (iAdresovyBodTyp >= 2 && iAdresovyBodTyp <= 7 && vycitani != (int)SnimacTyp.Snimac)) && bSnimac1);
                         adresovyBodVlastnost.Enabled = iAdresovyBodTyp >= 0;
                         break;
                     }
@@ -1098,7 +1098,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 case "v4030":
                     {
                         Int32 v4020 = this.GetDataValueInt("v4020");
-                        adresovyBodVlastnost.Visible = iAdresovyBodTyp < 0 || (iAdresovyBodTyp == 6 && v4020 != (int)SnimacTyp.NeboToNeniZamek) || (iAdresovyBodTyp == 7 && v4020 != (int)SnimacTyp.NeboToNeniZamek && bSnimac2);
+                        adresovyBodVlastnost.Visible = iAdresovyBodTyp < 0 || (iAdresovyBodTyp == 6 && v4020 != (int)SnimacTyp.Snimac) || (iAdresovyBodTyp == 7 && v4020 != (int)SnimacTyp.Snimac && bSnimac2);
                         adresovyBodVlastnost.Enabled = iAdresovyBodTyp >= 0;
                         break;
                     }
@@ -1429,7 +1429,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                             iAdresovyBodTyp == 11 ||
                             iAdresovyBodTyp == 12 ||
                             ((iAdresovyBodTyp >= 2 && iAdresovyBodTyp <= 7) &&
-                            (v3020 != (int)SnimacTyp.NeboToNeniZamek || v4020 != (int)SnimacTyp.NeboToNeniZamek));
+                            (v3020 != (int)SnimacTyp.Snimac || v4020 != (int)SnimacTyp.Snimac));
                         adresovyBodVlastnost.Enabled = false;
                         break;
                     }
@@ -1444,7 +1444,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                             iAdresovyBodTyp == 11 ||
                             iAdresovyBodTyp == 12 ||
                             ((iAdresovyBodTyp >= 2 && iAdresovyBodTyp <= 7) &&
-                            (v3020 != (int)SnimacTyp.NeboToNeniZamek || v4020 != (int)SnimacTyp.NeboToNeniZamek));
+                            (v3020 != (int)SnimacTyp.Snimac || v4020 != (int)SnimacTyp.Snimac));
                         adresovyBodVlastnost.Enabled = iAdresovyBodTyp >= 0;
                         break;
                     }
@@ -1459,7 +1459,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                             iAdresovyBodTyp == 11 ||
                             iAdresovyBodTyp == 12 ||
                             ((iAdresovyBodTyp >= 2 && iAdresovyBodTyp <= 7) &&
-                            (v3020 != (int)SnimacTyp.NeboToNeniZamek || v4020 != (int)SnimacTyp.NeboToNeniZamek));
+                            (v3020 != (int)SnimacTyp.Snimac || v4020 != (int)SnimacTyp.Snimac));
                         adresovyBodVlastnost.Enabled = iAdresovyBodTyp >= 0;
                         break;
                     }
@@ -1474,7 +1474,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                             iAdresovyBodTyp == 11 ||
                             iAdresovyBodTyp == 12 ||
                             ((iAdresovyBodTyp >= 2 && iAdresovyBodTyp <= 7) &&
-                            (v3020 != (int)SnimacTyp.NeboToNeniZamek || v4020 != (int)SnimacTyp.NeboToNeniZamek));
+                            (v3020 != (int)SnimacTyp.Snimac || v4020 != (int)SnimacTyp.Snimac));
                         adresovyBodVlastnost.Enabled = iAdresovyBodTyp >= 0;
                         break;
                     }
@@ -1489,7 +1489,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                             iAdresovyBodTyp == 11 ||
                             iAdresovyBodTyp == 12 ||
                             ((iAdresovyBodTyp >= 2 && iAdresovyBodTyp <= 7) &&
-                            (v3020 != (int)SnimacTyp.NeboToNeniZamek || v4020 != (int)SnimacTyp.NeboToNeniZamek));
+                            (v3020 != (int)SnimacTyp.Snimac || v4020 != (int)SnimacTyp.Snimac));
                         adresovyBodVlastnost.Enabled = iAdresovyBodTyp >= 0;
                         break;
                     }
@@ -1504,7 +1504,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                             iAdresovyBodTyp == 11 ||
                             iAdresovyBodTyp == 12 ||
                             ((iAdresovyBodTyp >= 2 && iAdresovyBodTyp <= 7) &&
-                            (v3020 != (int)SnimacTyp.NeboToNeniZamek || v4020 != (int)SnimacTyp.NeboToNeniZamek));
+                            (v3020 != (int)SnimacTyp.Snimac || v4020 != (int)SnimacTyp.Snimac));
                         adresovyBodVlastnost.Enabled = iAdresovyBodTyp >= 0;
                         break;
                     }
@@ -1519,7 +1519,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                             iAdresovyBodTyp == 11 ||
                             iAdresovyBodTyp == 12 ||
                             ((iAdresovyBodTyp >= 2 && iAdresovyBodTyp <= 7) &&
-                            (v3020 != (int)SnimacTyp.NeboToNeniZamek || v4020 != (int)SnimacTyp.NeboToNeniZamek));
+                            (v3020 != (int)SnimacTyp.Snimac || v4020 != (int)SnimacTyp.Snimac));
                         adresovyBodVlastnost.Enabled = iAdresovyBodTyp >= 0;
                         break;
                     }
@@ -1534,7 +1534,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                             iAdresovyBodTyp == 11 ||
                             iAdresovyBodTyp == 12 ||
                             ((iAdresovyBodTyp >= 2 && iAdresovyBodTyp <= 7) &&
-                            (v3020 != (int)SnimacTyp.NeboToNeniZamek || v4020 != (int)SnimacTyp.NeboToNeniZamek));
+                            (v3020 != (int)SnimacTyp.Snimac || v4020 != (int)SnimacTyp.Snimac));
                         adresovyBodVlastnost.Enabled = iAdresovyBodTyp >= 0;
                         break;
                     }
@@ -1669,12 +1669,12 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                         // Vstup block and then sets VstupAVystup.
                         if (iAdresovyBodTyp >= 0 && iAdresovyBodTyp <= 5)
                         {
-                            DataItems["v2110"].Hodnota = SnimacFormat.PrevodnikNeboSwg;
+                            DataItems["v2110"].Hodnota = SnimacFormat.Wiegand;
                             this.SetValues(DataItems["v2110"], iAdresovyBodTyp, bSnimac1, bSnimac2);
                         }
                         if (iAdresovyBodTyp == 100)
                         {
-                            DataItems["v2020"].Hodnota = (object)Vycitani.KeyDatabase;
+                            DataItems["v2020"].Hodnota = (object)Vycitani.OnLine;
                             this.SetValues(DataItems["v2020"], iAdresovyBodTyp, bSnimac1, bSnimac2);
                         }
 
@@ -1685,12 +1685,12 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                         }
                         if (iAdresovyBodTyp == 1 || iAdresovyBodTyp == 6 || iAdresovyBodTyp == 7 || iAdresovyBodTyp == 9 || iAdresovyBodTyp == 13 || iAdresovyBodTyp == 100)
                         {
-                            DataItems["v3020"].Hodnota = SnimacTyp.NeboToNeniZamek;
+                            DataItems["v3020"].Hodnota = SnimacTyp.Snimac;
                             this.SetValues(DataItems["v3020"], iAdresovyBodTyp, bSnimac1, bSnimac2);
                         }
                         if (iAdresovyBodTyp == 0 || iAdresovyBodTyp == 8 || iAdresovyBodTyp == 10 || iAdresovyBodTyp == 11 || iAdresovyBodTyp == 12 || iAdresovyBodTyp == 16 || iAdresovyBodTyp == 17)
                         {
-                            DataItems["v3020"].Hodnota = SnimacTyp.NeboToJeZamek;
+                            DataItems["v3020"].Hodnota = SnimacTyp.TerminalSeSnimacem;
                             this.SetValues(DataItems["v3020"], iAdresovyBodTyp, bSnimac1, bSnimac2);
                         }
                         if (!(iAdresovyBodTyp == 14 || iAdresovyBodTyp == 15))
@@ -1704,23 +1704,23 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
                         if ((iAdresovyBodTyp >= 1 && iAdresovyBodTyp <= 7) || iAdresovyBodTyp == 9 || iAdresovyBodTyp == 13 || iAdresovyBodTyp == 15)
                         {
-                            DataItems["v3120"].Hodnota = SmerPruchodu.Vstup;
+                            DataItems["v3120"].Hodnota = SmerPruchodu.Prichod;
                             this.SetValues(DataItems["v3120"], iAdresovyBodTyp, bSnimac1, bSnimac2);
                         }
                         if (iAdresovyBodTyp == 8)
                         {
-                            DataItems["v3120"].Hodnota = SmerPruchodu.Vystup;
+                            DataItems["v3120"].Hodnota = SmerPruchodu.Odchod;
                             this.SetValues(DataItems["v3120"], iAdresovyBodTyp, bSnimac1, bSnimac2);
                         }
                         if (iAdresovyBodTyp == 0 || iAdresovyBodTyp == 10 || iAdresovyBodTyp == 11 || iAdresovyBodTyp == 12 || iAdresovyBodTyp == 14 || iAdresovyBodTyp == 16 || iAdresovyBodTyp == 17)
                         {
-                            DataItems["v3120"].Hodnota = SmerPruchodu.VstupAVystup;
+                            DataItems["v3120"].Hodnota = SmerPruchodu.Pruchod;
                             this.SetValues(DataItems["v3120"], iAdresovyBodTyp, bSnimac1, bSnimac2);
                         }
 
                         if (iAdresovyBodTyp == 0 || iAdresovyBodTyp == 1 || (iAdresovyBodTyp >= 4 && iAdresovyBodTyp <= 9) || iAdresovyBodTyp == 11 || iAdresovyBodTyp == 12 || iAdresovyBodTyp == 13)
                         {
-                            DataItems["v4020"].Hodnota = SnimacTyp.NeboToNeniZamek;
+                            DataItems["v4020"].Hodnota = SnimacTyp.Snimac;
                             this.SetValues(DataItems["v4020"], iAdresovyBodTyp, bSnimac1, bSnimac2);
                         }
                         // Keeps reader 2's v4050 in step with reader 1 for the new type: forced
@@ -1758,17 +1758,17 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
                         if ((iAdresovyBodTyp >= 1 && iAdresovyBodTyp <= 7) || iAdresovyBodTyp == 9 || iAdresovyBodTyp == 13)
                         {
-                            DataItems["v4120"].Hodnota = SmerPruchodu.Vstup;
+                            DataItems["v4120"].Hodnota = SmerPruchodu.Prichod;
                             this.SetValues(DataItems["v4120"], iAdresovyBodTyp, bSnimac1, bSnimac2);
                         }
                         if (iAdresovyBodTyp == 0 || iAdresovyBodTyp == 11 || iAdresovyBodTyp == 12)
                         {
-                            DataItems["v4120"].Hodnota = SmerPruchodu.Vystup;
+                            DataItems["v4120"].Hodnota = SmerPruchodu.Odchod;
                             this.SetValues(DataItems["v4120"], iAdresovyBodTyp, bSnimac1, bSnimac2);
                         }
                         if (iAdresovyBodTyp == 8)
                         {
-                            DataItems["v4120"].Hodnota = SmerPruchodu.VstupAVystup;
+                            DataItems["v4120"].Hodnota = SmerPruchodu.Pruchod;
                             this.SetValues(DataItems["v4120"], iAdresovyBodTyp, bSnimac1, bSnimac2);
                         }
                         break;
@@ -2114,7 +2114,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             }
         }
 
-        private void TransferList_OnRecordTransfer(frmList sender, BRILAVIO.BriroVio.Client.GlobalWin.Events.RecordTransferEventArgs e)
+        private void TransferList_OnRecordTransfer(object sender, BRILAVIO.BriroVio.Client.GlobalWin.Events.RecordTransferEventArgs e)
         {
             // Selections of zero or several records are ignored. The picked record goes to
             // whichever row has focus when the transfer fires.
