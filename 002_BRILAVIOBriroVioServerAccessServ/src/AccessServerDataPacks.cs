@@ -546,6 +546,8 @@ VALUES (@idv, @id, @parent, @kod, @typy, @typ, @hodnota, @vychozi, @sort)");
         {
             if (typ == null || text == null) return null;
             if (typ.IsEnum) return Enum.ToObject(typ, int.Parse(text, CultureInfo.InvariantCulture));
+            // a period is stored as its DbValue (ToString), e.g. "5|s"
+            if (typ == typeof(Perioda)) return new Perioda(text);
             return Convert.ChangeType(text, typ, CultureInfo.InvariantCulture);
         }
     }
