@@ -130,7 +130,6 @@ namespace BRILAVIO.BriroVio.Client.Attendance
         private bool displayBold;
         private bool displayItalic;
         private System.Drawing.Color? displayColor;
-        private TypSouctoveSlozky typSouctoveSlozky;
 
         public string Nazev { get { return nazev; } set { if (nazev != value) { nazev = value; PropertyChanged("Nazev"); } } }
         public string Zkratka { get { return zkratka; } set { if (zkratka != value) { zkratka = value; PropertyChanged("Zkratka"); } } }
@@ -143,7 +142,7 @@ namespace BRILAVIO.BriroVio.Client.Attendance
         public bool DisplayBold { get { return displayBold; } set { if (displayBold != value) { displayBold = value; PropertyChanged("DisplayBold"); } } }
         public bool DisplayItalic { get { return displayItalic; } set { if (displayItalic != value) { displayItalic = value; PropertyChanged("DisplayItalic"); } } }
         public System.Drawing.Color? DisplayColor { get { return displayColor; } set { if (displayColor != value) { displayColor = value; PropertyChanged("DisplayColor"); } } }
-        public TypSouctoveSlozky TypSouctoveSlozky { get { return typSouctoveSlozky; } set { if (typSouctoveSlozky != value) { typSouctoveSlozky = value; PropertyChanged("TypSouctoveSlozky"); } } }
+
 
         public MzdovaSlozka(Guid id) : base((int)KodAgenda.MzdovaSlozka, id) { OnConstructor(); }
         public MzdovaSlozka(Guid id, DateTime casZmeny, Guid idZmenil, string zmenil, bool history)
@@ -154,7 +153,12 @@ namespace BRILAVIO.BriroVio.Client.Attendance
         public MzdovaSlozkaSettingHolder SettingHolder { get { return settingHolder; } set { if (settingHolder != value) { settingHolder = value; PropertyChanged("SettingHolder"); } } }
         public object SettingObject { get { return settingHolder.SettingObject; } set { if (settingHolder.SettingObject != value) { settingHolder.SettingObject = value; PropertyChanged("SettingObject"); } } }
         public Guid? Hodnota { get { return settingHolder.Hodnota; } set { if (settingHolder.Hodnota != value) { settingHolder.Hodnota = value; PropertyChanged("Hodnota"); } } }
+        /// <summary>Období součtové složky; drží jej SettingHolder spolu s nastavením.</summary>
+        public TypSouctoveSlozky TypSouctoveSlozky { get { return settingHolder.TypSouctoveSlozky ?? TypSouctoveSlozky.Standardni; } set { if (settingHolder.TypSouctoveSlozky != value) { settingHolder.TypSouctoveSlozky = value; PropertyChanged("TypSouctoveSlozky"); } } }
         public MzdovaSlozka DpNadrazenaSlozka { get { return settingHolder.DpNadrazenaSlozka; } set { if ((object)settingHolder.DpNadrazenaSlozka != value) { settingHolder.DpNadrazenaSlozka = value; PropertyChanged("DpNadrazenaSlozka"); } } }
+
+        /// <summary>Systémová součtová složka: denní, týdenní, měsíční či roční součet své nadřazené složky.</summary>
+        public bool SystemovaSouctova { get { return DpNadrazenaSlozka != null; } }
 
         public override string GetDescription() { return Nazev; }
     }

@@ -71,6 +71,30 @@ namespace BRILAVIO.BriroVio.Client.Attendance
     }
 
     /// <summary>
+    /// Jednotka trvanlivosti přenosu hodnot složky do dalších období (bajt PrenosTyp): dny, týdny, měsíce.
+    /// </summary>
+    public enum PrenosTyp : byte
+    {
+        Den = 0, Tyden = 1, Mesic = 2
+    }
+
+    /// <summary>
+    /// Uznání absence průchodovou složkou (bajt UznaniAbsence).
+    /// </summary>
+    public enum TypUznaniAbsencePruchoduNovy : byte
+    {
+        UznavatVse = 0, NeuznavatPlneTyp = 1, NeuznavatNicPlne = 2
+    }
+
+    /// <summary>
+    /// Ke kterým dnům se počítá ad hoc součet součtové složky (bajt AdHocKDatu).
+    /// </summary>
+    public enum TypPocitatKeDni : byte
+    {
+        Podle_smlouvy = 0, Pracovni = 1, Kalendarni = 2
+    }
+
+    /// <summary>
     /// Ke kterému dni se směna zpracuje.
     /// </summary>
     public enum TypZpracovatSmenu : byte

@@ -256,6 +256,12 @@ namespace BRILAVIO.BriroVio.Client.Attendance
             get { return Sledovat.HasValue ? (TypSledovatSoucty?)Sledovat.Value : null; }
             set { Sledovat = value.HasValue ? (byte?)value.Value : null; }
         }
+
+        public TypPocitatKeDni? TypPocitatKeDni
+        {
+            get { return AdHocKDatu.HasValue ? (TypPocitatKeDni?)AdHocKDatu.Value : null; }
+            set { AdHocKDatu = value.HasValue ? (byte?)value.Value : null; }
+        }
     }
 
     /// <summary>
@@ -283,5 +289,11 @@ namespace BRILAVIO.BriroVio.Client.Attendance
         public decimal KoefPenize { get; set; }
         public bool Vyskyt { get; set; }
         public int Poradi { get; set; }
+
+        [NonSerialized]
+        private MzdovaSlozka mzdovaSlozka;
+
+        /// <summary>Sčítaná složka, načtená klientem pro zobrazení a kontrolu období (neukládá se).</summary>
+        public MzdovaSlozka MzdovaSlozka { get { return mzdovaSlozka; } set { mzdovaSlozka = value; } }
     }
 }

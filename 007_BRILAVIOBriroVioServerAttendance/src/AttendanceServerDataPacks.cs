@@ -294,7 +294,9 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
 
         public override void LoadData()
         {
-            Data = new PlanovanaSmenaService().GetRecords(CistId("SELECT p.ID_PlanovanaSmena FROM PlanovanaSmena p WHERE p.ID_SablonaKalendare = @id ORDER BY p.Zacatek", ParentRecord.IdRecordForDataLoad));
+            // seznam záznamů služby nedrží pořadí id: směny se řadí podle začátku zde
+            Data = new PlanovanaSmenaService().GetRecords(CistId("SELECT p.ID_PlanovanaSmena FROM PlanovanaSmena p WHERE p.ID_SablonaKalendare = @id", ParentRecord.IdRecordForDataLoad))
+                .OrderBy(s => s.Zacatek).ToList();
         }
 
         public override void Save(BaseDataAccess dataAccess, Guid idZmenil)

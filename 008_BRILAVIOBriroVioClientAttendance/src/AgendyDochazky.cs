@@ -454,7 +454,46 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         }
         protected override IEditAble CreateControl(string aliasColumn)
         {
-            return UpdateControlSpecial(AgendaDochazkyHelper.CreateControl(aliasColumn), aliasColumn);
+            IEditAble control;
+            switch (aliasColumn)
+            {
+                case "SettingHolder":
+                    control = new MzdovaSlozkaSettingControl();
+                    control.UserControl.Name = aliasColumn;
+                    break;
+                case "DpNadrazenaSlozka": control = AgendaDochazkyHelper.CreateTransferEdit(aliasColumn, KodAgenda.MzdovaSlozka); break;
+                case "KodExt":
+                    control = new TextEdit();
+                    ((TextEdit)control.UserControl).Properties.MaxLength = 15;
+                    control.UserControl.Name = aliasColumn;
+                    break;
+                case "JePritomnost":
+                case "Zobrazovat":
+                case "EditovatelnySoucet":
+                case "DisplayBold":
+                case "DisplayItalic":
+                    control = new CheckEdit();
+                    control.UserControl.Name = aliasColumn;
+                    break;
+                default: control = AgendaDochazkyHelper.CreateControl(aliasColumn); break;
+            }
+            return UpdateControlSpecial(control, aliasColumn);
+        }
+
+        /// <summary>
+        /// Vlastní formulář složky: typ a nastavení, tlačítka jejích systémových součtů.
+        /// </summary>
+        public override frmEdit GetFormEdit(GlobalWin.Agenda agenda, EditRecord lastHistoryRecord)
+        {
+            return new frmEditMzdovaSlozka(agenda, lastHistoryRecord);
+        }
+
+        /// <summary>
+        /// Systémové součtové složky (denní, týdenní, měsíční, roční součet) dané složky.
+        /// </summary>
+        public List<MzdovaSlozka> GetSystemoveSlozky(MzdovaSlozka mzdovaSlozka, bool history)
+        {
+            return new MzdovaSlozkaClient().GetMzdoveSlozkySystemove(mzdovaSlozka, AppManager.ObjectAM.IdUser, history) ?? new List<MzdovaSlozka>();
         }
     }
 }

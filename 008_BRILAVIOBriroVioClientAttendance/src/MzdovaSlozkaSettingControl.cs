@@ -104,6 +104,8 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             // was loaded last.
             o.SettingObject = this.settingHandle.SettingObject;
             o.Hodnota = this.Hodnota;
+            // nadřazená složka systémového součtu zůstává
+            o.DpNadrazenaSlozka = this.settingHandle.DpNadrazenaSlozka;
             // Standardni is the default for every kind; only the Souctova branch below replaces
             // it.
             o.TypSouctoveSlozky = Client.Attendance.TypSouctoveSlozky.Standardni;

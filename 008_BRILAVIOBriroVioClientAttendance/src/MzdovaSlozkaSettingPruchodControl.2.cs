@@ -8,6 +8,8 @@ using DevExpress.XtraLayout;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.Controls.DevExpr.Interface;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
+using BRILAVIO.Controls.DevExpr;
+using CheckEdit = DevExpress.XtraEditors.CheckEdit;
 
 namespace BRILAVIO.BriroVio.Client.AttendanceWin
 {

@@ -48,11 +48,11 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                     if (value.PrenosTrvanlivost == null)
                         value.PrenosTyp = null;
                     else if (radioTypPrenosu.SelectedIndex == 0)
-                        value.PrenosTyp = (byte)TypPrenosuPracovnihoCasu.Proplaceni;
+                        value.PrenosTyp = (byte)PrenosTyp.Den;
                     else if (radioTypPrenosu.SelectedIndex == 1)
-                        value.PrenosTyp = (byte)TypPrenosuPracovnihoCasu.Prevod;
+                        value.PrenosTyp = (byte)PrenosTyp.Tyden;
                     else if (radioTypPrenosu.SelectedIndex == 2)
-                        value.PrenosTyp = (byte)TypPrenosuPracovnihoCasu.ZnehodnoceniBezKontroly;
+                        value.PrenosTyp = (byte)PrenosTyp.Mesic;
                     else
                         value.PrenosTyp = null;
                 }

@@ -34,10 +34,8 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 this.timeMaxPoSmene.EditAble = false;
             }
 
-            // The "Hodnota" notification goes out before the general change event, and only when w
-            // has a handler attached. The general event is raised either way.
-            if (this.w != null)
-                this.w(this, new PropertyChangedEventArgs("Hodnota"));
+            // The "Hodnota" notification goes out before the general change event.
+            this.ThrowPropertyChangedEvent("Hodnota");
 
             this.EditValueChanged(sender, e);
         }

@@ -8,6 +8,7 @@ using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Attendance;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using DevExpress.XtraLayout.Utils;
+using BRILAVIO.BriroVio.Client.AccessWin;
 
 namespace BRILAVIO.BriroVio.Client.AttendanceWin
 {

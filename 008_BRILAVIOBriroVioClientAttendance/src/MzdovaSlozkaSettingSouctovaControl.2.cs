@@ -48,11 +48,11 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 // place.
                 if (DefaultSetting.PrenosTyp == null)
                     radioTypPrenosu.SelectedIndex = 2;
-                else if (DefaultSetting.PrenosTyp == (byte)TypPodlePoslednihoMesice.Od_poledniho)
+                else if (DefaultSetting.PrenosTyp == (byte)PrenosTyp.Den)
                     radioTypPrenosu.SelectedIndex = 0;
-                else if (DefaultSetting.PrenosTyp == (byte)TypPodlePoslednihoMesice.Podle_poslednich_24_hodin)
+                else if (DefaultSetting.PrenosTyp == (byte)PrenosTyp.Tyden)
                     radioTypPrenosu.SelectedIndex = 1;
-                else if (DefaultSetting.PrenosTyp == (byte)TypPodlePoslednihoMesice.Od_1_dne_v_mesici)
+                else if (DefaultSetting.PrenosTyp == (byte)PrenosTyp.Mesic)
                     radioTypPrenosu.SelectedIndex = 2;
             }
             else
@@ -63,11 +63,11 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 spinPrenosTrvanlivost.Value = Value.PrenosTrvanlivost ?? 0;
                 if (Value.PrenosTyp == null)
                     radioTypPrenosu.SelectedIndex = 2;
-                else if (Value.PrenosTyp == (byte)TypPodlePoslednihoMesice.Od_poledniho)
+                else if (Value.PrenosTyp == (byte)PrenosTyp.Den)
                     radioTypPrenosu.SelectedIndex = 0;
-                else if (Value.PrenosTyp == (byte)TypPodlePoslednihoMesice.Podle_poslednich_24_hodin)
+                else if (Value.PrenosTyp == (byte)PrenosTyp.Tyden)
                     radioTypPrenosu.SelectedIndex = 1;
-                else if (Value.PrenosTyp == (byte)TypPodlePoslednihoMesice.Od_1_dne_v_mesici)
+                else if (Value.PrenosTyp == (byte)PrenosTyp.Mesic)
                     radioTypPrenosu.SelectedIndex = 2;
             }
 
@@ -109,17 +109,17 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             {
                 chbEnblPocitatSoucty.Checked = true;
                 radioPocitatSoucty.Enabled = false;
-                // A null tracking mode maps to index 0, and the four TypSledovat values map to
+                // A null tracking mode maps to index 0, and the four TypSledovatSoucty values map to
                 // indexes 1-4. An unknown value leaves the selection unchanged.
                 if (DefaultSetting.Sledovat == null)
                     radioPocitatSoucty.SelectedIndex = 0;
-                else if (DefaultSetting.Sledovat.Value == (byte)TypSledovat.Za_den_i_smenu)
+                else if (DefaultSetting.Sledovat.Value == (byte)TypSledovatSoucty.Den)
                     radioPocitatSoucty.SelectedIndex = 1;
-                else if (DefaultSetting.Sledovat.Value == (byte)TypSledovat.Za_den)
+                else if (DefaultSetting.Sledovat.Value == (byte)TypSledovatSoucty.Tyden)
                     radioPocitatSoucty.SelectedIndex = 2;
-                else if (DefaultSetting.Sledovat.Value == (byte)TypSledovat.Za_smenu)
+                else if (DefaultSetting.Sledovat.Value == (byte)TypSledovatSoucty.Mesic)
                     radioPocitatSoucty.SelectedIndex = 3;
-                else if (DefaultSetting.Sledovat.Value == (byte)TypSledovat.Za_smenu_v_rozsahu_dnu)
+                else if (DefaultSetting.Sledovat.Value == (byte)TypSledovatSoucty.Rok)
                     radioPocitatSoucty.SelectedIndex = 4;
             }
             else
@@ -128,13 +128,13 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 // value then still selects index 0.
                 if (Value.Sledovat == null)
                     radioPocitatSoucty.SelectedIndex = 0;
-                else if (Value.Sledovat.Value == (byte)TypSledovat.Za_den_i_smenu)
+                else if (Value.Sledovat.Value == (byte)TypSledovatSoucty.Den)
                     radioPocitatSoucty.SelectedIndex = 1;
-                else if (Value.Sledovat.Value == (byte)TypSledovat.Za_den)
+                else if (Value.Sledovat.Value == (byte)TypSledovatSoucty.Tyden)
                     radioPocitatSoucty.SelectedIndex = 2;
-                else if (Value.Sledovat.Value == (byte)TypSledovat.Za_smenu)
+                else if (Value.Sledovat.Value == (byte)TypSledovatSoucty.Mesic)
                     radioPocitatSoucty.SelectedIndex = 3;
-                else if (Value.Sledovat.Value == (byte)TypSledovat.Za_smenu_v_rozsahu_dnu)
+                else if (Value.Sledovat.Value == (byte)TypSledovatSoucty.Rok)
                     radioPocitatSoucty.SelectedIndex = 4;
             }
 
@@ -328,6 +328,74 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             }
         }
         
+
+        /// <summary>
+        /// Nastavení z editorů (obrácení SetValue): hodnota, jejíž zaškrtávátko "výchozí" je zaškrtnuto, zůstane
+        /// prázdná (platí výchozí nastavení); prázdný text čísla je prázdná hodnota.
+        /// </summary>
+        private MzdovaSlozkaSouctova GetValue()
+        {
+            MzdovaSlozkaSouctova value = new MzdovaSlozkaSouctova();
+            if (!(useDefault && chbEnblPrenos.Checked))
+            {
+                value.PovolitPrenos = chckPovoliPrenos.EditValue as bool?;
+                value.PrenosTrvanlivost = spinPrenosTrvanlivost.Value == 0 ? (int?)null : (int)spinPrenosTrvanlivost.Value;
+                if (value.PrenosTrvanlivost != null && radioTypPrenosu.SelectedIndex >= 0)
+                    value.PrenosTyp = (byte)radioTypPrenosu.SelectedIndex;
+            }
+            if (!(useDefault && chbEnblSchvalovat.Checked))
+                value.Schvalovat = chckSchvalovat.EditValue as bool?;
+            if (!(useDefault && chbEnblZapocitani.Checked))
+            {
+                value.Platnost = dayZpocitani.EditValue as int?;
+                value.TypySmen = dayZpocitani.ZapocitaniTypuSmeny;
+            }
+            if (!(useDefault && chbEnblPocitatSoucty.Checked) && radioPocitatSoucty.SelectedIndex > 0)
+                value.Sledovat = (byte)(radioPocitatSoucty.SelectedIndex - 1);
+            if (!(useDefault && chbEnblKumulovat.Checked))
+                value.Kumulativni = chckKumulovat.EditValue as bool?;
+            if (!(useDefault && chbEnblZaokrSouctu.Checked))
+                value.CasZaokrouhleni = timeCasZaokrouhleni.EditValue as TimeSpan?;
+            if (!(useDefault && chbEnblMinProUplatneni.Checked))
+                value.CasMin = timeMinCas.EditValue as TimeSpan?;
+            if (!(useDefault && chbEnblMaxProUplatneni.Checked))
+                value.CasMax = timeMaxCas.EditValue as TimeSpan?;
+            if (!(useDefault && chbEnblZaokrVsechPenez.Checked))
+                value.PenizeZaokrouhleni = (int?)Cislo(txtPenizeZaokrouhleni.EditValue);
+            if (!(useDefault && chbEnblMinPenezProUplatneni.Checked))
+                value.PenizeMin = Cislo(txtPenizeMin.EditValue);
+            if (!(useDefault && chbEnblMaxPenezProUplatneni.Checked))
+                value.PenizeMax = Cislo(txtPenizeMax.EditValue);
+            if (!(useDefault && chbEnblZaokrVsechDnu.Checked))
+                value.DnyZaokrouhleni = (int?)Cislo(txtZaoktrouhleni.EditValue);
+            if (!(useDefault && chbEnblMinDnuProUplatneni.Checked))
+                value.DnyMin = (float?)Cislo(txtDnyMin.EditValue);
+            if (!(useDefault && chbEnblMaxDnuProUplatneni.Checked))
+                value.DnyMax = (float?)Cislo(txtDnyMax.EditValue);
+            if (!(useDefault && chbEnblMinVyskytu.Checked))
+                value.VyskytMin = (int?)Cislo(txtVyskytMin.EditValue);
+            if (!(useDefault && chbEnblMaxVyskytu.Checked))
+                value.VyskytMax = (int?)Cislo(txtVyskytMax.EditValue);
+            if (!(useDefault && chbEnblAdHoc.Checked))
+            {
+                value.AdHocSoucet = (int?)Cislo(txtAdHocSoucet.EditValue);
+                value.AdHocRozliseni = chckAdHocRozliseni.EditValue as bool?;
+                if (radioAdHocSoucty.SelectedIndex >= 0)
+                    value.TypPocitatKeDni = (TypPocitatKeDni)radioAdHocSoucty.SelectedIndex;
+            }
+            if (!(useDefault && chbEnblMzdoveSlozky.Checked))
+                value.Slozky = mzdovaSlozkaSouctovaItems.EditValue as System.Collections.Generic.List<MzdovaSlozkaSouctovaItem>;
+            return value;
+        }
+
+        /// <summary>
+        /// Číslo z textu editoru; prázdný či nečíselný text je prázdná hodnota.
+        /// </summary>
+        private static decimal? Cislo(object text)
+        {
+            decimal result;
+            return decimal.TryParse(Convert.ToString(text), out result) ? result : (decimal?)null;
+        }
 
         /// <summary>
         /// The saved layout belongs to editLayoutControl, so saving and restoring go through it.

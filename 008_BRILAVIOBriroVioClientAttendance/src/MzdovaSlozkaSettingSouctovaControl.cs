@@ -146,21 +146,6 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin {
         #region Define
 
         /// <summary>
-        /// Property definující bude, li kontrola editovatelná.
-        /// </summary>
-        public override bool EditAble 
-        {
-            get
-            {
-                return base.EditAble;
-            }
-            set
-            {
-                base.EditAble = value;
-            }
-        }
-
-        /// <summary>
         /// Property definující typ mzdové složky editoru.
         /// </summary>
         public TypSlozky TypSlozky { get; set; }

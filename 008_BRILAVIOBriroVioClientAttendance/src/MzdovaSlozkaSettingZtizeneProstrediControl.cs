@@ -194,15 +194,15 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             // for a value to survive a write and read back.
             if (this.radioTypPrenosu.SelectedIndex == 0)
             {
-              retVal.PrenosTyp = (byte)PrenosProPristiMesic.OmezenyPocetDni;
+              retVal.PrenosTyp = (byte)PrenosTyp.Den;
             }
             else if (this.radioTypPrenosu.SelectedIndex == 1)
             {
-              retVal.PrenosTyp = (byte)PrenosProPristiMesic.OmezenyPocetTydnu;
+              retVal.PrenosTyp = (byte)PrenosTyp.Tyden;
             }
             else if (this.radioTypPrenosu.SelectedIndex == 2)
             {
-              retVal.PrenosTyp = (byte)PrenosProPristiMesic.OmezenyPocetMesicu;
+              retVal.PrenosTyp = (byte)PrenosTyp.Mesic;
             }
             else
               retVal.PrenosTyp = null;
@@ -264,19 +264,19 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         {
           // A setting without a carry-over type shows the months item. Reading it back gives a
           // type only if a non-zero duration is present.
-          this.radioTypPrenosu.SelectedIndex = (int)PrenosProPristiMesic.OmezenyPocetMesicu;
+          this.radioTypPrenosu.SelectedIndex = (int)PrenosTyp.Mesic;
         }
-        else if (DefaultSetting.PrenosTyp == (byte)PrenosProPristiMesic.OmezenyPocetDni)
+        else if (DefaultSetting.PrenosTyp == (byte)PrenosTyp.Den)
         {
-          this.radioTypPrenosu.SelectedIndex = (int)PrenosProPristiMesic.OmezenyPocetDni;
+          this.radioTypPrenosu.SelectedIndex = (int)PrenosTyp.Den;
         }
-        else if (DefaultSetting.PrenosTyp == (byte)PrenosProPristiMesic.OmezenyPocetTydnu)
+        else if (DefaultSetting.PrenosTyp == (byte)PrenosTyp.Tyden)
         {
-          this.radioTypPrenosu.SelectedIndex = (int)PrenosProPristiMesic.OmezenyPocetTydnu;
+          this.radioTypPrenosu.SelectedIndex = (int)PrenosTyp.Tyden;
         }
-        else if (DefaultSetting.PrenosTyp == (byte)PrenosProPristiMesic.OmezenyPocetMesicu)
+        else if (DefaultSetting.PrenosTyp == (byte)PrenosTyp.Mesic)
         {
-          this.radioTypPrenosu.SelectedIndex = (int)PrenosProPristiMesic.OmezenyPocetMesicu;
+          this.radioTypPrenosu.SelectedIndex = (int)PrenosTyp.Mesic;
         }
       }
       else
@@ -288,19 +288,19 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         this.spinPrenosTrvanlivost.Value = Value.PrenosTrvanlivost ?? 0;
         if (Value.PrenosTyp == null)
         {
-          this.radioTypPrenosu.SelectedIndex = (int)PrenosProPristiMesic.OmezenyPocetMesicu;
+          this.radioTypPrenosu.SelectedIndex = (int)PrenosTyp.Mesic;
         }
-        else if (Value.PrenosTyp == (byte)PrenosProPristiMesic.OmezenyPocetDni)
+        else if (Value.PrenosTyp == (byte)PrenosTyp.Den)
         {
-          this.radioTypPrenosu.SelectedIndex = (int)PrenosProPristiMesic.OmezenyPocetDni;
+          this.radioTypPrenosu.SelectedIndex = (int)PrenosTyp.Den;
         }
-        else if (Value.PrenosTyp == (byte)PrenosProPristiMesic.OmezenyPocetTydnu)
+        else if (Value.PrenosTyp == (byte)PrenosTyp.Tyden)
         {
-          this.radioTypPrenosu.SelectedIndex = (int)PrenosProPristiMesic.OmezenyPocetTydnu;
+          this.radioTypPrenosu.SelectedIndex = (int)PrenosTyp.Tyden;
         }
-        else if (Value.PrenosTyp == (byte)PrenosProPristiMesic.OmezenyPocetMesicu)
+        else if (Value.PrenosTyp == (byte)PrenosTyp.Mesic)
         {
-          this.radioTypPrenosu.SelectedIndex = (int)PrenosProPristiMesic.OmezenyPocetMesicu;
+          this.radioTypPrenosu.SelectedIndex = (int)PrenosTyp.Mesic;
         }
 
       }
@@ -447,19 +447,19 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 
           if (DefaultSetting.PrenosTyp == null)
           {
-            this.radioTypPrenosu.SelectedIndex = (int)PrenosProPristiMesic.OmezenyPocetMesicu;
+            this.radioTypPrenosu.SelectedIndex = (int)PrenosTyp.Mesic;
           }
-          else if (DefaultSetting.PrenosTyp == (byte)PrenosProPristiMesic.OmezenyPocetDni)
+          else if (DefaultSetting.PrenosTyp == (byte)PrenosTyp.Den)
           {
-            this.radioTypPrenosu.SelectedIndex = (int)PrenosProPristiMesic.OmezenyPocetDni;
+            this.radioTypPrenosu.SelectedIndex = (int)PrenosTyp.Den;
           }
-          else if (DefaultSetting.PrenosTyp == (byte)PrenosProPristiMesic.OmezenyPocetTydnu)
+          else if (DefaultSetting.PrenosTyp == (byte)PrenosTyp.Tyden)
           {
-            this.radioTypPrenosu.SelectedIndex = (int)PrenosProPristiMesic.OmezenyPocetTydnu;
+            this.radioTypPrenosu.SelectedIndex = (int)PrenosTyp.Tyden;
           }
-          else if (DefaultSetting.PrenosTyp == (byte)PrenosProPristiMesic.OmezenyPocetMesicu)
+          else if (DefaultSetting.PrenosTyp == (byte)PrenosTyp.Mesic)
           {
-            this.radioTypPrenosu.SelectedIndex = (int)PrenosProPristiMesic.OmezenyPocetMesicu;
+            this.radioTypPrenosu.SelectedIndex = (int)PrenosTyp.Mesic;
           }
         }
       }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin;
-using BaseRM = BRILAVIO.BriroVio.Client.BaseWin.ResourceManager;
+using BaseRM = BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 using BRILAVIO.Controls.DevExpr.XtraEditors;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
 using DevExpress.XtraLayout;

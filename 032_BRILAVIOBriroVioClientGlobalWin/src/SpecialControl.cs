@@ -15,8 +15,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
     public abstract class SpecialControl : DevExpress.XtraEditors.XtraUserControl, IEditAble, INotifyPropertyChanged
     {
         /// <summary>
-        /// Raised only by ThrowPropertyChangedEvent, and always with the property name "EditValue",
-        /// whatever actually changed.
+        /// Raised by ThrowPropertyChangedEvent: with the property name "EditValue", or with the name of
+        /// another value of the control that changed.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -40,6 +40,15 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                 PropertyChanged(this, new PropertyChangedEventArgs("EditValue"));
             if (EditValueChanged != null)
                 EditValueChanged(this, System.EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Announces a change of another value of the control (e.g. "Hodnota") to the PropertyChanged listeners.
+        /// </summary>
+        protected void ThrowPropertyChangedEvent(string propertyName)
+        {
+            if (PropertyChanged != null)
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }
 
         /// <summary>

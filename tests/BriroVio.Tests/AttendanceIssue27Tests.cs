@@ -194,4 +194,29 @@ ORDER BY KeyField").ToArray();
             }
         }
     }
+
+    /// <summary>
+    /// Issue 22 (008): the payroll component's type and settings control gives back what it was given.
+    /// </summary>
+    public class AttendancePayrollSettingWinTests
+    {
+        [Fact]
+        public void SummingComponentSettingsComeBackWithTheirPeriodAndCarryOver()
+        {
+            var control = new BRILAVIO.BriroVio.Client.AttendanceWin.MzdovaSlozkaSettingControl();
+            control.EditValue = new MzdovaSlozkaSettingHolder
+            {
+                TypSlozky = TypSlozky.Souctova,
+                SettingObject = new MzdovaSlozkaSouctova { Sledovat = (byte)TypSledovatSoucty.Mesic, PovolitPrenos = true, PrenosTrvanlivost = 3, PrenosTyp = (byte)PrenosTyp.Tyden, Kumulativni = true, CasMin = TimeSpan.FromMinutes(90) }
+            };
+            var holder = (MzdovaSlozkaSettingHolder)control.EditValue;
+            var souctova = (MzdovaSlozkaSouctova)holder.SettingObject;
+            Assert.Equal(TypSlozky.Souctova, holder.TypSlozky);
+            Assert.Equal(TypSouctoveSlozky.Mesicni, holder.TypSouctoveSlozky);
+            Assert.Equal(new object[] { (byte?)2, true, 3, (byte?)1, true, TimeSpan.FromMinutes(90) },
+                new object[] { souctova.Sledovat, souctova.PovolitPrenos, souctova.PrenosTrvanlivost, souctova.PrenosTyp, souctova.Kumulativni, souctova.CasMin });
+            // záznam čte období součtu z nastavení
+            Assert.Equal(TypSouctoveSlozky.Mesicni, new MzdovaSlozka(Guid.NewGuid()) { SettingHolder = holder }.TypSouctoveSlozky);
+        }
+    }
 }

@@ -32,6 +32,8 @@ namespace DevExpress.XtraEditors
     public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
     public SuperToolTip SuperTip { get; set; }
     public string ToolTip { get; set; }
+    /// <summary>Whether a layout item sizes itself to the control; the layout stand-in sizes items from their own size.</summary>
+    public bool AutoSizeInLayoutControl { get; set; }
     public IStyleController StyleController
     {
       get { return styleController; }

@@ -144,10 +144,23 @@ namespace DevExpress.XtraEditors
     public new RepositoryItemRadioGroup Properties { get { return (RepositoryItemRadioGroup)base.Properties; } }
     public event EventHandler SelectedIndexChanged;
 
+    private int selectedIndex = -1;
+
+    /// <summary>The checked item: the one chosen last while the value is its value (items may share a value, e.g. all null), else the first with the value.</summary>
     public int SelectedIndex
     {
-      get { return Properties.Items.GetItemIndexByValue(EditValue); }
-      set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
+      get
+      {
+        if (selectedIndex >= 0 && selectedIndex < Properties.Items.Count && ImageComboBoxItemCollection.ValuesEqual(Properties.Items[selectedIndex].Value, EditValue)) return selectedIndex;
+        return Properties.Items.GetItemIndexByValue(EditValue);
+      }
+      set
+      {
+        selectedIndex = value >= 0 && value < Properties.Items.Count ? value : -1;
+        object newValue = selectedIndex >= 0 ? Properties.Items[value].Value : null;
+        if (Equals(newValue, EditValue)) { UpdateDisplay(); if (SelectedIndexChanged != null) SelectedIndexChanged(this, EventArgs.Empty); }
+        else EditValue = newValue;
+      }
     }
 
     protected override void UpdateDisplay()

@@ -61,8 +61,8 @@ namespace DevExpress.XtraEditors
   /// <summary>The designer brackets its set-up with BeginInit/EndInit; nothing waits for it.</summary>
   public class PanelControl : Panel, ISupportInitialize
   {
-    void ISupportInitialize.BeginInit() { }
-    void ISupportInitialize.EndInit() { }
+    public void BeginInit() { }
+    public void EndInit() { }
     private readonly AppearanceObject appearance = new AppearanceObject();
     public PanelControl() { appearance.Changed += (s, e) => appearance.ApplyTo(this); }
     public AppearanceObject Appearance { get { return appearance; } }

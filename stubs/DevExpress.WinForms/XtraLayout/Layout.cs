@@ -189,7 +189,7 @@ namespace DevExpress.XtraLayout
 
     /// <summary>
     /// Items added in code without a size: one under another across the whole width; items with a
-    /// height keep it, the others share the rest (below a group caption).
+    /// height keep it, the others share the rest (below a group caption), each at least its control's minimum height.
     /// </summary>
     private void Stack(Rectangle b, List<BaseLayoutItem> shownItems, List<Control> shown, List<Label> labels)
     {
@@ -199,7 +199,9 @@ namespace DevExpress.XtraLayout
       int share = free == 0 ? 0 : Math.Max(0, (b.Bottom - top - fixedHeight) / free);
       foreach (BaseLayoutItem i in shownItems)
       {
-        int h = OwnHeight(i) > 0 ? OwnHeight(i) : share;
+        // a control's minimum height holds also where the share is smaller (the layout then scrolls)
+        var ci = i as LayoutControlItem;
+        int h = OwnHeight(i) > 0 ? OwnHeight(i) : Math.Max(share, ci == null || ci.Control == null ? 0 : ci.Control.MinimumSize.Height);
         i.Arrange(new Rectangle(b.X, top, b.Width, h), shown, labels);
         top += h;
       }
@@ -316,6 +318,10 @@ namespace DevExpress.XtraLayout
 
     public LayoutControl() { root = new LayoutControlGroup(); root.owner = this; root.GroupBordersVisible = false; Appearance = new LayoutAppearance(); AutoScroll = true; }
 
+    /// <summary>Items kept out of the layout (offered only for customization); their controls are not shown.</summary>
+    public HiddenItemsCollection HiddenItems { get { return hiddenItems; } }
+    private readonly HiddenItemsCollection hiddenItems = new HiddenItemsCollection();
+
     public LayoutControlGroup Root { get { return root; } set { if (value == null) return; root.owner = null; root = value; root.owner = this; DoLayout(); } }
     public LayoutAppearance Appearance { get; private set; }
     public bool AllowCustomizationMenu { get; set; }
@@ -387,6 +393,8 @@ namespace DevExpress.XtraLayout
       }
     }
   }
+  public class HiddenItemsCollection : List<BaseLayoutItem> { }
+
   /// <summary>The items of a layout control; FindByName looks one up by its Name.</summary>
   public class ReadOnlyItemCollection : List<BaseLayoutItem>
   {
