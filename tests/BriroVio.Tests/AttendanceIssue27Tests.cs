@@ -218,5 +218,16 @@ ORDER BY KeyField").ToArray();
             // záznam čte období součtu z nastavení
             Assert.Equal(TypSouctoveSlozky.Mesicni, new MzdovaSlozka(Guid.NewGuid()) { SettingHolder = holder }.TypSouctoveSlozky);
         }
+
+        [Fact]
+        public void TypedTimeIsATimeSpanValue()
+        {
+            // nastavení složek čtou časové editory jako TimeSpan?
+            var edit = new BRILAVIO.Controls.DevExpr.XtraEditors.TimeSpanEdit();
+            edit.Text = "1:30";
+            Assert.Equal((object)new TimeSpan(1, 30, 0), edit.EditValue);
+            edit.Text = "";
+            Assert.Null(edit.EditValue);
+        }
     }
 }

@@ -62,6 +62,14 @@ namespace BRILAVIO.Controls.DevExpr.XtraEditors {
       }
     }
 
+    /// <summary>
+    /// Typed text becomes a TimeSpan like a text given as EditValue ("2" is 2:00), so readers of EditValue get a TimeSpan.
+    /// </summary>
+    protected override object ParseText(string text)
+    {
+      return TimeSpanHelper.Parse(text.Trim());
+    }
+
     static TimeSpanEdit() {
       RepositoryItemTimeSpanEdit.RegisterTimeSpanEdit();
     }
