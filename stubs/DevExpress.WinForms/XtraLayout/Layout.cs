@@ -204,7 +204,7 @@ namespace DevExpress.XtraLayout
       foreach (BaseLayoutItem i in shownItems)
       {
         var ci = i as LayoutControlItem;
-        int h = OwnHeight(i) > 0 ? OwnHeight(i) : Math.Max(share, ci == null ? 0 : ci.ControlHeight);
+        int h = OwnHeight(i) > 0 ? OwnHeight(i) : Math.Max(share, ci == null ? 0 : Math.Max(ci.ControlHeight, ci.Control == null ? 0 : ci.Control.MinimumSize.Height));
         i.Arrange(new Rectangle(b.X, top, b.Width, h), shown, labels);
         top += h;
       }
@@ -326,6 +326,10 @@ namespace DevExpress.XtraLayout
 
     public LayoutControl() { root = new LayoutControlGroup(); root.owner = this; root.GroupBordersVisible = false; Appearance = new LayoutAppearance(); AutoScroll = true; }
 
+    /// <summary>Items kept out of the layout (offered only for customization); their controls are not shown.</summary>
+    public HiddenItemsCollection HiddenItems { get { return hiddenItems; } }
+    private readonly HiddenItemsCollection hiddenItems = new HiddenItemsCollection();
+
     public LayoutControlGroup Root { get { return root; } set { if (value == null) return; root.owner = null; root = value; root.owner = this; DoLayout(); } }
     public LayoutAppearance Appearance { get; private set; }
     /// <summary>View settings (item border colour); kept, they change nothing.</summary>
@@ -399,6 +403,8 @@ namespace DevExpress.XtraLayout
       }
     }
   }
+  public class HiddenItemsCollection : List<BaseLayoutItem> { }
+
   /// <summary>The items of a layout control; FindByName looks one up by its Name.</summary>
   public class ReadOnlyItemCollection : List<BaseLayoutItem>
   {
