@@ -506,10 +506,10 @@ namespace DevExpress.XtraTreeList
             return null;
         }
 
-        /// <summary>A column is bound to the record's field of its name, whatever its UnboundType; other columns keep their values in the node.</summary>
+        /// <summary>A column is bound to the record's field of its name, whatever its UnboundType; other columns (also a bound one whose field the record lacks) keep their values in the node.</summary>
         private bool InNode(TreeListNode node, TreeListColumn column)
         {
-            return column != null && (node.record == null || column.UnboundType != Data.UnboundColumnType.Bound && (properties == null || properties.Find(column.FieldName, true) == null));
+            return column != null && (node.record == null || properties == null || properties.Find(column.FieldName, true) == null);
         }
 
         internal object GetNodeValue(TreeListNode node, TreeListColumn column, string fieldName)
