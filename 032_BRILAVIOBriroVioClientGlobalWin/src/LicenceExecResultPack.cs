@@ -116,8 +116,9 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                     description = ResourceManager.ObjectRM.GetString("Echo_Licence_InvalidActivationId");
                     break;
 
+                // The request's error comes in the list of parameters, as LicenceManager shows it.
                 case LED.RequestError:
-                    description = ResourceManager.ObjectRM.GetString("Echo_Licence_RequestError");
+                    description = string.Format(ResourceManager.ObjectRM.GetString("Echo_Licence_RequestError"), string.Join(", ", OutOfLimitParams.ToArray()));
                     break;
 
                 // Any result with no case of its own, including EmptyRezervation, is reported as a

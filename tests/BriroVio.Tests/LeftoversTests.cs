@@ -43,5 +43,13 @@ namespace BriroVio.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void AFailedLicenceRequestDescribesItsError()
+        {
+            LicenceExecResultPack pack = new LicenceExecResultPack(LicenceExecResult.RequestError, null, new List<string> { "licenční služba není dostupná" });
+
+            Assert.StartsWith("Při provádění požadavku na zakoupení/aktualizaci licence došlo k následující chybě: licenční služba není dostupná\n", pack.Description);
+        }
     }
 }
