@@ -225,7 +225,7 @@ END" },
 SELECT h.ID_HwStruktura, h.ID_Parent AS ID_HwNadStruktura, h.Nazev, h.ImageIndex, h.StructNodeCode AS HwStructNodeCode, LENGTH(h.StructNodeCode) AS HwStructNodeCodeLength, 0 AS Stav FROM HwStrukturaStrom h ORDER BY h.StructNodeCode" },
             // organizační struktura (typ objektu 1) s osobami (2) a vozidly (3) pod ní
             new[] { "proc_PravoPruchodOrgStrSelectList", @"CREATE PROCEDURE proc_PravoPruchodOrgStrSelectList(IN qIdOwner CHAR(36))
-SELECT s.ID_OrganizacniStruktura AS ID_Objekt, s.ID_NadStruktura AS ParentID, s.Nazev, 0 AS ImageIndex, s.ID_OrganizacniStruktura AS StructNodeCode, 0 AS Stav, 1 AS TypObjekt FROM OrganizacniStruktura s
+SELECT s.ID_OrganizacniStruktura AS ID_Objekt, s.ID_NadStruktura AS ParentID, s.Nazev, 0 AS ImageIndex, CAST(s.ID_OrganizacniStruktura AS CHAR(100)) AS StructNodeCode, 0 AS Stav, 1 AS TypObjekt FROM OrganizacniStruktura s
 UNION ALL SELECT o.ID_Osoba, o.ID_OrganizacniStruktura, CONCAT(o.Prijmeni, ' ', o.Jmeno), 0, o.ID_Osoba, 0, 2 FROM Osoba o WHERE o.ID_Osoba <> COALESCE(qIdOwner, '')
 UNION ALL SELECT v.ID_Vozidlo, v.ID_OrganizacniStruktura, v.SPZ, 0, v.ID_Vozidlo, 0, 3 FROM Vozidlo v WHERE v.ID_Vozidlo <> COALESCE(qIdOwner, '')" },
             new[] { "MessengerDefiniceGlobal", @"CREATE TABLE MessengerDefiniceGlobal (ID_Messenger CHAR(36) NOT NULL PRIMARY KEY, Akce varchar(1000) NULL, AkceAdbAkce varchar(100) NOT NULL DEFAULT '0', AkceAdbVystup int NOT NULL DEFAULT 0, AkceAdbVz CHAR(36) NULL,

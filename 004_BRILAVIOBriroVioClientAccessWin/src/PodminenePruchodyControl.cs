@@ -33,7 +33,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             base.ShowPanelControlEcho = false;
             // Repeats the type set in InitializeComponent so it holds even if the designer code is
             // regenerated.
-            this.pruchodPravoControlPodmineny.Typ = BRILAVIO.BriroVio.Client.Access.PruchodPravoTyp.Collaborator;
+            this.pruchodPravoControlPodmineny.Typ = BRILAVIO.BriroVio.Client.Access.PruchodPravoTyp.Podmineny;
             // The field starts false, so this assignment differs and the setter runs, calling
             // SetEditAbleSystem(true) on the layout; setting false here would be skipped and leave
             // the layout unsynchronized.
@@ -104,8 +104,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             this.pruchodPravoControlPodmineny.EditAble = true;
             resources.ApplyResources(this.pruchodPravoControlPodmineny, "pruchodPravoControl");
             this.pruchodPravoControlPodmineny.Name = "pruchodPravoControl";
-            this.pruchodPravoControlPodmineny.Typ = BRILAVIO.BriroVio.Client.Access.PruchodPravoTyp.Collaborator;
-            this.pruchodPravoControlPodmineny.TypObjekt = BRILAVIO.BriroVio.Client.Access.PruchodPravoTypObjekt.Skupina;
+            this.pruchodPravoControlPodmineny.Typ = BRILAVIO.BriroVio.Client.Access.PruchodPravoTyp.Podmineny;
+            this.pruchodPravoControlPodmineny.TypObjekt = BRILAVIO.BriroVio.Client.Access.PruchodPravoTypObjekt.Vse_HwStruktura;
             this.pruchodPravoControlPodmineny.DataChanged += new EventHandler(this.pruchodPravoControl_DataChanged);
             this.lciPruchody.Control = (IEditAble) this.pruchodPravoControlPodmineny;
             resources.ApplyResources(this.lciPruchody, "lciPruchody");

@@ -46,19 +46,19 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // osoba
             if (DataPack.ParentRecord is Base.Osoba)
             {
-                ((PodminenePruchodyControl)EmbeddedControl).TypObjekt = PruchodPravoTypObjekt.Osoba;
+                ((PodminenePruchodyControl)EmbeddedControl).TypObjekt = PruchodPravoTypObjekt.Osoby;
             }
 
             // vozidlo
             if (DataPack.ParentRecord is Base.Vozidlo)
             {
-                ((PodminenePruchodyControl)EmbeddedControl).TypObjekt = PruchodPravoTypObjekt.Vozidlo;
+                ((PodminenePruchodyControl)EmbeddedControl).TypObjekt = PruchodPravoTypObjekt.Vozidla;
             }
 
             // zona
             if (DataPack.ParentRecord is Base.OrganizacniStruktura)
             {
-                ((PodminenePruchodyControl)EmbeddedControl).TypObjekt = PruchodPravoTypObjekt.Zona;
+                ((PodminenePruchodyControl)EmbeddedControl).TypObjekt = PruchodPravoTypObjekt.Vse_HwStruktura;
             }
         }
         #endregion 

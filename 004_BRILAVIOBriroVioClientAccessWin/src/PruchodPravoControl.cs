@@ -42,12 +42,12 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         /// <summary>
         /// Typ práva control.
         /// </summary>
-        private PruchodPravoTyp typ = PruchodPravoTyp.Right;        
+        private PruchodPravoTyp typ = PruchodPravoTyp.Podmineny;        
 
          /// <summary>
         /// Typ zadávaného objektu
         /// </summary>
-        private PruchodPravoTypObjekt typObjekt = PruchodPravoTypObjekt.Vse;
+        private PruchodPravoTypObjekt typObjekt = PruchodPravoTypObjekt.Vse_HwStruktura;
 
         /// <summary>
         /// Repositář pro provední podmínky / práva.
@@ -192,7 +192,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     return;
 
                 this.typ = value;
-                this.bbiReal.Caption = this.Typ == PruchodPravoTyp.Right ? ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_RealCaptionConditionGates") :
+                this.bbiReal.Caption = this.Typ == PruchodPravoTyp.Podmineny ? ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_RealCaptionConditionGates") :
                                                                            ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_RealCaptionRealGates");
             }
         }
@@ -299,14 +299,14 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     AgendaVozidlo vozidla = (AgendaVozidlo)ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Cars);
 
                     this.rpsTypObjekt.Items.AddRange(new ImageComboBoxItem[] {
-                     new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_TypObjektVse"),PruchodPravoTypObjekt.Vse,59),
-                     new ImageComboBoxItem(osoby.PresentCaption,PruchodPravoTypObjekt.Osoba,osoby.ImageIndex),
-                     new ImageComboBoxItem(vozidla.PresentCaption,PruchodPravoTypObjekt.Vozidlo,vozidla.ImageIndex)});
+                     new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_TypObjektVse"),PruchodPravoTypObjekt.Vse_HwStruktura,59),
+                     new ImageComboBoxItem(osoby.PresentCaption,PruchodPravoTypObjekt.Osoby,osoby.ImageIndex),
+                     new ImageComboBoxItem(vozidla.PresentCaption,PruchodPravoTypObjekt.Vozidla,vozidla.ImageIndex)});
 
                     // For Condition the "Vse" item is dropped, leaving two items. Localize tells
                     // the two layouts apart by this count. The list is built on first access, so
                     // Typ must be set before Load.
-                    if(this.Typ == PruchodPravoTyp.Condition)
+                    if(this.Typ == PruchodPravoTyp.Soucasny)
                         this.rpsTypObjekt.Items.RemoveAt(0);
 
                     this.rpsTypObjekt.SmallImages = ResourceManager.ObjectRM.SmallImages;
@@ -331,7 +331,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     AgendaSkupinaSnimacu snimace = (AgendaSkupinaSnimacu)ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.SnimaceSkupiny);
 
                     this.rpsTypOblast.Items.AddRange(new ImageComboBoxItem[] {
-                     new ImageComboBoxItem(dotyky.PresentCaption,PruchodPravoTypOblast.DotykoveObrazovky,dotyky.ImageIndex),
+                     new ImageComboBoxItem(dotyky.PresentCaption,PruchodPravoTypOblast.HwStruktura,dotyky.ImageIndex),
                      new ImageComboBoxItem(snimace.PresentCaption,PruchodPravoTypOblast.SkupinaSnimacu,snimace.ImageIndex)});
 
                     rpsTypOblast.SmallImages = ResourceManager.ObjectRM.SmallImages;
@@ -410,8 +410,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             this.bbiRealOblast.SetVisibilitySystem(DevExpress.XtraBars.BarItemVisibility.Never);
             // The field already starts as Right, so this setter returns early and the bbiReal
             // caption stays as loaded from resources until Typ is changed to another value.
-            this.Typ = PruchodPravoTyp.Right;
-            this.TypObjekt = PruchodPravoTypObjekt.Vse;
+            this.Typ = PruchodPravoTyp.Podmineny;
+            this.TypObjekt = PruchodPravoTypObjekt.Vse_HwStruktura;
             this.barManager.Images = ResourceManager.ObjectRM.SmallImages;
             // The field starts false, so this setter runs fully and enables the bar.
             this.EditAble = true;
@@ -433,7 +433,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             else if(this.RpsTypObjekt.Items.Count == 2)
             {
                 this.RpsTypObjekt.Items[0].Description = ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Workers).PresentCaption;
-                this.RpsTypObjekt.Properties.Items[1].Description = ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Cars).PresentCaption;
+                this.RpsTypObjekt.Items[1].Description = ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Cars).PresentCaption;
             }
             
             this.RpsTypOblast.Items[0].Description = ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.HwStruktura).PresentCaption;
@@ -654,7 +654,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         private void gdvPravoPruchod_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
             // Podmínka: Vykreslovat obrazek v sloupečku názvu podmínky
-            if(this.TypObjekt != PruchodPravoTypObjekt.Vse)
+            if(this.TypObjekt != PruchodPravoTypObjekt.Vse_HwStruktura)
                 return;
 
             // Podmínka: Sloupec s názvem objektu

@@ -44,13 +44,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // osoba
             if (DataPack.ParentRecord is Base.Osoba)
             {
-                ((SoucasnePruchodyControl)EmbeddedControl).TypObjekt = PruchodPravoTypObjekt.Osoba;
+                ((SoucasnePruchodyControl)EmbeddedControl).TypObjekt = PruchodPravoTypObjekt.Osoby;
             }
 
             // vozidlo
             if (DataPack.ParentRecord is Base.Vozidlo)
             {
-                ((SoucasnePruchodyControl)EmbeddedControl).TypObjekt = PruchodPravoTypObjekt.Vozidlo;
+                ((SoucasnePruchodyControl)EmbeddedControl).TypObjekt = PruchodPravoTypObjekt.Vozidla;
             }
         }
         #endregion

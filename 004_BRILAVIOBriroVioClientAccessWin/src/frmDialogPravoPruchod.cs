@@ -194,13 +194,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 				trlOblastSS.DataSource = EditDataSource.SkupinaSnimacu;
 			}
 
-			cbeTypObjekt.EditValue = (TypObjekt == PruchodPravoTypObjekt.VseCO_NEZADANO_NEBO_CO_PRIDAVAT ? PruchodPravoTypObjekt.VseCO_NEZADANO_NEBO_CO_PRIDAVAT : TypObjekt);
+			cbeTypObjekt.EditValue = (TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura ? PruchodPravoTypObjekt.Vse_HwStruktura : TypObjekt);
 			cbeTypObjektPodmineni.EditValue = TypObjekt;
-			cbeTypOblast.EditValue = PruchodPravoTypOblast.HWStruktura;
+			cbeTypOblast.EditValue = PruchodPravoTypOblast.HwStruktura;
 
 			// The second object-type combo is shown only when the dialog was opened for "all"
 			// objects.
-			lblTypObjektPodmineni.Visible = cbeTypObjektPodmineni.Visible = TypObjekt == PruchodPravoTypObjekt.VseCO_NEZADANO_NEBO_CO_PRIDAVAT;
+			lblTypObjektPodmineni.Visible = cbeTypObjektPodmineni.Visible = TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura;
 			cbeTypObjekt.EditAble = cbeTypObjektPodmineni.EditAble = cbeTypOblast.EditAble = true;
 
 			trlObjekt.EditAble = trlOblastHS.EditAble = trlOblastSS.EditAble = true;
@@ -219,10 +219,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
 			// Options 0 and 1 pass this filter, while 2 and 3 are dropped. Object rows of the
 			// "all" type are always kept next to the chosen type.
-			List<PruchodPravoOrganizacniStrukturaItem> organizacniStruktura = EditDataSource.OrganizacniStruktura.Where(item => item.Option < 2 && (item.TypObjekt == PruchodPravoTypObjekt.VseCO_NEZADANO_NEBO_CO_PRIDAVAT || item.TypObjekt == typObjektVal)).ToList();
+			List<PruchodPravoOrganizacniStrukturaItem> organizacniStruktura = EditDataSource.OrganizacniStruktura.Where(item => item.Option < 2 && (item.TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura || item.TypObjekt == typObjektVal)).ToList();
 			List<PruchodPravoHwStrukturaItem> hwStruktura = null;
 			List<PruchodPravoSkupinaSnimacuItem> skupinaSnimacu = null;
-			if (typOblast == PruchodPravoTypOblast.HWStruktura) {
+			if (typOblast == PruchodPravoTypOblast.HwStruktura) {
 				hwStruktura = EditDataSource.HwStruktura.Where(item => item.Option < 2).ToList();
 			}
 			else if (typOblast == PruchodPravoTypOblast.SkupinaSnimacu) {
@@ -236,7 +236,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 				// A root node takes part only when its Option is not 0. Any non-root node passes
 				// this check whatever its Option is.
 				if ((organizacniStrukturaItem.IdParent != null || organizacniStrukturaItem.Option != 0)) {
-					if (typOblast == PruchodPravoTypOblast.HWStruktura) {
+					if (typOblast == PruchodPravoTypOblast.HwStruktura) {
 						foreach (PruchodPravoHwStrukturaItem hwStrukturaItem in hwStruktura) {
 							if ((hwStrukturaItem.IdParent != null || hwStrukturaItem.Option != 0)) {
 								rows.Add(new PruchodPravoItem(organizacniStrukturaItem.IdRecord, hwStrukturaItem.IdRecord, organizacniStrukturaItem.Nazev, hwStrukturaItem.Nazev, organizacniStrukturaItem.StructNodeCode, hwStrukturaItem.StructNodeCode, organizacniStrukturaItem.ImageIndex, hwStrukturaItem.ImageIndex, organizacniStrukturaItem.Option, hwStrukturaItem.Option, typObjektVal, typOblast, typObjektPodminen, false));
@@ -267,24 +267,24 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
 			cbeTypObjektPodmineni.Properties.Items.Clear();
 			cbeTypObjektPodmineni.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
-					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_TypObjektVse"), PruchodPravoTypObjekt.VseCO_NEZADANO_NEBO_CO_PRIDAVAT, 59),
-					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agendaOsoba.PresentCaption, PruchodPravoTypObjekt.Osoba, agendaOsoba.ImageIndex),
-					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agendaVozidlo.PresentCaption, PruchodPravoTypObjekt.Vozidlo, agendaVozidlo.ImageIndex)});
+					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_TypObjektVse"), PruchodPravoTypObjekt.Vse_HwStruktura, 59),
+					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agendaOsoba.PresentCaption, PruchodPravoTypObjekt.Osoby, agendaOsoba.ImageIndex),
+					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agendaVozidlo.PresentCaption, PruchodPravoTypObjekt.Vozidla, agendaVozidlo.ImageIndex)});
 
 			cbeTypObjekt.Properties.Items.Clear();
 			cbeTypObjekt.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
-					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_TypObjektVse"), PruchodPravoTypObjekt.VseCO_NEZADANO_NEBO_CO_PRIDAVAT, 59),
-					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agendaOsoba.PresentCaption, PruchodPravoTypObjekt.Osoba, agendaOsoba.ImageIndex),
-					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agendaVozidlo.PresentCaption, PruchodPravoTypObjekt.Vozidlo, agendaVozidlo.ImageIndex)});
+					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_TypObjektVse"), PruchodPravoTypObjekt.Vse_HwStruktura, 59),
+					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agendaOsoba.PresentCaption, PruchodPravoTypObjekt.Osoby, agendaOsoba.ImageIndex),
+					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agendaVozidlo.PresentCaption, PruchodPravoTypObjekt.Vozidla, agendaVozidlo.ImageIndex)});
 
 			// Pro pruchod nesmi by mozny "Vsechny objekty"
-			if (Typ == PruchodPravoTyp.SkutecnyPruchod || TypObjekt != PruchodPravoTypObjekt.VseCO_NEZADANO_NEBO_CO_PRIDAVAT) {
+			if (Typ == PruchodPravoTyp.Soucasny || TypObjekt != PruchodPravoTypObjekt.Vse_HwStruktura) {
 				cbeTypObjekt.Properties.Items.RemoveAt(0);
 			}
 
 			cbeTypOblast.Properties.Items.Clear();
 			cbeTypOblast.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
-					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agendaStrukturaHw.PresentCaption, PruchodPravoTypOblast.HWStruktura, agendaStrukturaHw.ImageIndex),
+					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agendaStrukturaHw.PresentCaption, PruchodPravoTypOblast.HwStruktura, agendaStrukturaHw.ImageIndex),
 					new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agendaStrukturaSkupinaSnimacu.PresentCaption, PruchodPravoTypOblast.SkupinaSnimacu, agendaStrukturaSkupinaSnimacu.ImageIndex)});
 		}
 
@@ -292,7 +292,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 		{
 			base.Localize();
 
-			this.Text = (typ == PruchodPravoTyp.PodminecnyPruchod ? ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_DialogCaptionConditionGates") : ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_DialogCaptionRealGates"));
+			this.Text = (typ == PruchodPravoTyp.Podmineny ? ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_DialogCaptionConditionGates") : ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_DialogCaptionRealGates"));
 
 			cbeTypObjektPodmineni.Properties.Items[0].Description = ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_TypObjektVse");
 			cbeTypObjektPodmineni.Properties.Items[1].Description = ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Osoba).PresentCaption;
@@ -327,14 +327,14 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 			List<PruchodPravoOrganizacniStrukturaItem> list = null;
 			// When the dialog was opened for "all" objects, the tree shows only the shared nodes
 			// of the "all" type, whatever is picked in the combo.
-			if (TypObjekt == PruchodPravoTypObjekt.VseCO_NEZADANO_NEBO_CO_PRIDAVAT) {
-				list = EditDataSource.OrganizacniStruktura.Where(item => item.TypObjekt == PruchodPravoTypObjekt.VseCO_NEZADANO_NEBO_CO_PRIDAVAT).ToList();
+			if (TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura) {
+				list = EditDataSource.OrganizacniStruktura.Where(item => item.TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura).ToList();
 			}
-			else if (itemValue == PruchodPravoTypObjekt.VseCO_NEZADANO_NEBO_CO_PRIDAVAT) {
-				list = EditDataSource.OrganizacniStruktura.Where(item => item.TypObjekt == PruchodPravoTypObjekt.VseCO_NEZADANO_NEBO_CO_PRIDAVAT).ToList();
+			else if (itemValue == PruchodPravoTypObjekt.Vse_HwStruktura) {
+				list = EditDataSource.OrganizacniStruktura.Where(item => item.TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura).ToList();
 			}
 			else {
-				list = EditDataSource.OrganizacniStruktura.Where(item => item.TypObjekt == PruchodPravoTypObjekt.VseCO_NEZADANO_NEBO_CO_PRIDAVAT || item.TypObjekt == itemValue).ToList();
+				list = EditDataSource.OrganizacniStruktura.Where(item => item.TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura || item.TypObjekt == itemValue).ToList();
 			}
 
 			// trlObjekt gets a filtered copy of the list, while TempTreeObjekt keeps the full
@@ -349,7 +349,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 				return;
 			}
 
-			if ((PruchodPravoTypOblast)(int)((DevExpress.XtraEditors.Controls.ImageComboBoxItem)cbeTypOblast.SelectedItem).Value == PruchodPravoTypOblast.HWStruktura) {
+			if ((PruchodPravoTypOblast)(int)((DevExpress.XtraEditors.Controls.ImageComboBoxItem)cbeTypOblast.SelectedItem).Value == PruchodPravoTypOblast.HwStruktura) {
 				trlOblastHS.Visible = true;
 				trlOblastSS.Visible = false;
 			}
@@ -366,13 +366,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
 		private EditControlTree GetFocusedTree()
 		{
-			if (trlObjekt.HasFocus) {
+			if (trlObjekt.ContainsFocus) {
 				return trlObjekt;
 			}
-			if (trlOblastHS.HasFocus) {
+			if (trlOblastHS.ContainsFocus) {
 				return trlOblastHS;
 			}
-			if (trlOblastSS.HasFocus) {
+			if (trlOblastSS.ContainsFocus) {
 				return trlOblastSS;
 			}
 			return null;
@@ -467,8 +467,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 				// This is the same condition under which InitComboItems drops the "all objects"
 				// entry. In that mode the shared nodes of the "all" type can only keep their
 				// current state, either 0 or 2.
-				if (Typ == PruchodPravoTyp.SkutecnyPruchod || TypObjekt != PruchodPravoTypObjekt.VseCO_NEZADANO_NEBO_CO_PRIDAVAT) {
-					if (item.TypObjekt == PruchodPravoTypObjekt.VseCO_NEZADANO_NEBO_CO_PRIDAVAT) {
+				if (Typ == PruchodPravoTyp.Soucasny || TypObjekt != PruchodPravoTypObjekt.Vse_HwStruktura) {
+					if (item.TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura) {
 						// For Option 0, removing index 1 three times strips the original items 1,
 						// 2 and 3, which leaves only value 0.
 						if (item.Option == 0) {

@@ -59,9 +59,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
       // Setting EditValue fires SelectedIndexChanged, which hides nodes and computes the first
       // states. SkutecnePodminky has no All item, so it starts on Zaznam.
-      this.cbeTypObjekt.EditValue = typ == PruchodPravoTyp.PodminkyPruchodu ? PruchodPravoTypObjekt.All : PruchodPravoTypObjekt.Zaznam;
+      this.cbeTypObjekt.EditValue = typ == PruchodPravoTyp.Podmineny ? PruchodPravoTypObjekt.Vse_HwStruktura : PruchodPravoTypObjekt.Osoby;
 
-      if (typ == PruchodPravoTyp.PodminkyPruchodu)
+      if (typ == PruchodPravoTyp.Podmineny)
       {
         this.Text += string.Format(ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_DialogResultCaptionConditionGates"), objektDescription);
 
@@ -236,13 +236,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
       this.cbeTypObjekt.Properties.Items.Clear();
       this.cbeTypObjekt.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[]
       {
-        new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_TypObjektVse"), PruchodPravoTypObjekt.All, 59),
-        new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agObjekt.PresentCaption, PruchodPravoTypObjekt.Zaznam, agObjekt.ImageIndex),
-        new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agVozidlo.PresentCaption, PruchodPravoTypObjekt.DruhZaznamu, agVozidlo.ImageIndex),
+        new DevExpress.XtraEditors.Controls.ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_PruchodPravoControl_TypObjektVse"), PruchodPravoTypObjekt.Vse_HwStruktura, 59),
+        new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agObjekt.PresentCaption, PruchodPravoTypObjekt.Osoby, agObjekt.ImageIndex),
+        new DevExpress.XtraEditors.Controls.ImageComboBoxItem(agVozidlo.PresentCaption, PruchodPravoTypObjekt.Vozidla, agVozidlo.ImageIndex),
       });
 
       // In SkutecnePodminky mode the All choice is dropped, leaving only Zaznam and DruhZaznamu.
-      if (this.typ == PruchodPravoTyp.SkutecnePodminky)
+      if (this.typ == PruchodPravoTyp.Soucasny)
         this.cbeTypObjekt.Properties.Items.RemoveAt(0);
     }
 
@@ -263,12 +263,12 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
       {
         visible = true;
 
-        if (typObjekt == PruchodPravoTypObjekt.All)
+        if (typObjekt == PruchodPravoTypObjekt.Vse_HwStruktura)
         {
-          if (item.TypObjekt != PruchodPravoTypObjekt.All)
+          if (item.TypObjekt != PruchodPravoTypObjekt.Vse_HwStruktura)
             visible = false;
         }
-        else if (item.TypObjekt != PruchodPravoTypObjekt.All && item.TypObjekt != typObjekt)
+        else if (item.TypObjekt != PruchodPravoTypObjekt.Vse_HwStruktura && item.TypObjekt != typObjekt)
           visible = false;
 
         // This assumes every item has a node in trlObjekt. A null result from FindNodeByFieldValue
@@ -308,7 +308,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
     {
       // HasFocus limits the recompute to user navigation in the tree. A null focused node passes
       // null through to the overload that takes an item.
-      if (this.rdbObjekt.Checked && this.trlObjekt.HasFocus)
+      if (this.rdbObjekt.Checked && this.trlObjekt.ContainsFocus)
       {
         PruchodPravoOrganizacniStrukturaItem itemObjekt = null;
         if (this.trlObjekt.FocusedNode != null)
@@ -316,7 +316,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         
         this.RefreshDataOblast(itemObjekt);
       }
-      if (this.rdbOblast.Checked && this.trlOblast.HasFocus)
+      if (this.rdbOblast.Checked && this.trlOblast.ContainsFocus)
       {
         PruchodPravoHwStrukturaItem itemOblast = null;
         if (this.trlOblast.FocusedNode != null)
@@ -379,7 +379,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
     {
       var resultPravo = this.ResultDataPravo
                             .Where(item => (structNodeCodeObjekt.StartsWith(item.StructNodeCodeObjekt, StringComparison.Ordinal)
-                                && (item.TypObjekt == PruchodPravoTypObjekt.All || item.TypObjekt == typObjekt)))
+                                && (item.TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura || item.TypObjekt == typObjekt)))
                             .OrderByDescending(item => item.StructNodeCodeObjekt).ToList();
 
       // The state is only the right's own StavObjekt when the winning right sits on this exact
@@ -403,7 +403,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
     {
       var resultPravo = this.ResultDataPravo
                             .Where(item => (itemObjekt.StructNodeCode.StartsWith(item.StructNodeCodeObjekt, StringComparison.Ordinal)
-                                && (item.TypObjekt == PruchodPravoTypObjekt.All || item.TypObjekt == typObjekt))
+                                && (item.TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura || item.TypObjekt == typObjekt))
                                 && (itemOblast.StructNodeCode.StartsWith(item.StructNodeCodeOblast, StringComparison.Ordinal) && item.TypOblast == PruchodPravoTypOblast.SkupinaSnimacu))
                             .OrderByDescending(item => item.StructNodeCodeOblast).ThenByDescending(item => item.StructNodeCodeObjekt).ToList();
 
@@ -415,8 +415,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
       // to the focused HW node. This branch never adds 2.
       var result = this.ResultDataPravo
                            .Where(item => (itemObjekt.StructNodeCode.StartsWith(item.StructNodeCodeObjekt, StringComparison.Ordinal)
-                               && (item.TypObjekt == PruchodPravoTypObjekt.All || item.TypObjekt == typObjekt))
-                               && item.TypOblast == PruchodPravoTypOblast.Snimac)
+                               && (item.TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura || item.TypObjekt == typObjekt))
+                               && item.TypOblast == PruchodPravoTypOblast.HwStruktura)
                            .OrderBy(item => item.IdOblast).ToList();
 
       foreach (var item in result)
@@ -434,7 +434,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
     {
       var resultPravo = this.ResultDataPravo
                             .Where(item => (structNodeCodeOblast.StartsWith(item.StructNodeCodeOblast, StringComparison.Ordinal)
-                                && (item.TypObjekt == PruchodPravoTypObjekt.All || item.TypObjekt == typObjekt))
+                                && (item.TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura || item.TypObjekt == typObjekt))
                                 && item.TypOblast == PruchodPravoTypOblast.SkupinaSnimacu)
                             .OrderByDescending(item => item.StructNodeCodeOblast).ToList();
 
@@ -444,8 +444,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
       // Unlike the two-tree overloads, this reader fallback does not filter by any organisation
       // code. Every reader right that fits the object type is a candidate.
       var result = this.ResultDataPravo
-                           .Where(item => (item.TypObjekt == PruchodPravoTypObjekt.All || item.TypObjekt == typObjekt)
-                               && item.TypOblast == PruchodPravoTypOblast.Snimac)
+                           .Where(item => (item.TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura || item.TypObjekt == typObjekt)
+                               && item.TypOblast == PruchodPravoTypOblast.HwStruktura)
                            .OrderBy(item => item.IdOblast).ToList();
 
       foreach (var item in result)
@@ -465,7 +465,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
     {
       var resultPravo = this.ResultDataPravo
                             .Where(item => (itemObjekt.StructNodeCode.StartsWith(item.StructNodeCodeObjekt, StringComparison.Ordinal)
-                                && (item.TypObjekt == PruchodPravoTypObjekt.All || item.TypObjekt == typObjekt))
+                                && (item.TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura || item.TypObjekt == typObjekt))
                                 && (itemOblast.StructNodeCode.StartsWith(item.StructNodeCodeOblast, StringComparison.Ordinal) && item.TypOblast == PruchodPravoTypOblast.SkupinaSnimacu))
                             .OrderByDescending(item => item.StructNodeCodeOblast).ThenByDescending(item => item.StructNodeCodeObjekt).ToList();
 
@@ -474,8 +474,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
       var result = this.ResultDataPravo
                            .Where(item => (itemObjekt.StructNodeCode.StartsWith(item.StructNodeCodeObjekt, StringComparison.Ordinal)
-                               && (item.TypObjekt == PruchodPravoTypObjekt.All || item.TypObjekt == typObjekt))
-                               && item.TypOblast == PruchodPravoTypOblast.Snimac)
+                               && (item.TypObjekt == PruchodPravoTypObjekt.Vse_HwStruktura || item.TypObjekt == typObjekt))
+                               && item.TypOblast == PruchodPravoTypOblast.HwStruktura)
                            .OrderBy(item => item.IdOblast).ToList();
 
       foreach (var item in result)
