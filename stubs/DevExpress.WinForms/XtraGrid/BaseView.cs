@@ -662,8 +662,25 @@ namespace DevExpress.XtraGrid.Views.Base
         #region editing
         private BaseEdit cellEditor;
 
-        /// <summary>The open editor: an image combo opened by a click on its cell, else the table's editing control.</summary>
-        public Control ActiveEditor { get { return cellEditor != null ? cellEditor : Table == null ? null : Table.EditingControl; } }
+        private BaseEdit columnEditor;
+
+        /// <summary>The open editor: an image combo opened by a click on its cell, the column's own editor (its repository
+        /// item's) while its cell is edited, else the table's editing control.</summary>
+        public Control ActiveEditor { get { return cellEditor ?? columnEditor ?? (Table == null ? null : Table.EditingControl); } }
+
+        /// <summary>The editor of a column with its own repository item, open while the table edits its cell; it reads the typed text.</summary>
+        internal BaseEdit ColumnEditor { get { return columnEditor; } }
+
+        /// <summary>The table opened a cell for editing: a column with its own repository item gets that item's editor
+        /// holding the cell's value; ShownEditor sees it as the active editor.</summary>
+        internal void TableEditorShown(int rowHandle, GridColumn column)
+        {
+            TableEditorClosed();
+            if (column != null && column.ColumnEdit != null) { columnEditor = column.ColumnEdit.CreateEditor(); columnEditor.ShowValue(GetRowCellValue(rowHandle, column)); }
+            RaiseShownEditor();
+        }
+
+        internal void TableEditorClosed() { if (columnEditor != null) { columnEditor.Dispose(); columnEditor = null; } }
         public bool PostEditor()
         {
             if (cellEditor != null)

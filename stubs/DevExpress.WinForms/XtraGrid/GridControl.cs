@@ -89,7 +89,8 @@ namespace DevExpress.XtraGrid
             table.ColumnHeaderMouseClick += Table_ColumnHeaderMouseClick;
             table.CellBeginEdit += Table_CellBeginEdit;
             table.CellMouseClick += (s, e) => { ColumnView v = View; GridColumn c = ColumnAt(e.ColumnIndex); if (v != null && c != null && e.RowIndex >= 0 && e.Button == MouseButtons.Left) v.CellClicked(e.RowIndex, c); };
-            table.EditingControlShowing += (s, e) => { ColumnView v = View; if (v != null) v.RaiseShownEditor(); };
+            table.EditingControlShowing += (s, e) => { ColumnView v = View; if (v != null && table.CurrentCell != null) v.TableEditorShown(table.CurrentCell.RowIndex, ColumnAt(table.CurrentCell.ColumnIndex)); };
+            table.CellEndEdit += (s, e) => { ColumnView v = View; if (v != null) v.TableEditorClosed(); };
             table.CurrentCellDirtyStateChanged += (s, e) => { if (table.CurrentCell is DataGridViewCheckBoxCell) table.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             table.DataError += (s, e) => { e.ThrowException = false; };
             table.ColumnWidthChanged += (s, e) => { GridColumn c = e.Column.Tag as GridColumn; if (c != null && View != null && !View.Syncing) c.Width = e.Column.Width; };
@@ -238,13 +239,12 @@ namespace DevExpress.XtraGrid
             typedCell = NoCell;
             ColumnView v = View;
             GridColumn c = ColumnAt(e.ColumnIndex);
-            DevExpress.XtraEditors.TextEdit editor = v == null || c == null || c.ColumnEdit == null || !table.IsCurrentCellInEditMode ? null : c.ColumnEdit.CreateEditor() as DevExpress.XtraEditors.TextEdit;
+            // The column's open editor (its settings as ShownEditor left them) reads the text.
+            DevExpress.XtraEditors.TextEdit editor = v == null || c == null || c.ColumnEdit == null || !table.IsCurrentCellInEditMode ? null : v.ColumnEditor as DevExpress.XtraEditors.TextEdit;
             if (editor == null) return;
-            editor.ShowValue(v.GetRowCellValue(e.RowIndex, c));
             editor.Text = Convert.ToString(e.FormattedValue, CultureInfo.CurrentCulture);
             typedValue = editor.EditValue;
             typedCell = new Point(e.ColumnIndex, e.RowIndex);
-            editor.Dispose();
         }
 
         private void Table_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)

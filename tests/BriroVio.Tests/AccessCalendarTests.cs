@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BRILAVIO.BriroVio.Client.Access;
+using BRILAVIO.BriroVio.Client.AccessWin;
+using Xunit;
+
+namespace BriroVio.Tests
+{
+    /// <summary>
+    /// Issue 26 item 8: a date typed into an access calendar's item (its grid's date column has its own date editor).
+    /// </summary>
+    public class AccessCalendarTests
+    {
+        // The second item's date is typed (Czech culture): the editor the grid opens is the column's date editor,
+        // limited to the shown year, and the date reaches the item; a text that is no date leaves the date as it was.
+        [Fact]
+        public void ADateTypedIntoTheSecondItemReachesItAndANonDateIsRefused()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("cs-CZ");
+            Form form = new Form();
+            try
+            {
+                int rok = DateTime.Now.Year;
+                PristupovyKalendarPolozkaControl control = new PristupovyKalendarPolozkaControl();
+                form.Controls.Add(control);
+                form.Show();
+                List<PristupovyKalendarPolozka> polozky = new List<PristupovyKalendarPolozka>
+                {
+                    new PristupovyKalendarPolozka(new DateTime(rok, 1, 1), 0, "", null),
+                    new PristupovyKalendarPolozka(new DateTime(rok, 1, 2), 0, "", null)
+                };
+                control.Data = polozky;
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(PristupovyKalendarPolozkaControl)
+                    .GetField("gdvPrehled", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+                DataGridView table = view.GridControl.Controls.OfType<DataGridView>().Single();
+
+                table.CurrentCell = table.Rows[1].Cells[0];
+                Assert.True(table.BeginEdit(true));
+                DevExpress.XtraEditors.DateEdit editor = Assert.IsAssignableFrom<DevExpress.XtraEditors.DateEdit>(view.ActiveEditor);
+                Assert.Equal(new DateTime(rok, 1, 1), editor.Properties.MinValue);
+                Assert.Equal(new DateTime(rok, 12, 31), editor.Properties.MaxValue);
+                table.EditingControl.Text = "24/12/" + rok;
+                table.EndEdit();
+                Assert.Equal(new DateTime(rok, 12, 24), polozky[1].Datum);
+
+                table.CurrentCell = table.Rows[0].Cells[0];
+                Assert.True(table.BeginEdit(true));
+                table.EditingControl.Text = "abc";
+                table.EndEdit();
+                table.CancelEdit();
+                Assert.Equal(new DateTime(rok, 1, 1), polozky[0].Datum);
+            }
+            finally
+            {
+                form.Close();
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+    }
+}
