@@ -91,20 +91,6 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             return UpdateControlSpecial(ctrl, aliasColumn);
         }
 
-        /// <summary>
-        /// Číselné prvky (Com, porty) dávají decimal, vlastnosti linky jsou int?: hodnota se převede na celé číslo.
-        /// </summary>
-        public override void BindControlsToEditRecord(DevExpress.XtraLayout.LayoutControl layoutControl, EditRecord editRecord)
-        {
-            base.BindControlsToEditRecord(layoutControl, editRecord);
-            foreach (DevExpress.XtraLayout.BaseLayoutItem layoutItem in layoutControl.Items)
-            {
-                LayoutControlEditItem item = layoutItem as LayoutControlEditItem;
-                if (item != null && item.Control.UserControl is SpinEdit && !(item.Control.UserControl is PeriodaSpinEdit) && item.Control.UserControl.DataBindings["EditValue"] != null)
-                    item.Control.UserControl.DataBindings["EditValue"].Parse += (sender, e) => { if (e.Value is decimal) e.Value = decimal.ToInt32((decimal)e.Value); };
-            }
-        }
-
         protected override string GetHistoryCaption()
         {
             return ResourceManager.ObjectRM.GetString("Agenda_HistoryCaption_KomunikacniLinka");

@@ -361,9 +361,17 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                 // Stará vazba se zahodí, aby nová na jiný záznam nepřidala druhou vazbu EditValue.
                 item.Control.UserControl.DataBindings.Clear();
                 Binding binding = new Binding("EditValue", editRecord, item.Prvek.AliasColumn, true, DataSourceUpdateMode.OnPropertyChanged);
-                // Prázdný prvek dává vlastnosti null (DBNull se do vlastnosti zapsat nedá).
+                // Prázdný prvek dává vlastnosti null (DBNull se do vlastnosti zapsat nedá); číslo (spin dává decimal) se
+                // převede na číselný typ vlastnosti, i když je nullable (int?): to Mono samo nepřevede.
                 binding.DataSourceNullValue = null;
-                binding.Parse += (sender, e) => { if (e.Value == DBNull.Value) e.Value = null; };
+                binding.Parse += (sender, e) =>
+                {
+                    Type typ = e.DesiredType == null ? null : Nullable.GetUnderlyingType(e.DesiredType);
+                    if (e.Value == DBNull.Value)
+                        e.Value = null;
+                    else if (typ != null && (typ.IsPrimitive || typ == typeof(decimal)) && e.Value is IConvertible && !(e.Value is string))
+                        e.Value = Convert.ChangeType(e.Value, typ, System.Globalization.CultureInfo.CurrentCulture);
+                };
                 item.Control.UserControl.DataBindings.Add(binding);
             }
         }
