@@ -94,7 +94,14 @@ namespace BRILAVIO.BriroVio.Client.WinForms
                 // The catch below swallows everything, because an exception escaping this handler
                 // would have nowhere left to go.
                 Exception ex = (Exception)e.ExceptionObject;
-                ExceptionHandler(null, ex);
+                // An error of another thread (the list's loading thread, whose Invoke brings back the window's
+                // errors) is shown by the window's thread: a dialog made on the failing thread is left without
+                // its drawing when that thread ends.
+                Form form = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+                if (form != null && form.InvokeRequired)
+                    form.Invoke(new Action<GlobalWin.frmMain, Exception>(ExceptionHandler), null, ex);
+                else
+                    ExceptionHandler(null, ex);
             }
             catch
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -61,6 +62,43 @@ namespace BriroVio.Tests
                 form.Close();
                 Thread.CurrentThread.CurrentCulture = culture;
             }
+        }
+
+        // An error reaching the list's loading thread (its Invoke brings back the window's errors) is shown by the
+        // window's thread: a dialog made on the failing thread lost its drawing when that thread ended.
+        [Fact]
+        public void AnErrorOfAnotherThreadIsShownByTheWindowsThread()
+        {
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(AccessCalendarTests).Assembly.Location),
+                "../../../../042_BRILAVIOBriroVioClientWinForms/bin/Debug/BRILAVIO.BriroVio.Client.WinForms.exe");
+            MethodInfo handler = Assembly.LoadFrom(exe).GetType("BRILAVIO.BriroVio.Client.WinForms.Program")
+                .GetMethod("CurrentDomain_UnhandledException", BindingFlags.NonPublic | BindingFlags.Static);
+            Form form = new Form();
+            form.Show();
+            bool? dialogOfWindowsThread = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "frmDialogErrorMessageBox");
+                if (dialog == null)
+                    return;
+                dialogOfWindowsThread = !dialog.InvokeRequired;
+                if (dialog.InvokeRequired)
+                    dialog.Invoke(new Action(dialog.Close));
+                else
+                    dialog.Close();
+            };
+            timer.Start();
+            Thread loading = new Thread(() => handler.Invoke(null, new object[] { null, new UnhandledExceptionEventArgs(new InvalidOperationException("chyba"), false) }));
+            loading.Start();
+            while (loading.IsAlive)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            timer.Stop();
+            form.Close();
+            Assert.True(dialogOfWindowsThread);
         }
     }
 }
