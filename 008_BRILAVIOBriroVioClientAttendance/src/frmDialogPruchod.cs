@@ -112,10 +112,9 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 // March plus 07:45 gives 2 March 07:45.
                 dt = dt.Add(timeCas.Time.TimeOfDay);
 
-                // The direction byte and the component type come from the selected combo item and
-                // the chosen pay component; an empty component selection makes these casts fail
-                // before any record is set.
-                Attendance.Pruchod p = new Attendance.Pruchod(Guid.NewGuid(), idOsoby, transferMzdovaSlozka.EditValue.IdRecord, DateTime.Now, dt, (byte)((ImageComboBoxItem)cmbSmer.SelectedItem).Value, false, false, false, true, true, chckIgnorovatLimity.Checked, chckIgnorovatZarovnani.Checked, (short)((Attendance.MzdovaSlozka)(object)transferMzdovaSlozka.EditValue).Typ, 0, null, txtPoznamka.Text, null, AppManager.ObjectAM.IdUser, null, 0);
+                // The direction byte comes from the selected combo item; the component and its type
+                // from the chosen pay component, both null when none is chosen.
+                Attendance.Pruchod p = new Attendance.Pruchod(Guid.NewGuid(), idOsoby, transferMzdovaSlozka.EditValue?.IdRecord, DateTime.Now, dt, (byte)((ImageComboBoxItem)cmbSmer.SelectedItem).Value, false, false, false, true, true, chckIgnorovatLimity.Checked, chckIgnorovatZarovnani.Checked, (short?)((Attendance.MzdovaSlozka)(object)transferMzdovaSlozka.EditValue)?.Typ, 0, null, txtPoznamka.Text, null, AppManager.ObjectAM.IdUser, null, 0);
                 p.MzdovaSlozka = (Attendance.MzdovaSlozka)(object)transferMzdovaSlozka.EditValue;
                 // This is an extra client call on every confirmed OK to store the current user's
                 // name on the record.

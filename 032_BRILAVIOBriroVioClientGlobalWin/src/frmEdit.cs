@@ -1257,6 +1257,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                         DevExpress.XtraEditors.XtraMessageBox.Show(ResourceManager.ObjectRM.GetString("Echo_ExecRecord_ErrorLicence"),
                             ResourceManager.ObjectRM.GetString("ApplicationName"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         break;
+                    case ExecRecordResult.Error:
+                        DevExpress.XtraEditors.XtraMessageBox.Show(ResourceManager.ObjectRM.GetString("Echo_ExecRecord_Error"),
+                            ResourceManager.ObjectRM.GetString("ApplicationName"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                        break;
                     // Every known result is handled above, so any other value throws.
                     default:
                         // chyba by se nemela stat nikdy (global chybuje!!!)
