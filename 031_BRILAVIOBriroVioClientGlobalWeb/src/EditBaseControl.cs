@@ -989,6 +989,11 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
                             WebMessageBox.Show(WebResourceManager.GetString("Echo_ExecRecord_ErrorLicence"));
                             break;
                         }
+                    case ExecRecordResult.Error:
+                        {
+                            WebMessageBox.Show(WebResourceManager.GetString("Echo_ExecRecord_Error"));
+                            break;
+                        }
 
                     // Any result without a branch here throws, so a new ExecRecordResult value
                     // needs a case added before it can reach this method.
