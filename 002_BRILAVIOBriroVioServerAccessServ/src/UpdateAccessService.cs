@@ -129,10 +129,10 @@ WITH RECURSIVE v (ID_Vlastnik, ID_Zdroj, Inherited) AS (
 		LEFT JOIN Osoba o ON o.ID_Osoba = v.ID_Zdroj LEFT JOIN Vozidlo vo ON vo.ID_Vozidlo = v.ID_Zdroj LEFT JOIN OrganizacniStruktura s ON s.ID_OrganizacniStruktura = v.ID_Zdroj
 	WHERE COALESCE(o.ID_OrganizacniStruktura, vo.ID_OrganizacniStruktura, s.ID_NadStruktura) IS NOT NULL)
 SELECT v.ID_Vlastnik, p.Typ, p.ID_Objekt, p.ID_Oblast, COALESCE(CONCAT(o.Prijmeni, ' ', o.Jmeno), vo.SPZ, ob.Nazev, '') AS NazevObjekt, COALESCE(h.Nazev, ss.Nazev, '') AS NazevOblast,
-	COALESCE(ob.StructNodeCode, '') AS StructNodeCodeObjekt, COALESCE(h.StructNodeCode, '') AS StructNodeCodeOblast, COALESCE(ob.ImageIndex, 0) AS ImageIndexObjekt, COALESCE(h.ImageIndex, 0) AS ImageIndexOblast,
+	CAST(p.ID_Objekt AS CHAR(100)) AS StructNodeCodeObjekt, COALESCE(h.StructNodeCode, '') AS StructNodeCodeOblast, 0 AS ImageIndexObjekt, COALESCE(h.ImageIndex, 0) AS ImageIndexOblast,
 	p.StavObjekt, p.StavOblast, p.TypObjekt, p.TypOblast, p.TypObjektPodmineni, v.Inherited
 FROM v JOIN PruchodPravo p ON p.ID_Vlastnik = v.ID_Zdroj
-	LEFT JOIN Osoba o ON o.ID_Osoba = p.ID_Objekt LEFT JOIN Vozidlo vo ON vo.ID_Vozidlo = p.ID_Objekt LEFT JOIN HwStrukturaStrom ob ON ob.ID_HwStruktura = p.ID_Objekt
+	LEFT JOIN Osoba o ON o.ID_Osoba = p.ID_Objekt LEFT JOIN Vozidlo vo ON vo.ID_Vozidlo = p.ID_Objekt LEFT JOIN OrganizacniStruktura ob ON ob.ID_OrganizacniStruktura = p.ID_Objekt
 	LEFT JOIN HwStrukturaStrom h ON h.ID_HwStruktura = p.ID_Oblast LEFT JOIN SkupinaSnimacu ss ON ss.ID_SkupinaSnimacu = p.ID_Oblast" },
             new[] { "ZonaPristup", "CREATE TABLE ZonaPristup (ID_Zona CHAR(36) NOT NULL, ID_HwStruktura CHAR(36) NOT NULL, Vstup BOOLEAN NOT NULL, Vystup BOOLEAN NOT NULL, PRIMARY KEY (ID_Zona, ID_HwStruktura))" },
             new[] { "PristupovyKalendarPolozka", "CREATE TABLE PristupovyKalendarPolozka (ID_PristupovyKalendar CHAR(36) NOT NULL, Datum datetime NOT NULL, Typ int NOT NULL, Popis varchar(1000) NULL, Kod int NULL, INDEX IX_PristupovyKalendarPolozka (ID_PristupovyKalendar))" },
