@@ -334,7 +334,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
       PruchodPravoTypObjekt typObjekt = (PruchodPravoTypObjekt)((ImageComboBoxItem)cbeTypObjekt.SelectedItem).Value;
 
       foreach (var item in this.ResultDataObjekt)
-        item.Option = this.GetPodmineniObjekt(item.IdRecord, item.StructNodeCode, typObjekt);
+        item.Option = Koren(item.IdParent, this.GetPodmineniObjekt(item.IdRecord, item.StructNodeCode, typObjekt));
     }
 
     private void RefreshDataObjekt(PruchodPravoHwStrukturaItem itemOblast)
@@ -345,7 +345,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
       PruchodPravoTypObjekt typObjekt = (PruchodPravoTypObjekt)((ImageComboBoxItem)cbeTypObjekt.SelectedItem).Value;
 
       foreach (var item in this.ResultDataObjekt)
-        item.Option = this.GetPodmineniObjekt(itemOblast, item, typObjekt);
+        item.Option = Koren(item.IdParent, this.GetPodmineniObjekt(itemOblast, item, typObjekt));
     }
 
     private void RefreshDataOblast()
@@ -356,7 +356,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
       PruchodPravoTypObjekt typObjekt = (PruchodPravoTypObjekt)((ImageComboBoxItem)cbeTypObjekt.SelectedItem).Value;
 
       foreach (var item in this.ResultDataOblast)
-        item.Option = this.GetPodmineniOblast(item.IdRecord, item.StructNodeCode, typObjekt);
+        item.Option = Koren(item.IdParent, this.GetPodmineniOblast(item.IdRecord, item.StructNodeCode, typObjekt));
     }
 
     private void RefreshDataOblast(PruchodPravoOrganizacniStrukturaItem itemObjekt)
@@ -367,7 +367,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
       PruchodPravoTypObjekt typObjekt = (PruchodPravoTypObjekt)((ImageComboBoxItem)cbeTypObjekt.SelectedItem).Value;
 
       foreach (var item in this.ResultDataOblast)
-        item.Option = this.GetPodmineniOblast(itemObjekt, item, typObjekt);
+        item.Option = Koren(item.IdParent, this.GetPodmineniOblast(itemObjekt, item, typObjekt));
     }
 
     /// <summary>
@@ -483,6 +483,14 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
           return item.StavOblast;
 
       return 2;
+    }
+
+    /// <summary>
+    /// Kořen stromu nemá nadřízený uzel, od něhož by stav převzal: odvozený stav (2, 3) ukáže jako vlastní (0, 1).
+    /// </summary>
+    private static int Koren(Guid? idParent, int stav)
+    {
+      return idParent == null && stav > 1 ? stav - 2 : stav;
     }
 
     /// <summary>
