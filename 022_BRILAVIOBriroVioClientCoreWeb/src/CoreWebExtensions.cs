@@ -148,6 +148,8 @@ namespace BRILAVIO.BriroVio.Client.CoreWeb
                 dataView = (new RoleService()).GetAgendaPravo((Role)ParentRecord);
             if (ParentRecord is Uzivatel)
                 dataView = (new UzivatelService()).GetAgendaPravo((Uzivatel)ParentRecord);
+            // Nově načtená práva uživatele ještě nemají práva zděděná z jeho rolí.
+            AgendaPravoInheritToHandle = ParentRecord is Uzivatel;
             return dataView;
         }
     }
@@ -162,6 +164,26 @@ namespace BRILAVIO.BriroVio.Client.CoreWeb
         }
 
         #region Methods
+
+        /// <summary>
+        /// Zděděná práva dostane ovládací prvek okna práv po každém načtení práv uživatele; role
+        /// uživatele, dokud je balík nemá, načte balík rolí záznamu (sRole) pro přihlášeného uživatele idUser.
+        /// </summary>
+        public void AgendaPravoInherit(Controls.AgendaPravoShowCtrl ctrlShow, Guid idUser)
+        {
+            AgendaPravoDataPack pack = (AgendaPravoDataPack)DataPack;
+            if (!pack.AgendaPravoInheritToHandle || pack.Data == null) return;
+
+            if (pack.DataRole == null)
+            {
+                RoleDataPack role = new RoleDataPack() { ParentRecord = pack.ParentRecord };
+                role.ReLoadData(idUser);
+                pack.DataRole = role.Data;
+            }
+
+            ctrlShow.SetPravoAgendaInherit(LoadAgendaPravoForInherit((List<Role>)pack.DataRole));
+            pack.AgendaPravoInheritToHandle = false;
+        }
 
         private List<AgendaPravoItem> LoadAgendaPravoForInherit(List<Role> role)
         {

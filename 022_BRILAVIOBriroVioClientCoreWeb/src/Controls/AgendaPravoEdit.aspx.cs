@@ -261,7 +261,21 @@ namespace BRILAVIO.BriroVio.Client.CoreWeb.Controls
             // ctrlShow is still null on the first call from Page_Load, because SetControls creates
             // it afterwards and then assigns apItems itself.
             if (this.ctrlShow != null)
-            ctrlShow.DataSource = apItems;
+            {
+                ctrlShow.DataSource = apItems;
+                AgendaPravoInherit();
+            }
+        }
+
+        /// <summary>
+        /// Práva zděděná z rolí uživatele doplní do zobrazených práv klient balíku práv.
+        /// </summary>
+        private void AgendaPravoInherit()
+        {
+            AgendaPravoDataPackWeb client = (AgendaPravoDataPackWeb)WebModuleRegister.ObjectRegister.GetEmbeddedDataPackClient(PrvekAlias);
+            client.DataPack = DataPack;
+            client.Page = Page;
+            client.AgendaPravoInherit(ctrlShow, UserID);
         }
 
         private void SetControls()
@@ -273,6 +287,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWeb.Controls
 
             phGrid.Controls.Add(ctrlShow);
             ctrlShow.DataSource = apItems;
+            AgendaPravoInherit();
         }
 
  

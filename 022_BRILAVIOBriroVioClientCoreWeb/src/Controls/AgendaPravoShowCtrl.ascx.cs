@@ -231,6 +231,42 @@ namespace BRILAVIO.BriroVio.Client.CoreWeb.Controls
         }
         #endregion
 
+        #region Public Method
+        /// <summary>
+        /// Práva zděděná z rolí uživatele: prvky dostanou zděděnou viditelnost a editovatelnost,
+        /// práva zděděnou volbu; stavy agend a skupin se pak přepočtou.
+        /// </summary>
+        public void SetPravoAgendaInherit(List<AgendaPravoItem> dataForInherit)
+        {
+            foreach (AgendaPravoItem prvek in dataForInherit)
+            {
+                List<AgendaPravoItem> items = DataSource.Where(item => item.IdAgenda == prvek.IdAgenda
+                    && ((prvek.IsPrvek && item.IsPrvek && item.IdPrvek == prvek.IdPrvek)
+                     || (prvek.IsPravo && item.IsPravo && item.IdPravoTyp == prvek.IdPravoTyp))).ToList();
+                if (items.Count != 1)
+                {
+                    continue;
+                }
+                AgendaPravoItem findItem = items[0];
+                if (prvek.IsPrvek)
+                {
+                    findItem.VisibleInherit = prvek.VisibleDirect;
+                    findItem.EditableInherit = prvek.EditableDirect;
+                }
+                else
+                {
+                    findItem.OptionInherit = prvek.OptionDirect;
+                }
+            }
+
+            foreach (AgendaPravoItem agenda in DataSource.Where(item => item.IsAgenda).ToList())
+            {
+                SetResultStateAgenda((int)agenda.IdAgenda);
+            }
+            SetResultStateSkupina();
+        }
+        #endregion
+
         #region Private Method
 
         /// <summary>
