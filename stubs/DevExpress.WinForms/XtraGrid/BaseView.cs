@@ -560,9 +560,10 @@ namespace DevExpress.XtraGrid.Views.Base
             if (value == null || value is DBNull) return string.Empty;
             string format = column == null ? null : column.DisplayFormat.FormatString;
             if (!string.IsNullOrEmpty(format) && format.Contains("{0")) return string.Format(CultureInfo.CurrentCulture, format, value);
-            // An image standing alone (centred glyph) shows its item's value: the stand-in's images are blank placeholders.
+            // An image standing alone (centred glyph from an image list) shows its item's value: the stand-in's images are
+            // blank placeholders. With no image list there is no glyph, so the item's text is shown.
             RepositoryItemImageComboBox combo = column == null ? null : column.ColumnEdit as RepositoryItemImageComboBox;
-            if (combo != null && combo.GlyphAlignment == HorzAlignment.Center && combo.Items.GetItem(value) != null) return Convert.ToString(value, CultureInfo.CurrentCulture);
+            if (combo != null && combo.SmallImages != null && combo.GlyphAlignment == HorzAlignment.Center && combo.Items.GetItem(value) != null) return Convert.ToString(value, CultureInfo.CurrentCulture);
             // A cell with its own editor shows that editor's text (e.g. a combo item's description).
             if (column != null && column.ColumnEdit != null) return column.ColumnEdit.GetDisplayText(string.IsNullOrEmpty(format) ? null : column.DisplayFormat, value);
             if (column != null && !string.IsNullOrEmpty(format) && column.DisplayFormat.FormatType == FormatType.None && value is IFormattable)
