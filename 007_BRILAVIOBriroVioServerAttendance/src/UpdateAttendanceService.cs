@@ -167,7 +167,7 @@ SELECT s.ID_SpocitaneHodnoty, s.CasZmeny, s.ID_Osoba, s.ID_SeznamIntervalu, s.ID
                 Zalozit(objekt[0], objekt[1]);
             }
             // strom agend: sloupce tabulky agendy (odkaz ID_X pod vlastností záznamu, kterou čte klient), CasZmeny a datove balicky agendy
-            Dictionary<string, string> odkazy = new Dictionary<string, string> { { "Svatek|ID_MistniKalendar", "DpMistniKalendar" }, { "SablonaKalendare|ID_MistniKalendar", "DpMistniKalendar" },
+            Dictionary<string, string> odkazy = new Dictionary<string, string> { { "Svatek|ID_MistniKalendar", "DpMistniKalendar*" }, { "SablonaKalendare|ID_MistniKalendar", "DpMistniKalendar*" },
                 { "Smena|ID_TypSmeny", "DPTypSmeny" }, { "PlanovanaSmena|ID_TypSmeny", "DPTypSmeny" }, { "PolozkaSablony|ID_TypSmeny", "DpTypSmeny" },
                 { "PolozkaSablony|ID_SablonaKalendare", "DpSablonaKalendare" }, { "PlanovanaSmena|ID_SablonaKalendare", "DpSablonaKalendare" }, { "PlanovanaSmena|ID_PolozkaSablony", "DpPolozkaSablony" },
                 { "PolozkaSablony|ID_MzdovaSlozka", "DpMzdovaSlozka" }, { "PlanovanaSmena|ID_MzdovaSlozka", "DpMzdovaSlozka" }, { "MzdovaSlozka|ID_NadrazenaSlozka", "DpNadrazenaSlozka" } };

@@ -51,6 +51,13 @@ namespace BriroVio.Tests
                 fixture.Worker.LinkItems());
         }
 
+        [ServerBaseTests.DbFact]
+        public void AHolidayAndACalendarTemplateRequireTheirLocalCalendar()
+        {
+            // both services read the local calendar's id, so a record without one fails there
+            Assert.Equal(new[] { "A51|DpMistniKalendar", "A52|DpMistniKalendar" }, fixture.Worker.RequiredLinks());
+        }
+
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_attendance27", "AttendanceIssue27Tests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AttendanceService") { }
@@ -184,6 +191,11 @@ CisloUctu, KodBanky, VariabilniSymbol, SpecifickySymbol, Ulice, Obec, PSC, Cislo
                 result.Add(string.Join(",", dochazka.GetSablonyKalendare(nactena).Select(s => s.SablonaKalendare.Nazev)));
                 result.Add(string.Join(",", dochazka.GetModelPracovniDoby(nactena).Select(m => m.Model.Nazev)));
                 return result.ToArray();
+            }
+
+            public string[] RequiredLinks()
+            {
+                return Read("SELECT KeyField FROM AgendaStrom WHERE IsPrvek = 1 AND RequireSystem = 1 AND IdAgenda IN (51, 52) AND ColumnAlias <> 'Nazev' ORDER BY KeyField").ToArray();
             }
 
             public string[] LinkItems()
