@@ -17,6 +17,39 @@ namespace BRILAVIO.BriroVio.Server.AccessService
 
         public List<MessengerDefiniceUdalostItem> GetDefiniceUdalosti(Guid idMessenger, Guid idUzivatel)
         {
+            List<MessengerDefiniceUdalostItem> udalosti = CistUdalosti(idMessenger);
+            return udalosti.Count > 0 ? udalosti : GetUdalostiHlaseni();
+        }
+
+        /// <summary>
+        /// Strom událostí definice bez uložených událostí: hlášení (uzel) a jejich položky (listy), nic nevybráno.
+        /// </summary>
+        private List<MessengerDefiniceUdalostItem> GetUdalostiHlaseni()
+        {
+            List<MessengerDefiniceUdalostItem> list = new List<MessengerDefiniceUdalostItem>();
+            Dictionary<Guid, MessengerDefiniceUdalostItem> hlaseni = new Dictionary<Guid, MessengerDefiniceUdalostItem>();
+            dataAccess.ExecuteReader(dataAccess.CreateCommandText(@"SELECT h.ID_Hlaseni, h.Nazev, p.Klavesa, p.Popis FROM Hlaseni h
+LEFT JOIN HlaseniPolozka p ON p.ID_Hlaseni = h.ID_Hlaseni ORDER BY h.Nazev, h.ID_Hlaseni, p.Klavesa"),
+                delegate(RowDataReader r)
+                {
+                    Guid idHlaseni = r.Get<Guid>("ID_Hlaseni");
+                    MessengerDefiniceUdalostItem uzel;
+                    if (!hlaseni.TryGetValue(idHlaseni, out uzel))
+                    {
+                        uzel = new MessengerDefiniceUdalostItem(Guid.NewGuid(), null, r.Get<string>("Nazev"), MessengerDefiniceUdalostTyp.Hlaseni, null, null, (hlaseni.Count + 1).ToString("000"), false, false);
+                        hlaseni.Add(idHlaseni, uzel);
+                        list.Add(uzel);
+                    }
+                    int? klavesa = r.Get<int?>("Klavesa");
+                    if (klavesa.HasValue)
+                        list.Add(new MessengerDefiniceUdalostItem(Guid.NewGuid(), uzel.IdRecord, r.Get<string>("Popis") ?? klavesa.ToString(), MessengerDefiniceUdalostTyp.HlaseniPolozka, null, null,
+                            uzel.NodeCode + "." + klavesa.Value.ToString("000"), true, false));
+                });
+            return list;
+        }
+
+        private List<MessengerDefiniceUdalostItem> CistUdalosti(Guid idMessenger)
+        {
             return Cist(idMessenger, "SELECT d.ID_Polozka, d.ID_Parent, d.Nazev, d.Typ, d.Kod, d.Oblast, d.NodeCode, d.IsList, d.OptionValue FROM MessengerDefiniceUdalost d WHERE d.ID_Messenger = @id",
                 r => new MessengerDefiniceUdalostItem(r.Get<Guid>("ID_Polozka"), r.Get<Guid?>("ID_Parent"), r.Get<string>("Nazev"), (MessengerDefiniceUdalostTyp)r.Get<int>("Typ"),
                     r.Get<int?>("Kod"), (MessengerDefiniceUdalostOblast?)r.Get<int?>("Oblast"), r.Get<string>("NodeCode"), r.Get<bool>("IsList"), r.Get<bool?>("OptionValue")));

@@ -209,8 +209,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
                 // Children are set before parents so the parent state is computed from children
                 // that already carry the new value.
-                SetUdalostChilds((MessengerDefiniceUdalostItem)sender);
-                SetUdalostParents((MessengerDefiniceUdalostItem)sender);
+                SetUdalostChilds((MessengerDefiniceUdalostItem)e.Propertydata);
+                SetUdalostParents((MessengerDefiniceUdalostItem)e.Propertydata);
                 trlUdalost.EndUpdate();
 
                 bGroupEdit = false;
