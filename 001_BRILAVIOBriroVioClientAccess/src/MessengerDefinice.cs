@@ -271,8 +271,12 @@ namespace BRILAVIO.BriroVio.Client.Access
                 {
                     // read from the server on first use (the parts of a definition are loaded only when a page needs them)
                     logickeVazbyVstupu = new MessengerClient().GetDefiniceLogickeVazbyVstupu(idMessenger, Guid.Empty);
-                    foreach (MessengerDefiniceLogickeVazbyVstupuItem item in logickeVazbyVstupu)
-                        item.ChangedData += new BaseObjectPropertyChangeEvent(LogickeVazbyVstupuItem_ChangedData);
+                }
+                // the page adds empty rows to fill in: their changes are forwarded too (once per item)
+                foreach (MessengerDefiniceLogickeVazbyVstupuItem item in logickeVazbyVstupu)
+                {
+                    item.ChangedData -= new BaseObjectPropertyChangeEvent(LogickeVazbyVstupuItem_ChangedData);
+                    item.ChangedData += new BaseObjectPropertyChangeEvent(LogickeVazbyVstupuItem_ChangedData);
                 }
 
                 return logickeVazbyVstupu;

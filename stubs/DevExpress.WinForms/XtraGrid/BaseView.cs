@@ -8,6 +8,7 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using DevExpress.Data;
@@ -694,14 +695,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public void CloseEditor() { PostEditor(); cellEditor = null; if (Table != null) Table.EndEdit(); }
 
         /// <summary>
-        /// A click on an editable cell whose image combo cycles on a click: its editor opens with the cell's value
-        /// (ShowingEditor may cancel, ShownEditor may change its items), moves to the next item and closes; the value
-        /// is posted to the row (at once where the editor's change handler posts it, else on closing).
+        /// A click on an editable image combo cell: its editor opens with the cell's value (ShowingEditor may cancel,
+        /// ShownEditor may change its items); one that cycles on a click moves to the next item and closes, another drops
+        /// its list down over the cell; the value is posted to the row (at once where the editor's change handler posts
+        /// it, else on closing).
         /// </summary>
         internal void CellClicked(int rowHandle, GridColumn column)
         {
             RepositoryItemImageComboBox combo = column.ColumnEdit as RepositoryItemImageComboBox;
-            if (combo == null || !combo.CycleOnSingleClick || !OptionsBehavior.Editable || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly) return;
+            if (combo == null || !OptionsBehavior.Editable || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly) return;
             FocusedRowHandle = rowHandle;
             FocusedColumn = column;
             if (focusedRowHandle != rowHandle || !RaiseShowingEditor()) return;
@@ -709,6 +711,17 @@ namespace DevExpress.XtraGrid.Views.Base
             editor.ShowValue(GetRowCellValue(rowHandle, column));
             cellEditor = editor;
             RaiseShownEditor();
+            if (!combo.CycleOnSingleClick)
+            {
+                // A drop-down combo opens its list over the cell; the chosen item is posted when the list closes.
+                DataGridViewColumn dc = Table == null ? null : Table.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
+                if (dc == null) { cellEditor = null; editor.Dispose(); return; }
+                editor.Bounds = Table.GetCellDisplayRectangle(dc.Index, rowHandle, false);
+                Table.Controls.Add(editor);
+                editor.Closed += (s, e) => { if (cellEditor == editor) CloseEditor(); editor.BeginInvoke((Action)editor.Dispose); };
+                editor.ShowPopup();
+                return;
+            }
             editor.SelectNextItem();
             CloseEditor();
         }
