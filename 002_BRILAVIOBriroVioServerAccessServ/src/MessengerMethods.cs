@@ -51,8 +51,9 @@ LEFT JOIN HlaseniPolozka p ON p.ID_Hlaseni = h.ID_Hlaseni ORDER BY h.Nazev, h.ID
         private List<MessengerDefiniceUdalostItem> CistUdalosti(Guid idMessenger)
         {
             return Cist(idMessenger, "SELECT d.ID_Polozka, d.ID_Parent, d.Nazev, d.Typ, d.Kod, d.Oblast, d.NodeCode, d.IsList, d.OptionValue FROM MessengerDefiniceUdalost d WHERE d.ID_Messenger = @id",
+                // the item's area is stored for every type but given only for an event (the other types derive theirs)
                 r => new MessengerDefiniceUdalostItem(r.Get<Guid>("ID_Polozka"), r.Get<Guid?>("ID_Parent"), r.Get<string>("Nazev"), (MessengerDefiniceUdalostTyp)r.Get<int>("Typ"),
-                    r.Get<int?>("Kod"), (MessengerDefiniceUdalostOblast?)r.Get<int?>("Oblast"), r.Get<string>("NodeCode"), r.Get<bool>("IsList"), r.Get<bool?>("OptionValue")));
+                    r.Get<int?>("Kod"), r.Get<int>("Typ") == (int)MessengerDefiniceUdalostTyp.Udalost ? (MessengerDefiniceUdalostOblast?)r.Get<int?>("Oblast") : null, r.Get<string>("NodeCode"), r.Get<bool>("IsList"), r.Get<bool?>("OptionValue")));
         }
 
         public List<MessengerDefiniceLogickeVazbyVstupuItem> GetDefiniceLogickeVazbyVstupu(Guid idMessenger, Guid idUzivatel)
