@@ -196,7 +196,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
 				list = recordClient.GetList(first, threadId, (int)Agenda.KodAgenda, ColumnsForLoad, Condition, recordId, ((BasePage)this.Page).UserID, null, out count);
 			else
 				list = recordClient.GetList(first, threadId, (int)Agenda.KodAgenda, ColumnsForLoad, Condition, ((BasePage)this.Page).UserID, null, out count);
-			
+			if (list != null)
+				list.ForEach(record => record.Caption = record.GetDescription());
 			return list;
 		}
 

@@ -810,6 +810,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
       {
         ret = recordClient.GetList(first, threadId, (int)Agenda.KodAgenda, ColumnsForLoad, condition, AppManager.ObjectAM.IdUser, Agenda.AgendaInfo, out count);
       }
+      if (ret != null)
+        ret.ForEach(record => record.Caption = record.GetDescription());
       return ret;
     }
 
