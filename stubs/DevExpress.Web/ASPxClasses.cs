@@ -1,6 +1,9 @@
 // Stand-in for the DevExpress ASP.NET control library (not served by any registry), written from the
 // calling code: the base of the web controls, on System.Web.UI.WebControls.
 using System;
+using System.IO;
+using System.Reflection;
+using System.Text;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -30,10 +33,23 @@ namespace DevExpress.Web.ASPxClasses
 	public delegate void ASPxClientLayoutHandler(object sender, ASPxClientLayoutArgs e);
 
 	/// <summary>
-	/// Client-side event handlers (JavaScript); kept for the markup, the stand-in has no client objects.
+	/// Client-side event handlers (JavaScript function expressions), run by the control's client object.
 	/// </summary>
 	public class ClientSideEvents
 	{
+		/// <summary>The handlers that are set, as a script object: {Init:function(s,e){...},...}.</summary>
+		internal string ToScript()
+		{
+			StringBuilder script = new StringBuilder("{");
+			foreach (PropertyInfo property in GetType().GetProperties())
+			{
+				string handler = (string)property.GetValue(this, null);
+				if (!string.IsNullOrWhiteSpace(handler))
+					script.Append(script.Length > 1 ? "," : "").Append(property.Name).Append(':').Append(handler);
+			}
+			return script.Append('}').ToString();
+		}
+
 		public string Init { get; set; }
 		public string Click { get; set; }
 		public string ItemClick { get; set; }
@@ -118,6 +134,9 @@ namespace DevExpress.Web.ASPxClasses
 		private readonly ClientSideEvents clientSideEvents = new ClientSideEvents();
 		private readonly Border border = new Border(), borderTop = new Border(), borderBottom = new Border();
 
+		private static string clientScript;
+		private bool hasClientObject;
+
 		public ASPxWebControl() : base(HtmlTextWriterTag.Div) { }
 		protected ASPxWebControl(HtmlTextWriterTag tag) : base(tag) { }
 
@@ -155,9 +174,36 @@ namespace DevExpress.Web.ASPxClasses
 			return EncodeHtml ? HttpUtility.HtmlEncode(text) : text;
 		}
 
+		/// <summary>
+		/// A control with a ClientInstanceName or client events gets its client object (ASPxClientControl.js),
+		/// created at the end of the form; its Init runs when the page is loaded.
+		/// </summary>
+		protected override void OnPreRender(EventArgs e)
+		{
+			base.OnPreRender(e);
+			string events = ClientSideEvents.ToScript();
+			hasClientObject = Page != null && (!string.IsNullOrEmpty(ClientInstanceName) || events.Length > 2);
+			if (!hasClientObject)
+				return;
+			RegisterUtilsScript(Page);
+			// the client objects post back through __doPostBack
+			Page.ClientScript.GetPostBackEventReference(this, "");
+			Page.ClientScript.RegisterStartupScript(typeof(ASPxWebControl), UniqueID, string.Format(
+				"<script type=\"text/javascript\">new ASPxClientControl('{0}','{1}','{2}',{3});</script>\n",
+				ClientID, UniqueID, ClientInstanceName, events), false);
+		}
+
+		/// <summary>The id of the element that the client object takes (also for a control with no ID).</summary>
+		protected void AddClientId(HtmlTextWriter writer)
+		{
+			if (ID == null && hasClientObject)
+				writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID);
+		}
+
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{
 			base.AddAttributesToRender(writer);
+			AddClientId(writer);
 			if (!ClientVisible)
 				writer.AddStyleAttribute(HtmlTextWriterStyle.Display, "none");
 			if (!string.IsNullOrEmpty(Cursor))
@@ -180,9 +226,13 @@ namespace DevExpress.Web.ASPxClasses
 			HttpContext.Current.ApplicationInstance.CompleteRequest();
 		}
 
-		/// <summary>The stand-in needs no client script library.</summary>
+		/// <summary>Registers the client script of the controls (ASPxClientControl.js) once per page.</summary>
 		public static void RegisterUtilsScript(Page page)
 		{
+			if (clientScript == null)
+				using (StreamReader reader = new StreamReader(typeof(ASPxWebControl).Assembly.GetManifestResourceStream("ASPxClientControl.js")))
+					clientScript = reader.ReadToEnd();
+			page.ClientScript.RegisterClientScriptBlock(typeof(ASPxWebControl), "ASPxClientControl", clientScript, true);
 		}
 	}
 

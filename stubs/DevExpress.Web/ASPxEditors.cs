@@ -320,7 +320,7 @@ namespace DevExpress.Web.ASPxEditors
 
 	public delegate void ButtonEditClickEventHandler(object source, ButtonEditClickEventArgs e);
 
-	/// <summary>A text editor with buttons; a pressed button posts back and raises ButtonClick.</summary>
+	/// <summary>A text editor with buttons; a pressed button posts back and raises ButtonClick (one with only a client ButtonClick runs that).</summary>
 	public class ASPxButtonEdit : ASPxTextBox
 	{
 		private readonly List<EditButton> buttons = new List<EditButton>();
@@ -359,7 +359,8 @@ namespace DevExpress.Web.ASPxEditors
 			{
 				if (buttons[i].Position != position)
 					continue;
-				writer.AddAttribute(HtmlTextWriterAttribute.Type, "submit");
+				// a button that only runs its client ButtonClick (no server handler) does not post back
+				writer.AddAttribute(HtmlTextWriterAttribute.Type, ButtonClick != null || AutoPostBack || string.IsNullOrEmpty(ClientSideEvents.ButtonClick) ? "submit" : "button");
 				writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID + "$B" + i);
 				writer.AddAttribute(HtmlTextWriterAttribute.Value, buttons[i].Text ?? "...");
 				if (!string.IsNullOrEmpty(buttons[i].ToolTip))

@@ -1,7 +1,7 @@
 // Stand-in for the DevExpress ASP.NET control library (not served by any registry), written from the
-// calling code: a hidden field that keeps named values across post-backs in view state and, like the client
-// side that the page scripts set (hdnX.Set('value', ...)), in the form: text and Guid values go back in the
-// hidden input "{UniqueID}" (name=value&...) and the posted ones win, also where the view state was not kept.
+// calling code: a hidden field that keeps named values across post-backs in view state and in the form: text
+// and Guid values go back in the hidden input "{UniqueID}" (name=value&...), which its client object reads and
+// sets (hdnX.Get, hdnX.Set('value', ...)), and the posted ones win, also where the view state was not kept.
 using System;
 using System.Text;
 using System.Web;
@@ -60,6 +60,7 @@ namespace DevExpress.Web.ASPxHiddenField
 			}
 			writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
 			writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+			writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID);
 			writer.AddAttribute(HtmlTextWriterAttribute.Value, values.ToString());
 			writer.RenderBeginTag(HtmlTextWriterTag.Input);
 			writer.RenderEndTag();

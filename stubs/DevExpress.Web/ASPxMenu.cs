@@ -226,6 +226,9 @@ namespace DevExpress.Web.ASPxMenu
 		{
 			if (!string.IsNullOrEmpty(item.ToolTip))
 				writer.AddAttribute(HtmlTextWriterAttribute.Title, item.ToolTip);
+			// the client object finds the item by its name (GetItemByName, e.item.name of ItemClick)
+			if (!string.IsNullOrEmpty(item.Name))
+				writer.AddAttribute("data-name", item.Name);
 			if (item.Enabled && IsEnabled)
 			{
 				string href = !string.IsNullOrEmpty(item.NavigateUrl) ? ResolveClientUrl(item.NavigateUrl)

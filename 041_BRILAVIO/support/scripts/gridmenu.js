@@ -1,0 +1,45 @@
+// The menus of the lists (MenuGridItemClick, PrePostBackValidGridMenu) and of the edit page (PrePostBackValid,
+// ConfirmDeleteMenu); e.item.name is the clicked item's name, e.processOnServer whether it posts back.
+
+// A delete asks first: with no row selected it says so (errSelect), else it asks the question.
+function MenuGridItemClick(s, e, question, errSelect, kodAgenda) {
+	if (e.item.name != 'MI_DELETE')
+		return;
+	var prefix = s.uniqueId.substring(0, s.uniqueId.lastIndexOf('$') + 1);
+	var boxes = document.querySelectorAll('input[name^="' + prefix + '"][name$="$S"]'), selected = 0;
+	for (var i = 0; i < boxes.length; i++)
+		if (boxes[i].checked)
+			selected++;
+	if (boxes.length > 0 && selected == 0) {
+		alert(errSelect);
+		e.processOnServer = false;
+	} else if (!confirm(question)) {
+		e.processOnServer = false;
+	}
+}
+
+// A report of the print menu (an item MIP_<report>) opens its print page, whose address the page keeps in
+// hdnUniversal under the item's name.
+function PrePostBackValidGridMenu(s, e) {
+	if (e.item.name.indexOf('MIP_') != 0 || !e.processOnServer)
+		return;
+	e.processOnServer = false;
+	PopupWindowOpen(hdnUniversal.Get(e.item.name), e.item.name, 1000, 700, false);
+}
+
+// The edit page's save items (Uložit, Uložit a nový, Uložit a zavřít) put their name under SAVEOPT in hdnEdit
+// and click the hidden save button, which posts the editors through their validators.
+function PrePostBackValid(s, e) {
+	var name = e.item.name;
+	if (name != 'MI_SAVE' && name != 'MI_SAVENEW' && name != 'MI_SAVECLOSE')
+		return;
+	e.processOnServer = false;
+	hdnEdit.Set('SAVEOPT', name);
+	btnSave.DoClick();
+}
+
+// The edit page's delete asks first.
+function ConfirmDeleteMenu(s, e, question) {
+	if (e.item.name == 'MI_DELETE' && e.processOnServer && !confirm(question))
+		e.processOnServer = false;
+}

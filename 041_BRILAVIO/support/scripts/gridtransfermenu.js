@@ -1,0 +1,1 @@
+// The menu of a list picker (TransferAgenda.aspx): its items run the list menus' functions (gridmenu.js).

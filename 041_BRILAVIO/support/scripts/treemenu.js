@@ -1,0 +1,5 @@
+// The menu of a tree list agenda: a delete of the focused node asks first.
+function MenuGridItemClick(s, e, question, errSelect, kodAgenda) {
+	if (e.item.name == 'MI_DELETE' && !confirm(question))
+		e.processOnServer = false;
+}
