@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
@@ -77,6 +78,10 @@ FROM NavigatorPolozka p WHERE p.ID_Uzivatel = @idUser ORDER BY p.Poradi");
                     reader.Get<int?>("ImageIndex"), reader.Get<bool>("Expand"), reader.Get<int>("Poradi"), null, null, NavigatorItemType.Custom, false));
             });
             UserConfig config = new CommonService(dataAccess).GetUserConfig(idUser);
+            // naposledy otevřené: jen NavigatorAgendaLastCount nejnovějších
+            List<NavigatorItem> naposledy = items.FindAll(item => item.Type == NavigatorItemType.Last);
+            naposledy.Sort((a, b) => Nullable.Compare(b.ChangeTime, a.ChangeTime));
+            naposledy.Skip((config ?? new UserConfig()).NavigatorAgendaLastCount).ToList().ForEach(item => items.Remove(item));
             return new Navigator(groups, items, config == null ? null : config.NavigLayout);
         }
 
