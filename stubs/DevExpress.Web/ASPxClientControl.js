@@ -141,6 +141,24 @@ ASPxClientControl.prototype = {
 	GetSelectedRowCount: function () {
 		return this.element.querySelectorAll('input[name="' + this.uniqueId + '$S"]:checked').length;
 	},
+	SelectAllRowsOnPage: function (selected) {
+		var boxes = this.element.querySelectorAll('input[name="' + this.uniqueId + '$S"]');
+		for (var i = 0; i < boxes.length; i++)
+			boxes[i].checked = selected;
+		this.Raise('SelectionChanged', {});
+	},
+	// the selected rows' fields ('IdRecord;Caption'), from the values that each selection box carries
+	GetSelectedFieldValues: function (fieldNames, onValues) {
+		var boxes = this.element.querySelectorAll('input[name="' + this.uniqueId + '$S"]:checked'), names = fieldNames.split(';'), rows = [];
+		for (var i = 0; i < boxes.length; i++) {
+			var fields = new URLSearchParams(boxes[i].getAttribute('data-fields') || ''), row = [];
+			for (var j = 0; j < names.length; j++)
+				row.push(fields.get(names[j]));
+			rows.push(names.length == 1 ? row[0] : row);
+		}
+		onValues(rows);
+	},
+	GetSelectedNodeValues: function (fieldNames, onValues) { this.GetSelectedFieldValues(fieldNames, onValues); },
 	PerformCallback: function (argument) { this.SendPostBack('CB|' + argument); },
 	AddNewRow: function () { this.SendPostBack('NEW|'); }
 };

@@ -707,7 +707,7 @@ namespace DevExpress.Web.ASPxGridView
 				if (dataColumn == null)
 				{
 					if (((GridViewCommandColumn)column).ShowSelectCheckbox)
-						CellWriter.Input(writer, settingsBehavior.AllowMultiSelection ? "checkbox" : "radio", UniqueID + "$S", key, SelectedKeys.Contains(key));
+						CellWriter.Input(writer, settingsBehavior.AllowMultiSelection ? "checkbox" : "radio", UniqueID + "$S", key, SelectedKeys.Contains(key), GetRow(visibleIndex));
 					GridViewCommandColumn command = (GridViewCommandColumn)column;
 					if (CanEdit && command.EditButton.Visible)
 						writer.Write(command.EditButton.Html(this, command.ButtonType, "EDIT|" + visibleIndex));

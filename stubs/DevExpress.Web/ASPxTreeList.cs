@@ -509,8 +509,9 @@ namespace DevExpress.Web.ASPxTreeList
 					if (level == node.Level && node.HasChildren)
 						indent.Controls.Add(new HyperLink { Text = node.Expanded ? "&minus;" : "+", NavigateUrl = Page == null ? "" : Page.ClientScript.GetPostBackClientHyperlink(this, "EXP|" + node.Key) });
 					if (level == node.Level && settingsSelection.Enabled)
-						indent.Controls.Add(new LiteralControl(string.Format("<input type=\"checkbox\" name=\"{0}$S\" value=\"{1}\"{2} />",
-							UniqueID, System.Web.HttpUtility.HtmlAttributeEncode(node.Key), node.Selected ? " checked=\"checked\"" : "")));
+						indent.Controls.Add(new LiteralControl(string.Format("<input type=\"checkbox\" name=\"{0}$S\" value=\"{1}\"{2} data-fields=\"{3}\" />",
+							UniqueID, System.Web.HttpUtility.HtmlAttributeEncode(node.Key), node.Selected ? " checked=\"checked\"" : "",
+							System.Web.HttpUtility.HtmlAttributeEncode(CellWriter.ItemFields(node.DataItem)))));
 					row.Cells.Add(indent);
 				}
 				bool editing = node.Key == EditingNodeKey;

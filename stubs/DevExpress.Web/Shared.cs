@@ -264,8 +264,10 @@ namespace DevExpress.Web.ASPxGridView
 			writer.RenderBeginTag(tag);
 		}
 
-		public static void Input(HtmlTextWriter writer, string type, string name, string value, bool isChecked)
+		public static void Input(HtmlTextWriter writer, string type, string name, string value, bool isChecked, object item = null)
 		{
+			if (item != null)
+				writer.AddAttribute("data-fields", ItemFields(item));
 			writer.AddAttribute(HtmlTextWriterAttribute.Type, type);
 			writer.AddAttribute(HtmlTextWriterAttribute.Name, name);
 			writer.AddAttribute(HtmlTextWriterAttribute.Value, value ?? "");
@@ -281,6 +283,24 @@ namespace DevExpress.Web.ASPxGridView
 			writer.RenderBeginTag(HtmlTextWriterTag.A);
 			writer.WriteEncodedText(text);
 			writer.RenderEndTag();
+		}
+
+		/// <summary>
+		/// The data item's values (its simple properties or entries) as name=value&amp;..., which a selection box
+		/// carries for the client's GetSelectedFieldValues and GetSelectedNodeValues.
+		/// </summary>
+		public static string ItemFields(object item)
+		{
+			NameValueCollection fields = HttpUtility.ParseQueryString("");
+			IDictionary dictionary = item as IDictionary;
+			if (dictionary != null)
+				foreach (DictionaryEntry entry in dictionary)
+					fields[Convert.ToString(entry.Key)] = Data.DataFields.Key(entry.Value);
+			else if (item != null)
+				foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(item))
+					if (property.PropertyType.IsPrimitive || property.PropertyType == typeof(string) || property.PropertyType == typeof(Guid))
+						fields[property.Name] = Data.DataFields.Key(property.GetValue(item));
+			return fields.ToString();
 		}
 
 		public static string Text(string text, bool encode)
