@@ -5,7 +5,10 @@ using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
+using BRILAVIO.BriroVio.Client.Access;
+using BRILAVIO.BriroVio.Client.GlobalWeb;
 using Xunit;
+using WinResources = BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BriroVio.Tests
 {
@@ -60,6 +63,18 @@ namespace BriroVio.Tests
             }
             Assert.True(stated[Designers[0][0]].Count > 600 && stated[Designers[1][0]].Count > 400);
             Assert.True(wrong.Count == 0, wrong.Count + " keys hold another text:\n" + string.Join("\n", wrong.Take(20)));
+        }
+        [Fact]
+        public void ValuesMessagesAndCommandsSayWhatTheyName()
+        {
+            // a line's type as the Windows list (by the member's number) and the web list (by its name) look it up
+            Assert.Equal("Zařízení na Ethernetu", WinResources.ObjectRM.GetString("Access_KomunikacniLinkaTyp_Item" + (int)KomunikacniLinkaTyp.ZarizeniNaETH));
+            Assert.Equal("Sériová linka", WebResourceManager.GetString("Access_KomunikacniLinkaTyp_" + KomunikacniLinkaTyp.PortCOM));
+            // a save refused for a taken internal number, formatted as the identifiers' agenda does
+            IdentifikatorExecRecordTroubles troubles = new IdentifikatorExecRecordTroubles("42");
+            Assert.Equal("Identifikátor s interním číslem 42 již existuje.", string.Format(WinResources.ObjectRM.GetString(troubles.GetErrorDetail()), troubles.InvalidInterniCislo));
+            Assert.Equal("Opravdu chcete provést plnou aktualizaci vybraných adresových bodů?", WinResources.ObjectRM.GetString("Access_Monitor_PlnaAktDialogQuestion"));
+            Assert.Equal("Středa", WinResources.ObjectRM.GetString("Attendance_DayOfWeekControl_Wenesday"));
         }
     }
 }
