@@ -154,6 +154,10 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 
         private void CinnostObjektControl_Load(object sender, EventArgs e) {
             LocalizeAddBarItems();
+            // The data may come before the control joins its form: the bar follows the form's record now.
+            if (this.Data != null) {
+                this.OnDataChange();
+            }
         }
 
         private void gdvList_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e) {

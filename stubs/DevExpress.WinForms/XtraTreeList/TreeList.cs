@@ -507,6 +507,19 @@ namespace DevExpress.XtraTreeList
         }
 
         /// <summary>A column is bound to the record's field of its name, whatever its UnboundType; other columns (also a bound one whose field the record lacks) keep their values in the node.</summary>
+        /// <summary>The value a cell shows: the node's, or the one GetNodeDisplayValue gives.</summary>
+        private object NodeDisplayValue(TreeListNode node, TreeListColumn column)
+        {
+            object value = GetNodeValue(node, column, null);
+            if (GetNodeDisplayValue != null)
+            {
+                GetNodeDisplayValueEventArgs e = new GetNodeDisplayValueEventArgs(node, column, value);
+                GetNodeDisplayValue(this, e);
+                value = e.Value;
+            }
+            return value;
+        }
+
         private bool InNode(TreeListNode node, TreeListColumn column)
         {
             return column != null && (node.record == null || properties == null || properties.Find(column.FieldName, true) == null);
@@ -541,13 +554,7 @@ namespace DevExpress.XtraTreeList
         internal string GetNodeDisplayText(TreeListNode node, TreeListColumn column)
         {
             if (column == null) return string.Empty;
-            object value = GetNodeValue(node, column, null);
-            if (GetNodeDisplayValue != null)
-            {
-                GetNodeDisplayValueEventArgs e = new GetNodeDisplayValueEventArgs(node, column, value);
-                GetNodeDisplayValue(this, e);
-                value = e.Value;
-            }
+            object value = NodeDisplayValue(node, column);
             // A cell with its own editor shows that editor's text (e.g. a combo item's description).
             return column.ColumnEdit != null ? column.ColumnEdit.GetDisplayText(value) : column.Format.GetDisplayText(value);
         }
@@ -828,7 +835,7 @@ namespace DevExpress.XtraTreeList
                 if (args.Handled) continue;
                 // A handler may assign an appearance without colours: the node's own colours stay.
                 using (Brush b = new SolidBrush(appearance.BackColor.IsEmpty ? back : appearance.BackColor)) e.Graphics.FillRectangle(b, cell.Value);
-                DrawCell(e.Graphics, cell.Value, CellEdit(node, c), node.GetValue(c), args.CellText, appearance.Font, appearance.ForeColor.IsEmpty ? fore : appearance.ForeColor);
+                DrawCell(e.Graphics, cell.Value, CellEdit(node, c), NodeDisplayValue(node, c), args.CellText, appearance.Font, appearance.ForeColor.IsEmpty ? fore : appearance.ForeColor);
             }
         }
 
