@@ -433,7 +433,7 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
           dataAccess.CreateParameter(command, "Vyskyt", BaseDbType.Bool, ParameterDirection.Input, true, pruchod.Vyskyt);
           break;
         case TypSlozky.Prescas:
-          // Overtime settings share the common block with the other types, then add the start, end
+          // Overtime settings share the common block with the other types, then add the rounding, start, end
           // and before/after-shift limits in minutes.
           MzdovaSlozkaPrescas prescas = (MzdovaSlozkaPrescas)settingObject;
           dataAccess.CreateParameter(command, "Platnost", BaseDbType.Int, ParameterDirection.Input, true, prescas.Platnost);
@@ -443,6 +443,7 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
           dataAccess.CreateParameter(command, "PrenosTrvanlivost", BaseDbType.Int, ParameterDirection.Input, true, prescas.PrenosTrvanlivost);
           dataAccess.CreateParameter(command, "PrenosTyp", BaseDbType.Byte, ParameterDirection.Input, true, prescas.PrenosTyp);
           dataAccess.CreateParameter(command, "Vyskyt", BaseDbType.Bool, ParameterDirection.Input, true, prescas.Vyskyt);
+          dataAccess.CreateParameter(command, "SmenaZaokrouhleni", BaseDbType.Int, ParameterDirection.Input, true, (prescas.SmenaZaokrouhleni == null ? (int?)null : (int)prescas.SmenaZaokrouhleni.Value.TotalMinutes));
 
           dataAccess.CreateParameter(command, "Zacatek", BaseDbType.Int, ParameterDirection.Input, true, (prescas.Zacatek == null ? (int?)null : (int)prescas.Zacatek.Value.TotalMinutes));
           dataAccess.CreateParameter(command, "Konec", BaseDbType.Int, ParameterDirection.Input, true, (prescas.Konec == null ? (int?)null : (int)prescas.Konec.Value.TotalMinutes));

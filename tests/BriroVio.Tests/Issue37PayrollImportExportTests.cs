@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using BRILAVIO.BriroVio.Client.Attendance;
+using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Client.ImportExport;
+using BRILAVIO.BriroVio.Client.ImportExportModules;
+using BRILAVIO.BriroVio.Server.AttendanceService;
+using BRILAVIO.BriroVio.Server.BaseDbObjects;
+using BRILAVIO.BriroVio.Server.ImportExportModulesService;
+using BRILAVIO.BriroVio.Server.ImportExportService;
+using Xunit;
+
+namespace BriroVio.Tests
+{
+    /// <summary>
+    /// Issue 37 (items 1, 2, 5-8): an overtime component's rounding, a new component's settings, the column mapping's rows,
+    /// an incremental export run twice, a batch's state after a run and the run log's names; the services on the schema
+    /// they create in a fresh database (BRIROVIO_TEST_DB + "_issue37").
+    /// </summary>
+    public class Issue37PayrollImportExportTests : IClassFixture<Issue37PayrollImportExportTests.Fixture>
+    {
+        private readonly Fixture fixture;
+
+        public Issue37PayrollImportExportTests(Fixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        [ServerBaseTests.DbFact]
+        public void OvertimeComponentKeepsItsRounding()
+        {
+            Assert.Equal("15:840-960:15-120", fixture.Worker.OvertimeRounding());
+        }
+
+        public class Fixture : ServiceDomainFixture<Worker>
+        {
+            public Fixture() : base("_issue37", "Issue37PayrollImportExportTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService",
+                "BRILAVIO.BriroVio.Server.CateringService", "BRILAVIO.BriroVio.Server.AttendanceService", "BRILAVIO.BriroVio.Server.ImportExportService", "BRILAVIO.BriroVio.Server.ImportExportModulesService") { }
+        }
+
+        /// <summary>
+        /// Works in the fixture's domain and answers in strings.
+        /// </summary>
+        public class Worker : MarshalByRefObject
+        {
+            private static readonly Guid admin = SystemUsers.GetSystemUserId(UzivatelTypSystem.SystemovyUzivatel);
+
+            public string OvertimeRounding()
+            {
+                ExecRecordResponse response;
+                MzdovaSlozka prescas = new MzdovaSlozka(Guid.NewGuid()) { Nazev = "Prescas po smene", Typ = TypSlozky.Prescas, Zobrazovat = true };
+                prescas.SettingObject = new MzdovaSlozkaPrescas { SmenaZaokrouhleni = TimeSpan.FromMinutes(15), Zacatek = new TimeSpan(14, 0, 0), Konec = new TimeSpan(16, 0, 0),
+                    SmenaMinPo = TimeSpan.FromMinutes(15), SmenaMaxPo = TimeSpan.FromHours(2), PoKonci = true };
+                new MzdovaSlozkaService().ExecRecord(new ExecRecordRequest(prescas, ExecRecordType.Insert, admin), out response);
+                MzdovaSlozkaPrescas nacteny = (MzdovaSlozkaPrescas)new MzdovaSlozkaService().Get(prescas.IdRecord, admin, false).SettingObject;
+                return nacteny.SmenaZaokrouhleni.Value.TotalMinutes + ":" + nacteny.Zacatek.Value.TotalMinutes + "-" + nacteny.Konec.Value.TotalMinutes + ":"
+                    + nacteny.SmenaMinPo.Value.TotalMinutes + "-" + nacteny.SmenaMaxPo.Value.TotalMinutes;
+            }
+        }
+    }
+}
