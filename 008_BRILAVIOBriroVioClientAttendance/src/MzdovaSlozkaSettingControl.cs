@@ -263,39 +263,47 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                     case Client.Attendance.TypSlozky.Pruchod:
                         {
                             // Switching kind always discards the previous settings and starts from
-                            // an empty object of the new kind, with Hodnota cleared.
+                            // an empty object of the new kind, with Hodnota cleared; the shown panel
+                            // takes the empty object, as GetValue reads the panel.
                             this.settingHandle.SettingObject = new Client.Attendance.MzdovaSlozkaPruchod();
                             this.Hodnota = null;
+                            this.mssPruchod.EditValue = this.settingHandle.SettingObject;
+                            this.mssPruchod.Hodnota = null;
                         }
                         break;
                     case Client.Attendance.TypSlozky.Prescas:
                         {
                             this.settingHandle.SettingObject = new Client.Attendance.MzdovaSlozkaPrescas();
                             this.Hodnota = null;
+                            this.mssPrescas.EditValue = this.settingHandle.SettingObject;
                         }
                         break;
                     case Client.Attendance.TypSlozky.Smena:
                         {
                             this.settingHandle.SettingObject = new Client.Attendance.MzdovaSlozkaSmena();
                             this.Hodnota = null;
+                            this.mssSmena.EditValue = this.settingHandle.SettingObject;
                         }
                         break;
                     case Client.Attendance.TypSlozky.ZtizeneProstredi:
                         {
                             this.settingHandle.SettingObject = new Client.Attendance.MzdovaSlozkaZtizeneProstredi();
                             this.Hodnota = null;
+                            this.mssZtizeneProstredi.EditValue = this.settingHandle.SettingObject;
                         }
                         break;
                     case Client.Attendance.TypSlozky.Rucni:
                         {
                             this.settingHandle.SettingObject = new Client.Attendance.MzdovaSlozkaRucni();
                             this.Hodnota = null;
+                            this.mssRucni.EditValue = this.settingHandle.SettingObject;
                         }
                         break;
                     case Client.Attendance.TypSlozky.Souctova:
                         {
                             this.settingHandle.SettingObject = new Client.Attendance.MzdovaSlozkaSouctova();
                             this.Hodnota = null;
+                            this.mssSouctova.EditValue = this.settingHandle.SettingObject;
                         }
                         break;
                 }

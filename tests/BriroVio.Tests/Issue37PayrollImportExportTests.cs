@@ -36,6 +36,24 @@ namespace BriroVio.Tests
             Assert.Equal("15:840-960:15-120", fixture.Worker.OvertimeRounding());
         }
 
+        [Fact]
+        public void NewComponentOfAKindShowsAndGivesAnEmptySettingNotThePreviousOne()
+        {
+            var control = new BRILAVIO.BriroVio.Client.AttendanceWin.MzdovaSlozkaSettingControl();
+            control.EditValue = new MzdovaSlozkaSettingHolder
+            {
+                TypSlozky = TypSlozky.Souctova,
+                SettingObject = new MzdovaSlozkaSouctova { Platnost = 31, PovolitPrenos = true, PrenosTrvanlivost = 3, CasZaokrouhleni = TimeSpan.FromMinutes(15), CasMax = TimeSpan.FromMinutes(1200) }
+            };
+            // nová složka: nastavení průchodu, pak volba typu Součtová
+            control.EditValue = new MzdovaSlozkaSettingHolder();
+            var combo = (BRILAVIO.Controls.DevExpr.XtraEditors.ImageComboBoxEdit)typeof(BRILAVIO.BriroVio.Client.AttendanceWin.MzdovaSlozkaSettingControl)
+                .GetField("cmbTypSlozky", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+            combo.SelectedItem = combo.Properties.Items.GetItem((int)TypSlozky.Souctova);
+            var souctova = (MzdovaSlozkaSouctova)((MzdovaSlozkaSettingHolder)control.EditValue).SettingObject;
+            Assert.Equal(new object[] { null, null, null }, new object[] { souctova.PrenosTrvanlivost, souctova.CasZaokrouhleni, souctova.CasMax });
+        }
+
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_issue37", "Issue37PayrollImportExportTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService",
