@@ -624,7 +624,7 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
                 {
                     // převede se na základní 23 znakový typ de facto DATETIME nebo DATETIME2
                     whereConstraint = String.Format("CasZmeny>='{0:o}'", lastDate.Value);
-                    whereConstraint = whereConstraint.Remove(whereConstraint.Length - 5);
+                    whereConstraint = whereConstraint.Remove(whereConstraint.Length - 5, 4);
                 }
             }
 

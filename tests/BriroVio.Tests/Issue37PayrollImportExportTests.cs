@@ -36,6 +36,12 @@ namespace BriroVio.Tests
             Assert.Equal("15:840-960:15-120", fixture.Worker.OvertimeRounding());
         }
 
+        [ServerBaseTests.DbFact]
+        public void IncrementalExportRunTwiceExportsOnlyWhatChangedSinceTheFirstRun()
+        {
+            Assert.Equal(new[] { "run", "Bufet|Jídelna|NAZEV", "run", "Jídelna 2|NAZEV", "E:2:0:,E:1:0:" }, fixture.Worker.IncrementalExportTwice());
+        }
+
         [Fact]
         public void NewComponentOfAKindShowsAndGivesAnEmptySettingNotThePreviousOne()
         {
@@ -77,6 +83,39 @@ namespace BriroVio.Tests
                 MzdovaSlozkaPrescas nacteny = (MzdovaSlozkaPrescas)new MzdovaSlozkaService().Get(prescas.IdRecord, admin, false).SettingObject;
                 return nacteny.SmenaZaokrouhleni.Value.TotalMinutes + ":" + nacteny.Zacatek.Value.TotalMinutes + "-" + nacteny.Konec.Value.TotalMinutes + ":"
                     + nacteny.SmenaMinPo.Value.TotalMinutes + "-" + nacteny.SmenaMaxPo.Value.TotalMinutes;
+            }
+
+            private static void Sql(string sql)
+            {
+                BaseDataAccess.DataAccess.ExecuteNonQuery(sql);
+            }
+
+            private static string Run(ImpExpDavka davka)
+            {
+                return new ImpExpModuleService().RunDavka(new ImpExpDavkaService().Get(davka.IdRecord, admin, false), admin) == null ? "not run" : "run";
+            }
+
+            public string[] IncrementalExportTwice()
+            {
+                string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+                Directory.CreateDirectory(dir);
+                Sql("INSERT INTO Vydejna (ID_Vydejna, Kod, Nazev, Stav, Poznamka, ID_Zmenil, CasZmeny) VALUES (UUID(), 'V1', 'Jídelna', 1, '', '" + admin + "', NOW(3) - INTERVAL 1 DAY),"
+                    + " (UUID(), 'V2', 'Bufet', 1, '', '" + admin + "', NOW(3) - INTERVAL 1 DAY)");
+                ImpExpDefinice export = ImportExportTests.Worker.Definice(Path.Combine(dir, "vydejny.txt"), false, true, ImportExportTests.Worker.Sloupec("Nazev", "NAZEV", 0, Zarovnani.Nalevo, ' '));
+                ExecRecordResponse response;
+                new ImpExpDefiniceService().ExecRecord(new ExecRecordRequest(export, ExecRecordType.Insert, admin), out response);
+                ImpExpDavka davka = new ImpExpDavka(Guid.NewGuid()) { Nazev = "Přírůstky", Poznamka = "", SpousteniDen = 127 };
+                davka.AddEmbeddedDataPack(new ImpExpDavkaDefiniceDataPack { Data = new List<DavkaDefiniceItem> { new DavkaDefiniceItem(export, 'E', true, 0) } });
+                new ImpExpDavkaService().ExecRecord(new ExecRecordRequest(davka, ExecRecordType.Insert, admin), out response);
+
+                List<string> result = new List<string> { Run(davka), string.Join("|", File.ReadAllLines(export.Cesta).Select(s => s.TrimEnd('|')).OrderBy(s => s)) };
+                Sql("UPDATE Vydejna SET Nazev = 'Jídelna 2', CasZmeny = NOW(3) WHERE Kod = 'V1'");
+                result.Add(Run(davka));
+                result.Add(string.Join("|", File.ReadAllLines(export.Cesta).Select(s => s.TrimEnd('|')).OrderBy(s => s)));
+                result.Add(string.Join(",", new ImpExpLogService().GetRecords(null).Where(l => l.DpImpExpDefiniceDavky != null && l.DpImpExpDefiniceDavky.IdRecord == export.IdRecord)
+                    .OrderBy(l => l.PocetZaznamu == 2 ? 0 : 1).Select(l => "E:" + l.PocetZaznamu + ":" + l.PocetChyby + ":" + l.CelkovaChyba)));
+                Directory.Delete(dir, true);
+                return result.ToArray();
             }
         }
     }
