@@ -70,6 +70,12 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 
         /// <summary>Záznam agendy řádku balíku.</summary>
         protected virtual EditRecord ZaznamRadku(object radek) { return (EditRecord)radek; }
+
+        /// <summary>Klíč textu hlášení, že vybraný záznam už připojen je (null: přeskočí se mlčky).</summary>
+        protected virtual string HlaseniJizPripojen { get { return null; } }
+
+        /// <summary>Klíč textu otázky před odebráním řádku (null: odebere se bez otázky).</summary>
+        protected virtual string OtazkaOdebrat { get { return null; } }
         #endregion
 
         private IList Radky { get { return (IList)Data; } }
@@ -91,16 +97,20 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         private void ListForm_OnRecordTransfer(object sender, RecordTransferEventArgs e)
         {
             List<Guid> ids = new List<Guid>();
+            bool pripojen = false;
             foreach (ListRecord record in e.Records)
             {
                 bool found = ids.Contains(record.IdRecord);
                 foreach (object radek in Radky)
                 {
-                    found |= ZaznamRadku(radek).IdRecord == record.IdRecord;
+                    if (ZaznamRadku(radek).IdRecord == record.IdRecord)
+                        found = pripojen = true;
                 }
                 if (!found)
                     ids.Add(record.IdRecord);
             }
+            if (pripojen && HlaseniJizPripojen != null)
+                DevExpress.XtraEditors.XtraMessageBox.Show(ResourceManager.ObjectRM.GetString(HlaseniJizPripojen), ResourceManager.ObjectRM.GetString("ApplicationName"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             if (ids.Count == 0)
                 return;
 
@@ -121,6 +131,9 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         {
             object radek = gridView.GetFocusedRow();
             if (radek == null)
+                return;
+            if (OtazkaOdebrat != null && DevExpress.XtraEditors.XtraMessageBox.Show(ResourceManager.ObjectRM.GetString(OtazkaOdebrat), ResourceManager.ObjectRM.GetString("ApplicationName"),
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 return;
             Radky.Remove(radek);
             bindingSource.ResetBindings(false);
@@ -319,5 +332,60 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                     { "DPTypSmeny.Nazev", "AgendaItemPrvek_PlanovanaSmena_DPTypSmeny" } };
             }
         }
+    }
+
+    /// <summary>
+    /// Směny modelu pracovní doby (balík DpModelSmena).
+    /// </summary>
+    public class ModelSmenaControl : ZaznamyAgendyControl
+    {
+        protected override string GetPrvekAlias() { return "DpModelSmena"; }
+        protected override string AgendaRodice { get { return "ModelPracovniDoby"; } }
+        protected override KodAgenda AgendaZaznamu { get { return KodAgenda.Smena; } }
+        protected override Dictionary<string, string> Sloupce { get { return new Dictionary<string, string> { { "Smena.Nazev", "AgendaItemPrvek_Smena_Nazev" } }; } }
+        protected override string OtazkaOdebrat { get { return "Attendance_ModelSmenaOdebratQuestion"; } }
+        protected override object NovyRadek(EditRecord record) { return new ModelSmena { Smena = (Smena)record }; }
+        protected override EditRecord ZaznamRadku(object radek) { return ((ModelSmena)radek).Smena; }
+    }
+
+    /// <summary>
+    /// Mzdové složky modelu pracovní doby (balík DpModelMzdovaSlozka).
+    /// </summary>
+    public class ModelMzdovaSlozkaControl : ZaznamyAgendyControl
+    {
+        protected override string GetPrvekAlias() { return "DpModelMzdovaSlozka"; }
+        protected override string AgendaRodice { get { return "ModelPracovniDoby"; } }
+        protected override KodAgenda AgendaZaznamu { get { return KodAgenda.MzdovaSlozka; } }
+        protected override Dictionary<string, string> Sloupce { get { return new Dictionary<string, string> { { "MzdovaSlozka.Nazev", "AgendaItemPrvek_MzdovaSlozka_Nazev" } }; } }
+        protected override string HlaseniJizPripojen { get { return "Attendance_ModelMzdovaSozka_AlreadyAdded"; } }
+        protected override string OtazkaOdebrat { get { return "Attendance_ModelMzdovaSlozkaOdebratQuestion"; } }
+        protected override object NovyRadek(EditRecord record) { return new DataPropojeniMzdovaSlozka { MzdovaSlozka = (MzdovaSlozka)record }; }
+        protected override EditRecord ZaznamRadku(object radek) { return ((DataPropojeniMzdovaSlozka)radek).MzdovaSlozka; }
+    }
+
+    /// <summary>
+    /// Mzdové složky směny (balík DpSmenaMzdovaSlozka).
+    /// </summary>
+    public class SmenaMzdovaSlozkaControl : ZaznamyAgendyControl
+    {
+        protected override string GetPrvekAlias() { return "DpSmenaMzdovaSlozka"; }
+        protected override string AgendaRodice { get { return "Smena"; } }
+        protected override KodAgenda AgendaZaznamu { get { return KodAgenda.MzdovaSlozka; } }
+        protected override Dictionary<string, string> Sloupce { get { return new Dictionary<string, string> { { "MzdovaSlozka.Nazev", "AgendaItemPrvek_MzdovaSlozka_Nazev" } }; } }
+        protected override object NovyRadek(EditRecord record) { return new DataPropojeniMzdovaSlozka { MzdovaSlozka = (MzdovaSlozka)record }; }
+        protected override EditRecord ZaznamRadku(object radek) { return ((DataPropojeniMzdovaSlozka)radek).MzdovaSlozka; }
+    }
+
+    /// <summary>
+    /// Modely pracovní doby, ve kterých je směna (balík DpModelPracovniDoby).
+    /// </summary>
+    public class SmenaModelControl : ZaznamyAgendyControl
+    {
+        protected override string GetPrvekAlias() { return "DpModelPracovniDoby"; }
+        protected override string AgendaRodice { get { return "Smena"; } }
+        protected override KodAgenda AgendaZaznamu { get { return KodAgenda.ModelPracovniDoby; } }
+        protected override Dictionary<string, string> Sloupce { get { return new Dictionary<string, string> { { "Model.Nazev", "AgendaItemPrvek_ModelPracovniDoby_Nazev" } }; } }
+        protected override object NovyRadek(EditRecord record) { return new SmenaModel { Model = (ModelPracovniDoby)record }; }
+        protected override EditRecord ZaznamRadku(object radek) { return ((SmenaModel)radek).Model; }
     }
 }
