@@ -1,7 +1,7 @@
 <%@ Control Language="C#" LinePragmas="false" Inherits="BRILAVIO.BriroVio.Client.BaseWeb.Controls.CinnostObjektDPCtrl" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxEditors" TagPrefix="dxe" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxPopupControl" TagPrefix="dxpc" %>
-<dxpc:ASPxPopupControl ID="popupStornoPromt" runat="server" ClientInstanceName="popupStornoPromt" Modal="true">
+<dxpc:ASPxPopupControl ID="popupStornoPromt" runat="server" Modal="true">
 <dxpc:PopupControlContentControl ID="pccStorno" runat="server">
 <dxe:ASPxLabel ID="lblPromt" runat="server" />
 <dxe:ASPxTextBox ID="txtPromt" runat="server" />

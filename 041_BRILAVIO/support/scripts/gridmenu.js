@@ -1,9 +1,10 @@
 // The menus of the lists (MenuGridItemClick, PrePostBackValidGridMenu) and of the edit page (PrePostBackValid,
 // ConfirmDeleteMenu); e.item.name is the clicked item's name, e.processOnServer whether it posts back.
 
-// A delete asks first: with no row selected it says so (errSelect), else it asks the question.
+// A delete (a list's, a tab's removal) asks first: with no row selected it says so (errSelect), else it asks
+// the question.
 function MenuGridItemClick(s, e, question, errSelect, kodAgenda) {
-	if (e.item.name != 'MI_DELETE')
+	if (e.item.name != 'MI_DELETE' && e.item.name != 'MI_REMOVE')
 		return;
 	var prefix = s.uniqueId.substring(0, s.uniqueId.lastIndexOf('$') + 1);
 	var boxes = document.querySelectorAll('input[name^="' + prefix + '"][name$="$S"]'), selected = 0;
@@ -41,5 +42,24 @@ function PrePostBackValid(s, e) {
 // The edit page's delete asks first.
 function ConfirmDeleteMenu(s, e, question) {
 	if (e.item.name == 'MI_DELETE' && e.processOnServer && !confirm(question))
+		e.processOnServer = false;
+}
+
+// An activity's storno (the edit page's item MI_STORNO) asks first, then for the reason, which its prompt's
+// button posts.
+function ObjektCinnostStorno(e, question) {
+	e.processOnServer = false;
+	if (confirm(question))
+		popupStornoPromt.Show();
+}
+
+// A person's identifiers tab: removing an identifier and reporting it lost ask first.
+function ObjektIdentifikatorOdebrat(e, question) {
+	if (!confirm(question))
+		e.processOnServer = false;
+}
+
+function ObjektIdentifikatorZtracen(e, question) {
+	if (!confirm(question))
 		e.processOnServer = false;
 }
