@@ -74,8 +74,15 @@ ASPxClientControl.prototype = {
 		return input ? input.value : item ? item.value : null;
 	},
 	SetValue: function (value) { this.GetInputElement().value = value == null ? '' : value; },
-	GetText: function () { return this.GetInputElement().value; },
-	SetText: function (text) { this.SetValue(text); },
+	// an editor's text is its input's, a label's its element's
+	GetText: function () { var input = this.GetInputElement(); return input ? input.value : this.element.textContent; },
+	SetText: function (text) {
+		var input = this.GetInputElement();
+		if (input)
+			input.value = text == null ? '' : text;
+		else
+			this.element.textContent = text == null ? '' : text;
+	},
 	// list editors: a select (combo box, list box) or radio buttons
 	Item: function (option, index) { return option ? { index: index, value: option.value, text: option.text } : null; },
 	GetItemCount: function () { return this.GetInputElement().options.length; },

@@ -73,9 +73,9 @@ namespace BriroVio.Tests
             string[] files = { "main.js", "controls.js", "gridmenu.js", "treemenu.js", "gridtransfermenu.js", "treetransfermenu.js" };
             string all = string.Concat(files.Select(file => File.ReadAllText(Path.Combine(folder, file))));
             string[] called = { "PopupWindowOpen", "PopupWindowRefreshParent", "HardCloseChildren", "UserDetail", "SystemLogout", "NavigExpCol",
-                "setMaxLength", "MenuGridItemClick", "PrePostBackValidGridMenu", "PrePostBackValid", "ConfirmDeleteMenu",
+                "setMaxLength", "getElementsByAttribute", "MenuGridItemClick", "PrePostBackValidGridMenu", "PrePostBackValid", "ConfirmDeleteMenu",
                 "ObjektCinnostStorno", "ObjektIdentifikatorOdebrat", "ObjektIdentifikatorZtracen" };
-            Assert.Empty(called.Where(name => !all.Contains("function " + name + "(")));
+            Assert.Empty(called.Where(name => !all.Contains("function " + name + "(") && !all.Contains("." + name + " = function (")));
             Assert.Contains("var windows", all);
         }
     }

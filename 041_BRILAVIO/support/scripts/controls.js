@@ -6,3 +6,9 @@ function setMaxLength(input, max) {
 		input.maxLength = max;
 	return true;
 }
+
+// The elements under root (of the given tag, any when null) whose attribute name has the given value, in document
+// order (the access modes' week grid finds its quarter-hour cells by MOD="MOD").
+document.getElementsByAttribute = function (name, value, root, tag) {
+	return (root || document).querySelectorAll((tag || '*') + '[' + name + '="' + value + '"]');
+};
