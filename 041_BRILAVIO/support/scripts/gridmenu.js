@@ -22,7 +22,7 @@ function MenuGridItemClick(s, e, question, errSelect, kodAgenda) {
 // A report of the print menu (an item MIP_<report>) opens its print page, whose address the page keeps in
 // hdnUniversal under the item's name.
 function PrePostBackValidGridMenu(s, e) {
-	if (e.item.name.indexOf('MIP_') != 0 || !e.processOnServer)
+	if (e.item.name.indexOf('MIP_') != 0 || !e.processOnServer || !hdnUniversal.Contains(e.item.name))
 		return;
 	e.processOnServer = false;
 	PopupWindowOpen(hdnUniversal.Get(e.item.name), e.item.name, 1000, 700, false);
