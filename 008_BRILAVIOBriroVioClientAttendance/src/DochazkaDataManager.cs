@@ -67,16 +67,12 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             if (this.period == period && this.idOsoby == idOsoby && !allwaysRefresh)
                 return false;
 
-            // The name is stored before the unsaved-changes prompt so that the prompt shows the
-            // new employee's name rather than the name of the employee whose data is being
-            // discarded.
-            this.sNameOsoba = sNameOsoba;
-
-            // The prompt must run before idOsoby, period and GetData change. Otherwise the save
+            // The prompt must run before the name, idOsoby, period and GetData change. Otherwise the save
             // would write a freshly loaded list instead of the edited one. Its result is ignored,
             // so switching always goes ahead.
             if (IsPruchodyChanged)
                 EnableCloseWindow();
+            this.sNameOsoba = sNameOsoba;
             this.idOsoby = idOsoby;
             this.period = period;
             this.periodSelectedType = periodSelectedType;

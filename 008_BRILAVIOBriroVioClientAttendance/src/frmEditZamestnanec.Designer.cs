@@ -294,7 +294,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             {
                 this.DochazkaDataManager.SetObdobi(
                     this.EditRecord.IdRecord,
-                    "",
+                    this.EditRecord.GetDescription(),
                     e.DatePeriod,
                     e.TypObdobi,
                     false);
@@ -312,7 +312,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             {
                 this.DochazkaDataManager.SetObdobi(
                     this.EditRecord.IdRecord,
-                    "",
+                    this.EditRecord.GetDescription(),
                     this.rpgDefiniceObdobi.GetObdobi(),
                     this.rpgDefiniceObdobi.GetObdobiSelectedType(),
                     false);

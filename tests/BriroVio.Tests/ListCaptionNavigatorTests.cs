@@ -1,14 +1,25 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting;
+using System.Windows.Forms;
+using BRILAVIO.BriroVio.Client.Attendance;
+using BRILAVIO.BriroVio.Client.AttendanceWin;
+using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Client.GlobalWin;
+using BRILAVIO.BriroVio.Server.AppServer;
+using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.GlobalService;
 using Xunit;
 
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issues 33 and 37: the navigator's recently opened agendas cut to the user's setting (services on a fresh
-    /// database BRIROVIO_TEST_DB + "_h2lists").
+    /// Issues 33 and 37: a loaded list record's caption, the passages' save question naming the edited person, and
+    /// the navigator's recently opened agendas cut to the user's setting (services on a fresh database
+    /// BRIROVIO_TEST_DB + "_h2lists").
     /// </summary>
     public class ListCaptionNavigatorTests : IClassFixture<ListCaptionNavigatorTests.Fixture>
     {
@@ -17,6 +28,18 @@ namespace BriroVio.Tests
         public ListCaptionNavigatorTests(Fixture fixture)
         {
             this.fixture = fixture;
+        }
+
+        [ServerBaseTests.DbFact]
+        public void EachRecordOfTheEmployeeListIsCaptionedWithItsPersonsName()
+        {
+            Assert.Equal("Novák Jan,Svoboda Petr", fixture.Worker.EmployeeCaptions());
+        }
+
+        [ServerBaseTests.DbFact]
+        public void OnSwitchingEmployeeThePassagesQuestionNamesTheEmployeeWhosePassagesWereChanged()
+        {
+            Assert.Equal("Průchody osoby Novák Jan byly změněny. Uložit změny?", fixture.Worker.SwitchQuestion());
         }
 
         [ServerBaseTests.DbFact]
@@ -29,13 +52,86 @@ namespace BriroVio.Tests
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_h2lists", "ListCaptionNavigatorTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
-                "BRILAVIO.BriroVio.Server.BaseService") { }
+                "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AttendanceService") { }
         }
 
         /// <summary>Works in the fixture's domain; answers in strings.</summary>
         public class Worker : MarshalByRefObject
         {
             private static readonly Guid admin = new Guid("00000000-0000-0000-0000-000000000001");
+            private static readonly Guid novak = Guid.NewGuid(), svoboda = Guid.NewGuid();
+            private static string mask;
+
+            /// <summary>The application server in this domain, the clients pointed at it, and two persons.</summary>
+            private static void Start()
+            {
+                if (mask != null)
+                    return;
+                AppServerKernel kernel = new AppServerKernel();
+                kernel.Start(0);
+                mask = "tcp://127.0.0.1:" + kernel.Port + "/{0}";
+                foreach (Type client in new[] { typeof(UzivatelClient), typeof(CommonClient), typeof(RecordClient), typeof(NavigatorClient), typeof(ConfigManagerClient),
+                    typeof(FormManagerClient), typeof(UzivatelskySloupecClient), typeof(ZamestnanecClient), typeof(AttendanceCommonClient) })
+                    RemotingConfiguration.RegisterWellKnownClientType(client, string.Format(mask, client.Name.Substring(0, client.Name.Length - "Client".Length)));
+                AppManager.ObjectAM.IdUser = admin;
+                foreach (KeyValuePair<Guid, string[]> osoba in new Dictionary<Guid, string[]> { { novak, new[] { "Jan", "Novák" } }, { svoboda, new[] { "Petr", "Svoboda" } } })
+                {
+                    BaseDataAccess data = BaseDataAccess.DataAccess;
+                    var command = data.CreateCommandText(@"INSERT INTO Osoba (ID_Osoba, Jmeno, Poznamka, Prijmeni, PrijmeniRodne, TitulPred, TitulZa, RodneCislo, OsobniCislo, Pohlavi, PIN,
+CisloUctu, KodBanky, VariabilniSymbol, SpecifickySymbol, Ulice, Obec, PSC, CisloPopisne, Stat, ID_Zmenil, CasZmeny) VALUES (@id, @jmeno, '', @prijmeni, '', '', '', '', '', 0, '', '', '', '', '', '', '', '', '', '', @admin, NOW(3))");
+                    data.CreateParameter(command, "id", osoba.Key);
+                    data.CreateParameter(command, "jmeno", osoba.Value[0]);
+                    data.CreateParameter(command, "prijmeni", osoba.Value[1]);
+                    data.CreateParameter(command, "admin", admin);
+                    data.ExecuteNonQuery(command);
+                }
+            }
+
+            /// <summary>The captions of the records that the employee list loads.</summary>
+            public string EmployeeCaptions()
+            {
+                Start();
+                bool cancel;
+                new frmMain("admin", out cancel);
+                AgendaZamestnanec agenda = new AgendaZamestnanec();
+                using (frmList form = agenda.GetFormList(agenda, ListFormShowState.None, (string)null))
+                {
+                    object[] args = { new RecordClient(), true, Guid.NewGuid(), 0 };
+                    List<ListRecord> records = (List<ListRecord>)typeof(frmList).GetMethod("GetData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+                    return string.Join(",", records.Select(r => r.Caption).OrderBy(c => c));
+                }
+            }
+
+            /// <summary>
+            /// The passages' question when the list moves from one employee, whose passages were changed, to another
+            /// (answered No by a timer).
+            /// </summary>
+            public string SwitchQuestion()
+            {
+                Start();
+                var period = new BRILAVIO.Controls.DevExpr.DatePeriod(new DateTime(2026, 12, 1), new DateTime(2026, 12, 31));
+                var type = BRILAVIO.Controls.DevExpr.XtraBars.Ribbon.DatePeriodSelectedType.Mesic;
+                DochazkaDataManager manager = new DochazkaDataManager();
+                manager.SetObdobi(novak, "Novák Jan", period, type, false);
+                manager.IsPruchodyChanged = true;
+                string message = null;
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += delegate
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible);
+                        if (box == null)
+                            return;
+                        FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        message = text == null ? box.Text : (string)text.GetValue(box);
+                        box.DialogResult = DialogResult.No;
+                        box.Close();
+                    };
+                    timer.Start();
+                    manager.SetObdobi(svoboda, "Svoboda Petr", period, type, false);
+                }
+                return message;
+            }
 
             /// <summary>
             /// The recently opened group's agenda items as the navigator service gives them, with the setting at 2
