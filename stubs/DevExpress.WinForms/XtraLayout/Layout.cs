@@ -110,9 +110,10 @@ namespace DevExpress.XtraLayout
     {
       if (control == null) return;
       Visible = true;
-      // the item is shown before its control joins the layout (and loads), as the control's Load expects its data
+      // the control joins the layout hidden (its bindings need its form), the item is shown, and then the control
+      // (it loads), as the control's Load expects its data
+      var o = Owner; if (o != null && control.Parent != o) { control.Visible = false; o.Controls.Add(control); }
       if (Shown != null) Shown(this, EventArgs.Empty);
-      var o = Owner; if (o != null && control.Parent != o) o.Controls.Add(control);
       Rectangle c = b;
       if (TextVisible && Text.Length > 0)
       {
