@@ -197,6 +197,10 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
             {
                 PropertyChanged(this, new PropertyChangedEventArgs("EditValue"));
             }
+            if (EditValueChanged != null)
+            {
+                EditValueChanged(this, EventArgs.Empty);
+            }
         }
 
         private void ibeTypEditor_SelectedValueChanged(object sender, EventArgs e)
@@ -375,6 +379,11 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
         #region - PropertyChanged -
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Raised with PropertyChanged; a binding of EditValue also listens for this event by its name.
+        /// </summary>
+        public event EventHandler EditValueChanged;
 
         #endregion
 

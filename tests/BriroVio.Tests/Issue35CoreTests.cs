@@ -12,7 +12,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 35 (Windows Core): the configuration tab, each
+    /// Issue 35 (Windows Core): the configuration tab, a user column's lengths and a cleared number field, each
     /// through the project's own controls as the edit form joins them. WinForms needs an X display (xvfb-run).
     /// </summary>
     public class Issue35CoreTests
@@ -58,6 +58,43 @@ namespace BriroVio.Tests
                 Assert.Equal(7m, count.Value);
                 esc.Checked = false;
                 Assert.False(config.BehaviourESC);
+            }
+        }
+
+        /// <summary>A user column's definition editor on an edit page, bound to the record by its agenda.</summary>
+        private static UzivatelskySloupecDefiniceControl DefinicePage(Form form, UzivatelskySloupec sloupec)
+        {
+            AgendaUzivatelskySloupec agenda = new AgendaUzivatelskySloupec();
+            LayoutControl layout = new LayoutControl { Dock = DockStyle.Fill };
+            form.Controls.Add(layout);
+            LayoutControlEditItem item = new LayoutControlEditItem(new AgendaPrvekItem { AliasColumn = "Definice" });
+            layout.Root.AddItem(item);
+            item.Control = agenda.GetControl("Definice", null);
+            form.Show();
+            agenda.BindControlsToEditRecord(layout, sloupec);
+            return (UzivatelskySloupecDefiniceControl)item.Control;
+        }
+
+        private static UzivatelskySloupecDefinice Definice(UzivatelskySloupec sloupec)
+        {
+            return (UzivatelskySloupecDefinice)new System.Xml.Serialization.XmlSerializer(typeof(UzivatelskySloupecDefinice)).Deserialize(new System.IO.StringReader(sloupec.Definice));
+        }
+
+        [Fact]
+        public void AUserColumnsMaxLengthTypedInItsEditorReachesTheRecordAndAClearedOneIsEmpty()
+        {
+            UzivatelskySloupec sloupec = new UzivatelskySloupec(Guid.NewGuid()) { Agenda = (int)KodAgenda.Role, NazevUzivatel = "Telefon" };
+            using (Form form = new Form())
+            {
+                SpinEdit maxLength = Find<SpinEdit>(DefinicePage(form, sloupec), "speText_MaxLength");
+                maxLength.Focus();
+                maxLength.MaskBox.Text = "20";
+                Assert.Equal(20, Definice(sloupec).TextMaxLength);
+
+                // Backspace over the number: the field is empty, the length 0 (no limit)
+                maxLength.MaskBox.Text = "";
+                Assert.Equal(0, Definice(sloupec).TextMaxLength);
+                Assert.Equal(0m, maxLength.EditValue);
             }
         }
     }

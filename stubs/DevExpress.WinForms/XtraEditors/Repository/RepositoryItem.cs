@@ -377,7 +377,8 @@ namespace DevExpress.XtraEditors.Repository
 
   public class RepositoryItemSpinEdit : RepositoryItemBaseSpinEdit
   {
-    public RepositoryItemSpinEdit() { Increment = 1; Appearance.TextOptions.HAlignment = HorzAlignment.Far; }
+    /// <summary>A cleared number is 0 unless the editor is given AllowNullInput True (DefaultBoolean's first value).</summary>
+    public RepositoryItemSpinEdit() { Increment = 1; Appearance.TextOptions.HAlignment = HorzAlignment.Far; AllowNullInput = DefaultBoolean.Default; }
     public override string EditorTypeName { get { return "SpinEdit"; } }
     public decimal MinValue { get; set; }
     public decimal MaxValue { get; set; }
