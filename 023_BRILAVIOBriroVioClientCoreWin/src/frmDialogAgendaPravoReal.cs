@@ -40,9 +40,10 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
       this.trlAgendaPravo.SelectImageList = ObjectRM.SmallImages;
 
       UzivatelClient uc = new UzivatelClient();
+      List<AgendaPravoRealItem> prava = uc.GetAgendaPravoReal(uzivatel);
       // The tree is built from KeyField and ParentField of each record, so the returned items must
-      // carry both.
-      this.trlAgendaPravo.DataSource = uc.GetAgendaPravoReal(uzivatel);
+      // carry both. It holds the groups and agendas; an agenda's rights stand in its columns.
+      this.trlAgendaPravo.DataSource = prava.FindAll(pravo => pravo.IsSkupina || pravo.IsAgenda);
 
       // Must run before the loop below, which hands this repository item to the columns.
       CreateComboPravo();
@@ -53,8 +54,24 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
         // a column added later gets the icon editor automatically.
         if (col.Name != "tlcNazev") col.ColumnEdit = this.rpsImageBoxPravo;
       }
+      SetPrava(prava);
 
 
+    }
+
+    /// <summary>
+    /// Each right of an agenda in the agenda's column named by the right's bit value (type n: 2^(n-1)):
+    /// 1 given, 0 refused; a right with no result state stays empty.
+    /// </summary>
+    private void SetPrava(List<AgendaPravoRealItem> prava)
+    {
+      foreach (AgendaPravoRealItem pravo in prava)
+      {
+        if (!pravo.IsPravo || !pravo.IdPravoTyp.HasValue || !pravo.ResultState.HasValue) continue;
+        TreeListNode node = this.trlAgendaPravo.FindNodeByKeyID(pravo.ParentField);
+        DevExpress.XtraTreeList.Columns.TreeListColumn col = this.trlAgendaPravo.Columns["Pravo" + (1 << (pravo.IdPravoTyp.Value - 1))];
+        if (node != null && col != null) node.SetValue(col, pravo.ResultState.Value ? 1 : 0);
+      }
     }
 
     private void CreateComboPravo()

@@ -1,22 +1,36 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Remoting;
 using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.Core;
 using BRILAVIO.BriroVio.Client.CoreWin;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin;
 using BRILAVIO.BriroVio.Client.GlobalWin.Controls;
+using BRILAVIO.BriroVio.Server.AppServer;
+using BRILAVIO.BriroVio.Server.CoreService;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
+using DevExpress.XtraTreeList.Nodes;
 using Xunit;
 
 namespace BriroVio.Tests
 {
     /// <summary>
     /// Issue 35 (Windows Core): the configuration tab, a user column's lengths and a cleared number field, each
-    /// through the project's own controls as the edit form joins them. WinForms needs an X display (xvfb-run).
+    /// through the project's own controls as the edit form joins them, and a user's resulting rights (services on a
+    /// fresh database BRIROVIO_TEST_DB + "_i35"). WinForms needs an X display (xvfb-run).
     /// </summary>
-    public class Issue35CoreTests
+    public class Issue35CoreTests : IClassFixture<Issue35CoreTests.Fixture>
     {
+        private readonly Fixture fixture;
+
+        public Issue35CoreTests(Fixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
         private static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
@@ -95,6 +109,64 @@ namespace BriroVio.Tests
                 maxLength.MaskBox.Text = "";
                 Assert.Equal(0, Definice(sloupec).TextMaxLength);
                 Assert.Equal(0m, maxLength.EditValue);
+            }
+        }
+
+        [ServerBaseTests.DbFact]
+        public void TheResultingRightsShowEachAgendasRightsInTheColumnsOfTheirBitValues()
+        {
+            // the import user's one stored right (Prohlížet of Role) under Pravo1, the rest empty, the rights no rows of
+            // their own; the system user every right given
+            Assert.Equal(new[] { "1,,,,,,", "False", "1,1,1,1,1,1,1" }, fixture.Worker.RealRights());
+        }
+
+        public class Fixture : ServiceDomainFixture<Worker>
+        {
+            public Fixture() : base("_i35", "Issue35CoreTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
+        }
+
+        /// <summary>
+        /// Works in the fixture's domain and answers in strings.
+        /// </summary>
+        public class Worker : MarshalByRefObject
+        {
+            private static readonly Guid admin = SystemUsers.GetSystemUserId(UzivatelTypSystem.SystemovyUzivatel);
+
+            /// <summary>The dialog's Role agenda node: its value in each right column, Pravo1 to Pravo64.</summary>
+            private static string RoleRights(DevExpress.XtraTreeList.TreeList tree)
+            {
+                TreeListNode role = tree.FindNodeByKeyID("A" + (int)KodAgenda.Role);
+                return string.Join(",", Enumerable.Range(0, 7).Select(bit => Convert.ToString(role.GetValue(tree.Columns["Pravo" + (1 << bit)]))));
+            }
+
+            public string[] RealRights()
+            {
+                Guid impExp = SystemUsers.GetSystemUserId(UzivatelTypSystem.ImpExp);
+                UzivatelService service = new UzivatelService();
+                Uzivatel uzivatel = service.Get(impExp, admin, false);
+                AgendaPravoItem prohlizet = service.GetAgendaPravo(uzivatel).Single(p => p.IsPravo && p.IdAgenda == (int)KodAgenda.Role && p.IdPravoTyp == 1);
+                prohlizet.OptionDirect = true;
+                uzivatel.AddEmbeddedDataPack(new AgendaPravoDataPack { ParentRecord = uzivatel, Data = new List<AgendaPravoItem> { prohlizet } });
+                ExecRecordResponse response;
+                service.ExecRecord(new ExecRecordRequest(uzivatel, ExecRecordType.Update, admin), out response);
+
+                AppServerKernel kernel = new AppServerKernel();
+                kernel.Start(0);
+                try
+                {
+                    RemotingConfiguration.RegisterWellKnownClientType(typeof(UzivatelClient), "tcp://127.0.0.1:" + kernel.Port + "/Uzivatel");
+                    using (frmDialogAgendaPravoReal dialog = new frmDialogAgendaPravoReal(new Uzivatel(impExp)))
+                    using (frmDialogAgendaPravoReal system = new frmDialogAgendaPravoReal(new Uzivatel(admin)))
+                    {
+                        DevExpress.XtraTreeList.TreeList tree = (DevExpress.XtraTreeList.TreeList)dialog.Controls.Find("trlAgendaPravo", true)[0];
+                        return new[] { RoleRights(tree), (tree.FindNodeByKeyID("A" + (int)KodAgenda.Role + "#1") != null).ToString(),
+                            RoleRights((DevExpress.XtraTreeList.TreeList)system.Controls.Find("trlAgendaPravo", true)[0]) };
+                    }
+                }
+                finally
+                {
+                    kernel.Stop();
+                }
             }
         }
     }
