@@ -1196,6 +1196,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 }
             }
             treeList1.RefreshDataSource();
+            RefreshData();
         }
 
 
@@ -1256,6 +1257,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             {
                 this.BindingSource.ResetBindings(false);
                 treeList1.RefreshDataSource();
+                RefreshData();
             }
         }
 
@@ -1277,6 +1279,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             {
                 this.BindingSource.ResetBindings(false);
                 treeList1.RefreshDataSource();
+                RefreshData();
             }
         }
 
@@ -1580,13 +1583,14 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         }
 
         /// <summary>
-        /// Only repaints the tree; the CloseUp arguments serve as a way to pass the changed row and
-        /// are not sent to any editor.
+        /// Repaints the tree and hands the changed values over to the category's parameters; the
+        /// CloseUp arguments serve as a way to pass the changed row and are not sent to any editor.
         /// </summary>
         private void text_CloseUp(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e)
         {
             e.AcceptValue = true;
             treeList1.Refresh();
+            RefreshData();
         }
 
         private void txtSazba_Leave(object sender, EventArgs e)

@@ -88,6 +88,23 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         }
 
         /// <summary>
+        /// Záznam kategorie; přijde-li až po datech (záložka byla vidět dřív), ukáže se i v základních údajích.
+        /// </summary>
+        public override BRILAVIO.BriroVio.Client.BaseObjects.EditRecord ParentRecord
+        {
+            get { return base.ParentRecord; }
+            set
+            {
+                base.ParentRecord = value;
+                if (value is Kategorie)
+                {
+                    parentKategorie = (Kategorie)value;
+                    setValue();
+                }
+            }
+        }
+
+        /// <summary>
         /// Název kategorie, jak je právě zapsaný v základních údajích.
         /// </summary>
         public string Nazev

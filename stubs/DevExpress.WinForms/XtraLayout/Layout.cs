@@ -273,6 +273,9 @@ namespace DevExpress.XtraLayout
     internal override void Arrange(Rectangle b, List<Control> shown, List<Label> labels)
     {
       int x = b.X;
+      // a hidden selected page gives way to the first shown one
+      if (SelectedTabPage != null && SelectedTabPage.IsHidden)
+        for (int i = 0; i < tabPages.Count; i++) if (!tabPages[i].IsHidden) { selectedIndex = i; break; }
       for (int i = 0; i < tabPages.Count; i++)
       {
         if (tabPages[i].IsHidden) continue;
