@@ -215,7 +215,8 @@ namespace DevExpress.XtraGrid
             GridColumn c = ColumnAt(e.ColumnIndex);
             if (v == null || c == null) return;
             object value = v.GetRowCellValue(e.RowIndex, c);
-            if (table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) value = value is bool ? value : false;
+            // a check box is ticked for true or a stored 1
+            if (table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) value = value is bool ? value : DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection.ValuesEqual(value, true);
             e.Value = value;
         }
 
@@ -280,6 +281,8 @@ namespace DevExpress.XtraGrid
             RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, appearance, e.RowIndex, c, v.GetRowCellValue(e.RowIndex, c), Convert.ToString(e.FormattedValue));
             v.RaiseCustomDrawCell(args);
             if (args.Handled) { e.Handled = true; return; }
+            // a check box cell keeps its box
+            if (table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
             e.PaintBackground(e.CellBounds, true);
             // Mono paints no selection background there; the text's colour is the selection's.
             using (SolidBrush back = new SolidBrush(appearance.BackColor)) e.Graphics.FillRectangle(back, e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width - 1, e.CellBounds.Height - 1);
