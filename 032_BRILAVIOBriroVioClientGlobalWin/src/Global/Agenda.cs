@@ -358,7 +358,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                 LayoutControlEditItem item = layoutItem as LayoutControlEditItem;
                 if (item == null || item.Prvek.UserColumnDefinition != null || !(item.Control.UserControl is DevExpress.XtraEditors.BaseEdit || item.Control.UserControl is SpecialControl))
                     continue;
-                // Stará vazba se zahodí, aby nová na jiný záznam nepřidala druhou vazbu EditValue.
+                // Stará vazba se zahodí, aby nová na jiný záznam nepřidala druhou vazbu EditValue; Mono ji i pak nechá
+                // poslouchat změny prvku, proto už nic nezapíše do starého záznamu.
+                foreach (Binding old in item.Control.UserControl.DataBindings)
+                    old.DataSourceUpdateMode = DataSourceUpdateMode.Never;
                 item.Control.UserControl.DataBindings.Clear();
                 Binding binding = new Binding("EditValue", editRecord, item.Prvek.AliasColumn, true, DataSourceUpdateMode.OnPropertyChanged);
                 // Prázdný prvek dává vlastnosti null (DBNull se do vlastnosti zapsat nedá); číslo (spin dává decimal) se
