@@ -895,6 +895,17 @@ namespace DevExpress.XtraTreeList
             ShowEditor();
             ImageComboBoxEdit combo = activeEditor as ImageComboBoxEdit;
             RepositoryItemImageComboBox comboItem = CellEdit(hit.Node, hit.Column) as RepositoryItemImageComboBox;
+            if (combo != null && comboItem != null && !comboItem.CycleOnSingleClick)
+            {
+                // A drop-down combo opens its list over the cell; the chosen item is posted when the list closes.
+                foreach (KeyValuePair<TreeListColumn, Rectangle> cell in Cells(hit.Node.view.Bounds.X, hit.Node.view.Bounds.Y, hit.Node.view.Bounds.Height))
+                    if (cell.Key == hit.Column) combo.Bounds = cell.Value;
+                tree.Controls.Add(combo);
+                combo.Closed += (s, a) => { if (activeEditor == combo) CloseEditor(); combo.BeginInvoke((Action)combo.Dispose); };
+                combo.ShowPopup();
+                if (combo.IsPopupOpen) return;
+                combo.Dispose();
+            }
             if (combo != null && comboItem != null && comboItem.CycleOnSingleClick) combo.SelectNextItem();
             CheckEdit check = activeEditor as CheckEdit;
             if (check != null) check.Checked = !check.Checked;
