@@ -738,6 +738,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
       // changed.
       if (getedRecords == null)
       {
+        dataLoading = false;
         ThrowDataChangedEvent();
       }
       bool first = true;
@@ -1399,7 +1400,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
       }
     }
 
-    private bool DataLoading
+    internal bool DataLoading
     {
       get { return dataLoading; }
     }

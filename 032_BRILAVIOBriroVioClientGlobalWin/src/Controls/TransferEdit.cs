@@ -105,6 +105,9 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
                 if (list != null)
                 {
                     list.DataChanged += new EventHandler(List_DataChanged);
+                    // the list starts loading when it is made: one loaded before this hook has already told its change
+                    if (!list.DataLoading)
+                        RefreshRecords();
                 }
             }
 
