@@ -128,7 +128,6 @@ namespace DevExpress.XtraEditors.Controls
     public ImageComboBoxItem(object value) : this() { Value = value; Description = value == null ? string.Empty : value.ToString(); }
     public ImageComboBoxItem(string description, object value) : this(value) { Description = description; }
     public ImageComboBoxItem(string description, object value, int imageIndex) : this(description, value) { ImageIndex = imageIndex; }
-    public ImageComboBoxItem(string description, int imageIndex) : this(description, (object)description, imageIndex) { }
     public string Description { get; set; }
     public int ImageIndex { get; set; }
     public override string ToString() { return Description ?? string.Empty; }
