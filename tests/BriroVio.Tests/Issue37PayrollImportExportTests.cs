@@ -60,6 +60,34 @@ namespace BriroVio.Tests
             Assert.Equal(new object[] { null, null, null }, new object[] { souctova.PrenosTrvanlivost, souctova.CasZaokrouhleni, souctova.CasMax });
         }
 
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void ThreeMappingRowsEachKeepTheColumnChosenForIt()
+        {
+            using (var form = new System.Windows.Forms.Form())
+            using (var doplnek = new BRILAVIO.BriroVio.Client.ImportExportModulesWin.frmImpExpTextDoplnek())
+            {
+                var control = new BRILAVIO.BriroVio.Client.ImportExportWin.MapovaniSloupcuControl { FrmDoplnek = doplnek };
+                form.Controls.Add(control);
+                form.Show();
+                var combo = Field<BRILAVIO.Controls.DevExpr.XtraEditors.ImageComboBoxEdit>(control, "cbePropertyName");
+                foreach (string sloupec in new[] { "Nazev", "KjNaPorci", "Stav" })
+                    combo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Pokrm - " + sloupec, new AgendaPrvekItem { Alias = "BASE|" + sloupec, Agenda = -1 }, -1));
+                control.DataSource = new MapovaniSloupcu();
+                MethodInfo add = control.GetType().GetMethod("RecordAdd", BindingFlags.Instance | BindingFlags.NonPublic);
+                for (int i = 0; i < 3; i++)
+                {
+                    add.Invoke(control, null);
+                    combo.SelectedItem = combo.Properties.Items[i];
+                }
+                Assert.Equal(new[] { "BASE|Nazev", "BASE|KjNaPorci", "BASE|Stav" }, control.DataSource.Data.Select(m => m.Alias).ToArray());
+            }
+        }
+
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_issue37", "Issue37PayrollImportExportTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService",

@@ -592,8 +592,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 RaiseSelectionChanged();
             }
             SyncFocus();
-            // The bound list's position follows the focus, so editors bound to the same list show the focused row.
-            BindingManagerBase manager = GridControl == null || GridControl.DataSource == null ? null : GridControl.BindingContext[GridControl.DataSource, GridControl.DataMember];
+            // The bound list's position follows the main view's focus, so editors bound to the same list show the focused row.
+            BindingManagerBase manager = GridControl == null || GridControl.DataSource == null || GridControl.MainView != this ? null : GridControl.BindingContext[GridControl.DataSource, GridControl.DataMember];
             if (manager != null && handle >= 0 && rows[handle] < manager.Count && manager.Position != rows[handle]) manager.Position = rows[handle];
             if ((prev != handle || force) && FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(prev, handle));
         }
