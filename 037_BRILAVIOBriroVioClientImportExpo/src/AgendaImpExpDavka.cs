@@ -73,13 +73,14 @@ namespace BRILAVIO.BriroVio.Client.ImportExportWin {
     }
 
     /// <summary>
-    /// Pins the date to 1 January 2000 and keeps hour, minute and second, so 14:30:00 on any day
-    /// becomes 2000-01-01 14:30:00. Setting EditValue raises this event again, but the second pass
+    /// Pins the date to 1 January 1900, as the service stores it, and keeps hour, minute and second, so
+    /// 14:30:00 on any day becomes 1900-01-01 14:30:00 and a stored time loads unchanged. Setting
+    /// EditValue raises this event again, but the second pass
     /// yields the same value. The cast throws if EditValue is null, which AllowNullInput permits.
     /// </summary>
     void AgendaImpExpDavka_EditValueChanged(object sender, EventArgs e) {
       DateTime dt = (DateTime)((sender as Axexd.TimeEdit).EditValue);
-      (sender as Axexd.TimeEdit).EditValue = new DateTime(2000, 1, 1, dt.Hour, dt.Minute, dt.Second);
+      (sender as Axexd.TimeEdit).EditValue = new DateTime(1900, 1, 1, dt.Hour, dt.Minute, dt.Second);
     }
 
     /// <summary>
@@ -94,7 +95,7 @@ namespace BRILAVIO.BriroVio.Client.ImportExportWin {
         e.DisplayText = impExpDavkaTmp.SpoustetVeDny();
       }
 
-      // Shows only the time, since the stored date part is the fixed 2000-01-01.
+      // Shows only the time, since the stored date part is the fixed 1900-01-01.
       if (e.Column.Name == "BASE|SpousteniCas" && e.CellValue != null) {
         DateTime dt = Convert.ToDateTime(e.CellValue);
         e.DisplayText = dt.ToLongTimeString();
