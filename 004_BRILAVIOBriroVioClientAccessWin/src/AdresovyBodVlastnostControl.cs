@@ -710,9 +710,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 imageComboBoxItems = new ImageComboBoxItem[]{
                     #region AdresovyBodSnimacSmerPruchodu
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item0"), SmerPruchodu.Prichod, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item1"), SmerPruchodu.Odchod, -1),
-                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item2"), SmerPruchodu.Pruchod, -1)
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item1"), SmerPruchodu.Prichod, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item2"), SmerPruchodu.Odchod, -1),
+                    new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_AdresovyBodSnimacSmerPruchodu_Item0"), SmerPruchodu.Pruchod, -1)
                     #endregion
                 };
             }
