@@ -194,7 +194,7 @@ namespace DevExpress.Web.ASPxClasses
 		}
 
 		/// <summary>The id of the element that the client object takes (also for a control with no ID).</summary>
-		protected void AddClientId(HtmlTextWriter writer)
+		private void AddClientId(HtmlTextWriter writer)
 		{
 			if (ID == null && hasClientObject)
 				writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID);
