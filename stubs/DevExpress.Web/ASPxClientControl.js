@@ -170,7 +170,13 @@ ASPxClientControl.prototype = {
 	AddNewRow: function () { this.SendPostBack('NEW|'); }
 };
 
+// each control's Init runs, also after another's has failed (that error is reported on its own)
 document.addEventListener('DOMContentLoaded', function () {
-	for (var i = 0; i < ASPxClientControls.length; i++)
-		ASPxClientControls[i].Raise('Init', {});
+	ASPxClientControls.forEach(function (control) {
+		try {
+			control.Raise('Init', {});
+		} catch (error) {
+			setTimeout(function () { throw error; });
+		}
+	});
 });

@@ -738,7 +738,12 @@ namespace DevExpress.Web.ASPxEditors
 		public bool UseSubmitBehavior { get; set; } = true;
 		public bool CausesValidation { get; set; } = true;
 		public string ValidationGroup { get; set; }
-		public string CommandArgument { get; set; }
+		// kept for the post-back that the button makes (the edit page's duplicity dialog repeats the chosen save)
+		public string CommandArgument
+		{
+			get { return (string)ViewState["CommandArgument"]; }
+			set { ViewState["CommandArgument"] = value; }
+		}
 		public string ImageUrl { get; set; }
 		public ImagePosition ImagePosition { get; set; }
 		public bool EnableDefaultAppearance { get; set; } = true;
