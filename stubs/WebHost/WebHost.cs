@@ -72,7 +72,8 @@ public class ListenerWorkerRequest : SimpleWorkerRequest
     public override void SendUnknownResponseHeader(string name, string value)
     {
         if (name == "Content-Length") return;
-        if (name == "Content-Type") { context.Response.ContentType = value; return; }
+        // a text's charset goes with its type (System.Web writes UTF-8 and names none), so the browser reads and posts UTF-8
+        if (name == "Content-Type") { context.Response.ContentType = value; if (value.StartsWith("text/")) context.Response.ContentEncoding = System.Text.Encoding.UTF8; return; }
         if (name == "Location") { context.Response.RedirectLocation = value; return; }
         context.Response.Headers.Add(name, value);
     }
