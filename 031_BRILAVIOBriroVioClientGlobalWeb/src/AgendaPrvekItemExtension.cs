@@ -119,7 +119,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
             string captionAlias = null;
             // Items that are not columns show the registry caption. Columns use the user column
             // caption when a user definition exists, else the resource string for their caption
-            // alias.
+            // alias, or the column's own name where no text stands (as the Windows list shows it).
             if (prvekItem.IsColumn)
             {
                 captionAlias = prvekItem.GetCaptionColumn();
@@ -132,7 +132,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
             {
                 return prvekItem.UserColumnCaption;
             }
-            return WebResourceManager.GetString(captionAlias);
+            return WebResourceManager.GetString(captionAlias) ?? prvekItem.AliasColumn;
         }
         /// <summary>
         /// string GetToolTip(this AgendaPrvekItem prvekItem)

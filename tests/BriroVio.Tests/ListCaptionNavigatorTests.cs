@@ -17,7 +17,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issues 33 and 37: a loaded list record's caption, the passages' save question naming the edited person, and
+    /// Issues 33, 34 and 37: a web list column's header, a loaded list record's caption, the passages' save question naming the edited person, and
     /// the navigator's recently opened agendas cut to the user's setting (services on a fresh database
     /// BRIROVIO_TEST_DB + "_h2lists").
     /// </summary>
@@ -28,6 +28,16 @@ namespace BriroVio.Tests
         public ListCaptionNavigatorTests(Fixture fixture)
         {
             this.fixture = fixture;
+        }
+
+        [Fact]
+        public void AWebListColumnWithoutATextIsHeadedByItsColumnNameAsInTheWindowsList()
+        {
+            // a zone's column: its text where the web resources hold one, else the column's name (not its key)
+            Assert.Equal("Cas zmeny", BRILAVIO.BriroVio.Client.GlobalWeb.AgendaPrvekItemExtension.GetCaption(
+                new AgendaPrvekItem { Agenda = (int)KodAgenda.Zona, Alias = "BASE|CasZmeny", AliasColumn = "CasZmeny", IsColumn = true }));
+            Assert.Equal("Antipassback", BRILAVIO.BriroVio.Client.GlobalWeb.AgendaPrvekItemExtension.GetCaption(
+                new AgendaPrvekItem { Agenda = (int)KodAgenda.Zona, Alias = "BASE|Antipassback", AliasColumn = "Antipassback", IsColumn = true }));
         }
 
         [ServerBaseTests.DbFact]
