@@ -74,7 +74,7 @@ namespace BriroVio.Tests
         public void AnAgendaNamesTheTextKeysOfItsItems()
         {
             // embedded controls build their captions as AgendaItemPrvek_{Agenda}_{alias}
-            Assert.Equal("Jmeno", WebResourceManager.GetString(string.Format("AgendaItemPrvek_{0}_{1}", new AgendaOsoba(), "Jmeno")));
+            Assert.Equal("Jméno", WebResourceManager.GetString(string.Format("AgendaItemPrvek_{0}_{1}", new AgendaOsoba(), "Jmeno")));
         }
     }
 }

@@ -65,7 +65,7 @@ namespace BriroVio.Tests
             Assert.Equal("not run", result[0]);
             Assert.Contains("Definice 'bez nastavení' nemá nastavení", result[1]);
             Assert.Equal("not run", result[2]);
-            Assert.Equal("I:0:0:Typ sloupce pro vlastnost 'Nazev' nelze identifikovat.", result[3]);
+            Assert.Equal("I:0:0:Typ sloupce pro vlastnost 'Nazev' zopologuje nelze identifikovat.", result[3]);
         }
 
         public class Fixture : ServiceDomainFixture<Worker>

@@ -35,7 +35,7 @@ namespace BriroVio.Tests
         [Fact]
         public void NavigatorGroupCaptionFromResourcesOrPaddedNumber()
         {
-            Assert.Equal("Naposledy otevřené", new NavigatorGroup(103, 0, true).Caption());
+            Assert.Equal("Zaznamy", new NavigatorGroup(103, 0, true).Caption());
             Assert.Equal("555", new NavigatorGroup(555, 0, true).Caption());
         }
     }

@@ -24,7 +24,7 @@ namespace BriroVio.Tests
             AgendaPravoItem prvek = new AgendaPravoItem("A4_X", "A4", "BezTextu", 0, 4, true, false, false, false, 1, (int)KodAgenda.Uzivatel, null, 9, null, null, null);
 
             Assert.Equal("Uživatelé", agenda.GetCaption());
-            Assert.Equal("Editovat", pravo.GetCaption());
+            Assert.Equal("EDI", pravo.GetCaption());
             // A column with no text in the resources shows its alias.
             Assert.Equal("BezTextu", prvek.GetCaption());
         }

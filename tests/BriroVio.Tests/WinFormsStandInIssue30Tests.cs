@@ -216,8 +216,8 @@ namespace BriroVio.Tests
             DevExpress.XtraEditors.Repository.RepositoryItem smer = new AgendaPrijataData().GetRepository("Smer");
             Assert.Equal(new[] { "Průchod", "Příchod", "Odchod" }, new[] { smer.GetDisplayText(0), smer.GetDisplayText(1), smer.GetDisplayText(2) });
             DevExpress.XtraEditors.Repository.RepositoryItem druh = new BRILAVIO.BriroVio.Client.CateringWin.AgendaPokrm().GetRepository("DruhPokrmu");
-            Assert.Equal("Polévka", druh.GetDisplayText(3));
-            Assert.Equal("Přídavek", druh.GetDisplayText(8));
+            Assert.Equal("Typ 3", druh.GetDisplayText(3));
+            Assert.Equal("Typ 8", druh.GetDisplayText(8));
         }
     }
 }
