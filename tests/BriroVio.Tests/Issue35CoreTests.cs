@@ -112,6 +112,25 @@ namespace BriroVio.Tests
             }
         }
 
+        [Fact]
+        public void TheFilterDialogListsTheListsColumnsWhenFirstOpenedAndAChosenOneGoesIntoTheFilter()
+        {
+            ListControlGrid grid = new ListControlGrid();
+            DevExpress.XtraGrid.Columns.GridColumn login = ((DevExpress.XtraGrid.Views.Base.ColumnView)grid.MainView).Columns.AddField("BASE|Login");
+            login.Caption = "Login";
+            AgendaPrvekItem prvek = new AgendaPrvekItem { Alias = "BASE|Login", ParentAlias = "BASE", AliasColumn = "Login", Visible = true, Agenda = (int)KodAgenda.Uzivatel };
+            using (frmDialogColumns dialog = new frmDialogColumns("Uživatelé", new List<AgendaPrvekItem> { new AgendaPrvekItem { Alias = "BASE", IsBaseItem = true, Visible = true }, prvek },
+                grid.FilterControlSource))
+            {
+                ComboBox columns = Find<FilterControl>(dialog, "fctFilterControl").Controls.OfType<ComboBox>().Single();
+
+                // the column under its item's tooltip, before the drop-down first opens
+                Assert.Equal(new[] { prvek.GetToolTip() }, columns.Items.Cast<object>().Select(c => c.ToString()));
+                columns.SelectedIndex = 0;
+                Assert.Equal("[BASE|Login]", dialog.FilterString);
+            }
+        }
+
         [ServerBaseTests.DbFact]
         public void TheResultingRightsShowEachAgendasRightsInTheColumnsOfTheirBitValues()
         {

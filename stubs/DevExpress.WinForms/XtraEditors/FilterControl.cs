@@ -50,8 +50,9 @@ namespace DevExpress.XtraEditors
       text.TextChanged += (s, e) => { if (FilterChanged != null) FilterChanged(this, new FilterChangedEventArgs()); };
       columns.Dock = DockStyle.Top;
       columns.DropDownStyle = ComboBoxStyle.DropDownList;
-      columns.DropDown += (s, e) => { columns.Items.Clear(); foreach (FilterColumn c in filterColumns) columns.Items.Add(c); };
-      columns.SelectionChangeCommitted += (s, e) => InsertColumn(columns.SelectedItem as FilterColumn);
+      columns.DropDown += (s, e) => ListColumns();
+      // Mono raises no SelectionChangeCommitted for a click in the list; refilling the list clears the choice (no column)
+      columns.SelectedIndexChanged += (s, e) => InsertColumn(columns.SelectedItem as FilterColumn);
       Controls.Add(text);
       Controls.Add(columns);
     }
@@ -82,8 +83,13 @@ namespace DevExpress.XtraEditors
           foreach (DevExpress.XtraGrid.Columns.GridColumn c in view.Columns)
             if (!string.IsNullOrEmpty(c.FieldName)) filterColumns.Add(new FilterColumn(c.FieldName, c.Caption));
         if (SortFilterColumns) filterColumns.Sort();
+        ListColumns();
       }
     }
+
+    /// <summary>The columns in the drop-down (again as it opens, in their order then); Mono sizes the list before
+    /// the drop-down's event, so the list holds them before it first opens.</summary>
+    private void ListColumns() { columns.Items.Clear(); foreach (FilterColumn c in filterColumns) columns.Items.Add(c); }
 
     private static DevExpress.XtraGrid.GridControl FindGrid(Control control)
     {
@@ -96,8 +102,11 @@ namespace DevExpress.XtraEditors
     private void InsertColumn(FilterColumn column)
     {
       if (column == null) return;
+      // the caret goes after the name (focusing the box would select all its text, which the next key replaces)
+      int start = text.SelectionStart;
       text.SelectedText = "[" + column.FieldName + "]";
       text.Focus();
+      text.Select(start + column.FieldName.Length + 2, 0);
     }
   }
 }
