@@ -506,7 +506,6 @@ namespace DevExpress.XtraTreeList
             return null;
         }
 
-        /// <summary>A column is bound to the record's field of its name, whatever its UnboundType; other columns (also a bound one whose field the record lacks) keep their values in the node.</summary>
         /// <summary>The value a cell shows: the node's, or the one GetNodeDisplayValue gives.</summary>
         private object NodeDisplayValue(TreeListNode node, TreeListColumn column)
         {
@@ -520,6 +519,7 @@ namespace DevExpress.XtraTreeList
             return value;
         }
 
+        /// <summary>A column is bound to the record's field of its name, whatever its UnboundType; other columns (also a bound one whose field the record lacks) keep their values in the node.</summary>
         private bool InNode(TreeListNode node, TreeListColumn column)
         {
             return column != null && (node.record == null || properties == null || properties.Find(column.FieldName, true) == null);
