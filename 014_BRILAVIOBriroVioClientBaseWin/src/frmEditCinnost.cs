@@ -63,6 +63,11 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
             if (cinnost != null)
             {
                 cinnost.ChangedData += new BaseObjectPropertyChangeEvent(identifikator_ChangedData);
+                // a copy gets the next number from the service, as a new activity does
+                if (cinnost.IsNewCopy)
+                {
+                    cinnost.Cislo = null;
+                }
             }
 
             RefreshEnabled();
