@@ -194,11 +194,11 @@ VALUES (@id, @akce, @adbAkce, @adbVystup, @adbVz, @aplikace, @email, @pc, @tcpIp
             Zapsat<MessengerDefiniceLogickeVazbyVstupuItem>(dataAccess, "LogickeVazbyVstupu", "Lvv", "ID_AdresovyBod,Vstup,Negace",
                 i => new object[] { i.IdAdresovyBod, i.Vstup.HasValue ? (int?)i.Vstup.Value : null, i.Negace ?? false }, i => i.IdAdresovyBod.HasValue);
             Zapsat<MessengerDefiniceObjektItem>(dataAccess, "Objekty", "Objekt", "ID_Polozka,ID_Parent,ImageIndex,Nazev,Typ,OptionValue",
-                i => new object[] { i.IdRecord, i.IdParent, i.ImageIndex, i.Nazev, (int)i.Typ, i.Option });
+                i => new object[] { i.IdRecord, i.IdParent, i.Typ == MessengerDefiniceTypObjekt.VseStruktura ? (int?)i.ImageIndex : null, i.Nazev, (int)i.Typ, i.Option });
             Zapsat<MessengerDefiniceZonaItem>(dataAccess, "Zony", "Zona", "ID_Zona,Vstup,Vystup,Operator,Pocet",
                 i => new object[] { i.IdRecord, i.Vstup, i.Vystup, i.ItemOperator.HasValue ? (int?)i.ItemOperator.Value : null, i.Pocet ?? 0 });
             Zapsat<MessengerDefiniceHwItem>(dataAccess, "Hw", "Hw", "ID_Polozka,ID_Parent,ImageIndex,Nazev,Typ,OptionValue",
-                i => new object[] { i.IdRecord, i.IdParent, i.ImageIndex, i.Nazev, (int)i.Typ, i.Option });
+                i => new object[] { i.IdRecord, i.IdParent, i.Typ == MessengerDefiniceHwStrukturaTyp.HwStruktura ? (int?)i.ImageIndex : null, i.Nazev, (int)i.Typ, i.Option });
             Zapsat<MessengerDefiniceAdresovyBodItem>(dataAccess, "AdresoveBody", "AdresovyBod", "ID_Polozka,ID_Parent,Nazev,Typ,TypSnimac,OptionValue",
                 i => new object[] { i.IdRecord, i.IdParent, i.Nazev, (int)i.Typ, i.TypSnimac.HasValue ? (int?)i.TypSnimac.Value : null, i.Option });
             Zapsat<MessengerDefiniceSpravceZarizeniItem>(dataAccess, "SpravciZarizeni", "SpravceZarizeni", "ID_Polozka,ID_Parent,ImageIndex,Nazev,OptionValue",
@@ -423,8 +423,7 @@ VALUES (@id, @akce, @adbAkce, @adbVystup, @adbVz, @aplikace, @email, @pc, @tcpIp
         /// <returns></returns>
         private string GetDefiniceUdalost(MessengerDefiniceZpusobZpracovaniPodminek zpusobZpracovaniPodminek, List<MessengerDefiniceUdalostItem> udalosti, List<MessengerDefiniceLogickeVazbyVstupuItem> logickeVazbyVstupu, MessengerDefiniceGlobal global)
         {
-            // The processing mode, as its integer, is the first field of the summary. In any mode
-            // other than CORCAND the whole string is thrown away and replaced by an empty string.
+            // The processing mode, as its integer, is the first field of the summary.
             string result = ((int)zpusobZpracovaniPodminek).ToString();
 
             // jen pokud je spuštěno COR/CAND
@@ -456,7 +455,18 @@ VALUES (@id, @akce, @adbAkce, @adbVystup, @adbVz, @aplikace, @email, @pc, @tcpIp
                 result += (udalostiTmp.Count > DefinitionMaxCount) ? "1" : "0";
             }
             else
-                result = "";
+            {
+                // přímé řízení výstupu: řídící MultiCon, vstupy vazeb a jejich adresové body (jak je skládá klient)
+                List<MessengerAbRecord> abRecords = new MessengerMethods().GetAbRecords(Guid.Empty);
+                Func<Guid?, string> nazev = id => id == null ? null : abRecords.Count(ab => ab.IdAdresovyBod == id) == 1 ? abRecords.First(ab => ab.IdAdresovyBod == id).Nazev : string.Empty;
+                List<MessengerDefiniceLogickeVazbyVstupuItem> lvvs = logickeVazbyVstupu.Where(item => item.Negace != null).OrderBy(item => nazev(item.IdAdresovyBod)).ToList();
+                result += DefinitionDataDelimeter + nazev(global.IdRidiciMulticon);
+                foreach (MessengerDefiniceLogickeVazbyVstupuItem item in lvvs.Take(DefinitionMaxCount))
+                    result += DefinitionDataDelimeter + (item.Vstup == null ? "0" : ((int)item.Vstup.Value).ToString());
+                foreach (MessengerDefiniceLogickeVazbyVstupuItem item in lvvs.Take(DefinitionMaxCount))
+                    result += DefinitionDataDelimeter + nazev(item.IdAdresovyBod);
+                result += DefinitionDataDelimeter + (lvvs.Count > DefinitionMaxCount ? "1" : "0");
+            }
             return result;
         }
 

@@ -64,6 +64,33 @@ LEFT JOIN HlaseniPolozka p ON p.ID_Hlaseni = h.ID_Hlaseni ORDER BY h.Nazev, h.ID
 
         public List<MessengerDefiniceObjektItem> GetDefiniceObjekty(Guid idMessenger, Guid idUzivatel)
         {
+            List<MessengerDefiniceObjektItem> objekty = CistObjekty(idMessenger);
+            return objekty.Count > 0 ? objekty : GetObjektyStruktura();
+        }
+
+        /// <summary>
+        /// Strom objektů definice bez uložených objektů: organizační struktura s osobami a vozidly pod ní (typy objektu
+        /// průchodů, číslované jako MessengerDefiniceTypObjekt), nic nevybráno.
+        /// </summary>
+        private List<MessengerDefiniceObjektItem> GetObjektyStruktura()
+        {
+            List<MessengerDefiniceObjektItem> list = new List<MessengerDefiniceObjektItem>();
+            dataAccess.ExecuteReader(dataAccess.CreateCommandProc("proc_PravoPruchodOrgStrSelectList"),
+                delegate(RowDataReader r)
+                {
+                    MessengerDefiniceTypObjekt typ = (MessengerDefiniceTypObjekt)r.Get<int>("TypObjekt");
+                    MessengerDefiniceObjektItem item = new MessengerDefiniceObjektItem(r.Get<Guid>("ID_Objekt"), r.Get<Guid?>("ParentID"),
+                        typ == MessengerDefiniceTypObjekt.VseStruktura ? (int?)r.Get<int>("ImageIndex") : null, r.Get<string>("Nazev"), typ);
+                    // a node under another takes its state from it (2: not chosen as its parent)
+                    if (item.IdParent.HasValue)
+                        item.Option = 2;
+                    list.Add(item);
+                });
+            return list;
+        }
+
+        private List<MessengerDefiniceObjektItem> CistObjekty(Guid idMessenger)
+        {
             return Cist(idMessenger, "SELECT d.ID_Polozka, d.ID_Parent, d.ImageIndex, d.Nazev, d.Typ, d.OptionValue FROM MessengerDefiniceObjekt d WHERE d.ID_Messenger = @id",
                 r => Option(new MessengerDefiniceObjektItem(r.Get<Guid>("ID_Polozka"), r.Get<Guid?>("ID_Parent"), r.Get<int?>("ImageIndex"), r.Get<string>("Nazev"), (MessengerDefiniceTypObjekt)r.Get<int>("Typ")),
                     (i, o) => i.Option = o, r));
@@ -76,6 +103,29 @@ LEFT JOIN HlaseniPolozka p ON p.ID_Hlaseni = h.ID_Hlaseni ORDER BY h.Nazev, h.ID
         }
 
         public List<MessengerDefiniceHwItem> GetDefiniceHw(Guid idMessenger, Guid idUzivatel)
+        {
+            List<MessengerDefiniceHwItem> hw = CistHw(idMessenger);
+            return hw.Count > 0 ? hw : GetHwStruktura();
+        }
+
+        /// <summary>
+        /// Strom HW definice bez uložené HW: hardwarová struktura (uzly s obrázkem), skupiny snímačů a skupiny oprávnění
+        /// (kořeny bez obrázku), nic nevybráno.
+        /// </summary>
+        private List<MessengerDefiniceHwItem> GetHwStruktura()
+        {
+            List<MessengerDefiniceHwItem> list = new List<MessengerDefiniceHwItem>();
+            dataAccess.ExecuteReader(dataAccess.CreateCommandProc("proc_PravoPruchodHwStrSelectList"),
+                r => list.Add(new MessengerDefiniceHwItem(r.Get<Guid>("ID_HwStruktura"), r.Get<Guid?>("ID_HwNadStruktura"), r.Get<int>("ImageIndex"), r.Get<string>("Nazev"), MessengerDefiniceHwStrukturaTyp.HwStruktura)
+                    { Option = r.Get<Guid?>("ID_HwNadStruktura").HasValue ? 2 : 0 }));
+            dataAccess.ExecuteReader(dataAccess.CreateCommandProc("proc_PravoPruchodSkSnimSelectList"),
+                r => list.Add(new MessengerDefiniceHwItem(r.Get<Guid>("ID_SkupinaSnimacu"), null, null, r.Get<string>("Nazev"), MessengerDefiniceHwStrukturaTyp.SkupinaSnimacu)));
+            dataAccess.ExecuteReader(dataAccess.CreateCommandText("SELECT s.ID_SkupinaOpravneni, s.Nazev FROM SkupinaOpravneni s ORDER BY s.Nazev"),
+                r => list.Add(new MessengerDefiniceHwItem(r.Get<Guid>("ID_SkupinaOpravneni"), null, null, r.Get<string>("Nazev"), MessengerDefiniceHwStrukturaTyp.SkupinaOpravneni)));
+            return list;
+        }
+
+        private List<MessengerDefiniceHwItem> CistHw(Guid idMessenger)
         {
             return Cist(idMessenger, "SELECT d.ID_Polozka, d.ID_Parent, d.ImageIndex, d.Nazev, d.Typ, d.OptionValue FROM MessengerDefiniceHw d WHERE d.ID_Messenger = @id",
                 r => Option(new MessengerDefiniceHwItem(r.Get<Guid>("ID_Polozka"), r.Get<Guid?>("ID_Parent"), r.Get<int?>("ImageIndex"), r.Get<string>("Nazev"), (MessengerDefiniceHwStrukturaTyp)r.Get<int>("Typ")),

@@ -406,9 +406,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
             string popis = string.Empty;
             int i = 0;
-            // Length - 2 skips the two trailing fields. With a single item (no delimiter), nothing
-            // is joined and only the flag test on that same item runs.
-            while (i < definiceObjektItems.Length - 2)
+            // the names, then the truncation flag
+            while (i < definiceObjektItems.Length - 1)
             {
                 popis += (popis == string.Empty ? string.Empty : this.DefinitionDescriptionDelimeter);
                 popis += definiceObjektItems[i++];
@@ -467,7 +466,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
             string popis = string.Empty;
             int i = 0;
-            while (i < definiceAdresovyBodItems.Length - 2)
+            while (i < definiceAdresovyBodItems.Length - 1)
             {
                 popis += (popis == string.Empty ? string.Empty : this.DefinitionDescriptionDelimeter);
                 popis += definiceAdresovyBodItems[i++];
@@ -493,7 +492,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
             string popis = string.Empty;
             int i = 0;
-            while (i < definiceSpravceZarizeniItems.Length - 2)
+            while (i < definiceSpravceZarizeniItems.Length - 1)
             {
                 popis += (popis == string.Empty ? string.Empty : this.DefinitionDescriptionDelimeter);
                 popis += definiceSpravceZarizeniItems[i++];

@@ -85,10 +85,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                         new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Osoba).PresentCaption, MessengerDefiniceTypObjekt.Osoby, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Osoba).ImageIndex),
                         new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Vozidlo).PresentCaption, MessengerDefiniceTypObjekt.Vozidla, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.Vozidlo).ImageIndex)});
                     this.cbeTypObjekt.DataBindings.Add("EditValue", DataSource.Global, "TypObjekt", true, DataSourceUpdateMode.OnPropertyChanged);
-                    // The state column shares the editor RpsZonaItemOperator with the zone,
-                    // address point and device manager pages, so all of them offer the same
-                    // operator choices.
-                    this.colObjektStav.ColumnEdit = this.RpsZonaItemOperator;
+                    // The state column (Option 0-3) shares the cycling editor RpsImageBoxPravo with the HW,
+                    // address point and device manager pages; Tree_ShownEditor trims its four items.
+                    this.colObjektStav.ColumnEdit = this.RpsImageBoxPravo;
                     this.trlObjekt.DataSource = DataSource.Objekty;
                     this.trlObjekt.ExpandAll();
                     // Called only after the data is bound, because it works on the nodes the tree
@@ -110,11 +109,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                         new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.HwStruktura).PresentCaption, MessengerDefiniceHwStrukturaTyp.HwStruktura, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.HwStruktura).ImageIndex),
                         new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.SkupinaSnimacu).PresentCaption, MessengerDefiniceHwStrukturaTyp.SkupinaSnimacu, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.SkupinaSnimacu).ImageIndex),
                         new ImageComboBoxItem(GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.SkupinaOpravneni).PresentCaption, MessengerDefiniceHwStrukturaTyp.SkupinaOpravneni, GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.SkupinaOpravneni).ImageIndex)});
-                    this.cbeTypHW.DataBindings.Add("EditValue", DataSource.Global, "TypOblast", true, DataSourceUpdateMode.OnPropertyChanged);
-                    this.colHwStav.ColumnEdit = this.RpsZonaItemOperator;
-                    // The HW tree binds the same DataSource.Objekty list as the object tree, and
-                    // RefreshTreeHw after the binding sets up what this tree shows of it.
-                    this.trlHW.DataSource = DataSource.Objekty;
+                    this.cbeTypHW.DataBindings.Add("EditValue", DataSource.Global, "TypHw", true, DataSourceUpdateMode.OnPropertyChanged);
+                    this.colHwStav.ColumnEdit = this.RpsImageBoxPravo;
+                    // RefreshTreeHw after the binding shows the HW items of the chosen type.
+                    this.trlHW.DataSource = DataSource.Hw;
                     this.trlHW.ExpandAll();
                     this.RefreshTreeHw();
 
@@ -135,7 +133,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     this.trlAdresovyBod.KeyFieldName = "IdRecord";
                     this.trlAdresovyBod.ParentFieldName = "IdParent";
                     this.trlAdresovyBod.RootValue = null;
-                    this.colAdresovyBodStav.ColumnEdit = this.RpsZonaItemOperator;
+                    this.colAdresovyBodStav.ColumnEdit = this.RpsImageBoxPravo;
                     this.trlAdresovyBod.DataSource = DataSource.AdresoveBody;
                     this.trlAdresovyBod.ExpandAll();
 
@@ -148,7 +146,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     this.trlSpravceZarizeni.KeyFieldName = "IdRecord";
                     this.trlSpravceZarizeni.ParentFieldName = "IdParent";
                     this.trlSpravceZarizeni.RootValue = null;
-                    this.colSpravceZarizeniStav.ColumnEdit = this.RpsZonaItemOperator;
+                    this.colSpravceZarizeniStav.ColumnEdit = this.RpsImageBoxPravo;
                     this.trlSpravceZarizeni.DataSource = DataSource.SpravciZarizeni;
                     this.trlSpravceZarizeni.ExpandAll();
 

@@ -66,7 +66,7 @@ namespace DevExpress.XtraTab
     public object Images { get; set; }
     public DefaultBoolean ShowTabHeader { get; set; }
 
-    public XtraTabPage SelectedTabPage { get { return (XtraTabPage)SelectedTab; } set { if (value != null && value.PageVisible) SelectedTab = value; } }
+    public XtraTabPage SelectedTabPage { get { return (XtraTabPage)SelectedTab; } set { if (value != null && value.PageVisible) { SelectedTab = value; UpdateCurrent(); } } } // Mono announces no change before the handle exists
     public int SelectedTabPageIndex { get { return current == null ? -1 : pages.IndexOf(current); } set { if (value >= 0 && value < pages.Count) SelectedTabPage = pages[value]; } }
 
     /// <summary>Shows the visible pages in their order.</summary>
