@@ -602,9 +602,8 @@ namespace BRILAVIO.BriroVio.Client.Access
 
                 int i = 0;
                 int l= lvvs.Count > DefinitionMaxCount ? DefinitionMaxCount : lvvs.Count;
-                // The controlling address point name comes first. When IdRidiciMulticon is null,
-                // the name is null, and appending it leaves data unchanged.
-                data += GetAdresovyBodNazev(this.Global.IdRidiciMulticon);
+                // The controlling address point name comes first, after the mode (empty when IdRidiciMulticon is null).
+                data += DefinitionDataDelimeter + GetAdresovyBodNazev(this.Global.IdRidiciMulticon);
 
                 // All input values are written first, then all address point names in a second
                 // loop over the same count. The reader must pair the values and names by position,

@@ -187,6 +187,14 @@ namespace DevExpress.XtraEditors
       return base.FormatValue(value);
     }
 
+    private bool itemsHooked;
+    /// <summary>Items filled in after the value show the value's item.</summary>
+    protected override void UpdateDisplay()
+    {
+      base.UpdateDisplay();
+      if (!itemsHooked && Properties != null) { itemsHooked = true; Properties.Items.CollectionChanged += (s, e) => UpdateDisplay(); }
+    }
+
     protected override void OnEditValueChanged()
     {
       base.OnEditValueChanged();
