@@ -187,14 +187,6 @@ namespace DevExpress.XtraEditors
       return base.FormatValue(value);
     }
 
-    private bool itemsHooked;
-    /// <summary>Items filled in after the value show the value's item.</summary>
-    protected override void UpdateDisplay()
-    {
-      base.UpdateDisplay();
-      if (!itemsHooked && Properties != null) { itemsHooked = true; Properties.Items.CollectionChanged += (s, e) => UpdateDisplay(); }
-    }
-
     protected override void OnEditValueChanged()
     {
       base.OnEditValueChanged();
@@ -212,6 +204,14 @@ namespace DevExpress.XtraEditors
     public new ImageComboBoxItem SelectedItem { get { return (ImageComboBoxItem)base.SelectedItem; } set { base.SelectedItem = value; } }
     protected override object ItemValue(object item) { var i = item as ImageComboBoxItem; return i != null ? i.Value : item; }
     protected override string FormatValue(object value) { return Properties.GetDisplayText(Properties.DisplayFormat, value); }
+
+    private bool itemsHooked;
+    /// <summary>Items filled in after the value show the value's item.</summary>
+    protected override void UpdateDisplay()
+    {
+      base.UpdateDisplay();
+      if (!itemsHooked && Properties != null) { itemsHooked = true; Properties.Items.CollectionChanged += (s, e) => UpdateDisplay(); }
+    }
 
     /// <summary>A click on a cycling cell: the value moves on to the next item (from the last to the first).</summary>
     internal void SelectNextItem()
