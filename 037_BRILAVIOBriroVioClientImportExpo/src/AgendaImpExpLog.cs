@@ -5,6 +5,9 @@ using System.Reflection;
 using Axexd = DevExpress.XtraEditors;
 using BaseInterface = BRILAVIO.Controls.DevExpr.Interface;
 
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Client.GlobalWin;
@@ -67,6 +70,29 @@ namespace BRILAVIO.BriroVio.Client.ImportExportWin {
       }
 
       return UpdateControlSpecial(resultControl, aliasColumn);
+    }
+
+    /// <summary>
+    /// Names of the batches and definitions that the list holds by their keys, read once per key.
+    /// </summary>
+    private readonly Dictionary<Guid, string> nazvy = new Dictionary<Guid, string>();
+
+    /// <summary>
+    /// The batch and definition cells hold keys; they show the name of the batch or definition.
+    /// </summary>
+    public override void DisplayCellFormat(GridView view, RowCellCustomDrawEventArgs e) {
+      bool davka = e.Column.Name == "BASE|ID_ImpExpDavka";
+      if (!(e.CellValue is Guid) || !davka && e.Column.Name != "BASE|ID_ImpExpDefinice") {
+        return;
+      }
+      Guid id = (Guid)e.CellValue;
+      string nazev;
+      if (!nazvy.TryGetValue(id, out nazev)) {
+        EditRecord record = davka ? new ImpExpDavkaClient().GetEditRecord(id, AppManager.ObjectAM.IdUser, false)
+          : new ImpExpDefiniceClient().GetEditRecord(id, AppManager.ObjectAM.IdUser, false);
+        nazvy[id] = nazev = record == null ? id.ToString() : record.GetDescription();
+      }
+      e.DisplayText = nazev;
     }
 
     protected override string GetHistoryCaption() {

@@ -42,6 +42,12 @@ namespace BriroVio.Tests
             Assert.Equal(new[] { "run", "Bufet|Jídelna|NAZEV", "run", "Jídelna 2|NAZEV", "E:2:0:,E:1:0:" }, fixture.Worker.IncrementalExportTwice());
         }
 
+        [ServerBaseTests.DbFact]
+        public void RunLogListNamesItsBatchAndDefinition()
+        {
+            Assert.Equal(new[] { "Přírůstky", "Export výdejen", "-" }, fixture.Worker.LogListNames());
+        }
+
         [Fact]
         public void NewComponentOfAKindShowsAndGivesAnEmptySettingNotThePreviousOne()
         {
@@ -121,6 +127,48 @@ namespace BriroVio.Tests
                 MzdovaSlozkaPrescas nacteny = (MzdovaSlozkaPrescas)new MzdovaSlozkaService().Get(prescas.IdRecord, admin, false).SettingObject;
                 return nacteny.SmenaZaokrouhleni.Value.TotalMinutes + ":" + nacteny.Zacatek.Value.TotalMinutes + "-" + nacteny.Konec.Value.TotalMinutes + ":"
                     + nacteny.SmenaMinPo.Value.TotalMinutes + "-" + nacteny.SmenaMaxPo.Value.TotalMinutes;
+            }
+
+            private static string mask;
+
+            /// <summary>The application server published in this domain, the import/export clients pointed at it.</summary>
+            private static void Start()
+            {
+                if (mask != null)
+                    return;
+                BRILAVIO.BriroVio.Server.AppServer.AppServerKernel kernel = new BRILAVIO.BriroVio.Server.AppServer.AppServerKernel();
+                kernel.Start(0);
+                mask = "tcp://127.0.0.1:" + kernel.Port + "/{0}";
+                foreach (Type client in new[] { typeof(ImpExpDavkaClient), typeof(ImpExpDefiniceClient) })
+                    System.Runtime.Remoting.RemotingConfiguration.RegisterWellKnownClientType(client, string.Format(mask, client.Name.Substring(0, client.Name.Length - "Client".Length)));
+                BRILAVIO.BriroVio.Client.GlobalWin.AppManager.ObjectAM.IdUser = admin;
+            }
+
+            /// <summary>
+            /// The run log list's batch, definition and error cells as it shows them (cells holding the keys of a stored
+            /// batch and definition).
+            /// </summary>
+            public string[] LogListNames()
+            {
+                Start();
+                ExecRecordResponse response;
+                ImpExpDefinice definice = ImportExportTests.Worker.Definice("vydejny.txt", false, true);
+                definice.Nazev = "Export výdejen";
+                new ImpExpDefiniceService().ExecRecord(new ExecRecordRequest(definice, ExecRecordType.Insert, admin), out response);
+                ImpExpDavka davka = new ImpExpDavka(Guid.NewGuid()) { Nazev = "Přírůstky", Poznamka = "", SpousteniDen = 127 };
+                new ImpExpDavkaService().ExecRecord(new ExecRecordRequest(davka, ExecRecordType.Insert, admin), out response);
+                var agenda = new BRILAVIO.BriroVio.Client.ImportExportWin.AgendaImpExpLog();
+                using (var bitmap = new System.Drawing.Bitmap(10, 10))
+                using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                {
+                    return new[] { "ID_ImpExpDavka", "ID_ImpExpDefinice", "CelkovaChyba" }.Select(sloupec =>
+                    {
+                        var e = new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs(graphics, System.Drawing.Rectangle.Empty, null, 0,
+                            new DevExpress.XtraGrid.Columns.GridColumn { Name = "BASE|" + sloupec }, sloupec == "ID_ImpExpDavka" ? davka.IdRecord : sloupec == "ID_ImpExpDefinice" ? (object)definice.IdRecord : "-", "-");
+                        agenda.DisplayCellFormat(null, e);
+                        return e.DisplayText;
+                    }).ToArray();
+                }
             }
 
             private static void Sql(string sql)
