@@ -34,9 +34,9 @@ namespace BriroVio.Tests
                 TreeList tree = (TreeList)control.Controls.Find("trlAgendaPrvek", true)[0];
 
                 // the caption column has no field in the record: the control sets each node's caption itself
-                Assert.Equal("Skupina 1", tree.FindNodeByKeyID("S1").GetDisplayText("Caption"));
+                Assert.Equal("Obecné", tree.FindNodeByKeyID("S1").GetDisplayText("Caption"));
                 Assert.Equal("Osoba", tree.FindNodeByKeyID("A2").GetDisplayText("Caption"));
-                Assert.Equal("Jmeno", tree.FindNodeByKeyID("A2|Jmeno").GetDisplayText("Caption"));
+                Assert.Equal("Jméno", tree.FindNodeByKeyID("A2|Jmeno").GetDisplayText("Caption"));
             }
             finally
             {
