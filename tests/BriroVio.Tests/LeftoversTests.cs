@@ -35,7 +35,7 @@ namespace BriroVio.Tests
 
                 // the caption column has no field in the record: the control sets each node's caption itself
                 Assert.Equal("Obecné", tree.FindNodeByKeyID("S1").GetDisplayText("Caption"));
-                Assert.Equal("Osoba", tree.FindNodeByKeyID("A2").GetDisplayText("Caption"));
+                Assert.Equal("Osoby", tree.FindNodeByKeyID("A2").GetDisplayText("Caption"));
                 Assert.Equal("Jméno", tree.FindNodeByKeyID("A2|Jmeno").GetDisplayText("Caption"));
             }
             finally
