@@ -188,6 +188,8 @@ namespace DevExpress.XtraLayout
       var shownItems = new List<BaseLayoutItem>();
       foreach (BaseLayoutItem i in items) if (!i.IsHidden) shownItems.Add(i);
       if (shownItems.Exists(i => i.Size.Height <= 0)) { Stack(b, shownItems, shown, labels); return; }
+      // the items' places are taken from the group's area under its caption
+      if (CaptionShown) origin.Y += 18;
       ArrangeChildren(origin, shown, labels);
     }
 
