@@ -34,9 +34,9 @@ namespace BriroVio.Tests
         }
 
         [ServerBaseTests.DbFact]
-        public void ANewActivityShowsItsAddBarTakesTwoPersonsAndIsCancelledWithThem()
+        public void ANewActivityShowsItsAddBarTakesTwoPersonsIsCancelledWithThemAndItsCopyGetsTheNextNumber()
         {
-            Assert.Equal(new[] { "True", "True", "Dvořáková Eva|Novák Jan", "True", "Zrušeno|Zrušeno", "False" }, fixture.Worker.Activity());
+            Assert.Equal(new[] { "True", "True", "Dvořáková Eva|Novák Jan", "True", "Zrušeno|Zrušeno", "False", "True", "True", "2" }, fixture.Worker.Activity());
         }
 
         private static ListRecord Row(KodAgenda agenda, Guid id, params object[] columns)
@@ -73,7 +73,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_i35", "Issue35BaseCateringTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
+            public Fixture() : base("_i35bc", "Issue35BaseCateringTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
                 "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.CateringService") { }
         }
 
@@ -115,7 +115,8 @@ CisloUctu, KodBanky, VariabilniSymbol, SpecifickySymbol, Ulice, Obec, PSC, Cislo
             /// <summary>
             /// A new activity's edit form, its objects tab shown: whether the Přidat bar is visible; two persons picked
             /// and the activity saved: the save's result and the stored objects; the activity cancelled with a reason
-            /// as Stornovat does: the update's result, the stored reasons, and the bar after the save.
+            /// as Stornovat does: the update's result, the stored reasons, and the bar after the save; the activity
+            /// copied (Kopie): the bar, the save's result and the copy's stored number.
             /// </summary>
             public string[] Activity()
             {
@@ -150,6 +151,13 @@ CisloUctu, KodBanky, VariabilniSymbol, SpecifickySymbol, Ulice, Obec, PSC, Cislo
                     result.Add(string.Join("|", new CinnostService().GetObjekty(cinnost).Select(o => o.StornoDuvod)));
                     Application.DoEvents();
                     result.Add(bar.Visible.ToString());
+
+                    // Kopie: the copy takes objects again and is saved with the next number
+                    form.CreateRecordCopy();
+                    Application.DoEvents();
+                    result.Add(bar.Visible.ToString());
+                    result.Add(exec.Invoke(form, new object[] { ExecRecordType.Insert }).ToString());
+                    result.Add(new CinnostService().Get(form.EditRecord.IdRecord, admin, false).Cislo);
                 }
                 return result.ToArray();
             }
