@@ -20,12 +20,18 @@ function MenuGridItemClick(s, e, question, errSelect, kodAgenda) {
 }
 
 // A report of the print menu (an item MIP_<report>) opens its print page, whose address the page keeps in
-// hdnUniversal under the item's name.
+// hdnUniversal under the item's name; it prints the list's selected rows when the user confirms that
+// (TXT_CONFIRM_PRINTSEL), else the whole list (hdnPrint: the ids as 'id$$id', or 'all').
 function PrePostBackValidGridMenu(s, e) {
 	if (e.item.name.indexOf('MIP_') != 0 || !e.processOnServer || !hdnUniversal.Contains(e.item.name))
 		return;
 	e.processOnServer = false;
-	PopupWindowOpen(hdnUniversal.Get(e.item.name), e.item.name, 1000, 700, false);
+	var prefix = s.uniqueId.substring(0, s.uniqueId.lastIndexOf('$') + 1);
+	var boxes = document.querySelectorAll('input[name^="' + prefix + '"][name$="$S"]:checked'), ids = [];
+	for (var i = 0; i < boxes.length; i++)
+		ids.push(boxes[i].value);
+	var print = ids.length > 0 && confirm(hdnUniversal.Get('TXT_CONFIRM_PRINTSEL')) ? ids.join('$$') : 'all';
+	PopupWindowOpen(hdnUniversal.Get(e.item.name) + '&hdnPrint=' + encodeURIComponent(print), e.item.name, 1000, 700, false);
 }
 
 // The edit page's save items (Uložit, Uložit a nový, Uložit a zavřít) put their name under SAVEOPT in hdnEdit
