@@ -201,9 +201,11 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 
                         StringBuilder sb = new StringBuilder();
 
-                        // At most 11 positions are shown, one check or uncheck mark for each.
+                        // At most 11 positions are shown, one mark for each: a checked day is a working day
+                        // (the day control's Check tooltip), else a day off; Check and UnCheck are tooltips,
+                        // so the marks are the days' short texts.
                         for (int i = 0; i < values.Length && i < 11; i++)
-                            sb.Append(values[i] == 1 ? ObjectRM.GetString("Attendance_DayOfWeekControl_Check") : ObjectRM.GetString("Attendance_DayOfWeekControl_UnCheck"));
+                            sb.Append(values[i] == 1 ? ObjectRM.GetString("Attendance_DayOfWeekControl_WorkDayShort") : ObjectRM.GetString("Attendance_DayOfWeekControl_WorkFreeDayShort"));
 
                         hodnota = sb.ToString();
                     }

@@ -57,14 +57,14 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 {
                     int iVal = 0;
                     // The stored deadline may arrive as an int encoding a day offset and a time,
-                    // or as a DayTime; both are shown through the same resource format with days
-                    // before and HH:mm.
+                    // or as a DayTime; both are shown after the resource's label with days before
+                    // and HH:mm.
                     if (int.TryParse(Convert.ToString(val), out iVal))
-                        val = string.Format(ObjectRM.GetString("AgendaItemPrvek_DruhJidla_DnuPredem"), new DayTime(iVal).PocetDnu.ToString(), 
+                        val = string.Format(ObjectRM.GetString("AgendaItemPrvek_DruhJidla_DnuPredem") + " {0} {1}", new DayTime(iVal).PocetDnu.ToString(), 
                                             new DayTime(iVal).Cas.ToString("HH:mm"));
                     else
                         if (val is DayTime)
-                            val = string.Format(ObjectRM.GetString("AgendaItemPrvek_DruhJidla_DnuPredem"), ((DayTime)val).PocetDnu.ToString(), 
+                            val = string.Format(ObjectRM.GetString("AgendaItemPrvek_DruhJidla_DnuPredem") + " {0} {1}", ((DayTime)val).PocetDnu.ToString(), 
                                                 ((DayTime)val).Cas.ToString("HH:mm"));
                 }
             }

@@ -28,6 +28,14 @@ namespace BriroVio.Tests
         }
 
         [Fact]
+        public void Smena_ListShowsADayMarkPerDayOfItsMask()
+        {
+            var record = new ListRecord((int)KodAgenda.Smena, Guid.NewGuid(), 0);
+            record.AddColValue("BASE|Dny", 5);
+            Assert.Equal("pvpvvvvvvvv", new BRILAVIO.BriroVio.Client.AttendanceWin.AgendaSmena().GetListRecordValue(record, new AgendaPrvekItem { Alias = "BASE|Dny", AliasColumn = "Dny" }));
+        }
+
+        [Fact]
         public void Prices_SameAmountsMatchWhateverTheirIds()
         {
             Assert.True(JidloEditListControl.vratCenaStrukturovana(Cena(80), Cena(80)));
