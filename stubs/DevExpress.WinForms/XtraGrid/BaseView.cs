@@ -892,7 +892,11 @@ namespace DevExpress.XtraGrid.Views.Base
             syncing = true;
             try
             {
-                t.ClearSelection();
+                // Mono's table can keep a row marked selected that its selected-rows list lost while the
+                // binding reset its rows; clearing it then fails (ArgumentOutOfRangeException), so the row is
+                // left as it is
+                try { t.ClearSelection(); }
+                catch (ArgumentOutOfRangeException) { }
                 foreach (int h in selected) if (h < t.RowCount) t.Rows[h].Selected = true;
             }
             finally { syncing = false; }
