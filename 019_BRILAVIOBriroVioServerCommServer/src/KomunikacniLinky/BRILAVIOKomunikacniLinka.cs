@@ -106,7 +106,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.KomunikacniLinky
         /// <summary>
         /// Uvolnění prostředků.
         /// </summary>
-        public void Dispose()
+        public override void Dispose()
         {
             if (vycitaciVlakno != null)
             {
