@@ -238,7 +238,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
           //Nastává návratu z Invoke, pokud dojde k zavření formu.
           //Po rychlém volání metod invoke vlákna nestačí volat metodu invoke z GUI
         }
-        catch (Net.Sockets.SocketException ex)
+        catch (Exception ex) when (ex is Net.Sockets.SocketException || ex is RemotingException)
         {
           //Nastává, pokud je správce zařízení nedosažitelný
           this.Invoke(new zobrazStavSpravceDelegate(zobrazStavSpravce), new object[] { ex.Message });
@@ -403,7 +403,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
     private IOvladaniSpravce otevriSpojeni(SpravceZarizeniInfo spravceZarizeni)
     {
       // Activator.GetObject only builds a remoting proxy. An unreachable manager shows up on the
-      // first call as a SocketException, which aktualizujUdaje catches and displays.
+      // first call as a SocketException or RemotingException, which aktualizujUdaje catches and displays.
       return (IOvladaniSpravce)Activator.GetObject(typeof(IOvladaniSpravce),
         "tcp://" + spravceZarizeni.IPadresa + ":" + spravceZarizeni.RemoteAdminPort + "/OvladaniSpravce.rem");
     }
