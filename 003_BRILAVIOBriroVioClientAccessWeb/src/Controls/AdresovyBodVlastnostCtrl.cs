@@ -175,7 +175,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
             CreateMenu();
 
             CreateControl();
-            GridDataLoad(true);
+            // Only the first request reads the properties from the database; a post-back binds the
+            // ones that the page showed (kept in the view state), so each row gets its own editor back.
+            if (IsPostBack)
+                ((EmbeddedDataPack)DataPack).RefreshData(Data = ViewState["Data"]);
+            GridDataLoad(!IsPostBack);
         }
 
         /// <summary>
@@ -216,6 +220,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                 Data = ((EmbeddedDataPack)DataPack).Data;
             }
             DataSource = (List<AdresovyBodVlastnost>)Data;
+            ViewState["Data"] = Data;
 
             // Must run before SetVisibilityItems, because SetAccess reads the values through
             // DataItems by code.
