@@ -192,11 +192,11 @@ namespace BRILAVIO.BriroVio.Server.AccessService
             switch (typ)
             {
                 case MethodType.Update:
-                    if (obj.AdresovyBod != null)
+                    // A door node read without a type has AfterSelect's stand-in type (an empty id),
+                    // which is stored as none; a type chosen for it stays, and with no type at all
+                    // there is no parameter to clear.
+                    if (obj.AdresovyBod != null && obj.Typ != null && obj.Typ.IdRecord == Guid.Empty)
                     {
-                        // The indexer expects the parameter to exist. Since the type parameter is
-                        // added only when Typ is not null, an address point combined with a null
-                        // Typ depends on how the parameter collection handles a missing name.
                         command.Parameters["@ID_HwStrukturaTyp"].Value = System.DBNull.Value;
                     }
                     break;
