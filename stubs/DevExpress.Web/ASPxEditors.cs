@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Linq;
 using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -449,10 +450,41 @@ namespace DevExpress.Web.ASPxEditors
 		}
 	}
 
+	/// <summary>
+	/// A drop-down list. Items that the page gives it after it joined the page are kept in view state, so a page
+	/// that fills it on its first request only has them again on a post-back (they stand in place of any given
+	/// before the view state is loaded, their values of the editor's value type as posted ones); items given
+	/// before it joined the page are the page's to give again.
+	/// </summary>
 	public class ASPxComboBox : ListEditBase
 	{
+		private List<ListEditItem> itemsWhenTracked = new List<ListEditItem>();
+
 		public bool ShowImageInEditBox { get; set; }
 		public Unit DropDownWidth { get; set; }
+
+		protected override void TrackViewState()
+		{
+			base.TrackViewState();
+			itemsWhenTracked = new List<ListEditItem>(Items);
+		}
+
+		protected override object SaveViewState()
+		{
+			bool changed = Items.Count != itemsWhenTracked.Count || Items.Where((item, i) => item != itemsWhenTracked[i]).Any();
+			return new Pair(base.SaveViewState(), changed ? Items.Select(i => new[] { i.Text, Key(i.Value), i.ImageUrl }).ToArray() : null);
+		}
+
+		protected override void LoadViewState(object savedState)
+		{
+			Pair state = (Pair)savedState;
+			base.LoadViewState(state.First);
+			if (state.Second == null)
+				return;
+			Items.Clear();
+			foreach (string[] item in (string[][])state.Second)
+				Items.Add(item[0], ParsePosted(item[1]), item[2]);
+		}
 
 		protected override void RenderEditor(HtmlTextWriter writer)
 		{

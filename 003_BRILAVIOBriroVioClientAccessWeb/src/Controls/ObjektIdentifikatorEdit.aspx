@@ -1,11 +1,13 @@
 <%@ Page Language="C#" LinePragmas="false" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.ObjektIdentifikatorEdit" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxEditors" TagPrefix="dxe" %>
 <%@ Register Assembly="BRILAVIO.WebControls.DevExpr" Namespace="BRILAVIO.WebControls.DevExpr.ASPxEditors" TagPrefix="bwe" %>
+<%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxHiddenField" TagPrefix="dxhf" %>
 <!DOCTYPE html>
 <html>
 <head id="head" runat="server"><title></title><asp:Literal ID="ltrScript" runat="server" /></head>
 <body id="tagBody" runat="server">
 <form id="form1" runat="server">
+<dxhf:ASPxHiddenField ID="hdnUniversal" runat="server" ClientInstanceName="hdnUniversal" />
 <asp:PlaceHolder ID="phBeforeControls" runat="server" />
 <asp:PlaceHolder ID="phMenu" runat="server" />
 <table id="tblFoto" runat="server">

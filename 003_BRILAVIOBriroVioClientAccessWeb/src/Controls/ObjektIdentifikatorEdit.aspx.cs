@@ -39,6 +39,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
         protected Literal ltrScript;
         protected HtmlGenericControl tagBody;
         protected HtmlForm form1;
+        protected DevExpress.Web.ASPxHiddenField.ASPxHiddenField hdnUniversal;
         protected PlaceHolder phBeforeControls;
         protected HtmlTable tblFoto;
         protected DevExpress.Web.ASPxEditors.ASPxLabel lblCislo;
@@ -113,6 +114,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
             // postbacks, before view state and events are processed, so the hidden save button is
             // built before the parameter check.
             AutoHideParentModal = true;
+            // the editors' client events mark the record changed in the page's hdnUniversal
+            HdnUniversal = hdnUniversal;
             this.CreateControlControls();
 
             if (GetParams())
