@@ -173,10 +173,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             int tryCount = 0;
             bool turned = false;
 
-            // Rows left up to the end in the chosen direction, minus rows already examined. With
-            // 10 rows, focus on 3 and nothing searched, this gives 7 forward (rows 3 to 9) or 4
-            // backward (rows 3 to 0).
-            int lastTry = condition.SearchDirection ? listControl.RowCountAll - listControl.FocusedRowHandle - searchedCount : listControl.FocusedRowHandle + 1 - searchedCount;
+            // Rows left up to the end in the chosen direction, less the focused row when it was
+            // examined already. With 10 rows, focus on 3 and nothing searched, this gives 7 forward
+            // (rows 3 to 9) or 4 backward (rows 3 to 0); after a hit on 3, 6 forward or 3 backward.
+            int lastTry = condition.SearchDirection ? listControl.RowCountAll - listControl.FocusedRowHandle - Math.Min(searchedCount, 1) : listControl.FocusedRowHandle + 1 - Math.Min(searchedCount, 1);
 
             int index = listControl.FocusedRowHandle;
             // When the count is above zero, the focused row was the previous hit, so the search
