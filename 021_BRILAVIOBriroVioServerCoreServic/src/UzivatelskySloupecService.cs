@@ -206,18 +206,25 @@ namespace BRILAVIO.BriroVio.Server.CoreService
     }
 
     /// <summary>
-    /// Uzivatelsky sloupec v agende: neexterni ma sloupec NazevSystem v tabulce agendy (a v jeji historii), kam
-    /// CommonService.SaveUDS uklada hodnoty zaznamu; kazdy ma prvek agendy ve stromu agend (za jejimi prvky, textovy),
-    /// ktery cte GetAgendaSloupecAll.
+    /// Uzivatelsky sloupec v agende: neexterni ma sloupec NazevSystem (text, mimo radek, aby se jich do tabulky veslo
+    /// vic) v historii tabulky agendy a v ni, kam CommonService.SaveUDS uklada hodnoty zaznamu; zaklada se pred
+    /// ulozenim definice, takze chyba nezanecha definici bez sloupce ani sloupec jen v jedne tabulce.
     /// </summary>
     private void SloupecZalozit(UzivatelskySloupec obj)
     {
       string tabulka = GetAgendaViewName(obj.Agenda);
       if (!obj.Externi && tabulka != null)
       {
-        dataAccess.ExecuteNonQuery(dataAccess.CreateCommandText("ALTER TABLE " + tabulka + " ADD COLUMN IF NOT EXISTS " + obj.NazevSystem + " varchar(4000) NULL"));
-        dataAccess.ExecuteNonQuery(dataAccess.CreateCommandText("ALTER TABLE Hist" + tabulka + " ADD COLUMN IF NOT EXISTS " + obj.NazevSystem + " varchar(4000) NULL"));
+        dataAccess.ExecuteNonQuery(dataAccess.CreateCommandText("ALTER TABLE Hist" + tabulka + " ADD COLUMN IF NOT EXISTS " + obj.NazevSystem + " text NULL"));
+        dataAccess.ExecuteNonQuery(dataAccess.CreateCommandText("ALTER TABLE " + tabulka + " ADD COLUMN IF NOT EXISTS " + obj.NazevSystem + " text NULL"));
       }
+    }
+
+    /// <summary>
+    /// Ulozeny uzivatelsky sloupec ma prvek agendy ve stromu agend (za jejimi prvky, textovy), ktery cte GetAgendaSloupecAll.
+    /// </summary>
+    private void PrvekZalozit(UzivatelskySloupec obj)
+    {
       DbCommand command = dataAccess.CreateCommandText(@"INSERT IGNORE INTO AgendaStrom (KeyField, ParentField, ColumnAlias, Sort, IsPrvek, IdSkupina, IdAgenda, IdPrvek, Typ)
 SELECT CONCAT(a.KeyField, '|', @nazev), a.KeyField, @nazev, (SELECT COALESCE(MAX(p.Sort), 0) + 1 FROM AgendaStrom p WHERE p.ParentField = a.KeyField AND p.IsPrvek = 1),
 	1, a.IdSkupina, a.IdAgenda, (SELECT COALESCE(MAX(p.IdPrvek), 0) + 1 FROM AgendaStrom p WHERE p.IdAgenda = a.IdAgenda), 2
@@ -455,8 +462,9 @@ FROM AgendaStrom a WHERE a.IsAgenda = 1 AND a.IdAgenda = @agenda");
       command = ParameterModify(command, obj, MethodType.Insert);
 
       EditOperations edit = new EditOperations(dataAccess);
-      edit.ExecInsert(agendaId, command, obj, idUzivatel, serverEmbDataPack);
       SloupecZalozit(obj);
+      edit.ExecInsert(agendaId, command, obj, idUzivatel, serverEmbDataPack);
+      PrvekZalozit(obj);
 
       AfterOperation(MethodType.Insert);
     }
@@ -486,8 +494,9 @@ FROM AgendaStrom a WHERE a.IsAgenda = 1 AND a.IdAgenda = @agenda");
 
       EditOperations edit = new EditOperations(dataAccess);
 
+      SloupecZalozit(obj);
       response = edit.ExecInsertUpdate(this, command, obj, request.IdUzivatel, request.CheckDuplicity);
-      if (response.ExecResult == ExecRecordResult.OK) SloupecZalozit(obj);
+      if (response.ExecResult == ExecRecordResult.OK) PrvekZalozit(obj);
 
       AfterOperation(MethodType.InsertUpdate);
     }
@@ -518,8 +527,9 @@ FROM AgendaStrom a WHERE a.IsAgenda = 1 AND a.IdAgenda = @agenda");
       command = ParameterModify(command, obj, MethodType.Update);
 
       EditOperations edit = new EditOperations(dataAccess);
+      SloupecZalozit(obj);
       response = edit.ExecInsertUpdate(this, command, obj, request.IdUzivatel, request.CheckDuplicity);
-      if (response.ExecResult == ExecRecordResult.OK) SloupecZalozit(obj);
+      if (response.ExecResult == ExecRecordResult.OK) PrvekZalozit(obj);
 
       AfterOperation(MethodType.Update);
     }
