@@ -159,26 +159,15 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
 		{
             LayoutControlEditItem result = null;
 
+            // Editory navaze zaklad agendy: jejich stara vazba uz nic nezapise do predchoziho zaznamu a prazdny
+            // editor (Nový po ulozenem zaznamu) da vlastnosti null, ne DBNull.
+            base.BindControlsToEditRecord(layoutControl, editRecord);
+
             foreach (BaseLayoutItem presneLayoutItem in layoutControl.Items)
             {
                 if (presneLayoutItem is LayoutControlEditItem)
                 {
                     result = (LayoutControlEditItem)presneLayoutItem;
-
-                    #region UpdateLayoutControlListItemControl
-
-                    // Existing bindings are cleared first so that rebinding the same layout to
-                    // another record does not add a second EditValue binding and throw.
-                    if (result.Control.UserControl is BaseEdit)
-                    {
-
-                        result.Control.UserControl.DataBindings.Clear();
-
-                        ((BaseEdit)result.Control.UserControl).DataBindings.Add(new Binding("EditValue", editRecord, result.Prvek.AliasColumn, true, DataSourceUpdateMode.OnPropertyChanged));
-
-                    }
-
-                    #endregion
 
                     #region UpdateLayoutControlDefinice
 
