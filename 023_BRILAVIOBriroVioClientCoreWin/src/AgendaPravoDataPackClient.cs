@@ -26,9 +26,13 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
             SetType();
         }
 
+        /// <summary>
+        /// Ovládací prvek už zobrazený dostal data záznamu (po uložení, novém záznamu): dostane i zděděná práva.
+        /// </summary>
         protected override void OnEmbeddedControlChange()
         {
             SetType();
+            if (EmbeddedControl.Shown && DataPack != null) { AgendaPravoInherit(); }
         }
 
         /// <summary>
