@@ -472,6 +472,8 @@ namespace BRILAVIO.BriroVio.Client.Web {
       }
       else if(e.Item.Name == MI_DELETE) {
         if(DeleteRecord()) {
+          ThreadLoad();
+          gridView.DataSource = records;
           gridView.DataBind();
         }
       }

@@ -443,10 +443,12 @@ namespace BRILAVIO.BriroVio.Client.Web
                     }
                 case MI_DELETE:
                     {
-                        // The tree is rebound only after a successful delete, so failed deletes
-                        // leave the shown data as it was.
+                        // The tree is reloaded and rebound only after a successful delete, so failed
+                        // deletes leave the shown data as it was.
                         if (DeleteRecord())
                         {
+                            base.ThreadLoad();
+                            treeList.DataSource = this.records;
                             treeList.DataBind();
                         }
                         break;
