@@ -1197,16 +1197,23 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
             }
         }
         /// <summary>
-        /// Editability can only be taken away, never granted. A control that is already read-only
-        /// stays that way.
+        /// Rows that SetEditableOfControlRow disabled in this request (their item, the rights and the
+        /// history view left them editable).
+        /// </summary>
+        private readonly List<string> rowsDisabled = new List<string>();
+
+        /// <summary>
+        /// Editability is taken away, and granted back only to a row this method took it from. A
+        /// control that is read-only otherwise stays that way.
         /// </summary>
         protected void SetEditableOfControlRow(string sCtrlName, bool bEditable)
         {
             Control control = phControls.FindControl(sCtrlName);
             if (control != null)
             {
-                if ((control as IEditAble).EditAble)
+                if ((control as IEditAble).EditAble || bEditable && rowsDisabled.Remove(sCtrlName))
                 {
+                    if (!bEditable) rowsDisabled.Add(sCtrlName);
                     (control as IEditAble).EditAble = bEditable;
                 }
              
