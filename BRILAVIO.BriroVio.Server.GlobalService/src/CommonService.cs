@@ -140,6 +140,61 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
         }
 
         /// <summary>
+        /// Záznamy agendy, které mají v některém jedinečném klíči její tabulky tytéž hodnoty, jaké nesou
+        /// stejnojmenné parametry příkazu command (ukládaný záznam idRecord mezi nimi není).
+        /// </summary>
+        public List<Guid> GetKeyDuplicity(int agendaId, Guid idRecord, DbCommand command)
+        {
+            string table = null;
+            Dictionary<string, List<string>> keys = new Dictionary<string, List<string>>();
+            DbCommand keyCommand = dataAccess.CreateCommandText(@"SELECT a.Tabulka, s.INDEX_NAME, s.COLUMN_NAME FROM Agenda a
+JOIN information_schema.STATISTICS s ON s.TABLE_SCHEMA = DATABASE() AND s.TABLE_NAME = a.Tabulka
+WHERE a.ID_Agenda = @agenda AND s.NON_UNIQUE = 0 AND s.INDEX_NAME <> 'PRIMARY' ORDER BY s.INDEX_NAME, s.SEQ_IN_INDEX");
+            dataAccess.CreateParameterInt(keyCommand, "agenda", ParameterDirection.Input, false, agendaId);
+            dataAccess.ExecuteReader(keyCommand, delegate(RowDataReader reader)
+            {
+                table = reader.Get<string>("Tabulka");
+                string index = reader.Get<string>("INDEX_NAME");
+                if (!keys.ContainsKey(index)) keys[index] = new List<string>();
+                keys[index].Add(reader.Get<string>("COLUMN_NAME"));
+            });
+            List<Guid> result = new List<Guid>();
+            foreach (List<string> columns in keys.Values)
+            {
+                StringBuilder sql = new StringBuilder(string.Format("SELECT ID_{0} AS ID FROM {0} WHERE ID_{0} <> @idRecord", table));
+                List<object> values = new List<object>();
+                foreach (string column in columns)
+                {
+                    foreach (DbParameter parameter in command.Parameters)
+                    {
+                        if (string.Equals(parameter.ParameterName.TrimStart('@'), column, StringComparison.OrdinalIgnoreCase))
+                        {
+                            sql.AppendFormat(" AND {0} = @k{1}", column, values.Count);
+                            values.Add(parameter.Value);
+                            break;
+                        }
+                    }
+                }
+                if (values.Count < columns.Count)
+                {
+                    continue;
+                }
+                DbCommand select = dataAccess.CreateCommandText(sql.ToString());
+                dataAccess.CreateParameter(select, "idRecord", BaseDbType.Guid, ParameterDirection.Input, false, idRecord);
+                for (int i = 0; i < values.Count; i++)
+                {
+                    dataAccess.CreateParameter(select, "k" + i, values[i]);
+                }
+                dataAccess.ExecuteReader(select, delegate(RowDataReader reader)
+                {
+                    Guid id = reader.Get<Guid>("ID");
+                    if (!result.Contains(id)) result.Add(id);
+                });
+            }
+            return result;
+        }
+
+        /// <summary>
         /// Hash hesla, jak se ukládá u uživatele (SHA-256 z UTF-8, hexadecimálně).
         /// </summary>
         public string CreatePassHash(string password)

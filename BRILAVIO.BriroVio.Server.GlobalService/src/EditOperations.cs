@@ -84,7 +84,8 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
                     throw;
                 }
                 EditRecord current = result == ExecRecordResult.RecordChanged ? service.GetEditRecord(obj.IdRecord, idUzivatel, false) : null;
-                return new ExecRecordResponse(result.Value, null, result == ExecRecordResult.Duplicity ? new List<EditRecord>() : null, current);
+                List<EditRecord> duplicates = result == ExecRecordResult.Duplicity ? service.GetEditRecords(new CommonService(dataAccess).GetKeyDuplicity(obj.IdAgenda, obj.IdRecord, command)) : null;
+                return new ExecRecordResponse(result.Value, null, duplicates, current);
             }
             catch
             {
