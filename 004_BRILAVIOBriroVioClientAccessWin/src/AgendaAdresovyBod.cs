@@ -66,9 +66,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     Char group = GetAddressGroup(typAdresovehobodu);
                     // Group B items store their value as index × 16, so the stored value is
                     // divided back to an index. For example, 48 becomes index 3, which is the item
-                    // "03-00 [048]".
+                    // "03-00 [048]". Group C skips the multiples of 16: 33 becomes index 15.
                     if (group == 'B') directionValue = directionValue / 16;
-                    else if (group == 'C') directionValue = directionValue - 17;
+                    else if (group == 'C') directionValue = directionValue - 17 - (directionValue - 16) / 16;
                     // The lookup array is chosen by the row's address-point type, so the same
                     // stored number reads differently per group. An unknown type gets an empty
                     // array, and indexing it throws into the catch.
@@ -163,8 +163,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             else if (group == 'C')
             {
                 #region BRILAVIOObrazecAdresa 17 - 251
-                // The array is sized for every i, but only the entries counted by d are filled.
-                // Slots after the last filled one stay null.
+                // The array is sized for every i and cut to the d entries filled.
                 result = new ImageComboBoxItem[235];
                 i = d = 0;
                 for (; i < 235; i++)
@@ -181,6 +180,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                         d++;
                     }
                 }
+                Array.Resize(ref result, d);
                 #endregion BRILAVIOObrazecAdresa 17 - 251
             }
             else if (group == 'D')
