@@ -322,7 +322,7 @@ END" },
 INSERT INTO PrijataData (ID_PrijataData, CasZmeny, HwStruktura, AdresovyBod, KomunikacniLinka, SpravceZarizeni, Identifikator, Drzitel, Smer, Udalost, CasUdalosti)
 SELECT UUID(), NOW(3), (SELECT h.Nazev FROM HwStruktura h WHERE h.ID_AdresovyBod = x.ID LIMIT 1), a.Nazev, COALESCE(k.IpAddress, CONCAT('COM', k.Com)), s.Nazev, sIdentifikator,
 	(SELECT TRIM(CONCAT(COALESCE(o.Prijmeni, ''), ' ', COALESCE(o.Jmeno, ''))) FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel
-	 WHERE i.ID_Identifikator = qIdIdentifikator OR (qIdIdentifikator IS NULL AND i.InterniCislo = sIdentifikator) OR o.ID_Osoba = qIdDrzitel LIMIT 1), iSmer, iUdalost, dCas
+	 WHERE i.ID_Identifikator = qIdIdentifikator OR (qIdIdentifikator IS NULL AND i.InterniCislo IN (sIdentifikator, LPAD(sIdentifikator, 13, '0'))) OR o.ID_Osoba = qIdDrzitel LIMIT 1), iSmer, iUdalost, dCas
 FROM (SELECT qIdAdresovyBod AS ID) x LEFT JOIN AdresovyBod a ON a.ID_AdresovyBod = x.ID LEFT JOIN KomunikacniLinka k ON k.ID_KomunikacniLinka = a.ID_KomunikacniLinka
 	LEFT JOIN SpravceZarizeni s ON s.ID_SpravceZarizeni = k.ID_SpravceZarizeni" },
             // funkce s tabulkou (MariaDB: pohled se sloupcem Parametr): identifikátory s právem přístupu na bod
