@@ -89,6 +89,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // change.
             if (e.PropertyName == "Stav")
                 RefreshStavItems();
+            // The state clears the holder, validity and block: their editors show it (Mono's binding
+            // refreshes no other editor, so a state's next EndCurrentEdit wrote the old holder back).
+            else if (items.ContainsKey(e.PropertyName) && items[e.PropertyName].Control.UserControl.DataBindings.Count > 0
+                && !items[e.PropertyName].Control.UserControl.ContainsFocus)
+                items[e.PropertyName].Control.UserControl.DataBindings[0].ReadValue();
 
             RefreshVisibility();
         }
