@@ -834,7 +834,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 dc.Width = Math.Max(c.Width, Math.Max(c.MinWidth, 5));
                 dc.Tag = c;
                 dc.SortMode = DataGridViewColumnSortMode.Programmatic;
-                dc.ReadOnly = !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+                // an image combo's cell changes by its click (CellClicked), not by the table's own check box
+                dc.ReadOnly = !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || c.ColumnEdit is RepositoryItemImageComboBox;
                 dc.Resizable = c.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
                 if (c.SortOrder != ColumnSortOrder.None) dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
                 t.Columns.Add(dc);
