@@ -63,10 +63,11 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
             if (cinnost != null)
             {
                 cinnost.ChangedData += new BaseObjectPropertyChangeEvent(identifikator_ChangedData);
-                // a copy gets the next number from the service, as a new activity does
+                // a copy gets the next number from the service, as a new activity does; the number is cleared in its
+                // bound field, which would otherwise write the source's number back on the next edit
                 if (cinnost.IsNewCopy)
                 {
-                    cinnost.Cislo = null;
+                    ((DevExpress.XtraEditors.BaseEdit)items["Cislo"].Control.UserControl).EditValue = null;
                 }
             }
 
