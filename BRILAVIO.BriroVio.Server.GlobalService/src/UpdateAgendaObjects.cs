@@ -65,9 +65,11 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
             // t.* naposled: sloupce přidané uživatelskými sloupci agendy (jejich hodnoty čte služba podle jména)
             string vyber = string.Format("t.{0}, {1}, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmenil, t.CasZmeny{2}, t.*", id, seznamT, navic);
             // radek zurnalu (Operace 1 vlozeni, 2 zmena, 3 smazani, 4 obnova) s agendou zaznamu (Oblast; casove mody, agendy 10 az 13,
-            // maji jednu tabulku CasovyMod a agendu podle ID_Typ) a jeho nazvem; zurnal sam sebe nezapisuje
+            // maji jednu tabulku CasovyMod a agendu podle ID_Typ) a jeho popisem jako u klienta (nazev; osoba "Prijmeni Jmeno",
+            // vozidlo SPZ, cinnost cislo); zurnal sam sebe nezapisuje
             string oblast = t == "CasovyMod" ? "10 + t.ID_Typ" : ((int)System.Enum.Parse(typeof(KodAgenda), t)).ToString();
-            string popis = jmena.Contains("Nazev") ? "t.Nazev" : jmena.Contains("Jmeno") ? "t.Jmeno" : "''";
+            string popis = jmena.Contains("Nazev") ? "t.Nazev" : t == "Osoba" ? "CONCAT(t.Prijmeni, ' ', t.Jmeno)" : t == "Vozidlo" ? "t.SPZ" : t == "Cinnost" ? "t.Cislo"
+                : jmena.Contains("Jmeno") ? "t.Jmeno" : "''";
             string doZurnalu = t == "Zurnal" ? "" : string.Format("INSERT INTO Zurnal (ID_Zurnal, IdZaznam, Operace, Oblast, PopisZaznam, ID_Zmenil, CasZmeny) SELECT {{0}}, t.{1}, {{1}}, {2}, {3}, {{2}}, {{3}} FROM {0} t WHERE t.{1} = {1};",
                 t, id, oblast, popis);
 
