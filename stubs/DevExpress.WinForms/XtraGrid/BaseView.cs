@@ -592,9 +592,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 RaiseSelectionChanged();
             }
             SyncFocus();
-            // The bound list's position follows the main view's focus, so editors bound to the same list show the focused row.
+            // The bound list's position follows the main view's focus, so editors bound to the same list show the focused row;
+            // a manager that still stands beyond a list that became shorter (the grid heard the list's reset first) is left
+            // to its own reset, since Mono's manager fails to leave its old row ("list position").
             BindingManagerBase manager = GridControl == null || GridControl.DataSource == null || GridControl.MainView != this ? null : GridControl.BindingContext[GridControl.DataSource, GridControl.DataMember];
-            if (manager != null && handle >= 0 && rows[handle] < manager.Count && manager.Position != rows[handle]) manager.Position = rows[handle];
+            if (manager != null && handle >= 0 && rows[handle] < manager.Count && manager.Position < manager.Count && manager.Position != rows[handle]) manager.Position = rows[handle];
             if ((prev != handle || force) && FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(prev, handle));
         }
 

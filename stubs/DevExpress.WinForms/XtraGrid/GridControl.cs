@@ -226,7 +226,8 @@ namespace DevExpress.XtraGrid
             GridColumn c = ColumnAt(e.ColumnIndex);
             object value = typedCell == new Point(e.ColumnIndex, e.RowIndex) ? typedValue : e.Value;
             typedCell = NoCell;
-            if (v != null && c != null) v.SetRowCellValue(e.RowIndex, c, value);
+            // Mono's table pushes the value of every cell whose editor was open; an editor left unchanged changes no cell.
+            if (v != null && c != null && !Equals(v.GetRowCellValue(e.RowIndex, c), value)) v.SetRowCellValue(e.RowIndex, c, value);
         }
 
         private static readonly Point NoCell = new Point(-1, -1);
