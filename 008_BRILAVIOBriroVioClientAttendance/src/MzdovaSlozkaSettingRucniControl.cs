@@ -35,6 +35,9 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             chckSchvalovat.EditValueChanged += EditValueChanged;
             radioTypPrenosu.SelectedIndexChanged += EditValueChanged;
             spinPrenosTrvanlivost.EditValueChanged += EditValueChanged;
+            timeCas.EditValueChanged += EditValueChanged;
+            spinDny.EditValueChanged += EditValueChanged;
+            spinPenize.EditValueChanged += EditValueChanged;
 
             chbEnblPrenos.CheckedChanged += chbDefaultSett_CheckedChanged;
             chbEnblSchvalovat.CheckedChanged += chbDefaultSett_CheckedChanged;

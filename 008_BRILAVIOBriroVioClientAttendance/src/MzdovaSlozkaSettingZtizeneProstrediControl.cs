@@ -112,6 +112,9 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
       this.radioTypPrenosu.SelectedIndexChanged += new EventHandler(EditValueChanged);
 
       this.spinPrenosTrvanlivost.EditValueChanged += new EventHandler(EditValueChanged);
+      this.timeCas.EditValueChanged += new EventHandler(EditValueChanged);
+      this.spinDny.EditValueChanged += new EventHandler(EditValueChanged);
+      this.spinPenize.EditValueChanged += new EventHandler(EditValueChanged);
       // Changes in the counted-days editor and the main editors are passed on as a single
       // property-changed notification from this control.
       this.dayZapocitani.PropertyChanged +=new PropertyChangedEventHandler(dayZpocitani_PropertyChanged);

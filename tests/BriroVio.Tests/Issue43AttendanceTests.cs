@@ -27,6 +27,28 @@ namespace BriroVio.Tests
             return null;
         }
 
+        // Time, days and money typed into a manual component are told to the form (its save reads the
+        // setting when told) and are in the setting.
+        [Fact]
+        public void ManualComponentTellsItsTimeDaysAndMoney()
+        {
+            MzdovaSlozkaSettingRucniControl control = new MzdovaSlozkaSettingRucniControl();
+            int told = 0;
+            control.EditValueChanged += delegate { told++; };
+            BaseEditField(control, "timeCas").EditValue = TimeSpan.FromHours(2);
+            BaseEditField(control, "spinDny").EditValue = 1m;
+            BaseEditField(control, "spinPenize").EditValue = 150m;
+
+            MzdovaSlozkaRucni setting = (MzdovaSlozkaRucni)control.EditValue;
+            Assert.Equal(3, told);
+            Assert.Equal(new object[] { TimeSpan.FromHours(2), 1, 150m }, new object[] { setting.Cas, setting.Dny, setting.Penize });
+        }
+
+        private static DevExpress.XtraEditors.BaseEdit BaseEditField(object owner, string name)
+        {
+            return (DevExpress.XtraEditors.BaseEdit)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
         private class PruchodyPanel : DockZamestnanecPruchody
         {
             public void Nacti(List<Pruchod> pruchody) { OnPruchodyDataChange(this, new PruchodyDataChangeEventArgs(pruchody)); }
