@@ -252,13 +252,14 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
     }
 
     /// <summary>
-    /// Returns null for blank input. It tries a case-sensitive prefix match first, then a substring
+    /// Returns null for blank input and while the list has not begun loading (its loader thread sets
+    /// the records). It tries a case-sensitive prefix match first, then a substring
     /// match, and accepts only a single hit. Example: "Ab" matching "Abc" and "Abd" as prefixes
     /// falls back to substring, and two or more hits give null.
     /// </summary>
     public ListRecord FindRecordByDescription(string description)
     {
-      if (description.Trim().Length == 0) return null;
+      if (description.Trim().Length == 0 || records == null) return null;
 
       List<ListRecord> result = records.Where((ListRecord item) => 
       { return item.EditRecord().GetDescription().IndexOf(description) == 0; 

@@ -49,6 +49,17 @@ namespace BriroVio.Tests
             return (DevExpress.XtraEditors.BaseEdit)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
+        // A picker's typed text checked against its list before the list has begun loading finds no
+        // record (the picker then opens the list) instead of failing on the records not there yet.
+        [Fact]
+        public void PickerTextAgainstAListNotYetLoadedFindsNoRecord()
+        {
+            using (frmList list = new frmList())
+            {
+                Assert.Null(list.FindRecordByDescription("abc"));
+            }
+        }
+
         private class PruchodyPanel : DockZamestnanecPruchody
         {
             public void Nacti(List<Pruchod> pruchody) { OnPruchodyDataChange(this, new PruchodyDataChangeEventArgs(pruchody)); }

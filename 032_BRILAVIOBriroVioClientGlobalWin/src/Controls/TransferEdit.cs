@@ -597,8 +597,9 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
         private void TransferEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
             // List is never null once touched, because the getter creates the form; closing it
-            // here keeps it from staying open past its owner.
-            if (List == null)
+            // here keeps it from staying open past its owner. A close that was cancelled (a field
+            // that failed its check) leaves the owner open, and the list stays for its picking.
+            if (List == null || e.Cancel)
                 return;
             List.Close();
         }

@@ -53,7 +53,8 @@ namespace DevExpress.XtraEditors
 
     public virtual void ShowPopup()
     {
-      if (Properties.ReadOnly || IsPopupOpen) return;
+      // A disposed editor is on no screen, so it has no drop-down to show (a timer of its owner may still ask).
+      if (Properties.ReadOnly || IsPopupOpen || IsDisposed) return;
       var q = new CancelEventArgs();
       Properties.RaiseQueryPopUp(this, q);
       if (QueryPopUp != null) QueryPopUp(this, q);
