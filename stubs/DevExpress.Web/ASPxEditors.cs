@@ -382,8 +382,10 @@ namespace DevExpress.Web.ASPxEditors
 
 		public ListEditItemCollection Items { get { return items; } }
 
-		/// <summary>The type a posted value is converted to (string when not set).</summary>
-		public Type ValueType { get; set; }
+		/// <summary>The type a posted value is converted to: string when not set or set to null, as the editors'
+		/// default value type.</summary>
+		public Type ValueType { get { return valueType; } set { valueType = value ?? typeof(string); } }
+		private Type valueType = typeof(string);
 
 		internal static string Key(object value)
 		{

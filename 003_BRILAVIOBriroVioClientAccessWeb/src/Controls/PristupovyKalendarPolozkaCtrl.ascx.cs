@@ -33,8 +33,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
         private bool editable;
         private Unit width;
         /// <summary>
-        /// Selected year; starts at the current year and changes only through the year dropdown in
-        /// the menu.
+        /// Selected year; starts at the current year, changes through the year dropdown in the menu
+        /// and is kept in the view state for the following requests.
         /// </summary>
         int year = DateTime.Now.Year;
         private DevExpress.Web.ASPxMenu.MenuItem itemYear;
@@ -58,6 +58,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (ViewState["year"] != null)
+                year = (int)ViewState["year"];
             CreateGrid();
             CreateMenu();
             CreateControl();
@@ -231,6 +233,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                         case "Typ":
                             ((GridViewDataComboBoxColumn)column).PropertiesComboBox.Items.Clear();
                             ((GridViewDataComboBoxColumn)column).PropertiesComboBox.Items.AddRange(CreateListCollection("Typ"));
+                            ((GridViewDataComboBoxColumn)column).PropertiesComboBox.ValueType = typeof(int);
                             break;
                     }
                 }
@@ -501,6 +504,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                 year = int.Parse((string)cbx.Value);
             else if (cbx.ValueType == typeof(int))
                 year = (int)cbx.Value;
+            ViewState["year"] = year;
 
             // Set min and max values for new date to add in grid
             ((GridViewDataDateColumn)gridSvatek.Columns["Datum"]).PropertiesDateEdit.MinDate = new DateTime(year, 1, 1);
