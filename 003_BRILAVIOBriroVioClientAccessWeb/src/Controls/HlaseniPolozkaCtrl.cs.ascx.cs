@@ -130,9 +130,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
         private void gridInformace_RowUpdated(object sender, ASPxDataUpdatedEventArgs e)
         {
             ((ASPxDataBaseUpdatedEventArgs)e).ExceptionHandled = true;
-            // Only Popis is copied from the edit. The item is found by its Klavesa, the grid's key
-            // field, and the search stops at the first match, so each Klavesa must be unique
-            // within a grid.
+            // Popis and the alignment (Typ) are copied from the edit. The item is found by its
+            // Klavesa, the grid's key field, and the search stops at the first match, so each
+            // Klavesa must be unique within a grid.
             foreach (HlaseniPolozka item in (List<HlaseniPolozka>) gridInformace.DataSource)
             {
                 // The key has to arrive as a boxed int, because the cast throws for any other
@@ -142,6 +142,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                         // Because the loop runs over the grid's filtered list, this assignment
                         // changes the shared HlaseniPolozka object that DataSource also holds.
                         item.Popis = (string) e.NewValues["Popis"];
+                        item.Zarovnani = (HlaseniPolozkaZarovnani)(int)e.NewValues["Typ"];
                         // The save runs before the rebind, so the grid is rebuilt from the data
                         // that was just written.
                         SaveDataPack();
@@ -221,10 +222,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
             foreach (var item in (List<HlaseniPolozka>) gridPreruseni.DataSource)
             {
                 // The same rules apply as in the information grid: Klavesa must be unique, the key
-                // must be an int, and only Popis is taken over.
+                // must be an int, and Popis and the direction (Typ) are taken over.
                 if (item.Klavesa == (int) e.Keys["Klavesa"])
                 {
                     item.Popis = (string)e.NewValues["Popis"];
+                    item.Smer = (HlaseniPolozkaSmer)(int)e.NewValues["Typ"];
                     SaveDataPack();
                     GridDataLoad(false);
                     break;
