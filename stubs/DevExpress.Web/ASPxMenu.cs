@@ -60,6 +60,7 @@ namespace DevExpress.Web.ASPxMenu
 			items = new MenuItemCollection(null, this);
 			Visible = true;
 			Enabled = true;
+			ClientEnabled = true;
 		}
 
 		public MenuItem(string text, string name) : this()
@@ -79,7 +80,8 @@ namespace DevExpress.Web.ASPxMenu
 		public bool BeginGroup { get; set; }
 		public bool Visible { get; set; }
 		public bool Enabled { get; set; }
-		public bool ClientEnabled { get { return Enabled; } set { Enabled = value; } }
+		/// <summary>Whether the item can be used in the browser; it is usable only when Enabled is also set.</summary>
+		public bool ClientEnabled { get; set; }
 		public bool Checked { get; set; }
 		public bool DropDownMode { get; set; }
 		public object DataItem { get; set; }
@@ -185,7 +187,7 @@ namespace DevExpress.Web.ASPxMenu
 				item = collection[index];
 				collection = item.Items;
 			}
-			if (item != null && item.Enabled && ItemClick != null)
+			if (item != null && item.Enabled && item.ClientEnabled && ItemClick != null)
 				ItemClick(this, new MenuItemEventArgs(item));
 		}
 
@@ -229,7 +231,7 @@ namespace DevExpress.Web.ASPxMenu
 			// the client object finds the item by its name (GetItemByName, e.item.name of ItemClick)
 			if (!string.IsNullOrEmpty(item.Name))
 				writer.AddAttribute("data-name", item.Name);
-			if (item.Enabled && IsEnabled)
+			if (item.Enabled && item.ClientEnabled && IsEnabled)
 			{
 				string href = !string.IsNullOrEmpty(item.NavigateUrl) ? ResolveClientUrl(item.NavigateUrl)
 					: item.Items.Count == 0 ? Page.ClientScript.GetPostBackClientHyperlink(this, item.IndexPath) : null;

@@ -2,11 +2,13 @@
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxEditors" TagPrefix="dxe" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxMenu" TagPrefix="dxm" %>
 <%@ Register Assembly="GlobalWeb" Namespace="BRILAVIO.BriroVio.Client.GlobalWeb.Controls" TagPrefix="gwc" %>
+<%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxHiddenField" TagPrefix="dxhf" %>
 <!DOCTYPE html>
 <html>
 <head id="head" runat="server"><title></title><asp:Literal ID="ltrScript" runat="server" /></head>
 <body id="tagBody" runat="server">
 <form id="form1" runat="server">
+<dxhf:ASPxHiddenField ID="hdnUniversal" runat="server" ClientInstanceName="hdnUniversal" />
 <asp:PlaceHolder ID="phBeforeControls" runat="server" />
 <dxm:ASPxMenu ID="menuDataPack" runat="server" />
 <asp:MultiView ID="mltControls" runat="server">

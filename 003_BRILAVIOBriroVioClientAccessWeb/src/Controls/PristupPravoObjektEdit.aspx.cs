@@ -55,6 +55,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
         protected Literal ltrScript;
         protected System.Web.UI.HtmlControls.HtmlGenericControl tagBody;
         protected System.Web.UI.HtmlControls.HtmlForm form1;
+        protected DevExpress.Web.ASPxHiddenField.ASPxHiddenField hdnUniversal;
         protected PlaceHolder phBeforeControls;
         protected DevExpress.Web.ASPxMenu.ASPxMenu menuDataPack;
         protected MultiView mltControls;
