@@ -101,9 +101,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // HlaseniPolozkaZarovnani value.
             rpsInfoIceTyp.Items.AddRange(new[]
                                        {
-                                           new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Zarovnat0"), HlaseniPolozkaZarovnani.VlevoVypln),
-                                           new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Zarovnat1"), HlaseniPolozkaZarovnani.Vlevo),
-                                           new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Zarovnat2"), HlaseniPolozkaZarovnani.Vpravo)
+                                           new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Zarovnat0"), HlaseniPolozkaZarovnani.Vlevo),
+                                           new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Zarovnat1"), HlaseniPolozkaZarovnani.Vpravo),
+                                           new ImageComboBoxItem(ResourceManager.ObjectRM.GetString("Access_HlaseniPolozkaControl_Zarovnat2"), HlaseniPolozkaZarovnani.NaStred)
                                        });
             rpsPreIceTemp.Items.Clear();
             rpsPreIceTemp.Items.AddRange(HlaseniPolozkaRepositories.TypRepository.Items);
