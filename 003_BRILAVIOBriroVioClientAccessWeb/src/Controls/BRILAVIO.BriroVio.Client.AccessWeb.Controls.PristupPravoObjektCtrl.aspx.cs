@@ -119,6 +119,16 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
 			CreateControl();
 		}
 
+		/// <summary>
+		/// The chosen group is shown after the post data: the tab's controls join the page in its Load, so
+		/// their posted values (the group before a popup's save) come after Page_Load and would win.
+		/// </summary>
+		protected override void OnPreRender(EventArgs e)
+		{
+			base.OnPreRender(e);
+			transferSkupinaOpravneni.EditValue = objektPravo.Info.SkupinaOpravneni;
+		}
+
 		private void CreateControl()
 		{
 			// Each access type picks one view of the MultiView and sets up its label and button.
@@ -157,7 +167,6 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
 							lblSkupinyOpr.Text = WebResourceManager.GetString("WebBase_ObjektPristupControl_TypSkupOprav");
 							// Limits the transfer editor to permission group records.
 							transferSkupinaOpravneni.KodAgenda = new List<KodAgenda> { KodAgenda.SkupinyOpravneni };
-							transferSkupinaOpravneni.EditValue = objektPravo.Info.SkupinaOpravneni;
 								// A postback on change lets the server save the newly chosen group
 								// straight away.
 								transferSkupinaOpravneni.AutoPostBack = true; // pri zmene se popup muze rozvetvit!
