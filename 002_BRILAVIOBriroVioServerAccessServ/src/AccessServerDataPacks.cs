@@ -184,17 +184,21 @@ FROM PravoHw p JOIN UzivatelRole ur ON ur.ID_Role = p.ID_Objekt WHERE ur.ID_Uziv
         {
             ObjektIdentifikator data = (ObjektIdentifikator)Data;
             if (data == null) return;
-            Prikaz(dataAccess, "UPDATE Identifikator SET ID_Drzitel = NULL WHERE ID_Drzitel = @id", "id", ParentRecord.IdRecord);
             foreach (Identifikator identifikator in data.IdentifikatoryPrirazene)
             {
-                // nová karta (přečtená snímačem) se zakládá službou identifikátorů s jejími kontrolami (vnitřní číslo, licence)
+                // nová karta (přečtená snímačem) se zakládá službou identifikátorů s jejími kontrolami (vnitřní číslo, licence);
+                // odmítnutá dává potíže služby dřív, než se držitelé změní
                 if (identifikator.IsNew)
                 {
                     ExecRecordResponse odpoved;
                     new IdentifikatorService(dataAccess).ExecRecord(new ExecRecordRequest(identifikator, ExecRecordType.etInsert, idZmenil), out odpoved);
                     if (odpoved != null && odpoved.ExecResult != ExecRecordResult.erOK)
-                        throw new Exception(odpoved.ExecResult.ToString());
+                        throw new ExecTroublesException(odpoved.ExecTroubles, odpoved.ExecResult.ToString());
                 }
+            }
+            Prikaz(dataAccess, "UPDATE Identifikator SET ID_Drzitel = NULL WHERE ID_Drzitel = @id", "id", ParentRecord.IdRecord);
+            foreach (Identifikator identifikator in data.IdentifikatoryPrirazene)
+            {
                 Prikaz(dataAccess, "UPDATE Identifikator SET ID_Drzitel = @id WHERE ID_Identifikator = @ident", "id", ParentRecord.IdRecord, "ident", identifikator.IdRecord);
             }
         }

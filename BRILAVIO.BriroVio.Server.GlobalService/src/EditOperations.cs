@@ -54,7 +54,8 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
 
         /// <summary>
         /// Provede vložení nebo změnu záznamu (command), uloží jeho uživatelské sloupce a datové balíky;
-        /// s checkDuplicity vrátí při duplicitě (vše odvoláno) seznam duplicitních záznamů.
+        /// s checkDuplicity vrátí při duplicitě (vše odvoláno) seznam duplicitních záznamů, při potížích
+        /// balíku (ExecTroublesException, vše odvoláno) jeho potíže.
         /// </summary>
         public ExecRecordResponse ExecInsertUpdate(IAgendaService service, DbCommand command, EditRecord obj, Guid idUzivatel, bool checkDuplicity)
         {
@@ -86,6 +87,11 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
                 EditRecord current = result == ExecRecordResult.RecordChanged ? service.GetEditRecord(obj.IdRecord, idUzivatel, false) : null;
                 List<EditRecord> duplicates = result == ExecRecordResult.Duplicity ? service.GetEditRecords(new CommonService(dataAccess).GetKeyDuplicity(obj.IdAgenda, obj.IdRecord, command)) : null;
                 return new ExecRecordResponse(result.Value, null, duplicates, current);
+            }
+            catch (ExecTroublesException ex)
+            {
+                if (ownTransaction) tran.Rollback();
+                return new ExecRecordResponse(ExecRecordResult.Troubles, ex.Troubles);
             }
             catch
             {

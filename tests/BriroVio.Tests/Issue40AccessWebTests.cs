@@ -37,6 +37,12 @@ namespace BriroVio.Tests
             Assert.Equal("K-77:0", fixture.Worker.IdentifierAdded());
         }
 
+        [ServerBaseTests.DbFact]
+        public void ANewCardRefusedInThePersonsPackGivesItsTroublesAndChangesNothing()
+        {
+            Assert.Equal("True:True:K-78", fixture.Worker.RefusedNewCard());
+        }
+
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_i40", "Issue40AccessWebTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
@@ -110,6 +116,28 @@ VALUES (UUID(), '0000012345678', '', 'K-77', 0, 1, 0, 0, @zmenil, NOW(3))", "zme
                 pack.Save(BaseDataAccess.DataAccess, admin);
                 karty = new AccessBaseService().GetObjektIdentifikator(osoba);
                 return string.Join(",", karty.IdentifikatoryPrirazene.Select(i => i.EvidencniCislo)) + ":" + karty.IdentifikatoryNeprirazene.Count;
+            }
+
+            /// <summary>
+            /// A person holding card K-78 saved with its identifiers' pack holding also a new card with no number
+            /// (the tab's popup saved with no card chosen); answers whether the save gave troubles, whether they are
+            /// the identifier's, and the person's cards after it.
+            /// </summary>
+            public string RefusedNewCard()
+            {
+                Guid idOsoba = Guid.NewGuid();
+                Sql(@"INSERT INTO Osoba (ID_Osoba, Jmeno, Poznamka, Prijmeni, PrijmeniRodne, TitulPred, TitulZa, RodneCislo, OsobniCislo, Pohlavi, PIN, CisloUctu, KodBanky, VariabilniSymbol, SpecifickySymbol, Ulice, Obec, PSC, CisloPopisne, Stat, ID_Zmenil, CasZmeny)
+VALUES (@id, 'Petr', '', 'Malý', '', '', '', '', '', 0, '', '', '', '', '', '', '', '', '', '', @zmenil, NOW(3))", "id", idOsoba, "zmenil", admin);
+                Sql(@"INSERT INTO Identifikator (ID_Identifikator, InterniCislo, Poznamka, EvidencniCislo, Technologie, Stav, Typ, Blokace, ID_Drzitel, ID_Zmenil, CasZmeny)
+VALUES (UUID(), '0000012345679', '', 'K-78', 0, 1, 0, 0, @id, @zmenil, NOW(3))", "id", idOsoba, "zmenil", admin);
+                Osoba osoba = new OsobaService().Get(idOsoba, admin, false);
+                ObjektIdentifikator karty = new AccessBaseService().GetObjektIdentifikator(osoba);
+                karty.IdentifikatoryPrirazene.Add(new Identifikator(Guid.NewGuid()) { Drzitel = osoba });
+                osoba.AddEmbeddedDataPack(new ObjektIdentifikatorDataPack { Data = karty });
+                ExecRecordResponse response;
+                new OsobaService().ExecRecord(new ExecRecordRequest(osoba, ExecRecordType.Update, admin), out response);
+                karty = new AccessBaseService().GetObjektIdentifikator(osoba);
+                return (response.ExecResult == ExecRecordResult.Troubles) + ":" + (response.ExecTroubles is IdentifikatorExecRecordTroubles) + ":" + string.Join(",", karty.IdentifikatoryPrirazene.Select(i => i.EvidencniCislo));
             }
         }
     }

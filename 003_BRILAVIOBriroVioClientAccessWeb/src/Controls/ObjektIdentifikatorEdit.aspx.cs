@@ -438,7 +438,16 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                      BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects.IServerEmbeddedDataPack srvDtp = BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister.ServerModuleRegister.ObjectRegister.GetServerEmbeddedDataPack(PrvekAlias);
                      srvDtp.Data = objektIdentifikator;
                      srvDtp.ParentRecord = ParentRecord;
-                     srvDtp.Save(BRILAVIO.BriroVio.Server.BaseDbObjects.BaseDataAccess.DataAccess, ((BasePage)this.Page).UserID);
+                     try
+                     {
+                         srvDtp.Save(BRILAVIO.BriroVio.Server.BaseDbObjects.BaseDataAccess.DataAccess, ((BasePage)this.Page).UserID);
+                     }
+                     catch (ExecTroublesException)
+                     {
+                         // a new medium refused by the identifier service: nothing is saved and the popup stays open
+                         WebMessageBox.Show(WebResourceManager.GetString("Echo_ExecRecord_Error"));
+                         return;
+                     }
                  }
                  // The close script runs in the browser when the button initializes on the
                  // returned page: it asks the opener to refresh and then closes the popup. It is
