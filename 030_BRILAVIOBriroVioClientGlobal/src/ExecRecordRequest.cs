@@ -36,8 +36,12 @@ namespace BRILAVIO.BriroVio.Client.Global
             IdToReplace = idToReplace;
         }
 
-        public EditRecord Record { get { return record; } }
-        public ExecRecordType ExecType { get { return execType; } }
+        /// <summary>
+        /// Ukládaný záznam; se zvolenou duplicitou (IdToReplace) jeho hodnoty pod id duplicity, jíž se
+        /// pak provede změna (ExecType Update).
+        /// </summary>
+        public EditRecord Record { get { return IdToReplace.HasValue ? record.CopyId(IdToReplace.Value) : record; } }
+        public ExecRecordType ExecType { get { return IdToReplace.HasValue ? ExecRecordType.Update : execType; } }
         public Guid IdUzivatel { get { return idUzivatel; } }
         /// <summary>
         /// Potíže, které uživatel už vyřešil a s nimiž se požadavek opakuje.

@@ -54,7 +54,7 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
 
         /// <summary>
         /// Provede vložení nebo změnu záznamu (command), uloží jeho uživatelské sloupce a datové balíky;
-        /// s checkDuplicity vrátí při duplicitě (vše odvoláno) seznam duplicitních záznamů, při potížích
+        /// s checkDuplicity vrátí při duplicitě (vše odvoláno) seznam duplicitních záznamů, bez ní Error, při potížích
         /// balíku (ExecTroublesException, vše odvoláno) jeho potíže.
         /// </summary>
         public ExecRecordResponse ExecInsertUpdate(IAgendaService service, DbCommand command, EditRecord obj, Guid idUzivatel, bool checkDuplicity)
@@ -80,6 +80,11 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
             {
                 if (ownTransaction) tran.Rollback();
                 ExecRecordResult? result = GetExecResult(ex.ErrorNum);
+                if (result == ExecRecordResult.Duplicity && !checkDuplicity)
+                {
+                    // duplicitu uživatel už vyřešil: jedinečný klíč hodnotu podruhé nepřijme, záznam se neuloží
+                    result = ExecRecordResult.Error;
+                }
                 if (result == null)
                 {
                     throw;

@@ -29,7 +29,7 @@ namespace BriroVio.Tests
         [ServerBaseTests.DbFact]
         public void ActivityTypeGoesThroughInsertUpdateDeleteRestoreAndDuplicateNumberIsRefused()
         {
-            Assert.Equal(new[] { "OK", "Školení", "OK", "Kurz", "Duplicity", "DbConsistence", "OK", "True", "OK", "Kurz", "RecordExists" },
+            Assert.Equal(new[] { "OK", "Školení", "OK", "Kurz", "9", "DbConsistence", "OK", "True", "OK", "Kurz", "RecordExists" },
                 fixture.Worker.ActivityTypeAndActivity());
         }
 
