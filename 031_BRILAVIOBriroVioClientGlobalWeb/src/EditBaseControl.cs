@@ -1038,6 +1038,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
         /// </summary>
         private void btnErrorSave_Click(object sender, EventArgs e)
         {
+            // the dialog is answered: it shows again only if this save opens it anew
+            popupError.ShowOnPageLoad = false;
             Guid? IdRecordOfDuplicity = null;
             object duplicityActRecord;
 
