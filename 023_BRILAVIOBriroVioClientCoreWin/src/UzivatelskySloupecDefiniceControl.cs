@@ -53,7 +53,12 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
             set
             {
                 // Every definition assigned here, including a freshly deserialised one, is
-                // subscribed to and rebound, so the controls always edit the current instance.
+                // subscribed to and rebound, so the controls always edit the current instance; the
+                // replaced one is let go (a stale binding still writing into it reports nothing).
+                if (definice != null)
+                {
+                    definice.PropertyChanged -= new PropertyChangedEventHandler(definice_PropertyChanged);
+                }
                 definice = value;
                 definice.PropertyChanged += new PropertyChangedEventHandler(definice_PropertyChanged);
                 BindControlToDefinice();
@@ -369,8 +374,9 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
                 numberValue = numberValue.Substring(1, numberMaxLength - numberDecimalPlaces) + "," + numberValue.Substring(numberMaxLength - numberDecimalPlaces, numberDecimalPlaces);
             }
 
-            // The comma separator is read through the current culture's number format.
-            return decimal.Parse(numberValue);
+            // The comma separator is read through the current culture's number format; no digits
+            // (Počet číslic 0) hold nothing but 0.
+            return numberValue.Length == 0 ? 0 : decimal.Parse(numberValue);
         }
         #endregion
 
