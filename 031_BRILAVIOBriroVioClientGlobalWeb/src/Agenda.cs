@@ -175,20 +175,87 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
         public virtual void DisplayCellFormat(DevExpress.Web.ASPxGridView.ASPxGridView view, DevExpress.Web.ASPxGridView.ASPxGridViewColumnDisplayTextEventArgs e) { }
 
         /// <summary>
-        /// Editační prvek položky; uživatelský sloupec bez vlastního prvku agendy dostane textové pole.
+        /// Editační prvek položky; uživatelský sloupec bez vlastního prvku agendy dostane editor podle své definice
+        /// (text s max. délkou, číslo v rozsahu svých číslic a desetinných míst, datum v rozsahu, zaškrtávátko;
+        /// seznam textové pole s max. délkou).
         /// </summary>
         public IEditAble GetControl(string aliasColumn, UzivatelskySloupecDefinice userColumnDefinition, bool isNewRecord, bool isPostCallBack)
         {
             IEditAble control = CreateControl(aliasColumn, isNewRecord, isPostCallBack);
             if (control == null && userColumnDefinition != null)
             {
-                control = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxTextBox();
+                switch (userColumnDefinition.EditorType)
+                {
+                    case UzivatelskySloupecEditorType.Number:
+                        BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxSpinEdit spin = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxSpinEdit();
+                        decimal max = GetUserColumnNumberMax(userColumnDefinition);
+                        spin.NumberType = userColumnDefinition.NumberDecimalPlaces > 0 ? SpinEditNumberType.Float : SpinEditNumberType.Integer;
+                        spin.DecimalPlaces = userColumnDefinition.NumberDecimalPlaces;
+                        spin.MinValue = userColumnDefinition.NumberMinValue ?? -max;
+                        spin.MaxValue = userColumnDefinition.NumberMaxValue ?? max;
+                        control = spin;
+                        break;
+                    case UzivatelskySloupecEditorType.Datetime:
+                        BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxDateEdit date = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxDateEdit();
+                        date.AllowNull = true;
+                        date.MinDate = userColumnDefinition.DatetimeMinValue ?? DateTime.MinValue;
+                        date.MaxDate = userColumnDefinition.DatetimeMaxValue ?? DateTime.MinValue;
+                        control = date;
+                        break;
+                    case UzivatelskySloupecEditorType.Check:
+                        control = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxCheckBox();
+                        break;
+                    default:
+                        BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxTextBox text = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxTextBox();
+                        text.MaxLength = userColumnDefinition.EditorType == UzivatelskySloupecEditorType.Text ? userColumnDefinition.TextMaxLength : userColumnDefinition.ComboMaxLength;
+                        control = text;
+                        break;
+                }
             }
             if (control != null)
             {
                 control.AliasColumn = aliasColumn;
             }
             return control;
+        }
+
+        /// <summary>
+        /// Největší číslo uživatelského sloupce, které se vejde do jeho počtu číslic (z nich desetinná místa):
+        /// 5 číslic dá 99999, 5 a 2 desetinná 999,99; bez počtu číslic 0 (rozsah se neomezuje).
+        /// </summary>
+        public static decimal GetUserColumnNumberMax(UzivatelskySloupecDefinice definition)
+        {
+            decimal max = 1m, step = 1m;
+            for (int i = 0; i < definition.NumberDecimalPlaces; i++) step /= 10;
+            for (int i = definition.NumberDecimalPlaces; i < definition.NumberMaxLength; i++) max *= 10;
+            return definition.NumberMaxLength > 0 ? max - step : 0;
+        }
+
+        /// <summary>
+        /// Hodnota uživatelského sloupce pro jeho editor: server ji uchovává jako text (invariantní kultura),
+        /// číslo, datum a zaškrtnutí ji dostanou ve svém typu; prázdná nebo nečitelná je null.
+        /// </summary>
+        public static object GetUserColumnEditValue(UzivatelskySloupecDefinice definition, object value)
+        {
+            string text = value as string;
+            if (value == null || value is DBNull) return null;
+            if (text == null) return value;
+            decimal number; DateTime date; bool check;
+            switch (definition.EditorType)
+            {
+                case UzivatelskySloupecEditorType.Number: return decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) ? (object)number : null;
+                case UzivatelskySloupecEditorType.Datetime: return DateTime.TryParse(text, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) ? (object)date : null;
+                case UzivatelskySloupecEditorType.Check: return bool.TryParse(text, out check) ? (object)check : null;
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// Uložený (ne externí) uživatelský sloupec agendy s aliasem aliasColumn, jinak null.
+        /// </summary>
+        private AgendaPrvekItem GetUserColumn(string aliasColumn)
+        {
+            return GetItems(false).Find(item => item.AliasColumn == aliasColumn && item.UserColumnDefinition != null && !item.UserColumnDefinition.Externi);
         }
 
         public virtual WebEmbeddedControl GetEmbeddedControl(string aliasColumn, Page page)
@@ -224,6 +291,11 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
                 bool hasProperty;
                 object value = GetPropertyValue(editRecord, editAble.AliasColumn, out hasProperty);
                 if (hasProperty) { editAble.EditValue = value; }
+                // uživatelský sloupec vlastnost nemá: jeho hodnota je mezi hodnotami uživatelských sloupců záznamu
+                else if (GetUserColumn(editAble.AliasColumn) != null)
+                {
+                    editAble.EditValue = GetUserColumnEditValue(GetUserColumn(editAble.AliasColumn).UserColumnDefinition, editRecord.HasUserColValue(editAble.AliasColumn) ? editRecord.GetUserColValue(editAble.AliasColumn) : null);
+                }
             }
         }
 
@@ -237,6 +309,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
                 IEditAble editAble = EditAbleOf(control);
                 if (editAble == null || !editAble.EditAble || string.IsNullOrEmpty(editAble.AliasColumn)) { continue; }
                 PropertyInfo property = editRecord.GetType().GetProperty(editAble.AliasColumn);
+                if (property == null && GetUserColumn(editAble.AliasColumn) != null) { editRecord.SetUserColValue(editAble.AliasColumn, editAble.EditValue); }
                 if (property == null || !property.CanWrite) { continue; }
                 property.SetValue(editRecord, ConvertValue(editAble.EditValue, property.PropertyType), null);
             }

@@ -304,8 +304,9 @@ namespace DevExpress.XtraEditors
       if (text.Trim().Length == 0) return null;
       DateTime d;
       string format = Properties.EditFormat.FormatString;
-      if (!string.IsNullOrEmpty(format) && format.Length > 1 && DateTime.TryParseExact(text, format, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return d;
-      return DateTime.Parse(text, CultureInfo.CurrentCulture);
+      if (!(!string.IsNullOrEmpty(format) && format.Length > 1 && DateTime.TryParseExact(text, format, CultureInfo.CurrentCulture, DateTimeStyles.None, out d))) d = DateTime.Parse(text, CultureInfo.CurrentCulture);
+      if (d < Properties.MinValue || d > Properties.MaxValue) throw new FormatException(); // a date out of MinValue..MaxValue is not taken
+      return d;
     }
 
     public event EventHandler DateTimeChanged;
