@@ -86,6 +86,16 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             return ResourceManager.ObjectRM.GetString("Agenda_PresentCaptionRecord_ObjednaciMisto");
         }
 
+        /// <summary>
+        /// Služba odmítla místo s adresovým bodem, který už má jiné místo: ukáže její důvod; záznam se neuloží.
+        /// </summary>
+        public override bool ExecRecordTroublesSolve(BaseObjects.EditRecord record, ExecRecordTroubles execTroubles)
+        {
+            DevExpress.XtraEditors.XtraMessageBox.Show(ResourceManager.ObjectRM.GetString(execTroubles.GetErrorDetail()),
+                ResourceManager.ObjectRM.GetString("ApplicationName"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+            return false;
+        }
+
         protected override void DeleteById(Guid id, Guid idUzivatel)
         {
             new Catering.ObjednaciMistoClient().DeleteById(id, idUzivatel);

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using BRILAVIO.BriroVio.Client.BaseObjects;
+using BRILAVIO.BriroVio.Client.Catering;
+using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Server.CateringService;
+using BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister;
+using Xunit;
+
+namespace BriroVio.Tests
+{
+    /// <summary>
+    /// Issue 47 items 3-6 in the Windows client: an ordering point's refusal, a menu's copy, a category's default
+    /// type and ordering, a payroll component's close. WinForms needs an X display (xvfb-run).
+    /// </summary>
+    public class Issue47CateringAttendanceTests : IClassFixture<Issue47CateringAttendanceTests.Fixture>
+    {
+        private readonly Fixture fixture;
+
+        public Issue47CateringAttendanceTests(Fixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        // A second ordering point on one address point is refused as troubles (which the form hands to the agenda)
+        // carrying the service's reason, not as a database-consistency refusal.
+        [ServerBaseTests.DbFact]
+        public void ASecondOrderingPointOnOneAddressPointIsRefusedWithTheServicesReason()
+        {
+            Assert.Equal(new[] { ExecRecordResult.OK.ToString(), "True", "Catering_AgendaObjednaciMisto_ExecRecordTroublesSolveEcho" }, fixture.Worker.SecondOrderingPoint());
+        }
+
+        public class Fixture : ServiceDomainFixture<Worker>
+        {
+            public Fixture() : base("_i47", "Issue47CateringAttendanceTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
+                "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService", "BRILAVIO.BriroVio.Server.CateringService") { }
+        }
+
+        /// <summary>Works in the fixture's domain; answers in strings.</summary>
+        public class Worker : MarshalByRefObject
+        {
+            private static readonly Guid admin = new Guid("00000000-0000-0000-0000-000000000001");
+
+            private static ExecRecordResponse Exec<T>(EditRecordClient<T> service, EditRecord record, ExecRecordType type) where T : EditRecord
+            {
+                ExecRecordResponse response;
+                service.ExecRecord(new ExecRecordRequest(record, type, admin), out response);
+                return response;
+            }
+
+            public string[] SecondOrderingPoint()
+            {
+                BRILAVIO.BriroVio.Client.Access.AdresovyBod bod = new BRILAVIO.BriroVio.Client.Access.AdresovyBod(Guid.NewGuid());
+                ObjednaciMistoService service = new ObjednaciMistoService();
+                ExecRecordResponse first = Exec(service, new ObjednaciMisto(Guid.NewGuid()) { Oznaceni = "1", Nazev = "A", AdresovyBod = bod, Poznamka = "" }, ExecRecordType.Insert);
+                ExecRecordResponse second = Exec(service, new ObjednaciMisto(Guid.NewGuid()) { Oznaceni = "2", Nazev = "B", AdresovyBod = bod, Poznamka = "" }, ExecRecordType.Insert);
+                return new[] { first.ExecResult.ToString(), (second.ExecResult == ExecRecordResult.Troubles).ToString(), second.ExecTroubles.GetErrorDetail() };
+            }
+        }
+    }
+}
