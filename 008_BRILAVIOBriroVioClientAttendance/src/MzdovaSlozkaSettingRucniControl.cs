@@ -14,6 +14,10 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         #region declarations
         protected bool editable;
         private bool useDefault;
+        /// <summary>
+        /// True while SetValue fills the editors with a given setting: that is no change to announce.
+        /// </summary>
+        private bool nastavovani;
 
         public TypSlozky TypSlozky{get;set;}
         public MzdovaSlozkaRucni DefaultSetting { get; set; }
@@ -89,7 +93,15 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 {
                     return;
                 }
-                SetValue((MzdovaSlozkaRucni)value);
+                nastavovani = true;
+                try
+                {
+                    SetValue((MzdovaSlozkaRucni)value);
+                }
+                finally
+                {
+                    nastavovani = false;
+                }
             }
         }
         #endregion base stuff
@@ -419,6 +431,8 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         #region eventHandler
         private void EditValueChanged(object sender, EventArgs e)
         {
+            if (nastavovani)
+                return;
             ThrowPropertyChangedEvent();
         }
 

@@ -31,6 +31,11 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
     /// </summary>
     private bool useDefault;
 
+    /// <summary>
+    /// True while SetValue fills the editors with a given setting: that is no change to announce.
+    /// </summary>
+    private bool nastavovani;
+
     #endregion
 
 
@@ -150,7 +155,15 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         // Compares by reference, so a setting object different from the one just built by GetValue
         // is always written to the editors.
         if (GetValue() == (MzdovaSlozkaZtizeneProstredi)value) { return; }
-        SetValue((MzdovaSlozkaZtizeneProstredi)value);
+        nastavovani = true;
+        try
+        {
+          SetValue((MzdovaSlozkaZtizeneProstredi)value);
+        }
+        finally
+        {
+          nastavovani = false;
+        }
       }
     }
 
@@ -536,11 +549,15 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 
     private void dayZpocitani_PropertyChanged(object sender, PropertyChangedEventArgs e)
     {
+      if (nastavovani)
+        return;
       ThrowPropertyChangedEvent();
     }
 
    private void EditValueChanged(object sender, EventArgs e)
     {
+      if (nastavovani)
+        return;
       ThrowPropertyChangedEvent();
     }
 

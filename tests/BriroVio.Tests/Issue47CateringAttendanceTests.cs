@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using BRILAVIO.BriroVio.Client.Attendance;
+using BRILAVIO.BriroVio.Client.AttendanceWin;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Catering;
 using BRILAVIO.BriroVio.Client.Global;
@@ -30,6 +32,25 @@ namespace BriroVio.Tests
         public void ASecondOrderingPointOnOneAddressPointIsRefusedWithTheServicesReason()
         {
             Assert.Equal(new[] { ExecRecordResult.OK.ToString(), "True", "Catering_AgendaObjednaciMisto_ExecRecordTroublesSolveEcho" }, fixture.Worker.SecondOrderingPoint());
+        }
+
+        // A setting handed to a manual or a hard-conditions component is no change of the user: the form reloading
+        // the saved record must not see the record changed (its close would ask to save it again).
+        [Fact]
+        public void ASettingHandedToAManualOrHardConditionsComponentIsNotAnnouncedAsAChange()
+        {
+            MzdovaSlozkaSettingRucniControl rucni = new MzdovaSlozkaSettingRucniControl();
+            MzdovaSlozkaSettingZtizeneProstrediControl ztizene = new MzdovaSlozkaSettingZtizeneProstrediControl();
+            int told = 0;
+            rucni.EditValueChanged += delegate { told++; };
+            ztizene.EditValueChanged += delegate { told++; };
+
+            rucni.EditValue = new MzdovaSlozkaRucni { Cas = TimeSpan.FromHours(2), Dny = 1, Penize = 150m };
+            ztizene.EditValue = new MzdovaSlozkaZtizeneProstredi { Cas = TimeSpan.FromHours(1), Penize = 40m };
+
+            Assert.Equal(0, told);
+            Assert.Equal(150m, ((MzdovaSlozkaRucni)rucni.EditValue).Penize);
+            Assert.Equal(40m, ((MzdovaSlozkaZtizeneProstredi)ztizene.EditValue).Penize);
         }
 
         public class Fixture : ServiceDomainFixture<Worker>
