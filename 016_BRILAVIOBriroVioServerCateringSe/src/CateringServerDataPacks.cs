@@ -290,7 +290,8 @@ ON DUPLICATE KEY UPDATE ID_JidelnicekJidlo = @jidlo, ID_Pokrm = @pokrm, MaxPorci
             JidelnicekDetail detail = new JidelnicekDetail(ParentRecord.IdRecord);
             detail.Jidla = new List<Jidlo>();
             DbCommand command = dataAccess.CreateCommandProc("proc_JidelnicekJidloSelect");
-            dataAccess.CreateParameter(command, "ID_Parent", BaseDbType.Guid, ParameterDirection.Input, false, ParentRecord.IdRecord);
+            // kopie záznamu čte jídla svého zdroje (IdRecordForDataLoad)
+            dataAccess.CreateParameter(command, "ID_Parent", BaseDbType.Guid, ParameterDirection.Input, false, ParentRecord.IdRecordForDataLoad);
             // pokrm, typ a cena se čtou až po zavření čtení jídel (jedno spojení nenese dvě čtení)
             List<Guid?[]> odkazy = new List<Guid?[]>();
             dataAccess.ExecuteReader(command, delegate(RowDataReader reader)
@@ -329,7 +330,7 @@ ON DUPLICATE KEY UPDATE ID_JidelnicekJidlo = @jidlo, ID_Pokrm = @pokrm, MaxPorci
                     d.JePovinnaSoucastJidla = r.Get<bool>("JePovinnaSoucastJidla");
                     nactene.Add(d);
                     doplnky.Add(new KeyValuePair<Guid?, Guid?[]>(r.Get<Guid?>("ID_JidelnicekJidlo"), new[] { r.Get<Guid?>("ID_Pokrm"), r.Get<Guid?>("ID_Cena") }));
-                }, "id", ParentRecord.IdRecord);
+                }, "id", ParentRecord.IdRecordForDataLoad);
             for (int i = 0; i < nactene.Count; i++)
             {
                 DoplnekJidla d = nactene[i];
@@ -338,6 +339,24 @@ ON DUPLICATE KEY UPDATE ID_JidelnicekJidlo = @jidlo, ID_Pokrm = @pokrm, MaxPorci
                 d.SetChangedFalse();
                 Jidlo jidlo = detail.Jidla.Find(j => j.IdRecord == doplnky[i].Key);
                 (jidlo == null ? detail.DoplnkyJidla : jidlo.Prilohy).Add(d);
+            }
+            // jídla a doplňky kopie dostanou nová id (i jejich ceny), aby uložení kopie nevzalo zdroji jeho vlastní
+            if (ParentRecord.IdRecordForDataLoad != ParentRecord.IdRecord)
+            {
+                foreach (Jidlo jidlo in detail.Jidla)
+                {
+                    jidlo.IdRecord = Guid.NewGuid();
+                    jidlo.NyniObjednano = 0;
+                    if (jidlo.Cena != null)
+                        jidlo.Cena.IdRecord = Guid.NewGuid();
+                }
+                foreach (DoplnekJidla d in nactene)
+                {
+                    d.IdRecord = Guid.NewGuid();
+                    d.NyniObjednano = 0;
+                    if (d.Cena != null)
+                        d.Cena.IdRecord = Guid.NewGuid();
+                }
             }
             Data = detail;
         }

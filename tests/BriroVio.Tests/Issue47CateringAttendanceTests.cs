@@ -34,6 +34,14 @@ namespace BriroVio.Tests
             Assert.Equal(new[] { ExecRecordResult.OK.ToString(), "True", "Catering_AgendaObjednaciMisto_ExecRecordTroublesSolveEcho" }, fixture.Worker.SecondOrderingPoint());
         }
 
+        // A menu's copy (a record made by CopyNew, as the list's "Kopie" makes it) reads the meals of its source,
+        // each under an id of its own, so saving the copy leaves the source its meals.
+        [ServerBaseTests.DbFact]
+        public void AMenusCopyTakesItsSourcesMealsAndTheSourceKeepsThemWhenTheCopyIsSaved()
+        {
+            Assert.Equal(new[] { "Guláš", "False", ExecRecordResult.OK.ToString(), "Guláš|Guláš", "2" }, fixture.Worker.MenuCopy());
+        }
+
         // A setting handed to a manual or a hard-conditions component is no change of the user: the form reloading
         // the saved record must not see the record changed (its close would ask to save it again).
         [Fact]
@@ -78,6 +86,41 @@ namespace BriroVio.Tests
                 ExecRecordResponse first = Exec(service, new ObjednaciMisto(Guid.NewGuid()) { Oznaceni = "1", Nazev = "A", AdresovyBod = bod, Poznamka = "" }, ExecRecordType.Insert);
                 ExecRecordResponse second = Exec(service, new ObjednaciMisto(Guid.NewGuid()) { Oznaceni = "2", Nazev = "B", AdresovyBod = bod, Poznamka = "" }, ExecRecordType.Insert);
                 return new[] { first.ExecResult.ToString(), (second.ExecResult == ExecRecordResult.Troubles).ToString(), second.ExecTroubles.GetErrorDetail() };
+            }
+
+            public string[] MenuCopy()
+            {
+                DruhJidla druh = new DruhJidla(Guid.NewGuid()) { Nazev = "Oběd", ObjednaniDo = new DayTime(), RuseniDo = new DayTime(), Poznamka = "" };
+                Exec(new DruhJidlaService(), druh, ExecRecordType.Insert);
+                TypJidla typ = new TypJidla(Guid.NewGuid()) { Kod = "OB1", Popis = "Menu 1", DpDruhJidla = druh, Poznamka = "" };
+                Exec(new TypJidlaService(), typ, ExecRecordType.Insert);
+                Pokrm pokrm = new Pokrm(Guid.NewGuid()) { Nazev = "Guláš", UpresneniNazvu = "", Poznamka = "" };
+                Exec(new PokrmService(), pokrm, ExecRecordType.Insert);
+                Jidlo jidlo = new Jidlo(Guid.NewGuid()) { Pokrm = pokrm, TypJidla = typ, MaxPorci = 50, ObjednavaciKod = "1", NazevJidla = "Guláš", Cena = new CenaStrukturovana(Guid.NewGuid()) { PlnaCena = 65m } };
+                JidelnicekService service = new JidelnicekService();
+                Jidelnicek zdroj = S(new Jidelnicek(Guid.NewGuid()) { Den = DateTime.Today, DpDruhJidla = druh, Poznamka = "" }, "DpCateringJidelnicekJidlo", new JidelnicekDetail { Jidla = new List<Jidlo> { jidlo } });
+                Exec(service, zdroj, ExecRecordType.Insert);
+
+                Jidelnicek kopie = (Jidelnicek)service.Get(zdroj.IdRecord, admin, false).CopyNew();
+                kopie.Den = DateTime.Today.AddDays(1);
+                JidelnicekDetail detail = service.GetJidelnicekDetail(kopie);
+                Jidlo kopieJidla = detail.Jidla.Single();
+                List<string> result = new List<string> { kopieJidla.NazevJidla, (kopieJidla.IdRecord == jidlo.IdRecord || kopieJidla.Cena.IdRecord == jidlo.Cena.IdRecord).ToString() };
+                kopie.IdSourceRecord = null;
+                result.Add(Exec(service, S(kopie, "DpCateringJidelnicekJidlo", detail), ExecRecordType.Insert).ExecResult.ToString());
+                result.Add(service.GetJidelnicekDetail(zdroj).Jidla.Single().NazevJidla + "|" + service.GetJidelnicekDetail(kopie).Jidla.Single().NazevJidla);
+                BRILAVIO.BriroVio.Server.BaseDbObjects.BaseDataAccess dataAccess = BRILAVIO.BriroVio.Server.BaseDbObjects.BaseDataAccess.DataAccess;
+                result.Add(dataAccess.ExecuteScalar<long>(dataAccess.CreateCommandText("SELECT COUNT(DISTINCT ID_Cena) FROM JidelnicekJidlo")).ToString());
+                return result.ToArray();
+            }
+
+            private static T S<T>(T record, string alias, object data) where T : EditRecord
+            {
+                EmbeddedDataPack pack = ServerModuleRegister.ObjectRegister.GetEmbeddedDataPack(alias);
+                pack.Data = data;
+                record.EmbeddedDataPacks.Clear();
+                record.AddEmbeddedDataPack(pack);
+                return record;
             }
         }
     }
