@@ -178,20 +178,21 @@ FROM PravoHw p JOIN UzivatelRole ur ON ur.ID_Role = p.ID_Objekt WHERE ur.ID_Uziv
         }
 
         /// <summary>
-        /// Přiřazené identifikátory dostanou držitele, ostatní dříve přiřazené ho ztratí.
+        /// Nové a změněné identifikátory zapíše služba identifikátorů; přiřazené dostanou držitele, ostatní dříve přiřazené ho ztratí.
         /// </summary>
         public override void Save(BaseDataAccess dataAccess, Guid idZmenil)
         {
             ObjektIdentifikator data = (ObjektIdentifikator)Data;
             if (data == null) return;
-            foreach (Identifikator identifikator in data.IdentifikatoryPrirazene)
+            foreach (Identifikator identifikator in data.IdentifikatoryPrirazene.Concat(data.IdentifikatoryNeprirazene.Where(i => !i.IsNew)).Distinct())
             {
-                // nová karta (přečtená snímačem) se zakládá službou identifikátorů s jejími kontrolami (vnitřní číslo, licence);
+                // nová karta (přečtená snímačem) se zakládá službou identifikátorů s jejími kontrolami (vnitřní číslo, licence),
+                // karta, které záložka dala stav (přiřazená, odebraná, ztracená), platnost, poznámku ap., se jí mění;
                 // odmítnutá dává potíže služby dřív, než se držitelé změní
-                if (identifikator.IsNew)
+                if (identifikator.IsNew || identifikator.Changed)
                 {
                     ExecRecordResponse odpoved;
-                    new IdentifikatorService(dataAccess).ExecRecord(new ExecRecordRequest(identifikator, ExecRecordType.etInsert, idZmenil), out odpoved);
+                    new IdentifikatorService(dataAccess).ExecRecord(new ExecRecordRequest(identifikator, identifikator.IsNew ? ExecRecordType.etInsert : ExecRecordType.etUpdate, idZmenil), out odpoved);
                     if (odpoved != null && odpoved.ExecResult != ExecRecordResult.erOK)
                         throw new ExecTroublesException(odpoved.ExecTroubles, odpoved.ExecResult.ToString());
                 }
