@@ -408,10 +408,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         }
 
         /// <summary>
-        /// Swaps the focused row for an identifier picked from the unassigned list. A new row
-        /// simply takes over the picked record's values. A saved row needs confirmation. Yes moves
-        /// its old values to the unassigned list with Stav 2, No with Stav 0, and Cancel returns
-        /// false so the drop-down rejects the value.
+        /// Swaps the focused row for an identifier picked from the unassigned list: the picked
+        /// record itself takes the row's place with Stav 1. A new row simply gives way. A saved row
+        /// needs confirmation. Yes moves its card to the unassigned list with Stav 2, No with
+        /// Stav 0, and Cancel returns false so the drop-down rejects the value.
         /// </summary>
         bool CheckIdentifikator(Identifikator identifikator)
         {
@@ -419,12 +419,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
             Identifikator prirazeny = (Identifikator)gdvList.GetFocusedRow();
 
-            if (prirazeny.IsNew)
-            {
-                prirazeny.SetByRecord(identifikator);
-                prirazeny.Stav = 1;
-            }
-            else
+            if (!prirazeny.IsNew)
             {
                 string question = String.Format(
                     ResourceManager.ObjectRM.GetString("Access_ObjektIdentifikatorControl_OdebratZtracen"),
@@ -445,20 +440,25 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 }
                 else
                 {
-                    // The old values go into a copy that keeps the row's IdRecord, because the row
-                    // object itself stays in the grid and is then overwritten with the picked
-                    // record.
-                    Identifikator newItem = (Identifikator)prirazeny.CopyId(prirazeny.IdRecord);
-                    newItem.Stav = (dialogResult == DialogResult.Yes) ? 2 : 0;
+                    // The row's own card goes to the unassigned list with its new state.
+                    prirazeny.Stav = (dialogResult == DialogResult.Yes) ? 2 : 0;
 
-                    DataSource.IdentifikatoryNeprirazene.Add(newItem);
-                    // The picked identifier leaves the unassigned list so it cannot be offered
-                    // again while it is assigned here.
-                    DataSource.IdentifikatoryNeprirazene.Remove(identifikator);
-
-                    prirazeny.SetByRecord(identifikator);
-                    prirazeny.Stav = 1;
+                    DataSource.IdentifikatoryNeprirazene.Add(prirazeny);
                 }
+            }
+
+            if (result)
+            {
+                // The picked identifier (its own record, as a scan assigns it) takes the row's
+                // place and leaves the unassigned list so it cannot be offered again while it is
+                // assigned here.
+                identifikator.Stav = 1;
+                DataSource.IdentifikatoryNeprirazene.Remove(identifikator);
+                BindingSource[BindingSource.IndexOf(prirazeny)] = identifikator;
+                BindingSource.ResetBindings(false);
+                prirazeny = identifikator;
+
+                ThrowDataChangeEvent();
             }
 
             RefreshComboItems();

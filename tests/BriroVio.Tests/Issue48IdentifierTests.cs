@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.Access;
+using BRILAVIO.BriroVio.Client.AccessWin;
 using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.AccessService;
@@ -30,6 +34,27 @@ namespace BriroVio.Tests
         public void ThePersonsPackStoresTheStateValidityAndNoteTheTabGaveItsCards()
         {
             Assert.Equal("ExecRecord_OK|K-1:1:Veselý:2027-12-31:vydána|K-2:0:-::|K-3:2:-::|free:K-2", fixture.Worker.TabSaved());
+        }
+
+        // The Windows tab fills its page (its layout docked, the list's columns shown), and a free card picked for a new
+        // row is the card itself with Stav 1, no longer offered as free (the row took over its values under a new id, and
+        // saving the person was refused for the number held twice).
+        [Fact]
+        public void TheWindowsTabIsLaidOutAndAFreeCardPickedForANewRowIsTheCardItself()
+        {
+            ObjektIdentifikatorControl control = new ObjektIdentifikatorControl();
+            Identifikator volna = new Identifikator(Guid.NewGuid(), DateTime.Now, Guid.NewGuid(), "admin", false) { EvidencniCislo = "K-1", InterniCislo = "0000000000001" };
+            ObjektIdentifikator karty = new ObjektIdentifikator(new List<Identifikator>(), new List<Identifikator> { volna });
+            control.Data = karty;
+            Func<string, object> field = name => typeof(ObjektIdentifikatorControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+            Func<string, object[], object> call = (name, args) => typeof(ObjektIdentifikatorControl).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, args);
+            Assert.Equal(DockStyle.Fill, ((Control)field("lc")).Dock);
+            Assert.True(((DevExpress.XtraGrid.Columns.GridColumn)field("colEvidencniCislo")).Visible);
+            call("RecordAdd", new object[] { -1 });
+            Assert.True((bool)call("CheckIdentifikator", new object[] { volna }));
+            Assert.Same(volna, karty.IdentifikatoryPrirazene.Single());
+            Assert.Equal(1, volna.Stav);
+            Assert.Empty(karty.IdentifikatoryNeprirazene);
         }
 
         public class Fixture : ServiceDomainFixture<Worker>
