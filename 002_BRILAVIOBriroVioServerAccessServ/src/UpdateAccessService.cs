@@ -387,12 +387,12 @@ FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel JOIN PravoPristup
             // změna módu (služby druh neposílají) druh ponechá
             Zalozit("trg_CasovyModUpdate", "CREATE TRIGGER trg_CasovyModUpdate BEFORE UPDATE ON CasovyMod FOR EACH ROW SET NEW.ID_Typ = COALESCE(NEW.ID_Typ, OLD.ID_Typ)");
             // strom agend: sloupce tabulky agendy, CasZmeny a datove balicky agendy
-            AgendaStromZalozit("Access", 3, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
+            AgendaStromZalozit("Access", 13, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
                 .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "SpravceZarizeni" ? " SpravceLinky" : a[0] == "Zona" ? " ZonaPristup" : a[0] == "PristupovyKalendar" ? " PristupovyKalendarPolozka" : a[0] == "Hlaseni" ? " HlaseniPolozka" : a[0] == "AdresovyBod" ? " AdresovyBodVlastnost" : a[0] == "SkupinaSnimacu" ? " PristupPravoSkupinaSnimacu" : a[0] == "SkupinaOpravneni" ? " PristupPravoSkupinaOpravneni" : a[0] == "Identifikator" ? " PristupPravoIdentifikator" : a[0] == "Messenger" ? " MessengerDefinice" : "")).Select(a => a.Replace(" ID_HwStrukturaTyp ", " Typ ").Replace(" ID_", " ")) // prvek odkazu je vlastnost záznamu (ID_Drzitel -> Drzitel)
                 .Concat(mody.Select(m => m + " Poznamka Nazev Hodnota ID_Typ CasZmeny"))
                 .Concat(new[] { "PrijataData CasZmeny HwStruktura AdresovyBod KomunikacniLinka SpravceZarizeni Identifikator Drzitel Hlaseni Smer Udalost CasUdalosti UdalostText Zona" }).ToArray());
             // monitor správců zařízení (agenda 80): jen prvek ovládacího prvku monitoru
-            AgendaStromZalozit("AccessMonitor", 3, "Monitor dpMonitor");
+            AgendaStromZalozit("AccessMonitor", 13, "Monitor dpMonitor");
             // datové balíčky přístupu u agend modulů Base a Core
             AgendaPrvkyPridat("Access", "Osoba OsobaBiometrie ObjektIdentifikator PristupPravoObjekt PodminenePruchody SoucasnePruchody",
                 "Vozidlo ObjektIdentifikator PristupPravoObjekt PodminenePruchody SoucasnePruchody", "OrganizacniStruktura PristupPravoObjekt PodminenePruchody",

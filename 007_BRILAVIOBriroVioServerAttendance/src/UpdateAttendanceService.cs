@@ -173,7 +173,7 @@ SELECT s.ID_SpocitaneHodnoty, s.CasZmeny, s.ID_Osoba, s.ID_SeznamIntervalu, s.ID
                 { "PolozkaSablony|ID_MzdovaSlozka", "DpMzdovaSlozka" }, { "PlanovanaSmena|ID_MzdovaSlozka", "DpMzdovaSlozka" }, { "MzdovaSlozka|ID_NadrazenaSlozka", "DpNadrazenaSlozka" } };
             // nastavení mzdové složky (sloupce Settings) je jeden prvek: SettingHolder (typ, hodnota a nastavení)
             string[] nastaveni = Settings.Split('|').Select(s => s.Split(' ')[0]).Concat(new[] { "Hodnota" }).ToArray();
-            AgendaStromZalozit("Attendance", 4, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
+            AgendaStromZalozit("Attendance", 14, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
                 .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0]).Where(s => a[0] != "MzdovaSlozka" || !nastaveni.Contains(s)).Select(s => odkazy.ContainsKey(a[0] + "|" + s) ? odkazy[a[0] + "|" + s] : s)) + " CasZmeny" + (a[0] == "Smena" ? " DpSmenaMzdovaSlozka DpModelPracovniDoby" : a[0] == "ModelPracovniDoby" ? " DpModelMzdovaSlozka DpModelSmena" : a[0] == "PolozkaSablony" ? " DpPolozkaSablonyMzdovaSlozka" : a[0] == "PlanovanaSmena" ? " DpPlanovanaSmenaMzdovaSlozka" : a[0] == "SablonaKalendare" ? " DpSablonaPolozkaSablony DpSablonaPlanovanaSmena" : a[0] == "MzdovaSlozka" ? " SettingHolder DpMzdovaSlozkaHlaseniPolozka" : ""))
                 .Concat(new[] { "Zamestnanec Zamestnanec CasZmeny" }).ToArray());
             // docházkové balíky osoby (její kalendáře, šablony a modely) u agendy osob modulu Base

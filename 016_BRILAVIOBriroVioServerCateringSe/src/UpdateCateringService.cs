@@ -99,7 +99,7 @@ WHERE (ID_Vydejna IS NULL OR j.ID_Vydejna = ID_Vydejna) AND (ID_DruhJidla IS NUL
             Dictionary<string, string> odkazy = new Dictionary<string, string> { { "TypJidla|ID_DruhJidla", "DpDruhJidla" }, { "VydejniMisto|ID_Vydejna", "DpVydejna" }, { "Jidelnicek|ID_DruhJidla", "DpDruhJidla" },
                 { "Jidelnicek|ID_Vydejna", "DPVydejna" }, { "ObjednaciMisto|ID_AdresovyBod", "AdresovyBod" }, { "ObjednaciMisto|ID_Vydejna", "Vydejna" },
                 { "Pokrm|ID_Cena", "DpCateringCenaStrukturovana" }, { "TypJidla|ID_Cena", "DpCateringCenaStrukturovana" } };
-            AgendaStromZalozit("Catering", 5, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
+            AgendaStromZalozit("Catering", 15, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
                 .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0]).Select(s => odkazy.ContainsKey(a[0] + "|" + s) ? odkazy[a[0] + "|" + s] : s)) + " CasZmeny" + (a[0] == "DruhJidla" ? " DpDruhJidlaTypy" : a[0] == "Pokrm" ? " DpPokrmSkupinyPokrmu DpCateringFotografie" : a[0] == "SkupinaPokrmu" ? " DpSkupinaPokrmuPokrmy" : a[0] == "TypJidla" ? " DpTypJidlaVydejny" : a[0] == "Vydejna" ? " DpVydejnaTypyJidel DpVydejnaVydejniMista" : a[0] == "Jidelnicek" ? " DpCateringJidelnicekJidlo" : a[0] == "Kategorie" ? " DpSeznamParametruKategorie" : "")).ToArray());
         }
 

@@ -215,7 +215,7 @@ WHERE l.ID_GlobalniKonfigurace = IF(bHistory, (SELECT h.ID_GlobalniKonfigurace F
             }
 
             // povinné (*): jméno a přihlašovací jméno uživatele, jeho heslo a jeho kontrola (AgendaUzivatel.FilterRequiredItems), název uživatelského sloupce
-            AgendaStromZalozit("Core", 2, "Uzivatel Jmeno* Login* Password* PasswordCheck* Overovani_NT PlatnostOd PlatnostDo Poznamka AutoLogin Blokace CasZmeny sRole AgendaPravo UzivatelOsoba ObjektPravoOsoba ObjektPravoVozidlo Konfigurace",
+            AgendaStromZalozit("Core", 12, "Uzivatel Jmeno* Login* Password* PasswordCheck* Overovani_NT PlatnostOd PlatnostDo Poznamka AutoLogin Blokace CasZmeny sRole AgendaPravo UzivatelOsoba ObjektPravoOsoba ObjektPravoVozidlo Konfigurace",
                 "Role Nazev PlatnostOd PlatnostDo Poznamka CasZmeny sUzivatele AgendaPravo ObjektPravoOsoba ObjektPravoVozidlo", "Zurnal Operace Oblast PopisZaznam CasZmeny",
                 "TiskovaSestava Nazev Agenda Definice Poznamka CasZmeny", "GlobalniKonfigurace DBVerze CasZmeny GlobalConfigSystem Konfigurace Licence Columns",
                 "UzivatelskySloupec Agenda Externi NazevSystem NazevUzivatel* Definice Poznamka CasZmeny");

@@ -48,7 +48,7 @@ SELECT t.ID_ImpExpDavka, t.CasZmeny, t.ID_Zmenil, GetZmenil(t.ID_Zmenil) AS Zmen
                 Zalozit(objekt[0], objekt[1]);
             }
             // strom agend: sloupce tabulky agendy, CasZmeny a datove balicky agendy
-            AgendaStromZalozit("ImportExport", 6, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
+            AgendaStromZalozit("ImportExport", 16, agendy.Where(a => System.Enum.IsDefined(typeof(KodAgenda), a[0]))
                 .Select(a => a[0] + " " + string.Join(" ", a[1].Split('|').Select(s => s.Split(' ')[0])) + " CasZmeny" + (a[0] == "ImpExpDavka" ? " DpImpExpDefinice" : "")).ToArray());
         }
     }
