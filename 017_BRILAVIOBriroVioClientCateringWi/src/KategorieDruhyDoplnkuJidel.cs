@@ -600,9 +600,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                         if (druhJidlaKategorie.Cena != null)
                         {
                             // The incoming price object is shared with the caller, not copied, so
-                            // setting IsUse and any later edit change the source list too.
+                            // any later edit changes the source list too; it keeps its stored IsUse.
                             druh.Cena = druhJidlaKategorie.Cena;
-                            druh.Cena.IsUse = true;
                         }
                         else
                         {
@@ -616,7 +615,6 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                         if (druhJidlaKategorie.Prispevek != null)
                         {
                             druh.Prispevek = druhJidlaKategorie.Prispevek;
-                            druh.Prispevek.IsUse = true;
                         }
                         else
                         {
@@ -655,7 +653,6 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                                     if (druhDoplnkuDruhuJidlaKategorie.Cena != null)
                                     {
                                         druhChild.Cena = druhDoplnkuDruhuJidlaKategorie.Cena;
-                                        druhChild.Cena.IsUse = true;
                                     }
                                     else
                                     {
@@ -670,7 +667,6 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                                     if (druhDoplnkuDruhuJidlaKategorie.Prispevek != null)
                                     {
                                         druhChild.Prispevek = druhDoplnkuDruhuJidlaKategorie.Prispevek;
-                                        druhChild.Prispevek.IsUse = true;
                                     }
                                     else
                                     {

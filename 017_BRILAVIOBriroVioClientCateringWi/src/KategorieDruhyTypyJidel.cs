@@ -91,8 +91,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             btnSmazat.Click += new System.EventHandler(btnSmazat_Click);
             btnPrehledCen.Click += new System.EventHandler(btnPrehledCen_Click);
             btnPrevzitCenu.Click += new System.EventHandler(btnPrevzitCenu_Click);
-            // Both check boxes react to Click rather than CheckedChanged; their handlers read
-            // Checked as the state before the click and store its negation.
+            // Both check boxes react to Click rather than CheckedChanged (a value set from the row
+            // runs no handler); the click has already changed Checked when their handlers run.
             checkBoxVychoziTyp.Click+=new EventHandler(checkBoxVychoziTyp_CheckedChanged);
             checkBoxPovolenoObj.Click+=new EventHandler(checkBoxPovolenoObj_CheckedChanged);
         }
@@ -677,13 +677,12 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                         druhTYpJidlaKategorie.IdRecord = druhJidlaKategorieList.IdRecord;
                         druhTYpJidlaKategorie.IdParent = Guid.Empty;
                         druhTYpJidlaKategorie.Nazev = druhJidlaKategorieList.DruhJidla.Nazev;
-                        // A loaded price marks IsUse true; a missing one gets a zero placeholder
-                        // with IsUse false, so the focus handler shows empty boxes instead of
-                        // zeros.
+                        // A loaded price keeps its stored IsUse (a price never entered is stored
+                        // unused); a missing one gets a zero placeholder with IsUse false, so the
+                        // focus handler shows empty boxes instead of zeros.
                         if (druhJidlaKategorieList.Cena != null)
                         {
                             druhTYpJidlaKategorie.Cena = druhJidlaKategorieList.Cena;
-                            druhTYpJidlaKategorie.Cena.IsUse = true;
                         }
                         else
                         {
@@ -697,7 +696,6 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                         if (druhJidlaKategorieList.Prispevek != null)
                         {
                             druhTYpJidlaKategorie.Prispevek = druhJidlaKategorieList.Prispevek;
-                            druhTYpJidlaKategorie.Prispevek.IsUse = true;
                         }
                         else
                         {
@@ -737,7 +735,6 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                                     if (typJidlaKategorieList.Cena != null)
                                     {
                                         typJidlaKategorie.Cena = typJidlaKategorieList.Cena;
-                                        typJidlaKategorie.Cena.IsUse = true;
                                     }
                                     else
                                     {
@@ -751,7 +748,6 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                                     if (typJidlaKategorieList.Prispevek != null)
                                     {
                                         typJidlaKategorie.Prispevek = typJidlaKategorieList.Prispevek;
-                                        typJidlaKategorie.Prispevek.IsUse = true;
                                     }
                                     else
                                     {
@@ -1354,6 +1350,9 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                             }
                         }
 
+                        // the bound boxes show (and take) the focused row, not the first one
+                        bindingSource.Position = bindingSource.IndexOf(level == 1 ? selectedTree : selectedParent);
+
                         // The array holds the names of the kind's types for the default-type
                         // combo; it is only filled at level 0.
                         object[] array = new object[count];
@@ -1820,6 +1819,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             {
                 if (selectedTree != null)
                 {
+                    // read first: a row's change below shows the focused row's values in the box again
+                    bool vychozi = checkBoxVychoziTyp.Checked;
                     foreach (DruhTypJidlaKategorieSupport druhTypJidlaKategorie in bindingSource.List)
                     {
                         if(druhTypJidlaKategorie.IdParent==selectedParent.IdRecord)
@@ -1828,11 +1829,9 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                             text_CloseUp(sender, new DevExpress.XtraEditors.Controls.CloseUpEventArgs(druhTypJidlaKategorie));
                         }
                     }
-                    // The Click fires before Checked changes, so the negation is the state after
-                    // the click; Checked true here means the user is unchecking.
-                    selectedTree.CheckBoxVychozi=!checkBoxVychoziTyp.Checked;
+                    selectedTree.CheckBoxVychozi = vychozi;
                     text_CloseUp(sender, new DevExpress.XtraEditors.Controls.CloseUpEventArgs(selectedTree));
-                    if (checkBoxVychoziTyp.Checked)
+                    if (!vychozi)
                     {
                         selectedParent.VychoziTyp = null;
                     }
@@ -1851,9 +1850,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             {
                 if (selectedTree != null)
                 {
-                    // As with the default check box, the stored value is the negation of Checked
-                    // as read during Click.
-                    selectedTree.ObjNaVydeji = !checkBoxPovolenoObj.Checked;
+                    selectedTree.ObjNaVydeji = checkBoxPovolenoObj.Checked;
                     text_CloseUp(sender, new DevExpress.XtraEditors.Controls.CloseUpEventArgs(selectedTree));
                 }
             }

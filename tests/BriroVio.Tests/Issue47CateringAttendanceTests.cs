@@ -2,10 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.Attendance;
 using BRILAVIO.BriroVio.Client.AttendanceWin;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Catering;
+using BRILAVIO.BriroVio.Client.Catering.Support;
+using BRILAVIO.BriroVio.Client.CateringWin;
 using BRILAVIO.BriroVio.Client.Global;
 using BRILAVIO.BriroVio.Server.CateringService;
 using BRILAVIO.BriroVio.Server.GlobalService.ServerModuleRegister;
@@ -40,6 +43,68 @@ namespace BriroVio.Tests
         public void AMenusCopyTakesItsSourcesMealsAndTheSourceKeepsThemWhenTheCopyIsSaved()
         {
             Assert.Equal(new[] { "Guláš", "False", ExecRecordResult.OK.ToString(), "Guláš|Guláš", "2" }, fixture.Worker.MenuCopy());
+        }
+
+        // A saved category's kinds-and-types tab: with a type row focused, a click on "Výchozí typ" and on
+        // "Povoleno objednat" makes that type the kind's default and lets it be ordered; the category handed over
+        // again as the server sends it shows them, and the type's price never entered stays empty.
+        [Fact]
+        public void ATypesDefaultAndOrderingTickedInTheTabAreKeptAndShownWhenTheCategoryComesBack()
+        {
+            Kategorie kategorie = new Kategorie(Guid.NewGuid()) { Kod = "ZAM", Nazev = "Zaměstnanci", Poznamka = "", Stav = true };
+            TypJidlaKategorie typ = new TypJidlaKategorie(Guid.NewGuid()) { TypJidla = new TypJidla(Guid.NewGuid()) { Kod = "OB1", Popis = "Menu 1" }, Cena = new CenaStrukturovana(Guid.NewGuid()) };
+            DruhJidlaKategorie druh = new DruhJidlaKategorie(Guid.NewGuid()) { DruhJidla = new DruhJidla(Guid.NewGuid()) { Nazev = "Oběd" }, ColTypJidlaKategorie = new List<TypJidlaKategorie> { typ } };
+            SeznamParmetruKategorie seznam = new SeznamParmetruKategorie(Guid.NewGuid()) { PlatnostOd = DateTime.Today, KoeficientPorce = 1, MaxPorciJidla = 1, ColDruhJidlaKategorie = new List<DruhJidlaKategorie> { druh } };
+            List<SeznamParmetruKategorie> seznamy = (List<SeznamParmetruKategorie>)Roundtrip(new List<SeznamParmetruKategorie> { seznam });
+            using (Form form = new Form { ClientSize = new System.Drawing.Size(800, 600) })
+            using (KategorieTabControl control = new KategorieTabControl { Dock = DockStyle.Fill })
+            {
+                form.Controls.Add(control);
+                form.Show();
+                control.ParentRecord = kategorie;
+                control.Data = seznamy;
+                KategorieDruhyTypyJidel tab = Field<KategorieDruhyTypyJidel>(control, "kategorieDruhyTypyJidel");
+                DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(tab, "treeList1");
+                tree.FocusedNode = tree.Nodes[0];
+                tree.FocusedNode = tree.Nodes[0].Nodes[0];
+                Click(Field<DevExpress.XtraEditors.CheckEdit>(tab, "checkBoxVychoziTyp"));
+                Click(Field<DevExpress.XtraEditors.CheckEdit>(tab, "checkBoxPovolenoObj"));
+                DruhJidlaKategorie ulozeny = seznamy.Single().ColDruhJidlaKategorie.Single();
+                Assert.Equal(new object[] { "OB1", true }, new object[] { ulozeny.VychoziTyp == null ? null : ulozeny.VychoziTyp.Kod, ulozeny.ColTypJidlaKategorie.Single().ObjNaVydeji });
+            }
+
+            List<SeznamParmetruKategorie> znovu = (List<SeznamParmetruKategorie>)Roundtrip(seznamy);
+            using (KategorieTabControl control = new KategorieTabControl())
+            {
+                control.ParentRecord = kategorie;
+                control.Data = znovu;
+                DruhTypJidlaKategorieSupport radek = Field<BindingSource>(Field<KategorieDruhyTypyJidel>(control, "kategorieDruhyTypyJidel"), "bindingSource")
+                    .List.Cast<DruhTypJidlaKategorieSupport>().Single(r => r.IdParent != Guid.Empty);
+                Assert.Equal(new object[] { true, true, "" }, new object[] { radek.CheckBoxVychozi, radek.ObjNaVydeji, radek.PlnaCena });
+            }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        // a mouse click on the check box the editor shows
+        private static void Click(DevExpress.XtraEditors.CheckEdit edit)
+        {
+            Control box = edit.Controls.OfType<CheckBox>().Single();
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        private static object Roundtrip(object graph)
+        {
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+            {
+                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                formatter.Serialize(stream, graph);
+                stream.Position = 0;
+                return formatter.Deserialize(stream);
+            }
         }
 
         // A setting handed to a manual or a hard-conditions component is no change of the user: the form reloading
