@@ -18,6 +18,7 @@ namespace DevExpress.Web.ASPxEditors
 	public enum SpinEditNumberType { Float, Integer }
 	public enum ListEditSelectionMode { Single, Multiple, CheckColumn }
 	public enum DateOnError { Undo, Null, Today }
+	public enum DropDownStyle { DropDownList, DropDown }
 
 	public class RequiredFieldValidationPattern
 	{
@@ -453,7 +454,8 @@ namespace DevExpress.Web.ASPxEditors
 	}
 
 	/// <summary>
-	/// A drop-down list. Items that the page gives it after it joined the page are kept in view state, so a page
+	/// A drop-down list (with DropDownStyle DropDown one that also takes a typed text). Items that the page gives it
+	/// after it joined the page are kept in view state, so a page
 	/// that fills it on its first request only has them again on a post-back (they stand in place of any given
 	/// before the view state is loaded, their values of the editor's value type as posted ones); items given
 	/// before it joined the page are the page's to give again.
@@ -488,9 +490,45 @@ namespace DevExpress.Web.ASPxEditors
 				Items.Add(item[0], ParsePosted(item[1]), item[2]);
 		}
 
+		/// <summary>DropDown: the editor also takes a typed text (a text input offering the items' texts); a posted
+		/// text that is an item's text chooses that item, another one is the value itself (no item chosen).</summary>
+		public DropDownStyle DropDownStyle { get; set; }
+
+		protected override bool LoadPostData(string postDataKey, NameValueCollection postCollection)
+		{
+			string posted = postCollection[UniqueID];
+			if (DropDownStyle != DropDownStyle.DropDown || posted == null)
+				return base.LoadPostData(postDataKey, postCollection);
+			int i = Items.FindIndex(item => item.Text == posted);
+			object newValue = i >= 0 ? ParsePosted(Key(Items[i].Value)) : posted.Length == 0 ? null : posted;
+			if (Equals(newValue, Value))
+				return false;
+			Value = newValue;
+			return true;
+		}
+
 		protected override void RenderEditor(HtmlTextWriter writer)
 		{
-			RenderSelect(writer, 1);
+			if (DropDownStyle != DropDownStyle.DropDown)
+			{
+				RenderSelect(writer, 1);
+				return;
+			}
+			AddInputAttributes(writer);
+			writer.AddAttribute(HtmlTextWriterAttribute.Type, "text");
+			writer.AddAttribute("list", ClientID + "_L");
+			writer.AddAttribute(HtmlTextWriterAttribute.Value, SelectedItem != null ? SelectedItem.Text : Key(Value));
+			writer.RenderBeginTag(HtmlTextWriterTag.Input);
+			writer.RenderEndTag();
+			writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + "_L");
+			writer.RenderBeginTag("datalist");
+			foreach (ListEditItem item in Items)
+			{
+				writer.AddAttribute(HtmlTextWriterAttribute.Value, item.Text ?? "");
+				writer.RenderBeginTag(HtmlTextWriterTag.Option);
+				writer.RenderEndTag();
+			}
+			writer.RenderEndTag();
 		}
 	}
 

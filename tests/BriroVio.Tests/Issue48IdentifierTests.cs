@@ -57,6 +57,17 @@ namespace BriroVio.Tests
             Assert.Empty(karty.IdentifikatoryNeprirazene);
         }
 
+        // The web tab's rows can be ticked (Odstranit and Ztracen act on the ticked rows) and its popup's number takes
+        // a typed one (the popup's path for a new card): both in the pages' markup as the site serves it.
+        [Fact]
+        public void TheWebTabsRowsCanBeTickedAndItsPopupTakesATypedNumber()
+        {
+            Func<string, string> markup = name => new System.IO.StreamReader(typeof(BRILAVIO.BriroVio.Client.AccessWeb.Controls.ObjektIdentifikatorCtrl).Assembly
+                .GetManifestResourceStream("BRILAVIO.BriroVio.Client.AccessWeb.Controls." + name)).ReadToEnd();
+            Assert.Matches("<dxwgv:GridViewCommandColumn [^>]*ShowSelectCheckbox=\"True\"", markup("ObjektIdentifikatorCtrl.ascx"));
+            Assert.Matches("ID=\"cmbCislo\"[^>]*DropDownStyle=\"DropDown\"", markup("ObjektIdentifikatorEdit.aspx"));
+        }
+
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_i48", "Issue48IdentifierTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }

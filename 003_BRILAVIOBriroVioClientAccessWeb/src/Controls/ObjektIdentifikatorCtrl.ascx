@@ -6,6 +6,7 @@
 <dxe:ASPxButton ID="btnRefreshCinnosti" runat="server" ClientInstanceName="btnRefreshCinnosti" ClientVisible="false" />
 <dxwgv:ASPxGridView ID="gridDataPack" runat="server" Width="100%">
 <Columns>
+<dxwgv:GridViewCommandColumn Name="CHECKS" ShowSelectCheckbox="True" />
 <dxwgv:GridViewDataTextColumn Name="EvidencniCislo" FieldName="EvidencniCislo" />
 <dxwgv:GridViewDataComboBoxColumn Name="Technologie" FieldName="Technologie" />
 <dxwgv:GridViewDataTextColumn Name="InterniCislo" FieldName="InterniCislo" />

@@ -11,7 +11,7 @@
 <asp:PlaceHolder ID="phBeforeControls" runat="server" />
 <asp:PlaceHolder ID="phMenu" runat="server" />
 <table id="tblFoto" runat="server">
-<tr><td><dxe:ASPxLabel ID="lblCislo" runat="server" /></td><td><bwe:ASPxComboBox ID="cmbCislo" runat="server" OnSelectedIndexChanged="cmbCislo_SelectedIndexChanged" /></td></tr>
+<tr><td><dxe:ASPxLabel ID="lblCislo" runat="server" /></td><td><bwe:ASPxComboBox ID="cmbCislo" runat="server" DropDownStyle="DropDown" AutoPostBack="True" OnSelectedIndexChanged="cmbCislo_SelectedIndexChanged" /></td></tr>
 <tr><td><dxe:ASPxLabel ID="lblTechnologie" runat="server" /></td><td><bwe:ASPxComboBox ID="cmbTechnologie" runat="server" /></td></tr>
 <tr><td><dxe:ASPxLabel ID="lblInterniCislo" runat="server" /></td><td><bwe:ASPxTextBox ID="txtInterniCislo" runat="server" /></td></tr>
 <tr><td><dxe:ASPxLabel ID="lblTyp" runat="server" /></td><td><bwe:ASPxComboBox ID="cmbTyp" runat="server" /></td></tr>

@@ -190,6 +190,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
 
                 foreach(Identifikator idf in objektIdentifikator.IdentifikatoryNeprirazene)        
                 {
+                    // only free cards (Stav 0) are offered, as in the Windows tab: a lost one is not
+                    if (idf.Stav != 0) continue;
                     // The item value is the medium's record id; the save and selection handlers
                     // match it back against IdentifikatoryNeprirazene, so the text and the value
                     // can differ freely.
