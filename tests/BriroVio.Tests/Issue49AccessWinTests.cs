@@ -47,5 +47,32 @@ namespace BriroVio.Tests
             DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(control, "trlZonaPristup");
             Assert.Equal(new[] { "Nazev", "Vstup", "Vystup" }, tree.Columns.Cast<DevExpress.XtraTreeList.Columns.TreeListColumn>().Where(c => c.Visible).Select(c => c.FieldName));
         }
+
+        // A click on a reader group's Přístup sets the group's access once: the table's own check box does not toggle as well
+        // (its ticked box then showed the old value, and a second click stored nothing).
+        [Fact]
+        public void AClickOnAReaderGroupsAccessSetsItAndTheTableShowsTheValue()
+        {
+            List<PristupPravoSkupinaSnimacItem> items = new List<PristupPravoSkupinaSnimacItem>
+            {
+                new PristupPravoSkupinaSnimacItem(new SkupinaSnimacu(Guid.NewGuid()) { Nazev = "Vstup" }),
+                new PristupPravoSkupinaSnimacItem(new SkupinaSnimacu(Guid.NewGuid()) { Nazev = "Sklad" })
+            };
+            using (Form form = new Form())
+            {
+                PristupPravoObjektSkupinaSnimacuControl control = new PristupPravoObjektSkupinaSnimacuControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                control.DataSource = items;
+                form.Show();
+                DataGridView table = Find<DataGridView>(control);
+                MethodInfo mouseClick = typeof(DataGridView).GetMethod("OnCellMouseClick", Private);
+                MethodInfo contentClick = typeof(DataGridView).GetMethod("OnCellContentClick", Private);
+                mouseClick.Invoke(table, new object[] { new DataGridViewCellMouseEventArgs(0, 1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                contentClick.Invoke(table, new object[] { new DataGridViewCellEventArgs(0, 1) });
+                Assert.True(items[1].Access);
+                Assert.False(items[0].Access);
+                Assert.False(((IDataGridViewEditingCell)table.Rows[1].Cells[0]).EditingCellValueChanged);
+            }
+        }
     }
 }

@@ -47,7 +47,9 @@ namespace DevExpress.XtraGrid.Columns
         public string ToolTip { get; set; }
         public string CustomizationCaption { get; set; }
         public object Tag { get; set; }
-        public RepositoryItem ColumnEdit { get; set; }
+        private RepositoryItem columnEdit;
+        /// <summary>The column's editor; the shown table takes it again (an image combo's cell changes only by its click).</summary>
+        public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; Changed(); } }
         public OptionsColumn OptionsColumn { get; private set; }
         public OptionsColumnFilter OptionsFilter { get; private set; }
         public FormatInfo DisplayFormat { get; private set; }
