@@ -74,5 +74,38 @@ namespace BriroVio.Tests
                 Assert.False(((IDataGridViewEditingCell)table.Rows[1].Cells[0]).EditingCellValueChanged);
             }
         }
+
+        // A click on a TMC point's reader name (v3010) opens its text editor over the cell; the typed name is the property's
+        // value when the editor is left (the editor was closed at once, so the point kept no reader name).
+        [Fact]
+        public void ATypedReaderNameIsTheTmcPointsProperty()
+        {
+            List<AdresovyBodVlastnost> list = new List<AdresovyBodVlastnost>();
+            foreach (int kod in "1010 1020 2000 2010 2020 2021 2030 2040 2060 2065 2070 2080 2090 2100 2110 2120 3000 3010 3020 3030 3040 3050 3060 3065 3070 3080 3090 3100 3110 3120 3130 3140 3145 3147 3150 3160 3170 3175 3180 4000 4010 4020 4030 4040 4050 4060 4065 4070 4080 4090 4100 4110 4120 4130 4140 4145 4147 4150 4160 4170 4175 4180 5000 5010 5020 5030 6000 6010 6020 6030 6040 6050 6060 6070 6080 6090 6100 6110 6120 6130 6140 6150 6160 6170 6180 6190 7000 7010 7020 7030 7040 7050 7060 7070 8000 8010 8015 8020 8022 8024".Split(' ').Select(int.Parse))
+            {
+                AdresovyBodVlastnost skupina = kod < 2000 || kod % 1000 == 0 ? null : list.Find(i => i.Kod == "v" + (kod / 1000 * 1000));
+                object hodnota = kod == 1010 ? (object)AdresovyBodTyp.TMC : kod == 3000 ? (object)true : null;
+                list.Add(new AdresovyBodVlastnost(Guid.NewGuid(), skupina == null ? (Guid?)null : skupina.IdRecord, "v" + kod, new List<int>(), hodnota, kod));
+            }
+            using (Form form = new Form { Size = new Size(900, 700) })
+            {
+                AdresovyBodVlastnostControl control = new AdresovyBodVlastnostControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.Data = list;
+                DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(control, "trlVlastnost");
+                TreeView view = Find<TreeView>(tree);
+                AdresovyBodVlastnost v3010 = list.Find(i => i.Kod == "v3010");
+                TreeNode node = Field<TreeNode>(tree.FindNodeByKeyID(v3010.IdRecord), "view");
+                node.EnsureVisible();
+                typeof(TreeView).GetMethod("OnNodeMouseClick", Private).Invoke(view, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 310, node.Bounds.Y + 2) });
+                DevExpress.XtraEditors.TextEdit editor = Assert.IsType<DevExpress.XtraEditors.TextEdit>(tree.ActiveEditor);
+                Assert.Same(view, editor.Parent);
+                editor.Text = "Čtečka vstup";
+                typeof(Control).GetMethod("OnLeave", Private).Invoke(editor, new object[] { EventArgs.Empty });
+                Assert.Equal("Čtečka vstup", v3010.Hodnota);
+                Assert.Null(tree.ActiveEditor);
+            }
+        }
     }
 }

@@ -889,7 +889,7 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        /// <summary>A right click focuses the node; a left click on an editable cell moves its editor on.</summary>
+        /// <summary>A right click focuses the node; a left click on an editable cell moves its editor on, or opens a text cell's editor over it.</summary>
         private void Tree_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             if (e.Button == MouseButtons.Right) { tree.SelectedNode = e.Node; return; }
@@ -916,6 +916,19 @@ namespace DevExpress.XtraTreeList
             if (combo != null && comboItem != null && comboItem.CycleOnSingleClick) combo.SelectNextItem();
             CheckEdit check = activeEditor as CheckEdit;
             if (check != null) check.Checked = !check.Checked;
+            // A text or number editor opens over its cell for typing; its value is posted when it is left (Enter leaves it).
+            TextEdit text = combo == null ? activeEditor as TextEdit : null;
+            if (text != null && !text.Properties.ReadOnly)
+            {
+                foreach (KeyValuePair<TreeListColumn, Rectangle> cell in Cells(hit.Node.view.Bounds.X, hit.Node.view.Bounds.Y, hit.Node.view.Bounds.Height))
+                    if (cell.Key == hit.Column) text.Bounds = cell.Value;
+                text.KeyDown += (s, a) => { if (a.KeyCode == Keys.Enter) tree.Focus(); };
+                text.Leave += (s, a) => { if (activeEditor == text) CloseEditor(); tree.Controls.Remove(text); text.BeginInvoke((Action)text.Dispose); };
+                tree.Controls.Add(text);
+                text.Focus();
+                text.SelectAll();
+                return;
+            }
             CloseEditor();
         }
 
