@@ -96,6 +96,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
         void frmListObjekt_FrmListOsobaClosed(object sender, EventArgs e)
         {
+            // A closed list takes no more reads from the shared scanner.
+            fingerPrintManager.OnFingerPrintRead -= new FingerPrintReadEventHandler(fingerPrintManager_OnFingerPrintRead);
             // Counts the other person lists that are still open, not including this one.
             if (FormManager.ObjectFM.Forms.Where(item => item is frmListObjekt && (item as frmListObjekt).Agenda.KodAgenda == BRILAVIO.BriroVio.Client.Global.KodAgenda.Osoba && item != this).ToList().Count == 0)
             {

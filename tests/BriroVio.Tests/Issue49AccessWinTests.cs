@@ -107,5 +107,19 @@ namespace BriroVio.Tests
                 Assert.Null(tree.ActiveEditor);
             }
         }
+
+        // A person list that was closed takes no more reads from the shared scanner (its BeginInvoke on the closed form ended
+        // the client).
+        [Fact]
+        public void AClosedPersonListTakesNoMoreFingerReads()
+        {
+            FingerPrintManager manager = FingerPrintManager.ObjectFPManager;
+            frmListObjekt list = (frmListObjekt)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(frmListObjekt));
+            typeof(frmListObjekt).GetField("fingerPrintManager", Private).SetValue(list, manager);
+            manager.OnFingerPrintRead += (FingerPrintReadEventHandler)Delegate.CreateDelegate(typeof(FingerPrintReadEventHandler), list, "fingerPrintManager_OnFingerPrintRead");
+            typeof(frmListObjekt).GetMethod("frmListObjekt_FrmListOsobaClosed", Private).Invoke(list, new object[] { list, EventArgs.Empty });
+            Delegate handlers = Field<Delegate>(manager, "OnFingerPrintRead");
+            Assert.True(handlers == null || handlers.GetInvocationList().All(d => d.Target != list));
+        }
     }
 }
