@@ -121,5 +121,24 @@ namespace BriroVio.Tests
             Delegate handlers = Field<Delegate>(manager, "OnFingerPrintRead");
             Assert.True(handlers == null || handlers.GetInvocationList().All(d => d.Target != list));
         }
+
+        // The Biometrie tab's hands are shown at their size (the placeholders' one colour was made transparent, and Mono's
+        // GDI+ drew no 1-bit image).
+        [Fact]
+        public void TheHandsAreVisibleAtTheirSize()
+        {
+            using (Form form = new Form())
+            {
+                ControlHands hands = new ControlHands();
+                form.Controls.Add(hands);
+                form.Show();
+                foreach (string name in new[] { "pceLeftHand", "pceRightHand" })
+                {
+                    Bitmap image = (Bitmap)Field<DevExpress.XtraEditors.PictureEdit>(hands, name).Image;
+                    Assert.Equal(new Size(153, 158), image.Size);
+                    Assert.Contains(Enumerable.Range(0, image.Width).Select(x => image.GetPixel(x, image.Height / 2).A), a => a == 255);
+                }
+            }
+        }
     }
 }
