@@ -95,7 +95,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
 
 			if (existujiciObjedMisto != null)
 			{
-				return new _Global.ExecRecordResponse(_Global.ExecRecordResult.ExistRecords, new Catering.ObjednaciMistoExecRecordTroubles(existujiciObjedMisto));
+				return new _Global.ExecRecordResponse(_Global.ExecRecordResult.Troubles, new Catering.ObjednaciMistoExecRecordTroubles(existujiciObjedMisto));
 			}
 
 			return null;
@@ -114,7 +114,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
 
 			if (existujiciObjedMisto != null)
 			{
-				return new _Global.ExecRecordResponse(_Global.ExecRecordResult.ExistRecords, new Catering.ObjednaciMistoExecRecordTroubles(existujiciObjedMisto));
+				return new _Global.ExecRecordResponse(_Global.ExecRecordResult.Troubles, new Catering.ObjednaciMistoExecRecordTroubles(existujiciObjedMisto));
 			}
 
 			return null;
@@ -440,7 +440,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
 			response = null;
 
 			// A conflict on the address point ends the insert before any command is built and
-			// returns ExistRecords with the conflicting point.
+			// returns Troubles with the conflicting point.
 			if ((response = this.CheckBeforeInsert(_obj, request.IdUzivatel, response)) != null)
 			{
 				return;
@@ -535,7 +535,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
 			}
 			catch (_Global.ExecTroublesException etroube)
 			{
-				response = new _Global.ExecRecordResponse(_Global.ExecRecordResult.ExistRecords, etroube.Troubles);
+				response = new _Global.ExecRecordResponse(_Global.ExecRecordResult.Troubles, etroube.Troubles);
 				return;
 			}
 			catch (Exception)

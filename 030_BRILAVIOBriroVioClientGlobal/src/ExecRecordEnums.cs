@@ -33,7 +33,7 @@ namespace BRILAVIO.BriroVio.Client.Global
         ErrorAwaitsAnswerFromUser = Troubles, ManyItem = Troubles, FailedCheck = Troubles, CustomValidation = Troubles,
         IncorrectData = Troubles, BeforeOperationError = Troubles, erDvojiceVnitrniCislo = Troubles,
         UnableToRemoveInformations = Troubles, OperationAborted = Troubles, DependencyInDelete = Troubles,
-        DependentRecord = Troubles, InUse = Troubles, DBRelationExists = Troubles, ExistRecords = Troubles,
+        DependentRecord = Troubles, InUse = Troubles, DBRelationExists = Troubles,
 
         Duplicity = 2, ErrorDuplicity = Duplicity, DbUniqueKonstrVio = Duplicity, ExistAnotherRecord = Duplicity,
 
@@ -46,7 +46,7 @@ namespace BRILAVIO.BriroVio.Client.Global
 
         OptionRecord = 6, ErrorOptionRecord = OptionRecord, ErrorUserRights = OptionRecord,
 
-        DbConsistence = 7, ErrorDatabaseLogic = DbConsistence,
+        DbConsistence = 7, ErrorDatabaseLogic = DbConsistence, ExistRecords = DbConsistence,
         ExitsChildRecords = DbConsistence, RecordRelated = DbConsistence, FailedIntegrity = DbConsistence,
 
         LicenceRestriction = 8, LicenceNotValid = LicenceRestriction, LicenseFailed = LicenceRestriction,

@@ -129,7 +129,7 @@ namespace BriroVio.Tests
                 ExecRecordResult.CommonError.ToString(),          // výdejní místo: označení znovu v téže výdejně
                 ExecRecordResult.RecordDeleted.ToString(),        // kategorie: změna smazané
                 ExecRecordResult.Error.ToString(),                // jídelníček: dvě jídla téhož typu
-                ExecRecordResult.ExistRecords.ToString(),         // objednací místo: adresní bod znovu
+                ExecRecordResult.Troubles.ToString(),             // objednací místo: adresní bod znovu
             }, fixture.Worker.Refusals());
         }
 
