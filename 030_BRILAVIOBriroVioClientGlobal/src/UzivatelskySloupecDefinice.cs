@@ -73,6 +73,37 @@ namespace BRILAVIO.BriroVio.Client.Global
         public int GetNumberMaskMaxLength() { return NumberMaxLength; }
         public int GetComboMaskMaxLength() { return ComboMaxLength; }
 
+        /// <summary>
+        /// Největší číslo, které se vejde do počtu číslic (z nich desetinná místa): 5 číslic dá 99999,
+        /// 5 a 2 desetinná 999,99; bez počtu číslic 0 (rozsah se neomezuje).
+        /// </summary>
+        public decimal GetNumberMax()
+        {
+            decimal max = 1m, step = 1m;
+            for (int i = 0; i < NumberDecimalPlaces; i++) step /= 10;
+            for (int i = NumberDecimalPlaces; i < NumberMaxLength; i++) max *= 10;
+            return NumberMaxLength > 0 ? max - step : 0;
+        }
+
+        /// <summary>
+        /// Hodnota sloupce pro jeho editor: server ji uchovává jako text (invariantní kultura), číslo, datum
+        /// a zaškrtnutí ji dostanou ve svém typu; prázdná nebo nečitelná je null.
+        /// </summary>
+        public object GetEditValue(object value)
+        {
+            string text = value as string;
+            if (value == null || value is DBNull) return null;
+            if (text == null) return value;
+            decimal number; DateTime date; bool check;
+            switch (EditorType)
+            {
+                case UzivatelskySloupecEditorType.Number: return decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) ? (object)number : null;
+                case UzivatelskySloupecEditorType.Datetime: return DateTime.TryParse(text, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) ? (object)date : null;
+                case UzivatelskySloupecEditorType.Check: return bool.TryParse(text, out check) ? (object)check : null;
+            }
+            return value;
+        }
+
         private void Changed(string propertyName)
         {
             base.PropertyChanged(propertyName);

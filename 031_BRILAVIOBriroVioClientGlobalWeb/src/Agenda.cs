@@ -188,7 +188,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
                 {
                     case UzivatelskySloupecEditorType.Number:
                         BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxSpinEdit spin = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxSpinEdit();
-                        decimal max = GetUserColumnNumberMax(userColumnDefinition);
+                        decimal max = userColumnDefinition.GetNumberMax();
                         spin.NumberType = userColumnDefinition.NumberDecimalPlaces > 0 ? SpinEditNumberType.Float : SpinEditNumberType.Integer;
                         spin.DecimalPlaces = userColumnDefinition.NumberDecimalPlaces;
                         spin.MinValue = userColumnDefinition.NumberMinValue ?? -max;
@@ -217,37 +217,6 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
                 control.AliasColumn = aliasColumn;
             }
             return control;
-        }
-
-        /// <summary>
-        /// Největší číslo uživatelského sloupce, které se vejde do jeho počtu číslic (z nich desetinná místa):
-        /// 5 číslic dá 99999, 5 a 2 desetinná 999,99; bez počtu číslic 0 (rozsah se neomezuje).
-        /// </summary>
-        public static decimal GetUserColumnNumberMax(UzivatelskySloupecDefinice definition)
-        {
-            decimal max = 1m, step = 1m;
-            for (int i = 0; i < definition.NumberDecimalPlaces; i++) step /= 10;
-            for (int i = definition.NumberDecimalPlaces; i < definition.NumberMaxLength; i++) max *= 10;
-            return definition.NumberMaxLength > 0 ? max - step : 0;
-        }
-
-        /// <summary>
-        /// Hodnota uživatelského sloupce pro jeho editor: server ji uchovává jako text (invariantní kultura),
-        /// číslo, datum a zaškrtnutí ji dostanou ve svém typu; prázdná nebo nečitelná je null.
-        /// </summary>
-        public static object GetUserColumnEditValue(UzivatelskySloupecDefinice definition, object value)
-        {
-            string text = value as string;
-            if (value == null || value is DBNull) return null;
-            if (text == null) return value;
-            decimal number; DateTime date; bool check;
-            switch (definition.EditorType)
-            {
-                case UzivatelskySloupecEditorType.Number: return decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) ? (object)number : null;
-                case UzivatelskySloupecEditorType.Datetime: return DateTime.TryParse(text, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) ? (object)date : null;
-                case UzivatelskySloupecEditorType.Check: return bool.TryParse(text, out check) ? (object)check : null;
-            }
-            return value;
         }
 
         /// <summary>
@@ -294,7 +263,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
                 // uživatelský sloupec vlastnost nemá: jeho hodnota je mezi hodnotami uživatelských sloupců záznamu
                 else if (GetUserColumn(editAble.AliasColumn) != null)
                 {
-                    editAble.EditValue = GetUserColumnEditValue(GetUserColumn(editAble.AliasColumn).UserColumnDefinition, editRecord.HasUserColValue(editAble.AliasColumn) ? editRecord.GetUserColValue(editAble.AliasColumn) : null);
+                    editAble.EditValue = GetUserColumn(editAble.AliasColumn).UserColumnDefinition.GetEditValue(editRecord.HasUserColValue(editAble.AliasColumn) ? editRecord.GetUserColValue(editAble.AliasColumn) : null);
                 }
             }
         }

@@ -658,7 +658,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                         if (this.EditRecord.HasUserColValue(lceItem.Prvek.AliasColumn))
                         {
                             ((DevExpress.XtraEditors.BaseEdit)lceItem.Control).EditValue =
-                                Agenda.GetUserColumnEditValue(lceItem.Prvek.UserColumnDefinition, this.EditRecord.GetUserColValue(lceItem.Prvek.AliasColumn));
+                                lceItem.Prvek.UserColumnDefinition.GetEditValue(this.EditRecord.GetUserColValue(lceItem.Prvek.AliasColumn));
                         }
                         else
                         {

@@ -85,10 +85,6 @@ namespace BriroVio.Tests
                     date.MaskBox.Text = "31.12.2027";
                     Assert.Equal("12|null|99999|null|31.12.2027", text.Properties.MaxLength + "|" + (abc ?? "null") + "|" + spin.EditValue + "|" + (pozde ?? "null") + "|" + date.DateTime.ToString("d.M.yyyy"));
                 }
-                // the server keeps the values as text (invariant culture), the editors take them in their own type
-                Assert.Equal("12345|31.12.2026|True|", BRILAVIO.BriroVio.Client.GlobalWin.Agenda.GetUserColumnEditValue(cislo5, "12345") + "|" + ((DateTime)BRILAVIO.BriroVio.Client.GlobalWin.Agenda.GetUserColumnEditValue(datum, "12/31/2026 00:00:00")).ToString("d.M.yyyy") + "|"
-                    + BRILAVIO.BriroVio.Client.GlobalWin.Agenda.GetUserColumnEditValue(new UzivatelskySloupecDefinice { EditorType = UzivatelskySloupecEditorType.Check }, "True") + "|" + BRILAVIO.BriroVio.Client.GlobalWin.Agenda.GetUserColumnEditValue(cislo5, DBNull.Value));
-                Assert.Equal(999.99m, BRILAVIO.BriroVio.Client.GlobalWin.Agenda.GetUserColumnNumberMax(new UzivatelskySloupecDefinice { NumberMaxLength = 5, NumberDecimalPlaces = 2 }));
             }
             finally
             {

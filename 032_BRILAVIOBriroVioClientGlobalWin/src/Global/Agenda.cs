@@ -319,7 +319,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                 {
                     case UzivatelskySloupecEditorType.Number:
                         BRILAVIO.Controls.DevExpr.XtraEditors.SpinEdit spin = new BRILAVIO.Controls.DevExpr.XtraEditors.SpinEdit();
-                        decimal max = GetUserColumnNumberMax(userColumnDefinition);
+                        decimal max = userColumnDefinition.GetNumberMax();
                         spin.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
                         spin.Properties.IsFloatValue = userColumnDefinition.NumberDecimalPlaces > 0;
                         spin.Properties.MinValue = userColumnDefinition.NumberMinValue ?? -max;
@@ -345,37 +345,6 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                 control.UserControl.Name = aliasColumn;
             }
             return control;
-        }
-
-        /// <summary>
-        /// Největší číslo uživatelského sloupce, které se vejde do jeho počtu číslic (z nich desetinná místa):
-        /// 5 číslic dá 99999, 5 a 2 desetinná 999,99; bez počtu číslic 0 (rozsah se neomezuje).
-        /// </summary>
-        public static decimal GetUserColumnNumberMax(UzivatelskySloupecDefinice definition)
-        {
-            decimal max = 1m, step = 1m;
-            for (int i = 0; i < definition.NumberDecimalPlaces; i++) step /= 10;
-            for (int i = definition.NumberDecimalPlaces; i < definition.NumberMaxLength; i++) max *= 10;
-            return definition.NumberMaxLength > 0 ? max - step : 0;
-        }
-
-        /// <summary>
-        /// Hodnota uživatelského sloupce pro jeho editor: server ji uchovává jako text (invariantní kultura),
-        /// číslo, datum a zaškrtnutí ji dostanou ve svém typu; prázdná nebo nečitelná je null.
-        /// </summary>
-        public static object GetUserColumnEditValue(UzivatelskySloupecDefinice definition, object value)
-        {
-            string text = value as string;
-            if (value == null || value is DBNull) return null;
-            if (text == null) return value;
-            decimal number; DateTime date; bool check;
-            switch (definition.EditorType)
-            {
-                case UzivatelskySloupecEditorType.Number: return decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) ? (object)number : null;
-                case UzivatelskySloupecEditorType.Datetime: return DateTime.TryParse(text, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) ? (object)date : null;
-                case UzivatelskySloupecEditorType.Check: return bool.TryParse(text, out check) ? (object)check : null;
-            }
-            return value;
         }
 
         public RepositoryItem GetRepository(string aliasColumn)
