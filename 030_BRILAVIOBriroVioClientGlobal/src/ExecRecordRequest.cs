@@ -14,6 +14,9 @@ namespace BRILAVIO.BriroVio.Client.Global
         private ExecRecordType execType;
         private Guid idUzivatel;
         private ExecRecordTroubles execTroubles;
+        /// <summary>Kopie záznamu pod id zvolené duplicity, vytvořená při prvním čtení Record.</summary>
+        [NonSerialized]
+        private EditRecord recordToReplace;
 
         public ExecRecordRequest(EditRecord record, ExecRecordType execType, Guid idUzivatel)
             : this(record, execType, idUzivatel, null, false, false, null)
@@ -38,9 +41,17 @@ namespace BRILAVIO.BriroVio.Client.Global
 
         /// <summary>
         /// Ukládaný záznam; se zvolenou duplicitou (IdToReplace) jeho hodnoty pod id duplicity, jíž se
-        /// pak provede změna (ExecType Update).
+        /// pak provede změna (ExecType Update); každé čtení dá tutéž kopii.
         /// </summary>
-        public EditRecord Record { get { return IdToReplace.HasValue ? record.CopyId(IdToReplace.Value) : record; } }
+        public EditRecord Record
+        {
+            get
+            {
+                if (!IdToReplace.HasValue) return record;
+                if (recordToReplace == null || recordToReplace.IdRecord != IdToReplace.Value) recordToReplace = record.CopyId(IdToReplace.Value);
+                return recordToReplace;
+            }
+        }
         public ExecRecordType ExecType { get { return IdToReplace.HasValue ? ExecRecordType.Update : execType; } }
         public Guid IdUzivatel { get { return idUzivatel; } }
         /// <summary>

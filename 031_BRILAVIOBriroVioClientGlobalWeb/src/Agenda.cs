@@ -258,12 +258,13 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
                 IEditAble editAble = EditAbleOf(control);
                 if (editAble == null || string.IsNullOrEmpty(editAble.AliasColumn)) { continue; }
                 bool hasProperty;
+                AgendaPrvekItem userColumn;
                 object value = GetPropertyValue(editRecord, editAble.AliasColumn, out hasProperty);
                 if (hasProperty) { editAble.EditValue = value; }
                 // uživatelský sloupec vlastnost nemá: jeho hodnota je mezi hodnotami uživatelských sloupců záznamu
-                else if (GetUserColumn(editAble.AliasColumn) != null)
+                else if ((userColumn = GetUserColumn(editAble.AliasColumn)) != null)
                 {
-                    editAble.EditValue = GetUserColumn(editAble.AliasColumn).UserColumnDefinition.GetEditValue(editRecord.HasUserColValue(editAble.AliasColumn) ? editRecord.GetUserColValue(editAble.AliasColumn) : null);
+                    editAble.EditValue = userColumn.UserColumnDefinition.GetEditValue(editRecord.HasUserColValue(editAble.AliasColumn) ? editRecord.GetUserColValue(editAble.AliasColumn) : null);
                 }
             }
         }
