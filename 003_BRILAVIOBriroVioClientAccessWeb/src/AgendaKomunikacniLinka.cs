@@ -143,6 +143,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb
 			try { ((KomunikacniLinka)result).Poznamka = (string)listRecord.GetColValue(PropertyAlias("Poznamka")); } catch (KeyNotFoundException) { }
 			try { ((KomunikacniLinka)result).Typ = (KomunikacniLinkaTyp)Convert.ToInt32(listRecord.GetColValue(PropertyAlias("Typ"))); } catch (KeyNotFoundException) { }
 			try { ((KomunikacniLinka)result).IpAddress = (string)listRecord.GetColValue(PropertyAlias("IpAddress")); } catch (KeyNotFoundException) { }
+			try { ((KomunikacniLinka)result).Port = (int?)listRecord.GetColValue(PropertyAlias("Port")); } catch (KeyNotFoundException) { }
+			try { ((KomunikacniLinka)result).Com = (int?)listRecord.GetColValue(PropertyAlias("Com")); } catch (KeyNotFoundException) { }
 			return result;
 		}
 

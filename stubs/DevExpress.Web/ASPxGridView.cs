@@ -241,6 +241,7 @@ namespace DevExpress.Web.ASPxGridView
 		private List<object> items;
 		private List<int> order;
 		private NameValueCollection postedEditValues;
+		private Dictionary<string, string> editTexts;
 
 		public ASPxGridView() { selection = new GridViewSelection(this); }
 
@@ -285,7 +286,7 @@ namespace DevExpress.Web.ASPxGridView
 		private int EditingRowVisibleIndex
 		{
 			get { object o = ViewState["EditIndex"]; return o == null ? -1 : (int)o; }
-			set { ViewState["EditIndex"] = value; }
+			set { ViewState["EditIndex"] = value; ViewState["EditError"] = null; }
 		}
 
 		public int VisibleRowCount { get { EnsureItems(); return items.Count; } }
@@ -611,6 +612,8 @@ namespace DevExpress.Web.ASPxGridView
 			if (postedEditValues == null || (!isNew && (index < 0 || index >= items.Count)))
 				return;
 			OrderedDictionary keys = new OrderedDictionary(), oldValues = new OrderedDictionary(), newValues = new OrderedDictionary();
+			List<string> errors = new List<string>();
+			editTexts = new Dictionary<string, string>();
 			if (!isNew && !string.IsNullOrEmpty(KeyFieldName))
 				keys[KeyFieldName] = GetRowKey(index);
 			foreach (GridViewDataColumn column in EditableColumns)
@@ -619,7 +622,17 @@ namespace DevExpress.Web.ASPxGridView
 				Type type = old != null ? old.GetType() : !isNew ? DataFields.FieldType(items[order[index]], column.FieldName) : column is GridViewDataDateColumn ? typeof(DateTime)
 					: column is GridViewDataComboBoxColumn ? ((GridViewDataComboBoxColumn)column).PropertiesComboBox.ValueType : null;
 				oldValues[column.FieldName] = old;
-				newValues[column.FieldName] = DataFields.Parse(postedEditValues[UniqueID + "$E$" + column.FieldName], type);
+				object value;
+				string posted = editTexts[column.FieldName] = postedEditValues[UniqueID + "$E$" + column.FieldName];
+				errors.Add(CellWriter.EditError(column.Caption ?? column.FieldName, CellWriter.EditValue(posted, type, column.Properties, out value), value, column.Properties));
+				newValues[column.FieldName] = value;
+			}
+			// an editor's invalid value keeps the row in edit with its message, as the row's validation does
+			errors.RemoveAll(error => error == null);
+			if (errors.Count > 0)
+			{
+				ViewState["EditError"] = string.Join(" ", errors);
+				return;
 			}
 			ASPxDataValidationEventArgs validation = new ASPxDataValidationEventArgs(isNew, oldValues, newValues);
 			if (RowValidating != null)
@@ -750,37 +763,14 @@ namespace DevExpress.Web.ASPxGridView
 				}
 				else if (EditableColumns.Contains(dataColumn))
 				{
-					object value = visibleIndex < 0 ? null : GetValue(order[visibleIndex], dataColumn);
-					RenderEditor(writer, dataColumn, value);
+					string posted;
+					CellWriter.Editor(writer, UniqueID + "$E$" + dataColumn.FieldName, visibleIndex < 0 ? null : GetValue(order[visibleIndex], dataColumn),
+						editTexts != null && editTexts.TryGetValue(dataColumn.FieldName, out posted) ? posted : null, dataColumn.Properties, false);
 				}
 				else if (visibleIndex >= 0)
 				{
 					writer.WriteEncodedText(GetDisplayText(visibleIndex, dataColumn));
 				}
-				writer.RenderEndTag();
-			}
-			writer.RenderEndTag();
-		}
-
-		private void RenderEditor(HtmlTextWriter writer, GridViewDataColumn column, object value)
-		{
-			string name = UniqueID + "$E$" + column.FieldName;
-			GridViewDataComboBoxColumn combo = column as GridViewDataComboBoxColumn;
-			if (combo == null)
-			{
-				string text = value is DateTime ? ((DateTime)value).ToString("d", CultureInfo.CurrentCulture) : DataFields.Key(value);
-				CellWriter.Input(writer, "text", name, text, false);
-				return;
-			}
-			writer.AddAttribute(HtmlTextWriterAttribute.Name, name);
-			writer.RenderBeginTag(HtmlTextWriterTag.Select);
-			foreach (ListEditItem item in combo.PropertiesComboBox.Items)
-			{
-				writer.AddAttribute(HtmlTextWriterAttribute.Value, DataFields.Key(item.Value));
-				if (DataFields.Key(item.Value) == DataFields.Key(value))
-					writer.AddAttribute(HtmlTextWriterAttribute.Selected, "selected");
-				writer.RenderBeginTag(HtmlTextWriterTag.Option);
-				writer.WriteEncodedText(item.Text ?? "");
 				writer.RenderEndTag();
 			}
 			writer.RenderEndTag();

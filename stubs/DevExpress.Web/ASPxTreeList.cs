@@ -86,6 +86,8 @@ namespace DevExpress.Web.ASPxTreeList
 		public bool ReadOnly { get; set; }
 		public DefaultBoolean AllowSort { get; set; }
 		public ITemplate DataCellTemplate { get; set; }
+		/// <summary>A template of the markup binds two-way: its Bind fields are the edited node's new values.</summary>
+		[TemplateContainer(typeof(TreeListDataCellTemplateContainer), System.ComponentModel.BindingDirection.TwoWay)]
 		public ITemplate EditCellTemplate { get; set; }
 		internal virtual EditPropertiesBase Properties { get { return null; } }
 	}
@@ -188,7 +190,7 @@ namespace DevExpress.Web.ASPxTreeList
 		}
 	}
 
-	public class TreeListDataCellTemplateContainer : Control, INamingContainer
+	public class TreeListDataCellTemplateContainer : Control, INamingContainer, IDataItemContainer
 	{
 		private readonly TreeListNode node;
 
@@ -204,6 +206,10 @@ namespace DevExpress.Web.ASPxTreeList
 		public string NodeKey { get { return node.Key; } }
 		public int Level { get { return node.Level; } }
 		public object GetValue(string fieldName) { return node.GetValue(fieldName); }
+		// a markup template's Eval and Bind read the node's data object
+		object IDataItemContainer.DataItem { get { return node.DataItem; } }
+		int IDataItemContainer.DataItemIndex { get { return 0; } }
+		int IDataItemContainer.DisplayIndex { get { return 0; } }
 	}
 
 	public class TreeListHtmlRowEventArgs : EventArgs
@@ -252,6 +258,9 @@ namespace DevExpress.Web.ASPxTreeList
 		private ColumnSortOrder sortOrder;
 		private List<KeyValuePair<TreeListNode, TableRow>> rows;
 		private NameValueCollection postedEditValues;
+		private string postedEditKey;
+		private LiteralControl editError;
+		private readonly Dictionary<TreeListDataColumn, Control> editContainers = new Dictionary<TreeListDataColumn, Control>();
 
 		public ASPxTreeList()
 		{
@@ -478,6 +487,7 @@ namespace DevExpress.Web.ASPxTreeList
 		protected override void CreateChildControls()
 		{
 			Controls.Clear();
+			editContainers.Clear();
 			rows = new List<KeyValuePair<TreeListNode, TableRow>>();
 			Table table = new Table { CellSpacing = 0, CssClass = "dxtlTable" };
 			table.Style[HtmlTextWriterStyle.Width] = "100%";
@@ -544,13 +554,18 @@ namespace DevExpress.Web.ASPxTreeList
 					cell.Controls.Add(new LiteralControl(editing
 						? command.UpdateButton.Html(this, command.ButtonType, "UPDATE") + command.CancelButton.Html(this, command.ButtonType, "CANCEL")
 						: command.EditButton.Visible ? command.EditButton.Html(this, command.ButtonType, "EDIT|" + node.Key) : ""));
+				if (editing)
+					cell.Controls.Add(editError = new LiteralControl());
 				return;
 			}
 			ITemplate template = editing && dataColumn.EditCellTemplate != null ? dataColumn.EditCellTemplate : dataColumn.DataCellTemplate ?? templates.DataCell;
-			if (editing && template != dataColumn.EditCellTemplate && !dataColumn.ReadOnly && !string.IsNullOrEmpty(dataColumn.FieldName))
+			if (editing && dataColumn.EditCellTemplate == null && !dataColumn.ReadOnly && !string.IsNullOrEmpty(dataColumn.FieldName))
 			{
-				cell.Controls.Add(new LiteralControl(string.Format("<input type=\"text\" name=\"{0}$E${1}\" value=\"{2}\" />", UniqueID, dataColumn.FieldName,
-					System.Web.HttpUtility.HtmlAttributeEncode(DataFields.Key(node.GetValue(dataColumn.FieldName))))));
+				System.IO.StringWriter html = new System.IO.StringWriter();
+				object edited = node.GetValue(dataColumn.FieldName);
+				string name = UniqueID + "$E$" + dataColumn.FieldName;
+				CellWriter.Editor(new HtmlTextWriter(html), name, edited, node.Key == postedEditKey ? Page.Request.Form[name] : null, dataColumn.Properties, edited == null);
+				cell.Controls.Add(new LiteralControl(html.ToString()));
 				return;
 			}
 			if (template != null)
@@ -558,7 +573,11 @@ namespace DevExpress.Web.ASPxTreeList
 				TreeListDataCellTemplateContainer container = new TreeListDataCellTemplateContainer(node, dataColumn) { ID = "C" + columns.IndexOf(column) + "_" + rows.Count };
 				cell.Controls.Add(container);
 				template.InstantiateIn(container);
-				container.DataBind();
+				if (editing)
+					editContainers[dataColumn] = container;
+				// the edit row that the posted page showed keeps the posted values of its editors
+				if (!editing || node.Key != postedEditKey || !(template is IBindableTemplate))
+					container.DataBind();
 				return;
 			}
 			object value = string.IsNullOrEmpty(dataColumn.FieldName) ? null : node.GetValue(dataColumn.FieldName);
@@ -586,6 +605,7 @@ namespace DevExpress.Web.ASPxTreeList
 		{
 			Pair state = (Pair)savedState;
 			base.LoadViewState(state.First);
+			postedEditKey = EditingNodeKey;
 			if (columns.Count > 0 || state.Second == null)
 				return;
 			foreach (object[] v in (ArrayList)state.Second)
@@ -665,32 +685,50 @@ namespace DevExpress.Web.ASPxTreeList
 					EditingNodeKey = null;
 					break;
 				case "UPDATE":
-					UpdateEdit();
+					// a refused edit keeps its row as posted, with the message
+					if (!UpdateEdit())
+						return;
 					break;
 			}
 			ChildControlsCreated = false;
 		}
 
-		/// <summary>Reads the edited node's inputs and raises NodeUpdated with its key, old and new values.</summary>
-		private void UpdateEdit()
+		/// <summary>Reads the edited node's inputs and raises NodeUpdated with its key, old and new values; false where an input is invalid.</summary>
+		private bool UpdateEdit()
 		{
 			TreeListNode node = EditingNodeKey == null ? null : FindNodeByKeyValue(EditingNodeKey);
 			if (node == null || postedEditValues == null)
-				return;
+				return true;
 			OrderedDictionary keys = new OrderedDictionary(), oldValues = new OrderedDictionary(), newValues = new OrderedDictionary();
 			keys[KeyFieldName ?? "Key"] = node.GetValue(KeyFieldName) ?? node.Key;
+			List<string> errors = new List<string>();
 			foreach (TreeListDataColumn column in VisibleDataColumns.Where(c => !c.ReadOnly && !string.IsNullOrEmpty(c.FieldName)))
 			{
 				string posted = postedEditValues[UniqueID + "$E$" + column.FieldName];
 				if (posted == null)
 					continue;
-				object old = node.GetValue(column.FieldName);
+				object old = node.GetValue(column.FieldName), value;
 				oldValues[column.FieldName] = old;
-				newValues[column.FieldName] = DataFields.Parse(posted, DataFields.FieldType(node.DataItem, column.FieldName) ?? (old == null ? null : old.GetType()));
+				errors.Add(CellWriter.EditError(column.Caption ?? column.FieldName, CellWriter.EditValue(posted,
+					DataFields.FieldType(node.DataItem, column.FieldName) ?? (old == null ? null : old.GetType()), column.Properties, out value), value, column.Properties));
+				newValues[column.FieldName] = value;
+			}
+			foreach (KeyValuePair<TreeListDataColumn, Control> edit in editContainers.Where(e => e.Key.EditCellTemplate is IBindableTemplate))
+				foreach (DictionaryEntry entry in ((IBindableTemplate)edit.Key.EditCellTemplate).ExtractValues(edit.Value))
+				{
+					oldValues[entry.Key] = node.GetValue((string)entry.Key);
+					newValues[entry.Key] = entry.Value;
+				}
+			errors.RemoveAll(error => error == null);
+			if (errors.Count > 0)
+			{
+				editError.Text = "<div style=\"color:red\">" + System.Web.HttpUtility.HtmlEncode(string.Join(" ", errors)) + "</div>";
+				return false;
 			}
 			EditingNodeKey = null;
 			if (NodeUpdated != null)
 				NodeUpdated(this, new ASPxDataUpdatedEventArgs(keys, oldValues, newValues));
+			return true;
 		}
 
 		protected override void Render(HtmlTextWriter writer)

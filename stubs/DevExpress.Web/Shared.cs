@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Globalization;
+using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -160,6 +161,13 @@ namespace DevExpress.Web.Data
 				return new Guid(text);
 			return Convert.ChangeType(text, type, CultureInfo.CurrentCulture);
 		}
+
+		/// <summary>Parse for an editor's posted text: false (and no value) where the text is no value of the type.</summary>
+		public static bool TryParse(string text, Type type, out object value)
+		{
+			try { value = Parse(text, type); return true; }
+			catch (Exception e) when (e is FormatException || e is OverflowException || e is ArgumentException) { value = null; return false; }
+		}
 	}
 }
 
@@ -275,6 +283,50 @@ namespace DevExpress.Web.ASPxGridView
 				writer.AddAttribute(HtmlTextWriterAttribute.Checked, "checked");
 			writer.RenderBeginTag(HtmlTextWriterTag.Input);
 			writer.RenderEndTag();
+		}
+
+		/// <summary>
+		/// An edit row's editor of a value: a text box (a date in short form) or the list of a combo's items, with an
+		/// empty choice first where given; the posted text, where given, stands instead of the value.
+		/// </summary>
+		public static void Editor(HtmlTextWriter writer, string name, object value, string posted, EditPropertiesBase properties, bool emptyItem)
+		{
+			ComboBoxProperties combo = properties as ComboBoxProperties;
+			string text = posted ?? (value is DateTime ? ((DateTime)value).ToString("d", CultureInfo.CurrentCulture) : Data.DataFields.Key(value));
+			if (combo == null)
+			{
+				Input(writer, "text", name, text, false);
+				return;
+			}
+			writer.AddAttribute(HtmlTextWriterAttribute.Name, name);
+			writer.RenderBeginTag(HtmlTextWriterTag.Select);
+			foreach (ListEditItem item in (emptyItem ? new[] { new ListEditItem(combo.NullDisplayText ?? "", null) } : new ListEditItem[0]).Concat(combo.Items))
+			{
+				writer.AddAttribute(HtmlTextWriterAttribute.Value, Data.DataFields.Key(item.Value));
+				if (Data.DataFields.Key(item.Value) == text)
+					writer.AddAttribute(HtmlTextWriterAttribute.Selected, "selected");
+				writer.RenderBeginTag(HtmlTextWriterTag.Option);
+				writer.WriteEncodedText(item.Text ?? "");
+				writer.RenderEndTag();
+			}
+			writer.RenderEndTag();
+		}
+
+		/// <summary>The value of a posted editor's text: the combo's item with that value (null for none), else the text parsed.</summary>
+		public static bool EditValue(string posted, Type type, EditPropertiesBase properties, out object value)
+		{
+			ComboBoxProperties combo = properties as ComboBoxProperties;
+			int i = combo == null ? -1 : combo.Items.IndexOfValue(posted);
+			value = i >= 0 ? combo.Items[i].Value : null;
+			return i >= 0 || Data.DataFields.TryParse(posted, type, out value);
+		}
+
+		/// <summary>The message of an editor whose posted text is no value (or none where one is required); null when valid.</summary>
+		public static string EditError(string caption, bool parsed, object value, EditPropertiesBase properties)
+		{
+			if (parsed && (value != null || properties == null || !properties.ValidationSettings.RequiredField.IsRequired))
+				return null;
+			return caption + ": " + (parsed ? properties.ValidationSettings.RequiredField.ErrorText ?? "Value is required" : "Invalid value");
 		}
 
 		public static void Link(HtmlTextWriter writer, string href, string text)

@@ -149,6 +149,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
             {
                 if (c is TreeListDataColumn)
                 {
+                    LocalizeColumn(c);
                     TreeListDataColumn dColumn = (TreeListDataColumn)c;
 
                     switch (c.Name)
@@ -188,6 +189,34 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                             break;
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Captions from the site's texts, as the tree of own rights gives its columns.
+        /// </summary>
+        private void LocalizeColumn(TreeListColumn col)
+        {
+            switch (col.Name)
+            {
+                case "SkupinaSnimacu":
+                    col.Caption = WebResourceManager.GetString("WebAccess_Pristup_ColNazev");
+                    break;
+                case "Access":
+                    col.Caption = WebResourceManager.GetString("WebAccess_Pristup_ColPristup");
+                    break;
+                case "ModPristupu":
+                    col.Caption = WebResourceManager.GetString("WebAccess_Pristup_ColModPristup");
+                    break;
+                case "PlatiOd":
+                    col.Caption = WebResourceManager.GetString("WebAccess_Pristup_ColPlatnostOd");
+                    break;
+                case "PlatiDo":
+                    col.Caption = WebResourceManager.GetString("WebAccess_Pristup_ColPlatnostDo");
+                    break;
+                case "RezimOtisku":
+                    col.Caption = WebResourceManager.GetString("WebAccess_Pristup_ColRezim");
+                    break;
             }
         }
 

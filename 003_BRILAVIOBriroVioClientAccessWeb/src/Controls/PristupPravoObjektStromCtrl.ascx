@@ -1,5 +1,6 @@
 <%@ Control Language="C#" LinePragmas="false" Inherits="BRILAVIO.BriroVio.Client.AccessWeb.Controls.PristupPravoObjektStromCtrl" %>
 <%@ Register Assembly="DevExpress.Web" Namespace="DevExpress.Web.ASPxTreeList" TagPrefix="dxwtl" %>
+<%@ Register Assembly="GlobalWeb" Namespace="BRILAVIO.BriroVio.Client.GlobalWeb.Controls" TagPrefix="gwc" %>
 <dxwtl:ASPxTreeList ID="treePravoPristup" runat="server" Width="100%" OnNodeUpdated="treePravoPristup_NodeUpdated">
 <Columns>
 <dxwtl:TreeListCommandColumn Name="CONTROLS" />
@@ -7,7 +8,9 @@
 <dxwtl:TreeListDataColumn Name="Pristup" FieldName="OptionAccess" />
 <dxwtl:TreeListDataColumn Name="Dochazka" FieldName="OptionAttendance" />
 <dxwtl:TreeListDataColumn Name="Vyroba" FieldName="OptionProduction" />
-<dxwtl:TreeListDataColumn Name="ModPristupu" FieldName="ModPristupDescription" ReadOnly="true" />
+<dxwtl:TreeListDataColumn Name="ModPristupu" FieldName="ModPristupDescription" ReadOnly="true">
+<EditCellTemplate><gwc:TransferEdit ID="transferModPristup" runat="server" IdTransfer="ModPristup" OnInit="transferModPristup_Init" EditValue='<%# Bind("ModPristup") %>' /></EditCellTemplate>
+</dxwtl:TreeListDataColumn>
 <dxwtl:TreeListDataColumn Name="PlatiOd" FieldName="PlatnostOd" />
 <dxwtl:TreeListDataColumn Name="PlatiDo" FieldName="PlatnostDo" />
 <dxwtl:TreeListComboBoxColumn Name="RezimOtisku" FieldName="Rezim" />
