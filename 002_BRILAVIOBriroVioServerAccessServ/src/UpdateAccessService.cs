@@ -178,7 +178,18 @@ WITH RECURSIVE p (idHwPodstruktura) AS (
 SELECT p.idHwPodstruktura FROM p" },
             new[] { "proc_SpravceZarizeniSelectAll", "CREATE PROCEDURE proc_SpravceZarizeniSelectAll() SELECT s.ID_SpravceZarizeni, s.Nazev FROM SpravceZarizeni s ORDER BY s.Nazev" },
             new[] { "proc_SpravceZarizeniInfoSelect", "CREATE PROCEDURE proc_SpravceZarizeniInfoSelect(IN ID_Zmenil CHAR(36)) SELECT s.ID_SpravceZarizeni AS Id FROM SpravceZarizeni s" },
-            new[] { "proc_BiometrieSelectAll", "CREATE PROCEDURE proc_BiometrieSelectAll() SELECT o.MarkA AS Template FROM OsobaOtisk o WHERE o.MarkA IS NOT NULL" },
+            // otisky s osobou, jíž patří (identifikace otiskem: UzivatelService.LoadOtisky)
+            new[] { "proc_BiometrieSelectAll", "CREATE PROCEDURE proc_BiometrieSelectAll() SELECT o.MarkA AS Template, o.ID_Osoba FROM OsobaOtisk o WHERE o.MarkA IS NOT NULL" },
+            // přihlášení otiskem osoby qIdOsoba: její uživatel; -4 biometrie blokovaná nebo mimo platnost
+            new[] { "proc_UzivatelLogInOutFP", @"CREATE PROCEDURE proc_UzivatelLogInOutFP(IN sDetail varchar(1000), INOUT qIdUzivatel CHAR(36), INOUT qIdOsoba CHAR(36), INOUT RETURN_VALUE int)
+BEGIN
+	SET qIdUzivatel = (SELECT u.ID_Uzivatel FROM UzivatelOsoba u WHERE u.ID_Osoba = qIdOsoba LIMIT 1);
+	IF EXISTS (SELECT 1 FROM OsobaBiometrie b WHERE b.ID_Osoba = qIdOsoba AND (b.Blokace = 1 OR b.PlatnostOd > NOW() OR b.PlatnostDo < NOW())) THEN
+		SET RETURN_VALUE = -4;
+	ELSE
+		CALL proc_UzivatelLogInCheck(qIdUzivatel, sDetail, RETURN_VALUE);
+	END IF;
+END" },
             new[] { "proc_PeopleWithFPCount", "CREATE PROCEDURE proc_PeopleWithFPCount() SELECT COUNT(DISTINCT o.ID_Osoba) AS PeopleWithFPCount FROM OsobaOtisk o" },
             // číslo karty čtečky: větší z uloženého a zadaného, uloží se
             new[] { "proc_GlobalConfigAccessUpdateLastCardNumber", @"CREATE PROCEDURE proc_GlobalConfigAccessUpdateLastCardNumber(IN CardNumber int, OUT UsedCardNumber int)
@@ -427,6 +438,13 @@ FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel JOIN PravoPristup
 SELECT CASE WHEN iIdAgenda = 14 THEN EXISTS (SELECT 1 FROM HwStruktura h WHERE h.ID_HwStruktura = qIdVrchol AND h.ID_HwNadStruktura IS NULL)
 	ELSE EXISTS (SELECT 1 FROM OrganizacniStruktura s WHERE s.ID_OrganizacniStruktura = qIdVrchol AND s.ID_NadStruktura IS NULL) END AS IsRoot");
                 UpdateObjectVersion("proc_IsRoot", 1);
+            }
+            // otisky s osobou (verze 1; verze 0 dávala jen šablonu)
+            if (GetObjectVersion("proc_BiometrieSelectAll") < 1)
+            {
+                DataAccess.ExecuteNonQuery("DROP PROCEDURE IF EXISTS proc_BiometrieSelectAll");
+                DataAccess.ExecuteNonQuery(objekty.First(o => o[0] == "proc_BiometrieSelectAll")[1]);
+                UpdateObjectVersion("proc_BiometrieSelectAll", 1);
             }
             // kořen HW struktury (jediný uzel bez nadřízeného; HwStrukturaService.GetRoot, nové uzly a adresové body jdou pod něj)
             if (GetObjectVersion("HwStrukturaKoren") < 0)

@@ -144,7 +144,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         {
         }
 
-        public BRILAVIO.BriroVio.Client.Global.KodAgenda Agenda
+        public override BRILAVIO.BriroVio.Client.Global.KodAgenda Agenda
         {
             set
             {

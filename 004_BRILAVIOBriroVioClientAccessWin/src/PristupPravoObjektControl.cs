@@ -365,13 +365,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         }
 
         /// <summary>
-        /// The caption key joins agenda and alias, for example
-        /// "AgendaItemPrvek_Vozidla_PristupPravoObjekt". When it is not found, the alias itself is
+        /// The caption key joins the edit form's agenda and alias, for example
+        /// "AgendaItemPrvek_Vozidlo_PristupPravoObjekt". When it is not found, the alias itself is
         /// shown.
         /// </summary>
         protected override string GetCaption()
         {
-            string id = string.Format("AgendaItemPrvek_{0}_{1}", Agenda.ToString(), GetPrvekAlias());
+            string id = string.Format("AgendaItemPrvek_{0}_{1}", base.Agenda.ToString(), GetPrvekAlias());
 
             string ret = ResourceManager.ObjectRM.GetString(id);
             if (ret == null)

@@ -1024,6 +1024,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
             if (embedded == null) { return; }
 
+            embedded.Agenda = this.agenda.KodAgenda;
             embedded.GotFocus += new EventHandler(UserControl_GotFocus);
 
             LayoutEmbeddedControlGroup lecItem = null;
