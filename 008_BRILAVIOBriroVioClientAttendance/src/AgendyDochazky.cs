@@ -264,6 +264,10 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         {
             return SpecialDescription(listRecord, string.Format("{0:g} - {1:g}", listRecord.GetColValue(PropertyAlias("Zacatek")), listRecord.GetColValue(PropertyAlias("Konec"))));
         }
+        public override object GetListRecordValue(ListRecord listRecord, AgendaPrvekItem prvek)
+        {
+            return AgendaPolozkaSablony.GetListValue(base.GetListRecordValue(listRecord, prvek), prvek.AliasColumn);
+        }
         public override EditRecord GetNewRecord()
         {
             EditRecord record = GetNewRecordSpecial(new PlanovanaSmena(Guid.NewGuid()));
@@ -335,13 +339,16 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             if (listRecord == null) return null;
             return GetEditRecordFromListRecordExtentd(listRecord, GetEditRecord(listRecord.IdRecord, AppManager.ObjectAM.IdUser, false));
         }
-        /// <summary>
-        /// Časy položky (v seznamu minuty) jako hh:mm.
-        /// </summary>
         public override object GetListRecordValue(ListRecord listRecord, AgendaPrvekItem prvek)
         {
-            object hodnota = base.GetListRecordValue(listRecord, prvek);
-            switch (prvek.AliasColumn)
+            return GetListValue(base.GetListRecordValue(listRecord, prvek), prvek.AliasColumn);
+        }
+        /// <summary>
+        /// Časy položky i plánované směny (v seznamu minuty) jako hh:mm, pevné přestávky jako v seznamu směn.
+        /// </summary>
+        internal static object GetListValue(object hodnota, string aliasColumn)
+        {
+            switch (aliasColumn)
             {
                 case "Zacatek":
                 case "Konec":
@@ -352,6 +359,10 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 case "PrestavkyCelkem":
                     if (hodnota is int)
                         hodnota = string.Format("{0:D2}:{1:D2}", (int)hodnota / 60, (int)hodnota % 60);
+                    break;
+                case "PevnePrestavky":
+                    if (hodnota is byte[])
+                        hodnota = string.Concat(PevnaPrestavka.Deserialize((byte[])hodnota).ConvertAll(p => string.Format("{0:hh\\:mm} - {1:hh\\:mm};", p.Zacatek, p.Konec)).ToArray());
                     break;
             }
             return hodnota;

@@ -149,8 +149,11 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
         /// </summary>
         public List<AgendaPrvekItem> GetItems(bool onlyColumns)
         {
-            if (items == null)
+            // položky i uživatelské sloupce služeb webu se čtou na každé stránce znovu (sloupec uložený mezitím je na ní)
+            HttpContext context = HttpContext.Current;
+            if (items == null || (context != null && !context.Items.Contains(this)))
             {
+                if (context != null) { context.Items[this] = true; new CommonService().RefreshColumnsCache(); }
                 items = new CommonService().GetAgendaSloupecAll((int)KodAgenda, HttpContext.Current == null ? Guid.Empty : new WebDataService.SessionHandler().IdUser) ?? new List<AgendaPrvekItem>();
             }
             return onlyColumns ? items.FindAll(item => item.IsColumn) : items;
@@ -309,7 +312,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
 
         public virtual object GetListRecordValue(ListRecord listRecord, AgendaPrvekItem prvek)
         {
-            return listRecord.GetColValue(prvek.Alias);
+            // uživatelský sloupec Datum má server jako text (invariantní kultura): seznam ho ukáže jako jeho formulář
+            object value = listRecord.GetColValue(prvek.Alias);
+            object date = prvek.UserColumnDefinition == null ? null : prvek.UserColumnDefinition.GetEditValue(value);
+            return date is DateTime ? ((DateTime)date).ToString("d") : value;
         }
 
         public virtual bool GetAllowSort(string aliasColumn) { return true; }

@@ -22,6 +22,9 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
     {
         private List<AgendaPrvekItem> items;
         private List<AgendaPravoApplyItem> pravoApplyItems;
+        // uložení uživatelského sloupce zvýší verzi; položky starší verze se při dalším čtení načtou znovu
+        private static int userColumnsVersion;
+        private int itemsVersion;
 
         protected Agenda(KodAgenda kodAgenda, int imageIndex, ListControlType listControlType)
         {
@@ -160,6 +163,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             try
             {
                 ExecRecord(request, out response);
+                if (KodAgenda == KodAgenda.UzivatelskySloupec)
+                    userColumnsVersion++;
                 return true;
             }
             catch (Exception err)
@@ -292,8 +297,11 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         /// </summary>
         public List<AgendaPrvekItem> GetItems(bool onlyColumns)
         {
-            if (items == null)
+            if (items == null || itemsVersion != userColumnsVersion)
+            {
+                itemsVersion = userColumnsVersion;
                 items = new CommonClient().GetAgendaSloupecAll((int)KodAgenda, AppManager.ObjectAM.IdUser);
+            }
             if (items == null)
                 return null;
             return onlyColumns ? items.FindAll(item => item.IsColumn) : items;
@@ -411,7 +419,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
         public virtual object GetListRecordValue(ListRecord listRecord, AgendaPrvekItem prvek)
         {
-            return listRecord.GetColValue(prvek.Alias);
+            // uživatelský sloupec Datum má server jako text (invariantní kultura): seznam ho ukáže jako jeho formulář
+            object value = listRecord.GetColValue(prvek.Alias);
+            object date = prvek.UserColumnDefinition == null ? null : prvek.UserColumnDefinition.GetEditValue(value);
+            return date is DateTime ? ((DateTime)date).ToString("d") : value;
         }
 
         public virtual bool GetAllowSort(string aliasColumn) { return true; }
