@@ -58,7 +58,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // ControlHands
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.pceRightHand);
             this.Controls.Add(this.pceLeftHand);
             this.Controls.Add(this.barDockControlTop);

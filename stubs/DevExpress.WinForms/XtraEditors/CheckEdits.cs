@@ -81,18 +81,15 @@ namespace DevExpress.XtraEditors
     }
   }
 
-  /// <summary>A picture; EditValue is the image or its bytes.</summary>
+  /// <summary>A picture; EditValue is the image or its bytes. The editor draws it itself, so controls placed on the editor
+  /// lie over the picture and a see-through one shows it.</summary>
   public class PictureEdit : BaseEdit
   {
-    private readonly PictureBox box;
+    private Image shown;
 
     public PictureEdit()
     {
-      SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-      box = new PictureBox();
-      box.Dock = DockStyle.Fill;
-      ForwardEvents(box);
-      Controls.Add(box);
+      SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true);
       Size = new Size(100, 96);
     }
 
@@ -114,15 +111,26 @@ namespace DevExpress.XtraEditors
 
     protected override void UpdateDisplay()
     {
-      if (box == null) return;
-      box.Image = Image;
+      shown = Image;
+      Properties.Appearance.ApplyTo(this);
+      Invalidate();
+    }
+
+    protected override void OnPaint(PaintEventArgs e)
+    {
+      base.OnPaint(e);
+      if (shown == null) return;
+      Rectangle r = new Rectangle(Point.Empty, shown.Size);
       switch (Properties.SizeMode)
       {
-        case PictureSizeMode.Stretch: box.SizeMode = PictureBoxSizeMode.StretchImage; break;
-        case PictureSizeMode.Zoom: case PictureSizeMode.Squeeze: box.SizeMode = PictureBoxSizeMode.Zoom; break;
-        default: box.SizeMode = PictureBoxSizeMode.Normal; break;
+        case PictureSizeMode.Stretch: r = ClientRectangle; break;
+        case PictureSizeMode.Zoom: case PictureSizeMode.Squeeze:
+          float k = Math.Min((float)Width / shown.Width, (float)Height / shown.Height);
+          r.Size = new Size((int)(shown.Width * k), (int)(shown.Height * k));
+          r.Location = new Point((Width - r.Width) / 2, (Height - r.Height) / 2);
+          break;
       }
-      Properties.Appearance.ApplyTo(box);
+      e.Graphics.DrawImage(shown, r);
     }
   }
 

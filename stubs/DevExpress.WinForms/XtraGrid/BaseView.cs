@@ -716,12 +716,13 @@ namespace DevExpress.XtraGrid.Views.Base
             RaiseShownEditor();
             if (!combo.CycleOnSingleClick)
             {
-                // A drop-down combo opens its list over the cell; the chosen item is posted when the list closes.
+                // A drop-down combo opens its list over the cell; the chosen item is posted when the list closes, and the
+                // editor goes at once: a click after it (a double click's second) is the grid's, not a closed editor's.
                 DataGridViewColumn dc = Table == null ? null : Table.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
                 if (dc == null) { cellEditor = null; editor.Dispose(); return; }
                 editor.Bounds = Table.GetCellDisplayRectangle(dc.Index, rowHandle, false);
                 Table.Controls.Add(editor);
-                editor.Closed += (s, e) => { if (cellEditor == editor) CloseEditor(); editor.BeginInvoke((Action)editor.Dispose); };
+                editor.Closed += (s, e) => { if (cellEditor == editor) CloseEditor(); editor.Dispose(); };
                 editor.ShowPopup();
                 return;
             }
