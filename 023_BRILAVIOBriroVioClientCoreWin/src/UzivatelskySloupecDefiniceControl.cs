@@ -236,7 +236,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
             meSQL.DataBindings.Clear();
             // OnPropertyChanged writes each edit into the definition at once, which raises
             // definice_PropertyChanged.
-            meSQL.DataBindings.Add(new Binding("EditValue", Definice, "ExterniSelect", true, DataSourceUpdateMode.OnPropertyChanged));
+            meSQL.DataBindings.Add(VazbaNaPrazdnou("ExterniSelect"));
 
 
             // Uzivatelsky sloupec
@@ -250,7 +250,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
             speText_MaxLength.DataBindings.Add(new Binding("EditValue", Definice, "TextMaxLength", true, DataSourceUpdateMode.OnPropertyChanged));
 
             txeText_Mask.DataBindings.Clear();
-            txeText_Mask.DataBindings.Add(new Binding("EditValue", Definice, "TextMask", true, DataSourceUpdateMode.OnPropertyChanged));
+            txeText_Mask.DataBindings.Add(VazbaNaPrazdnou("TextMask"));
 
             // Number
 
@@ -261,24 +261,24 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
             speNumber_DecimalPlaces.DataBindings.Add(new Binding("EditValue", Definice, "NumberDecimalPlaces", true, DataSourceUpdateMode.OnPropertyChanged));
 
             txeNumber_Mask.DataBindings.Clear();
-            txeNumber_Mask.DataBindings.Add(new Binding("EditValue", Definice, "NumberMask", true, DataSourceUpdateMode.OnPropertyChanged));
+            txeNumber_Mask.DataBindings.Add(VazbaNaPrazdnou("NumberMask"));
 
             speNumber_MinValue.DataBindings.Clear();
-            speNumber_MinValue.DataBindings.Add(new Binding("EditValue", Definice, "NumberMinValue", true, DataSourceUpdateMode.OnPropertyChanged));
+            speNumber_MinValue.DataBindings.Add(VazbaNaPrazdnou("NumberMinValue"));
 
             speNumber_MaxValue.DataBindings.Clear();
-            speNumber_MaxValue.DataBindings.Add(new Binding("EditValue", Definice, "NumberMaxValue", true, DataSourceUpdateMode.OnPropertyChanged));
+            speNumber_MaxValue.DataBindings.Add(VazbaNaPrazdnou("NumberMaxValue"));
 
             // DatetimeValue
 
             txeDateTime_Mask.DataBindings.Clear();
-            txeDateTime_Mask.DataBindings.Add(new Binding("EditValue", Definice, "DatetimeMask", true, DataSourceUpdateMode.OnPropertyChanged));
+            txeDateTime_Mask.DataBindings.Add(VazbaNaPrazdnou("DatetimeMask"));
 
             dteDateTime_MinValue.DataBindings.Clear();
-            dteDateTime_MinValue.DataBindings.Add(new Binding("EditValue", Definice, "DatetimeMinValue", true, DataSourceUpdateMode.OnPropertyChanged));
+            dteDateTime_MinValue.DataBindings.Add(VazbaNaPrazdnou("DatetimeMinValue"));
 
             dteDateTime_MaxValue.DataBindings.Clear();
-            dteDateTime_MaxValue.DataBindings.Add(new Binding("EditValue", Definice, "DatetimeMaxValue", true, DataSourceUpdateMode.OnPropertyChanged));
+            dteDateTime_MaxValue.DataBindings.Add(VazbaNaPrazdnou("DatetimeMaxValue"));
 
             // Combo
 
@@ -286,21 +286,32 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
             speCombo_MaxLength.DataBindings.Add(new Binding("EditValue", Definice, "ComboMaxLength", true, DataSourceUpdateMode.OnPropertyChanged));
 
             txeCombo_Mask.DataBindings.Clear();
-            txeCombo_Mask.DataBindings.Add(new Binding("EditValue", Definice, "ComboMask", true, DataSourceUpdateMode.OnPropertyChanged));
+            txeCombo_Mask.DataBindings.Add(VazbaNaPrazdnou("ComboMask"));
 
             cheCombo_TextEditor.DataBindings.Clear();
             cheCombo_TextEditor.DataBindings.Add(new Binding("EditValue", Definice, "ComboTextEditor", true, DataSourceUpdateMode.OnPropertyChanged));
 
             txeCombo_Mask.DataBindings.Clear();
-            txeCombo_Mask.DataBindings.Add(new Binding("EditValue", Definice, "ComboMask", true, DataSourceUpdateMode.OnPropertyChanged));
+            txeCombo_Mask.DataBindings.Add(VazbaNaPrazdnou("ComboMask"));
 
             meCombo_Items.DataBindings.Clear();
-            meCombo_Items.DataBindings.Add(new Binding("EditValue", Definice, "ComboItemsSelect", true, DataSourceUpdateMode.OnPropertyChanged));
+            meCombo_Items.DataBindings.Add(VazbaNaPrazdnou("ComboItemsSelect"));
 
             // Definice 
              
             txeTypSloupec.DataBindings.Clear();
-            txeTypSloupec.DataBindings.Add(new Binding("EditValue", Definice, "EditorDataType", true, DataSourceUpdateMode.OnPropertyChanged));
+            txeTypSloupec.DataBindings.Add(VazbaNaPrazdnou("EditorDataType"));
+        }
+
+        /// <summary>
+        /// Vazba editoru na vlastnost definice, která smí být prázdná: prázdný editor (DBNull) jí dá null. Obsluha je na
+        /// vazbě už v Add, kde Mono hned přenese hodnotu nové definice do editoru a editor ji vrátí (Nový po datu, masce).
+        /// </summary>
+        private Binding VazbaNaPrazdnou(string vlastnost)
+        {
+            Binding binding = new Binding("EditValue", Definice, vlastnost, true, DataSourceUpdateMode.OnPropertyChanged);
+            binding.Parse += (sender, e) => { if (e.Value == DBNull.Value) e.Value = null; };
+            return binding;
         }
 
         /// <summary>

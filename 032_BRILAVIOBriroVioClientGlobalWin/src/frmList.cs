@@ -721,10 +721,14 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
       int count = 0;
 
       // A fresh list is bound for every load, so rows from a previous load never mix with the new
-      // ones.
+      // ones. It is bound on the form's thread: the grid there reads its shown rows from the bound
+      // list, and a shorter list bound meanwhile gave 'Index was out of range' (save and new).
       records = new List<ListRecord>();
       Thread.Sleep(5);
-      bindingSource.DataSource = records;
+      if (Created)
+        Invoke(new MethodInvoker(delegate { bindingSource.DataSource = records; }));
+      else
+        bindingSource.DataSource = records;
 
       Guid threadId = Guid.NewGuid();
 

@@ -282,7 +282,8 @@ namespace BRILAVIO.BriroVio.Client.ImportExportWin
       itemFocused.SouvisejiciAgenda = item.Agenda!=idAgenda ? ((int?)item.Agenda) : null;
       // typ vlastnosti, na který server převádí hodnotu ze souboru (podle datového typu prvku)
       itemFocused.PropertyType = TypVlastnosti(item.Type);
-      BindingSource.ResetCurrentItem();
+      // ResetCurrentItem obnoví jen mřížku, ne navázaná pole (prázdné Typ vlastnosti by se při opuštění zapsalo)
+      BindingSource.ResetBindings(false);
 
       // The property-name cell is drawn from AgPrItem in gdvList_CustomDrawCell rather than from a
       // bound field, so it has to be redrawn here by hand.

@@ -392,14 +392,15 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                     old.DataSourceUpdateMode = DataSourceUpdateMode.Never;
                 item.Control.UserControl.DataBindings.Clear();
                 Binding binding = new Binding("EditValue", editRecord, item.Prvek.AliasColumn, true, DataSourceUpdateMode.OnPropertyChanged);
-                // Prázdný prvek dává vlastnosti null (DBNull se do vlastnosti zapsat nedá); číslo (spin dává decimal) se
-                // převede na číselný typ vlastnosti, i když je nullable (int?): to Mono samo nepřevede.
+                // Prázdný prvek dává vlastnosti null (DBNull se do vlastnosti zapsat nedá), vlastnosti hodnotového typu jeho
+                // výchozí hodnotu (prázdný Den jídelníčku je DateTime.MinValue, ten odmítne kontrola agendy); číslo (spin dává
+                // decimal) se převede na číselný typ vlastnosti, i když je nullable (int?): to Mono samo nepřevede.
                 binding.DataSourceNullValue = null;
                 binding.Parse += (sender, e) =>
                 {
                     Type typ = e.DesiredType == null ? null : Nullable.GetUnderlyingType(e.DesiredType);
-                    if (e.Value == DBNull.Value)
-                        e.Value = null;
+                    if (e.Value == null || e.Value == DBNull.Value)
+                        e.Value = e.DesiredType != null && e.DesiredType.IsValueType && typ == null ? Activator.CreateInstance(e.DesiredType) : null;
                     else if (typ != null && (typ.IsPrimitive || typ == typeof(decimal)) && e.Value is IConvertible && !(e.Value is string))
                         e.Value = Convert.ChangeType(e.Value, typ, System.Globalization.CultureInfo.CurrentCulture);
                 };
