@@ -102,6 +102,12 @@ namespace DevExpress.XtraEditors
       SetEditValue(value, false);
     }
 
+    /// <summary>The value that the typed text gave, set again while typing (a bound record read back), keeps the typed text.</summary>
+    protected override void SetEditValue(object value, bool updateDisplay)
+    {
+      base.SetEditValue(value, updateDisplay && !(ContainsFocus && Equals(value, fEditValue)));
+    }
+
     /// <summary>A partial text stands while typing (the value keeps the last whole one); when the editor is left,
     /// its text shows the value again, so a text the mask does not admit goes back to the last admitted one.</summary>
     protected override void OnLeave(EventArgs e)

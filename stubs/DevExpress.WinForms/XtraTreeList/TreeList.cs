@@ -917,10 +917,11 @@ namespace DevExpress.XtraTreeList
             CheckEdit check = activeEditor as CheckEdit;
             if (check != null) check.Checked = !check.Checked;
             // A text or number editor opens over its cell for typing; its value is posted when it is left (Enter leaves it).
+            // A ShownEditor handler that posts the value may have reloaded the nodes: the box goes over the focused node's cell.
             TextEdit text = combo == null ? activeEditor as TextEdit : null;
             if (text != null && !text.Properties.ReadOnly)
             {
-                foreach (KeyValuePair<TreeListColumn, Rectangle> cell in Cells(hit.Node.view.Bounds.X, hit.Node.view.Bounds.Y, hit.Node.view.Bounds.Height))
+                foreach (KeyValuePair<TreeListColumn, Rectangle> cell in Cells(focusedNode.view.Bounds.X, focusedNode.view.Bounds.Y, focusedNode.view.Bounds.Height))
                     if (cell.Key == hit.Column) text.Bounds = cell.Value;
                 text.KeyDown += (s, a) => { if (a.KeyCode == Keys.Enter) tree.Focus(); };
                 text.Leave += (s, a) => { if (activeEditor == text) CloseEditor(); tree.Controls.Remove(text); text.BeginInvoke((Action)text.Dispose); };

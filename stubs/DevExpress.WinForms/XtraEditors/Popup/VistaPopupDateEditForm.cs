@@ -16,6 +16,7 @@ namespace DevExpress.XtraEditors.Controls
     {
       Properties = properties;
       month.MaxSelectionCount = 1;
+      month.Font = new System.Drawing.Font(month.Font.FontFamily, 8f); // Mono draws a day only where its line fits the day's cell: at 8.25 pt none fits
       month.ShowWeekNumbers = properties.ShowWeekNumbers;
       if (properties.MinValue > month.MinDate && properties.MinValue <= month.MaxDate) month.MinDate = properties.MinValue;
       if (properties.MaxValue < month.MaxDate && properties.MaxValue >= month.MinDate) month.MaxDate = properties.MaxValue;

@@ -47,7 +47,7 @@ namespace DevExpress.XtraEditors.Repository
     public BaseEdit OwnerEdit { get; internal set; }
     public string Name { get; set; }
     public object Tag { get; set; }
-    public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnPropertiesChanged(); } }
+    public bool ReadOnly { get { return readOnly; } set { if (readOnly == value) return; readOnly = value; OnPropertiesChanged(); } } // set again (a tab's refresh), the editor's typed text stays
     public bool AutoHeight { get; set; }
     public bool AllowFocused { get; set; }
     public string NullText { get; set; }
@@ -122,7 +122,7 @@ namespace DevExpress.XtraEditors.Repository
   public class RepositoryItemTextEdit : RepositoryItem
   {
     private readonly MaskProperties mask;
-    public RepositoryItemTextEdit() { mask = new MaskProperties(); }
+    public RepositoryItemTextEdit() { mask = new MaskProperties(); AllowNullInput = DefaultBoolean.Default; } // a cleared text is empty, not null
     public override string EditorTypeName { get { return "TextEdit"; } }
     /// <summary>Whether Enter validates the typed text at once (as leaving the editor does).</summary>
     public bool ValidateOnEnterKey { get; set; }
