@@ -70,20 +70,33 @@ namespace BriroVio.Tests
             });
         }
 
-        // A period's cell opens its number box over the cell, and its unit button changes the unit (the box was laid on
-        // the node that its ShownEditor handler had reloaded, so it had no size and the button could not be reached).
+        // A period's cell opens its number box over the cell, and its unit button changes the unit alone (the box was laid
+        // on the node that its ShownEditor handler had reloaded, so it had no size; the spin pair stood as two buttons, so
+        // "Jednotky" fell on the spin-down one and a spin changed the unit; the cell reopened
+        // after a unit showed no box).
         [Fact]
         public void APeriodsUnitIsChosenInItsCell()
         {
             Properties((list, click) =>
             {
                 DevExpress.XtraEditors.SpinEdit spin = Assert.IsType<DevExpress.XtraEditors.SpinEdit>(click("v2030"));
-                DevExpress.XtraTreeList.TreeList tree = (DevExpress.XtraTreeList.TreeList)spin.Parent.Parent;
+                Control view = spin.Parent;
+                DevExpress.XtraTreeList.TreeList tree = (DevExpress.XtraTreeList.TreeList)view.Parent;
                 Assert.Equal(Field<TreeNode>(tree.FocusedNode, "view").Bounds.Y, spin.Top);
-                spin.PerformClick(spin.Properties.Buttons[1]);
-                Assert.Equal(PeriodaJednotka.m, ((Perioda)list.Find(i => i.Kod == "v2030").Hodnota).Jednotka);
+                Func<string, Perioda> press = text =>
+                {
+                    spin.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
+                    return (Perioda)list.Find(i => i.Kod == "v2030").Hodnota;
+                };
+                Assert.Equal(PeriodaJednotka.s, press("\u25B2").Jednotka);
+                Perioda perioda = press("Jednotky");
+                Assert.Equal(PeriodaJednotka.m, perioda.Jednotka);
+                Assert.Equal(6, perioda.Hodnota);
+                Assert.Same(view, tree.ActiveEditor.Parent);
+                Assert.Null(spin.Parent);
             });
         }
+
         // A card's validity of another year is typed key by key on a person's tab: each partial text that reads as a date
         // went to the card at once, the tab then refreshed its fields and the field showed that date with the caret at its
         // start, so the rest of the typing went wrong.
@@ -110,6 +123,7 @@ namespace BriroVio.Tests
             }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
+
         // The date editor's drop-down calendar shows its days (Mono drew none at the editor's font).
         [Fact]
         public void TheDateEditorsCalendarShowsItsDays()

@@ -185,20 +185,33 @@ namespace DevExpress.XtraEditors
       foreach (EditorButton b in p.Buttons)
       {
         if (!b.Visible) continue;
-        var button = new Button();
-        button.Text = b.Image == null ? b.DisplayCaption : b.Caption;
-        button.Image = b.Image;
-        button.Enabled = b.Enabled && !(p.ReadOnly && IsValueButton(b));
-        button.Width = b.Width > 0 ? b.Width : Math.Max(18, TextRenderer.MeasureText(button.Text, button.Font).Width + 8);
-        button.Height = Math.Max(16, Height - 4);
-        button.Margin = Padding.Empty;
-        button.FlatStyle = FlatStyle.System;
-        button.TabStop = false;
-        button.Tag = b;
-        button.Click += (s, e) => PerformClick(b);
-        buttonPanel.Controls.Add(button);
+        var spin = this as BaseSpinEdit;
+        if (spin != null && b == p.Buttons[0] && b.Kind == ButtonPredefines.SpinUp)
+        {
+          // the spin button is the pair: a click spins, it raises no ButtonClick
+          AddButton(b, "\u25B2", () => spin.DoSpin(true));
+          AddButton(b, "\u25BC", () => spin.DoSpin(false));
+        }
+        else AddButton(b, b.Image == null ? b.DisplayCaption : b.Caption, () => PerformClick(b));
       }
       buttonPanel.ResumeLayout();
+    }
+
+    private void AddButton(EditorButton b, string text, Action click)
+    {
+      var p = Properties;
+      var button = new Button();
+      button.Text = text;
+      button.Image = b.Image;
+      button.Enabled = b.Enabled && !(p.ReadOnly && IsValueButton(b));
+      button.Width = b.Width > 0 ? b.Width : Math.Max(18, TextRenderer.MeasureText(button.Text, button.Font).Width + 8);
+      button.Height = Math.Max(16, Height - 4);
+      button.Margin = Padding.Empty;
+      button.FlatStyle = FlatStyle.System;
+      button.TabStop = false;
+      button.Tag = b;
+      button.Click += (s, e) => click();
+      buttonPanel.Controls.Add(button);
     }
 
     /// <summary>Buttons that change the value (drop-down, spin, delete) are disabled in a read-only editor.</summary>
@@ -221,9 +234,9 @@ namespace DevExpress.XtraEditors
     private void DropDesignerSpinButton()
     {
       var p = Properties;
-      if (designerSpinButton || !p.IsLockUpdate || p.Buttons.Count < 3) return;
+      if (designerSpinButton || !p.IsLockUpdate || p.Buttons.Count < 2) return;
       designerSpinButton = true;
-      p.Buttons.RemoveAt(2);
+      p.Buttons.RemoveAt(1);
     }
 
     public override string EditorTypeName { get { return "BaseSpinEdit"; } }

@@ -654,9 +654,17 @@ namespace DevExpress.XtraTreeList
         public void ShowEditor()
         {
             if (focusedNode == null || FocusedColumn == null || !CanEdit(FocusedColumn)) return;
+            Control shown = activeEditor != null && activeEditor.Parent == tree ? activeEditor : null;
             activeEditor = CellEdit(focusedNode, FocusedColumn).CreateEditor();
             activeEditor.ShowValue(focusedNode.GetValue(FocusedColumn));
             if (ShownEditor != null) ShownEditor(this, EventArgs.Empty);
+            // Reopened while its box is shown (a unit button of a period's cell): the new editor takes the box's place.
+            TextEdit text = activeEditor as TextEdit;
+            if (shown == null || text == null) return;
+            text.Bounds = shown.Bounds;
+            tree.Controls.Remove(shown);
+            shown.BeginInvoke((Action)shown.Dispose);
+            ShowBox(text);
         }
 
         /// <summary>Writes the open editor's value into the focused cell.</summary>
@@ -923,14 +931,19 @@ namespace DevExpress.XtraTreeList
             {
                 foreach (KeyValuePair<TreeListColumn, Rectangle> cell in Cells(focusedNode.view.Bounds.X, focusedNode.view.Bounds.Y, focusedNode.view.Bounds.Height))
                     if (cell.Key == hit.Column) text.Bounds = cell.Value;
-                text.KeyDown += (s, a) => { if (a.KeyCode == Keys.Enter) tree.Focus(); };
-                text.Leave += (s, a) => { if (activeEditor == text) CloseEditor(); tree.Controls.Remove(text); text.BeginInvoke((Action)text.Dispose); };
-                tree.Controls.Add(text);
-                text.Focus();
-                text.SelectAll();
+                ShowBox(text);
                 return;
             }
             CloseEditor();
+        }
+
+        private void ShowBox(TextEdit text)
+        {
+            text.KeyDown += (s, a) => { if (a.KeyCode == Keys.Enter) tree.Focus(); };
+            text.Leave += (s, a) => { if (activeEditor == text) CloseEditor(); tree.Controls.Remove(text); text.BeginInvoke((Action)text.Dispose); };
+            tree.Controls.Add(text);
+            text.Focus();
+            text.SelectAll();
         }
 
         private void Tree_DragOver(object sender, DragEventArgs e)

@@ -371,7 +371,7 @@ namespace DevExpress.XtraEditors.Repository
 
   public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit
   {
-    public RepositoryItemBaseSpinEdit() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.SpinUp)); Buttons.Add(new EditorButton(ButtonPredefines.SpinDown)); }
+    public RepositoryItemBaseSpinEdit() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.SpinUp)); } // Buttons[0], shown as the pair; a caller's buttons follow it
     public override string EditorTypeName { get { return "BaseSpinEdit"; } }
   }
 
