@@ -654,9 +654,17 @@ namespace DevExpress.XtraTreeList
         public void ShowEditor()
         {
             if (focusedNode == null || FocusedColumn == null || !CanEdit(FocusedColumn)) return;
+            Control shown = activeEditor != null && activeEditor.Parent == tree ? activeEditor : null;
             activeEditor = CellEdit(focusedNode, FocusedColumn).CreateEditor();
             activeEditor.ShowValue(focusedNode.GetValue(FocusedColumn));
             if (ShownEditor != null) ShownEditor(this, EventArgs.Empty);
+            // Reopened while its box is shown (a unit button of a period's cell): the new editor takes the box's place.
+            TextEdit text = activeEditor as TextEdit;
+            if (shown == null || text == null) return;
+            text.Bounds = shown.Bounds;
+            tree.Controls.Remove(shown);
+            shown.BeginInvoke((Action)shown.Dispose);
+            ShowBox(text);
         }
 
         /// <summary>Writes the open editor's value into the focused cell.</summary>
@@ -917,19 +925,25 @@ namespace DevExpress.XtraTreeList
             CheckEdit check = activeEditor as CheckEdit;
             if (check != null) check.Checked = !check.Checked;
             // A text or number editor opens over its cell for typing; its value is posted when it is left (Enter leaves it).
+            // A ShownEditor handler that posts the value may have reloaded the nodes: the box goes over the focused node's cell.
             TextEdit text = combo == null ? activeEditor as TextEdit : null;
             if (text != null && !text.Properties.ReadOnly)
             {
-                foreach (KeyValuePair<TreeListColumn, Rectangle> cell in Cells(hit.Node.view.Bounds.X, hit.Node.view.Bounds.Y, hit.Node.view.Bounds.Height))
+                foreach (KeyValuePair<TreeListColumn, Rectangle> cell in Cells(focusedNode.view.Bounds.X, focusedNode.view.Bounds.Y, focusedNode.view.Bounds.Height))
                     if (cell.Key == hit.Column) text.Bounds = cell.Value;
-                text.KeyDown += (s, a) => { if (a.KeyCode == Keys.Enter) tree.Focus(); };
-                text.Leave += (s, a) => { if (activeEditor == text) CloseEditor(); tree.Controls.Remove(text); text.BeginInvoke((Action)text.Dispose); };
-                tree.Controls.Add(text);
-                text.Focus();
-                text.SelectAll();
+                ShowBox(text);
                 return;
             }
             CloseEditor();
+        }
+
+        private void ShowBox(TextEdit text)
+        {
+            text.KeyDown += (s, a) => { if (a.KeyCode == Keys.Enter) tree.Focus(); };
+            text.Leave += (s, a) => { if (activeEditor == text) CloseEditor(); tree.Controls.Remove(text); text.BeginInvoke((Action)text.Dispose); };
+            tree.Controls.Add(text);
+            text.Focus();
+            text.SelectAll();
         }
 
         private void Tree_DragOver(object sender, DragEventArgs e)
