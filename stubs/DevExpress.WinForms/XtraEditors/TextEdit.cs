@@ -204,8 +204,10 @@ namespace DevExpress.XtraEditors
       button.Text = text;
       button.Image = b.Image;
       button.Enabled = b.Enabled && !(p.ReadOnly && IsValueButton(b));
-      button.Width = b.Width > 0 ? b.Width : Math.Max(18, TextRenderer.MeasureText(button.Text, button.Font).Width + 8);
       button.Height = Math.Max(16, Height - 4);
+      // Mono draws no caption that its line doesn't fit: a button lower than 24 px takes a 6 pt font, which fits
+      if (button.Height < 24) { button.Font = new Font(button.Font.FontFamily, 6f); button.Padding = Padding.Empty; }
+      button.Width = b.Width > 0 ? b.Width : Math.Max(18, TextRenderer.MeasureText(button.Text, button.Font).Width + 8);
       button.Margin = Padding.Empty;
       button.FlatStyle = FlatStyle.System;
       button.TabStop = false;
