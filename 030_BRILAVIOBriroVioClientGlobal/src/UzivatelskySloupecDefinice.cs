@@ -104,6 +104,16 @@ namespace BRILAVIO.BriroVio.Client.Global
             return value;
         }
 
+        /// <summary>
+        /// Hodnota sloupce pro seznam: datum (server ho uchovává jako text v invariantní kultuře) v krátkém tvaru, jak ho
+        /// ukáže formulář; jiná hodnota jak je.
+        /// </summary>
+        public object GetListValue(object value)
+        {
+            object date = GetEditValue(value);
+            return date is DateTime ? ((DateTime)date).ToString("d") : value;
+        }
+
         private void Changed(string propertyName)
         {
             base.PropertyChanged(propertyName);

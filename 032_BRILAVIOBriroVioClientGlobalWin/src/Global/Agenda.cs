@@ -420,10 +420,9 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
         public virtual object GetListRecordValue(ListRecord listRecord, AgendaPrvekItem prvek)
         {
-            // uživatelský sloupec Datum má server jako text (invariantní kultura): seznam ho ukáže jako jeho formulář
+            // uživatelský sloupec (datum je na serveru text) ukáže seznam jako jeho formulář
             object value = listRecord.GetColValue(prvek.Alias);
-            object date = prvek.UserColumnDefinition == null ? null : prvek.UserColumnDefinition.GetEditValue(value);
-            return date is DateTime ? ((DateTime)date).ToString("d") : value;
+            return prvek.UserColumnDefinition == null ? value : prvek.UserColumnDefinition.GetListValue(value);
         }
 
         public virtual bool GetAllowSort(string aliasColumn) { return true; }
