@@ -37,6 +37,7 @@ namespace BriroVio.Tests
                 form.Show();
                 control.Data = new OsobaOtisky { FingerMarkItems = new List<FingerMarkItem> { new FingerMarkItem(FingerType.PravyUkazovacek) } };
                 Application.DoEvents();
+                form.Refresh(); // painted now, whatever the queue still holds, before the screen is read
                 ControlHands hands = Field<ControlHands>(control, "controlHands");
                 PictureEdit right = Field<PictureEdit>(hands, "pceRightHand");
                 Assert.Equal(hands.Width, right.Right);
