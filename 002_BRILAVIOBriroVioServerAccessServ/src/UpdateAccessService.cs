@@ -190,6 +190,18 @@ BEGIN
 		CALL proc_UzivatelLogInCheck(qIdUzivatel, sDetail, RETURN_VALUE);
 	END IF;
 END" },
+            // přihlášení kartou (identifikátor s interním číslem sCard přidělený osobě, Stav 1, jak držitele najde seznam osob) a PINem
+            // její osoby: její uživatel; -1 neznámá karta nebo špatný PIN, -5 karta blokovaná nebo mimo platnost
+            new[] { "proc_UzivatelLogInOutCard", @"CREATE PROCEDURE proc_UzivatelLogInOutCard(IN sCard varchar(100), IN sPin varchar(4), IN sDetail varchar(1000), INOUT qIdUzivatel CHAR(36), OUT qIdOsoba CHAR(36), INOUT RETURN_VALUE int)
+BEGIN
+	SET qIdOsoba = (SELECT o.ID_Osoba FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel WHERE i.InterniCislo = sCard AND i.Stav = 1 AND o.PIN = sPin LIMIT 1);
+	SET qIdUzivatel = (SELECT u.ID_Uzivatel FROM UzivatelOsoba u WHERE u.ID_Osoba = qIdOsoba LIMIT 1);
+	IF EXISTS (SELECT 1 FROM Identifikator i WHERE i.InterniCislo = sCard AND i.Stav = 1 AND i.ID_Drzitel = qIdOsoba AND (i.Blokace = 1 OR i.PlatnostOd > NOW() OR i.PlatnostDo < NOW())) THEN
+		SET RETURN_VALUE = -5;
+	ELSE
+		CALL proc_UzivatelLogInCheck(qIdUzivatel, sDetail, RETURN_VALUE);
+	END IF;
+END" },
             new[] { "proc_PeopleWithFPCount", "CREATE PROCEDURE proc_PeopleWithFPCount() SELECT COUNT(DISTINCT o.ID_Osoba) AS PeopleWithFPCount FROM OsobaOtisk o" },
             // číslo karty čtečky: větší z uloženého a zadaného, uloží se
             new[] { "proc_GlobalConfigAccessUpdateLastCardNumber", @"CREATE PROCEDURE proc_GlobalConfigAccessUpdateLastCardNumber(IN CardNumber int, OUT UsedCardNumber int)

@@ -157,6 +157,13 @@ BEGIN
 	SET qIdUzivatel = (SELECT u.ID_Uzivatel FROM Uzivatel u WHERE u.Login = sLogin AND u.Overovani_NT = 1);
 	CALL proc_UzivatelLogInCheck(qIdUzivatel, sDetail, RETURN_VALUE);
 END" },
+            // prihlaseni osobnim cislem a PINem osoby (Osoba, UzivatelOsoba: schema Base): uzivatel osoby; -1 nezname cislo nebo spatny PIN, -2 blokace/platnost
+            new[] { "proc_UzivatelLogInIdPin", @"CREATE PROCEDURE proc_UzivatelLogInIdPin(IN sId varchar(100), IN sPin varchar(4), IN sDetail varchar(1000), INOUT qIdUzivatel CHAR(36), OUT qIdOsoba CHAR(36), INOUT RETURN_VALUE int)
+BEGIN
+	SET qIdOsoba = (SELECT o.ID_Osoba FROM Osoba o WHERE o.OsobniCislo = sId AND o.OsobniCislo <> '' AND o.PIN = sPin LIMIT 1);
+	SET qIdUzivatel = (SELECT u.ID_Uzivatel FROM UzivatelOsoba u WHERE u.ID_Osoba = qIdOsoba LIMIT 1);
+	CALL proc_UzivatelLogInCheck(qIdUzivatel, sDetail, RETURN_VALUE);
+END" },
             new[] { "proc_UzivatelLogInCheck", @"CREATE PROCEDURE proc_UzivatelLogInCheck(IN qIdUzivatel CHAR(36), IN sDetail varchar(1000), INOUT RETURN_VALUE int)
 BEGIN
 	IF qIdUzivatel IS NULL THEN
