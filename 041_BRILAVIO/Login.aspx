@@ -16,8 +16,8 @@
 <dxp:ASPxPanel ID="pnlLogin" runat="server">
 <div id="divBeta" runat="server"></div>
 <table>
-<tr><td><dxe:ASPxLabel ID="ltrLoginLabel" runat="server" /></td><td><dxe:ASPxTextBox ID="txtLogin" runat="server" /></td></tr>
-<tr><td><dxe:ASPxLabel ID="ltrPasswordLabel" runat="server" /></td><td><dxe:ASPxTextBox ID="txtPassword" runat="server" Password="true" /></td></tr>
+<tr><td><dxe:ASPxLabel ID="ltrLoginLabel" runat="server" ClientInstanceName="ltrLoginLabel" /></td><td><dxe:ASPxTextBox ID="txtLogin" runat="server" /></td></tr>
+<tr><td><dxe:ASPxLabel ID="ltrPasswordLabel" runat="server" ClientInstanceName="ltrPasswordLabel" /></td><td><dxe:ASPxTextBox ID="txtPassword" runat="server" Password="true" /></td></tr>
 <tr><td><dxe:ASPxLabel ID="ltrDomain" runat="server" /></td><td><dxe:ASPxComboBox ID="cmbDomain" runat="server" /></td></tr>
 <tr><td colspan="2"><dxe:ASPxCheckBox ID="chckTrvalePrihlasit" runat="server" /></td></tr>
 <tr><td><dxe:ASPxImage ID="imgSwitchNamePass" runat="server" /><dxe:ASPxImage ID="imgSwitchPIN" runat="server" /></td>

@@ -59,6 +59,12 @@ namespace BRILAVIO.BriroVio.Client.Web
             imgSwitchNamePass.Cursor = "hand";
             imgSwitchPIN.ImageUrl = WebResourceManager.GetIconWithRelativeUrl(53);
             imgSwitchPIN.Cursor = "hand";
+            // The images switch the form: the hidden field's "type" (read by Authenticate) and the labels' texts that
+            // LocalizeControls put into it; a page posted back in the PIN form shows it again.
+            string switchForm = "function(s,e){{ hiddenLoginType.Set('type','{0}'); ltrLoginLabel.SetText(hiddenLoginType.Get('{1}')); ltrPasswordLabel.SetText(hiddenLoginType.Get('{2}')); }}";
+            imgSwitchNamePass.ClientSideEvents.Click = string.Format(switchForm, "LoginPass", "txtLogin", "txtPass");
+            imgSwitchPIN.ClientSideEvents.Click = string.Format(switchForm, "PIN", "txtOsCis", "txtPIN");
+            imgSwitchPIN.ClientSideEvents.Init = "function(s,e){ if (hiddenLoginType.Get('type') == 'PIN') s.DoClick(); }";
         }
         #endregion
 
