@@ -52,7 +52,14 @@ namespace BRILAVIO.BriroVio.Client.Global
         /// Vzhled (téma); bez uloženého ten, s nímž klient startuje. Web z něj bere téma stránek (App_Themes).
         /// </summary>
         public string Skin { get { return Get("Skin") ?? "Black"; } set { Set("Skin", value); } }
+        /// <summary>
+        /// Rozložení stromu navigace webu (Base64 jeho ClientLayout).
+        /// </summary>
         public string NavigLayout { get { return Get("NavigLayout"); } set { Set("NavigLayout", value); } }
+        /// <summary>
+        /// Rozložení navigátoru Windows klienta (XML NavigatorConfig v Navigator.Config).
+        /// </summary>
+        public string NavigatorConfig { get { return Get("NavigatorConfig"); } set { Set("NavigatorConfig", value); } }
         public ApplicationLanguage Language { get { return (ApplicationLanguage)GetInt("Language", (int)ApplicationLanguage.Czech); } set { Set("Language", ((int)value).ToString(CultureInfo.InvariantCulture)); } }
         /// <summary>
         /// Language jako číslo (hodnota položky výběru v editoru konfigurace).

@@ -11,7 +11,7 @@ namespace BRILAVIO.BriroVio.Server.GlobalService
 {
     /// <summary>
     /// Serverová strana NavigatorClient: skupiny a agendy ze stromu agend (jen licencované agendy),
-    /// naposledy otevřené agendy uživatele (skupina 103) a uložené rozložení navigátoru (NavigLayout
+    /// naposledy otevřené agendy uživatele (skupina 103) a uložené rozložení navigátoru (NavigatorConfig
     /// z konfigurace uživatele).
     /// </summary>
     public class NavigatorService : NavigatorClient
@@ -82,11 +82,11 @@ FROM NavigatorPolozka p WHERE p.ID_Uzivatel = @idUser ORDER BY p.Poradi");
             List<NavigatorItem> naposledy = items.FindAll(item => item.Type == NavigatorItemType.Last);
             naposledy.Sort((a, b) => Nullable.Compare(b.ChangeTime, a.ChangeTime));
             naposledy.Skip((config ?? new UserConfig()).NavigatorAgendaLastCount).ToList().ForEach(item => items.Remove(item));
-            return new Navigator(groups, items, config == null ? null : config.NavigLayout);
+            return new Navigator(groups, items, config == null ? null : config.NavigatorConfig);
         }
 
         /// <summary>
-        /// Uloží navigátor uživatele: vlastní položky, naposledy otevřené agendy a rozložení (NavigLayout).
+        /// Uloží navigátor uživatele: vlastní položky, naposledy otevřené agendy a rozložení (NavigatorConfig).
         /// </summary>
         public override void Save(Guid idUser, Navigator navigator)
         {
@@ -129,7 +129,7 @@ VALUES (@idUser, @id, @idParent, @layout, @agenda, @skupina, @group, @viewType, 
             }
             CommonService common = new CommonService(dataAccess);
             UserConfig config = common.GetUserConfig(idUser) ?? new UserConfig();
-            config.NavigLayout = navigator.Config;
+            config.NavigatorConfig = navigator.Config;
             common.SetUserConfig(config, idUser);
         }
 

@@ -146,11 +146,14 @@ namespace BriroVio.Tests
             Guid? idOsoba;
             Guid idAdmin = new UzivatelClient().LogInUser(new LoginInformation("admin", null, ""), new UserLogDetail("test", "localhost"), out idOsoba).IdRecord;
             UserConfig userConfig = new UserConfig();
-            userConfig.NavigLayout = "layout";
+            userConfig.NavigatorConfig = "layout";
+            userConfig.NavigLayout = "d2Vi";
             new CommonClient().SetUserConfig(userConfig, idAdmin);
             new NavigatorClient().ClearLastSection(idAdmin);
             Navigator navigator = new NavigatorClient().Get(idAdmin);
             Assert.Equal("layout", navigator.Config);
+            new NavigatorClient().Save(idAdmin, navigator);
+            Assert.Equal("d2Vi", new CommonClient().GetUserConfig(idAdmin).NavigLayout);
             Assert.DoesNotContain(navigator.Items, i => i.Type == NavigatorItemType.Last);
         }
 

@@ -162,7 +162,7 @@ CisloUctu, KodBanky, VariabilniSymbol, SpecifickySymbol, Ulice, Obec, PSC, Cislo
 
                 CommonService common = new CommonService();
                 UserConfig config = common.GetUserConfig(admin);
-                common.SetUserConfig(new UserConfig { NavigatorAgendaLastCount = 2, NavigLayout = config == null ? null : config.NavigLayout }, admin);
+                common.SetUserConfig(new UserConfig { NavigatorAgendaLastCount = 2, NavigatorConfig = config == null ? null : config.NavigatorConfig }, admin);
                 string cut = last();
                 common.SetUserConfig(new UserConfig { NavigatorAgendaLastCount = 10 }, admin);
                 return new[] { cut, last() };
