@@ -7,7 +7,8 @@ namespace BRILAVIO.BriroVio.Client.Core
     public class UserLogLoginException:Exception
     {
 
-        public UserLogLoginException() { }
+        // without its own text: the key of the generic sign-in error (both clients show the message's resource)
+        public UserLogLoginException() : base("Echo_Error_UserLogLoginError") { }
 
         public UserLogLoginException(string message) : base(message) { }
 
