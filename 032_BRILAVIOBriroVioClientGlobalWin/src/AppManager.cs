@@ -201,9 +201,11 @@ public class AppManager
 	/// </summary>
 	public void CompetenceDataChange()
 	{
-		// Raises its own event first, then NavigatorDataExplicitChanged.
+		// Raises its own event first, then the agendas' (each reads its rights again), then NavigatorDataExplicitChanged.
 		if (CompetenceDataChanged != null)
 			CompetenceDataChanged(this, new System.EventArgs());
+		foreach (Agenda agenda in ModuleRegister.ModuleRegister.ObjectRegister.Agendy)
+			agenda.RefreshCompetenceData();
 		NavigatorDataExplicitChange();
 	}
 

@@ -67,6 +67,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             navigator.AgendaInvoked += new AgendaInvokedEventHandler(navigator_AgendaInvoked);
             Controls.Add(navigator);
             navigator.DataSource = new NavigatorClient().Get(AppManager.ObjectAM.IdUser);
+            // Agendy znovu načtou práva přihlášeného uživatele (po odhlášení jiného v témž běhu klienta).
+            AppManager.ObjectAM.CompetenceDataChange();
 
             FormManager.ObjectFM.MainForm = this;
             if (OnConstruct != null) OnConstruct(this, EventArgs.Empty);
