@@ -83,6 +83,8 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
 
 			btnPromt.Text = WebResourceManager.GetString("Web_Dialog_Ok");
 			btnCancel.Text = WebResourceManager.GetString("Web_Dialog_Storno");
+			// Cancel only hides the prompt on the client and never posts back; the activity stays as it was.
+			btnCancel.ClientSideEvents.Click = "function(s,e){" + popupStornoPromt.ClientInstanceName + ".Hide();" + "e.processOnServer = false;}";
 			lblPromt.Text = WebResourceManager.GetString("Base_ObjektCinnostControl_DialogStornoLabel");
 		}
 
