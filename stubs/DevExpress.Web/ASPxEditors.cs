@@ -434,9 +434,10 @@ namespace DevExpress.Web.ASPxEditors
 				writer.AddAttribute(HtmlTextWriterAttribute.Size, size.ToString(CultureInfo.InvariantCulture));
 			writer.RenderBeginTag(HtmlTextWriterTag.Select);
 			string selected = Key(Value);
+			// a value that is none of the items stands in an empty option, so it goes back unchanged
 			if (size <= 1 && SelectedIndex < 0)
 			{
-				writer.AddAttribute(HtmlTextWriterAttribute.Value, "");
+				writer.AddAttribute(HtmlTextWriterAttribute.Value, selected);
 				writer.RenderBeginTag(HtmlTextWriterTag.Option);
 				writer.RenderEndTag();
 			}
