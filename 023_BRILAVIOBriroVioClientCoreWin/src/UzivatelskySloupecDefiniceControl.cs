@@ -175,8 +175,10 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
                     break;
 
                 // A type change re-applies only the limits of the newly chosen editor; the other
-                // types have nothing to adjust.
+                // types have nothing to adjust. The data type field is set here: Mono's binding does not
+                // follow the definition's PropertyChanged.
                 case "EditorDataType":
+                    txeTypSloupec.EditValue = Definice.EditorDataType;
                     switch (Definice.EditorType)
                     {
                         case UzivatelskySloupecEditorType.Text:

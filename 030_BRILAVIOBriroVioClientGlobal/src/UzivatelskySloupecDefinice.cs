@@ -38,12 +38,15 @@ namespace BRILAVIO.BriroVio.Client.Global
         private string comboMask;
         private bool comboTextEditor;
         private UzivatelskySloupecEditorType editorType = UzivatelskySloupecEditorType.Text;
-        private string editorDataType;
+        private string editorDataType = typeof(string).FullName;
         private bool externi;
         private string externiSelect;
         private string comboItemsSelect;
 
-        public UzivatelskySloupecEditorType EditorType { get { return editorType; } set { if (editorType != value) { editorType = value; Changed("EditorType"); } } }
+        /// <summary>
+        /// Druh editoru; určuje datový typ hodnoty (EditorDataType), jak ji dá GetEditValue.
+        /// </summary>
+        public UzivatelskySloupecEditorType EditorType { get { return editorType; } set { if (editorType != value) { editorType = value; EditorDataType = GetDataType(value).FullName; Changed("EditorType"); } } }
         public string EditorDataType { get { return editorDataType; } set { if (editorDataType != value) { editorDataType = value; Changed("EditorDataType"); } } }
         public bool Externi { get { return externi; } set { if (externi != value) { externi = value; Changed("Externi"); } } }
         public string ExterniSelect { get { return externiSelect; } set { if (externiSelect != value) { externiSelect = value; Changed("ExterniSelect"); } } }
@@ -105,13 +108,29 @@ namespace BRILAVIO.BriroVio.Client.Global
         }
 
         /// <summary>
-        /// Hodnota sloupce pro seznam: datum (server ho uchovává jako text v invariantní kultuře) v krátkém tvaru, jak ho
-        /// ukáže formulář; jiná hodnota jak je.
+        /// Datový typ hodnoty sloupce s editorem daného druhu: číslo decimal, datum DateTime, zaškrtnutí bool, jinak text.
+        /// </summary>
+        private static Type GetDataType(UzivatelskySloupecEditorType type)
+        {
+            switch (type)
+            {
+                case UzivatelskySloupecEditorType.Number: return typeof(decimal);
+                case UzivatelskySloupecEditorType.Datetime: return typeof(DateTime);
+                case UzivatelskySloupecEditorType.Check: return typeof(bool);
+            }
+            return typeof(string);
+        }
+
+        /// <summary>
+        /// Hodnota sloupce pro seznam (server ji uchovává jako text v invariantní kultuře), jak ji ukáže formulář: datum
+        /// v krátkém tvaru, číslo s desetinným oddělovačem kultury, zaškrtnutí jako zaškrtávací pole (☑/☐); jiná hodnota jak je.
         /// </summary>
         public object GetListValue(object value)
         {
-            object date = GetEditValue(value);
-            return date is DateTime ? ((DateTime)date).ToString("d") : value;
+            object edit = GetEditValue(value);
+            if (edit is DateTime) return ((DateTime)edit).ToString("d");
+            if (edit is decimal) return ((decimal)edit).ToString();
+            return edit is bool ? ((bool)edit ? "\u2611" : "\u2610") : value;
         }
 
         private void Changed(string propertyName)
