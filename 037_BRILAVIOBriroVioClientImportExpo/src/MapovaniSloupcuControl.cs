@@ -48,7 +48,13 @@ namespace BRILAVIO.BriroVio.Client.ImportExportWin
           bindingSource.AllowNew = true;
           gdcList.DataSource = bindingSource;
 
-          cbePropertyName.DataBindings.Add("EditValue", bindingSource, "AgPrItem", true);
+          // prvek uloženého pravidla (z XML definice) je jiný objekt než prvky seznamu: editor dostane prvek seznamu téhož aliasu a agendy
+          cbePropertyName.DataBindings.Add("EditValue", bindingSource, "AgPrItem", true).Format += (sender, e) =>
+          {
+            AgendaPrvekItem prvek = e.Value as AgendaPrvekItem;
+            foreach (ImageComboBoxItem item in cbePropertyName.Properties.Items)
+              if (prvek != null && ((AgendaPrvekItem)item.Value).Alias == prvek.Alias && ((AgendaPrvekItem)item.Value).Agenda == prvek.Agenda) e.Value = item.Value;
+          };
           cbeIEName.DataBindings.Add("EditValue", bindingSource, "IEName", true);
           txeSql.DataBindings.Add("EditValue", bindingSource, "Sql", true);
           chckeJePropertyID.DataBindings.Add("EditValue", bindingSource, "JePropertyID", true);
