@@ -32,9 +32,13 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
             return "UzivatelOsoba";
         }
 
+        /// <summary>
+        /// Text osoby uživatele, jak ho dávají zdroje prvku sOsoba ("Osoba"); text prvku UzivatelOsoba je v generovaných
+        /// třídách zdrojů jeho jméno.
+        /// </summary>
         protected override string GetCaption()
         {
-            return ResourceManager.ObjectRM.GetString("AgendaItemPrvek_Uzivatel_UzivatelOsoba") ?? GetPrvekAlias();
+            return ResourceManager.ObjectRM.GetString("AgendaItemPrvek_Uzivatel_sOsoba") ?? GetPrvekAlias();
         }
 
         protected override void OnDataChange()
