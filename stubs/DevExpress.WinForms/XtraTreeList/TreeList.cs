@@ -658,13 +658,18 @@ namespace DevExpress.XtraTreeList
             activeEditor = CellEdit(focusedNode, FocusedColumn).CreateEditor();
             activeEditor.ShowValue(focusedNode.GetValue(FocusedColumn));
             if (ShownEditor != null) ShownEditor(this, EventArgs.Empty);
-            // Reopened while its box is shown (a unit button of a period's cell): the new editor takes the box's place.
-            TextEdit text = activeEditor as TextEdit;
-            if (shown == null || text == null) return;
+            // Reopened while its box is shown (a unit button of a period's cell): the new editor takes the box's place;
+            // one reopened on the value that the box's typing posted keeps the typed text and its caret (read before the
+            // box is removed, which shows its value again).
+            TextEdit text = activeEditor as TextEdit, typed = shown as TextEdit;
+            if (typed == null || text == null) return;
             text.Bounds = shown.Bounds;
+            string typing = typed.Text;
+            int start = typed.SelectionStart, length = typed.SelectionLength;
             tree.Controls.Remove(shown);
             shown.BeginInvoke((Action)shown.Dispose);
             ShowBox(text);
+            if (Equals(typed.EditValue, text.EditValue)) { text.Text = typing; text.Select(start, length); }
         }
 
         /// <summary>Writes the open editor's value into the focused cell.</summary>
