@@ -24,6 +24,8 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             this.Localize();
         }
         private bool editable; 
+        // Set while SetValue fills the panels: their change events then report no change of the value.
+        private bool setting;
 
         // Child Control s nastavenim slozky
         SpecialControl childControl = null;
@@ -157,6 +159,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         // Nastaveni hodnoty
         private void SetValue(Client.Attendance.MzdovaSlozkaSettingHolder Value)
         {
+            setting = true;
             if (Value != null)
             {
                 // Looks up the combo item by the enum's numeric value, which assumes item
@@ -204,6 +207,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 if (this.EditAble == true)
                     this.cmbTypSlozky.EditAble = ((frmEdit)this.ParentForm).EditRecord.IsNew;
             }
+            setting = false;
         }
 
         private void Localize()
@@ -481,6 +485,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         #region "EventHandles"
         private void MzdovaSlozkaSettingControl_PropertyInnerChanged(object sender, PropertyChangedEventArgs e)
         {
+            if (setting) return;
             // Only a change to Hodnota is copied back, and it is read from a pass-through
             // sub-panel. The cast yields null for any other sender.
             if (e.PropertyName == "Hodnota")
@@ -493,7 +498,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 
         private void EditValueChanged(object sender, EventArgs e)
         {
-            base.ThrowPropertyChangedEvent();
+            if (!setting) base.ThrowPropertyChangedEvent();
         }
 
         private void btnSettings_Click(object sender, EventArgs e)

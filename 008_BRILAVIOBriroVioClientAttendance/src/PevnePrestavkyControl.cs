@@ -19,13 +19,15 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
     {
         private readonly DevExpress.XtraEditors.MemoEdit memo = new DevExpress.XtraEditors.MemoEdit();
         private bool editable = true;
+        private bool setting;
 
         public PevnePrestavkyControl()
         {
             memo.Dock = DockStyle.Fill;
-            // Rozepsaný řádek (ještě ne "hh:mm - hh:mm") hodnotu nemění.
+            // Rozepsaný řádek (ještě ne "hh:mm - hh:mm") ani text zapsaný z hodnoty (setter EditValue) hodnotu nemění.
             memo.EditValueChanged += delegate
             {
+                if (setting) return;
                 try { Parse(memo.Text); }
                 catch (FormatException) { return; }
                 ThrowPropertyChangedEvent();
@@ -52,7 +54,9 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 StringBuilder sb = new StringBuilder();
                 foreach (PevnaPrestavka prestavka in PevnaPrestavka.Deserialize(value as byte[]))
                     sb.AppendFormat("{0:hh\\:mm} - {1:hh\\:mm}\r\n", prestavka.Zacatek, prestavka.Konec);
+                setting = true;
                 memo.Text = sb.ToString();
+                setting = false;
             }
         }
 
