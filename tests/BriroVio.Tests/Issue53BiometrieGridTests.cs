@@ -37,19 +37,31 @@ namespace BriroVio.Tests
                 form.Show();
                 control.Data = new OsobaOtisky { FingerMarkItems = new List<FingerMarkItem> { new FingerMarkItem(FingerType.PravyUkazovacek) } };
                 Application.DoEvents();
-                form.Refresh(); // painted now, whatever the queue still holds, before the screen is read
                 ControlHands hands = Field<ControlHands>(control, "controlHands");
                 PictureEdit right = Field<PictureEdit>(hands, "pceRightHand");
                 Assert.Equal(hands.Width, right.Right);
                 using (Bitmap shot = new Bitmap(hands.Width, hands.Height))
-                using (Graphics g = Graphics.FromImage(shot))
                 {
-                    g.CopyFromScreen(hands.PointToScreen(Point.Empty), Point.Empty, hands.Size);
+                    using (Graphics g = Graphics.FromImage(shot)) Draw(hands, g, Point.Empty);
                     Color mark = shot.GetPixel(right.Left + right.Width * 3 / 10, hands.Height / 2);
                     Color free = shot.GetPixel(right.Left + right.Width * 5 / 10, hands.Height / 2);
                     Assert.True(mark.R - mark.B > 60 && free.R - free.B < 40, mark + " " + free);
                 }
             }
+        }
+
+        // Draws a control as the screen shows it, but not from the screen (which under Xvfb may not show a new window yet):
+        // the control's own drawing, then its shown children from the bottom one (the last) to the top one (the first), each
+        // at its place. Mono's DrawToBitmap draws no children; a see-through control draws its parent's picture itself.
+        private static void Draw(Control control, Graphics g, Point at)
+        {
+            using (Bitmap own = new Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(own, new Rectangle(Point.Empty, control.Size));
+                g.DrawImage(own, at);
+            }
+            foreach (Control child in control.Controls.Cast<Control>().Reverse().Where(c => c.Visible && c.Width > 0 && c.Height > 0))
+                Draw(child, g, new Point(at.X + child.Left, at.Y + child.Top));
         }
 
         // A double click on an item of a row's alignment list: the first click chooses it and closes the list, the second
