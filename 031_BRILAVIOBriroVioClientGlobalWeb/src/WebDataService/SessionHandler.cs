@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Web;
 using System.Web.Security;
 
@@ -13,6 +14,8 @@ namespace BRILAVIO.BriroVio.Client.WebDataService
     [Serializable]
     public class WebUserConfig : UserConfig
     {
+        private Dictionary<string, string> loaded = new Dictionary<string, string>();
+
         public WebUserConfig(Guid idUser)
         {
             IdUser = idUser;
@@ -31,12 +34,26 @@ namespace BRILAVIO.BriroVio.Client.WebDataService
                     Values[item.Key] = item.Value;
                 }
             }
+            loaded = new Dictionary<string, string>(Values);
             SetChangedFalse();
         }
 
+        /// <summary>
+        /// Uloží jen hodnoty, které web od načtení změnil; ostatní (např. NavigatorConfig Windows klienta) nechá uložené.
+        /// </summary>
         public void SaveConfig()
         {
-            new CommonService().SetUserConfig(this, IdUser);
+            UserConfig changes = new UserConfig();
+            foreach (var item in Values)
+            {
+                string value;
+                if (!loaded.TryGetValue(item.Key, out value) || value != item.Value)
+                {
+                    changes.Values[item.Key] = item.Value;
+                }
+            }
+            new CommonService().SetUserConfig(changes, IdUser);
+            loaded = new Dictionary<string, string>(Values);
             SetChangedFalse();
         }
     }
