@@ -171,6 +171,23 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                 ((Form)form).Show();
         }
 
+        /// <summary>
+        /// Po každém přihlášení, jehož kontrola licence neprošla, ukáže před oknem její výsledek: Aktivovat/Aktualizovat
+        /// jako příkaz Licence, Pokračovat v demo-verzi; bez platné licence a mimo demo (Ukončit) se okno zavře (až po
+        /// zobrazení: Mono zavřené okno v OnLoad uvolní a zobrazení pak selže).
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (LicenceManager.ObjectLM.CheckLicence())
+                return;
+            List<string> outOfLimitParams;
+            if (new frmDialogLicenseCheckResult(LicenceManager.ObjectLM.LastCheckResult).ShowDialog() == DialogResult.OK)
+                LicenceManager.ObjectLM.UpdateLicenceOnLine(out outOfLimitParams);
+            if (!LicenceManager.ObjectLM.CheckLicence() && !LicenceManager.ObjectLM.DemoProvoz)
+                BeginInvoke(new MethodInvoker(Close));
+        }
+
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             if (!ConnectionLost)
