@@ -47,6 +47,16 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         public frmMain(string userName, out bool cancel)
         {
             cancel = false;
+            // Kontrola licence, která neprošla, ukáže po přihlášení svůj výsledek: Aktivovat/Aktualizovat jako příkaz
+            // Licence, Pokračovat v demo-verzi; bez platné licence mimo demo (Ukončit) se okno nespustí.
+            if (!LicenceManager.ObjectLM.CheckLicence())
+            {
+                List<string> outOfLimitParams;
+                if (new frmDialogLicenseCheckResult(LicenceManager.ObjectLM.LastCheckResult).ShowDialog() == DialogResult.OK)
+                    LicenceManager.ObjectLM.UpdateLicenceOnLine(out outOfLimitParams);
+                if (!LicenceManager.ObjectLM.CheckLicence() && !LicenceManager.ObjectLM.DemoProvoz)
+                    return;
+            }
             IsMdiContainer = true;
             Text = ResourceManager.ObjectRM.GetString("ApplicationName");
             WindowState = FormWindowState.Maximized;
@@ -169,23 +179,6 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             // Agendy modulů vracejí svůj seznam neukázaný.
             if (form is Form && !((Form)form).Modal)
                 ((Form)form).Show();
-        }
-
-        /// <summary>
-        /// Po každém přihlášení, jehož kontrola licence neprošla, ukáže před oknem její výsledek: Aktivovat/Aktualizovat
-        /// jako příkaz Licence, Pokračovat v demo-verzi; bez platné licence a mimo demo (Ukončit) se okno zavře (až po
-        /// zobrazení: Mono zavřené okno v OnLoad uvolní a zobrazení pak selže).
-        /// </summary>
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
-            if (LicenceManager.ObjectLM.CheckLicence())
-                return;
-            List<string> outOfLimitParams;
-            if (new frmDialogLicenseCheckResult(LicenceManager.ObjectLM.LastCheckResult).ShowDialog() == DialogResult.OK)
-                LicenceManager.ObjectLM.UpdateLicenceOnLine(out outOfLimitParams);
-            if (!LicenceManager.ObjectLM.CheckLicence() && !LicenceManager.ObjectLM.DemoProvoz)
-                BeginInvoke(new MethodInvoker(Close));
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)

@@ -142,8 +142,9 @@ namespace BriroVio.Tests
                     typeof(ConfigManagerClient), typeof(FormManagerClient), typeof(BRILAVIO.BriroVio.Client.Core.UzivatelskySloupecClient) })
                     System.Runtime.Remoting.RemotingConfiguration.RegisterWellKnownClientType(client, string.Format(mask, client.Name.Substring(0, client.Name.Length - "Client".Length)));
                 BRILAVIO.BriroVio.Client.GlobalWin.AppManager.ObjectAM.IdUser = SystemUsers.GetSystemUserId(UzivatelTypSystem.SystemovyUzivatel);
+                string dialog;
                 bool cancel;
-                new BRILAVIO.BriroVio.Client.GlobalWin.frmMain("admin", out cancel);
+                Issue64LicenceTests.Worker.MainWindow("admin", out dialog, out cancel);
                 BRILAVIO.BriroVio.Client.CoreWin.AgendaUzivatel agenda = new BRILAVIO.BriroVio.Client.CoreWin.AgendaUzivatel();
                 using (BRILAVIO.BriroVio.Client.GlobalWin.frmList form = agenda.GetFormList(agenda, ListFormShowState.None, (string)null))
                 {

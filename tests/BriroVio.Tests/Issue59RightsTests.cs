@@ -78,14 +78,15 @@ namespace BriroVio.Tests
                 Call("CALL proc_UzivatelInsert(@p0, @p1, 'Jan Novák', 'novak', '', 0, NULL, NULL, '', NULL, 0, 0, 0, @rv)", user, admin);
                 Call("CALL proc_UzivatelRoleInsert(@p0, @p1, @p2)", user, role, admin);
 
+                string dialog;
                 bool cancel;
                 AppManager.ObjectAM.IdUser = admin;
-                new frmMain("admin", out cancel).Dispose();
+                Issue64LicenceTests.Worker.MainWindow("admin", out dialog, out cancel).Dispose();
                 Agenda agenda = BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister.ModuleRegister.ObjectRegister.GetAgenda(KodAgenda.NakladovyOkruh);
                 string before = Rights(agenda);
                 AppManager.ObjectAM = null;
                 AppManager.ObjectAM.IdUser = user;
-                new frmMain("novak", out cancel).Dispose();
+                Issue64LicenceTests.Worker.MainWindow("novak", out dialog, out cancel).Dispose();
                 return before + "|" + Rights(agenda);
             }
         }

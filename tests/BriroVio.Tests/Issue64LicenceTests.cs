@@ -14,7 +14,7 @@ namespace BriroVio.Tests
 {
     /// <summary>
     /// Issue 64 (Windows client): the main window made after a login whose licence check is not OK first shows the
-    /// check's result in frmDialogLicenseCheckResult; its Cancel goes on in demo mode, and otherwise closes the window.
+    /// check's result in frmDialogLicenseCheckResult; its Cancel goes on in demo mode, and otherwise the window does not run.
     /// An expired licence cannot be made here: the server's check answers Expired while Expired is set.
     /// </summary>
     public class Issue64LicenceTests : IClassFixture<Issue64LicenceTests.Fixture>
@@ -29,7 +29,7 @@ namespace BriroVio.Tests
         [ServerBaseTests.DbFact]
         public void ALoginWithoutLicenceShowsTheCheckResultBeforeTheMainWindow()
         {
-            // an expired licence: Aktualizovat/Ukončit, Ukončit closes the window; then the server's demo (no licence):
+            // an expired licence: Aktualizovat/Ukončit, Ukončit: the window does not run; then the server's demo (no licence):
             // Aktivovat/Pokračovat with the demo text, Pokračovat runs the window, at each login
             Assert.Equal(new[] { "&Aktualizovat,&Ukončit:Z verze {0} byla vybrána pouze dílčí funkcionalita, která je/byla využívána.|False",
                 "&Aktivovat,&Pokračovat:Verze, kterou používáte, je pouze demo-verze.|True",
@@ -57,32 +57,38 @@ namespace BriroVio.Tests
         public class Worker : MarshalByRefObject
         {
             /// <summary>
-            /// Shows a main window as Program runs it; a timer answers the licence dialog with Cancel. The dialog's
-            /// buttons and first line, and whether the window is still shown.
+            /// The main window as Program makes it after a login; a timer answers the licence dialog with Cancel (Pokračovat
+            /// in the demo). The dialog's buttons and first line, and whether the window is to run.
             /// </summary>
-            private static string Login()
+            public static frmMain MainWindow(string userName, out string dialog, out bool cancel)
             {
-                string dialog = "";
-                bool cancel;
+                string shown = "";
                 using (Timer timer = new Timer { Interval = 200 })
-                using (frmMain form = new frmMain("admin", out cancel))
                 {
                     timer.Tick += delegate
                     {
                         Form box = Application.OpenForms.OfType<frmDialogLicenseCheckResult>().FirstOrDefault(f => f.Visible);
                         if (box == null)
                             return;
-                        dialog = string.Join(",", box.Controls.OfType<Button>().Reverse().Select(b => b.Text));
+                        shown = string.Join(",", box.Controls.OfType<Button>().Reverse().Select(b => b.Text));
                         string message = box.Controls.OfType<Label>().Single().Text;
                         if (message != "")
-                            dialog += ":" + message.Split('\n')[0];
+                            shown += ":" + message.Split('\n')[0];
                         box.DialogResult = DialogResult.Cancel;
                     };
                     timer.Start();
-                    form.Show();
-                    Application.DoEvents();
-                    return dialog + "|" + form.Visible;
+                    frmMain form = new frmMain(userName, out cancel);
+                    dialog = shown;
+                    return form;
                 }
+            }
+
+            private static string Login()
+            {
+                string dialog;
+                bool cancel;
+                MainWindow("admin", out dialog, out cancel).Dispose();
+                return dialog + "|" + cancel;
             }
 
             public string[] Logins()

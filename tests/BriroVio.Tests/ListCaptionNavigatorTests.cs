@@ -101,8 +101,9 @@ CisloUctu, KodBanky, VariabilniSymbol, SpecifickySymbol, Ulice, Obec, PSC, Cislo
             public string EmployeeCaptions()
             {
                 Start();
+                string dialog;
                 bool cancel;
-                new frmMain("admin", out cancel);
+                Issue64LicenceTests.Worker.MainWindow("admin", out dialog, out cancel);
                 AgendaZamestnanec agenda = new AgendaZamestnanec();
                 using (frmList form = agenda.GetFormList(agenda, ListFormShowState.None, (string)null))
                 {
