@@ -47,6 +47,16 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         public frmMain(string userName, out bool cancel)
         {
             cancel = false;
+            // Kontrola licence, která neprošla, ukáže po přihlášení svůj výsledek: Aktivovat/Aktualizovat jako příkaz
+            // Licence, Pokračovat v demo-verzi; bez platné licence mimo demo (Ukončit) se okno nespustí.
+            if (!LicenceManager.ObjectLM.CheckLicence())
+            {
+                List<string> outOfLimitParams;
+                if (new frmDialogLicenseCheckResult(LicenceManager.ObjectLM.LastCheckResult).ShowDialog() == DialogResult.OK)
+                    LicenceManager.ObjectLM.UpdateLicenceOnLine(out outOfLimitParams);
+                if (!LicenceManager.ObjectLM.CheckLicence() && !LicenceManager.ObjectLM.DemoProvoz)
+                    return;
+            }
             IsMdiContainer = true;
             Text = ResourceManager.ObjectRM.GetString("ApplicationName");
             WindowState = FormWindowState.Maximized;
