@@ -55,7 +55,13 @@ namespace DevExpress.XtraLayout
     public int TextToControlDistance { get; set; }
     public Locations TextLocation { get; set; }
     public Point Location { get; set; }
-    public Size Size { get; set; }
+    private Size size;
+    /// <summary>The size given to the item; one stacked without a height tells the size that the layout gave it (as the layout control's items do).</summary>
+    public Size Size { get { return size.Height > 0 ? size : StackedSize; } set { size = value; } }
+    /// <summary>The size given in code or by the designer: 0 high, the item takes a share of a stack.</summary>
+    internal Size GivenSize { get { return size; } }
+    /// <summary>The size that the last stacking gave the item.</summary>
+    internal Size StackedSize { get; set; }
     public Size MinSize { get; set; }
     public Size MaxSize { get; set; }
     public SizeConstraintsType SizeConstraintsType { get; set; }
@@ -187,7 +193,8 @@ namespace DevExpress.XtraLayout
       }
       var shownItems = new List<BaseLayoutItem>();
       foreach (BaseLayoutItem i in items) if (!i.IsHidden) shownItems.Add(i);
-      if (shownItems.Exists(i => i.Size.Height <= 0)) { Stack(b, shownItems, shown, labels); return; }
+      // items added in code (none with a place of its own) are stacked, also when each was given a height
+      if (shownItems.Exists(i => i.GivenSize.Height <= 0) || shownItems.Count > 1 && shownItems.TrueForAll(i => i.Location.IsEmpty)) { Stack(b, shownItems, shown, labels); return; }
       // the items' places are taken from the group's area under its caption
       if (CaptionShown) origin.Y += 18;
       ArrangeChildren(origin, shown, labels);
@@ -208,6 +215,7 @@ namespace DevExpress.XtraLayout
       {
         var ci = i as LayoutControlItem;
         int h = OwnHeight(i) > 0 ? OwnHeight(i) : Math.Max(share, ci == null ? 0 : Math.Max(ci.ControlHeight, ci.Control == null ? 0 : ci.Control.MinimumSize.Height));
+        i.StackedSize = new Size(b.Width, h);
         i.Arrange(new Rectangle(b.X, top, b.Width, h), shown, labels);
         top += h;
       }
@@ -220,7 +228,7 @@ namespace DevExpress.XtraLayout
     private static int OwnHeight(BaseLayoutItem i)
     {
       var ci = i as LayoutControlItem;
-      if (i.Size.Height > 0 || ci == null || ci.FixedHeight == 0) return i.Size.Height;
+      if (i.GivenSize.Height > 0 || ci == null || ci.FixedHeight == 0) return i.GivenSize.Height;
       return Math.Max(ci.FixedHeight, 20) + (ci.TextVisible && ci.Text.Length > 0 && ci.TextLocation == Locations.Top ? 13 + ci.TextToControlDistance : 0) + 4;
     }
 
@@ -380,7 +388,7 @@ namespace DevExpress.XtraLayout
     {
       foreach (BaseLayoutItem i in g.Items)
       {
-        w.WriteLine("{0};{1};{2};{3};{4};{5}", i.Name, i.Location.X, i.Location.Y, i.Size.Width, i.Size.Height, (int)i.Visibility);
+        w.WriteLine("{0};{1};{2};{3};{4};{5}", i.Name, i.Location.X, i.Location.Y, i.GivenSize.Width, i.GivenSize.Height, (int)i.Visibility);
         var sub = i as LayoutGroup; if (sub != null) SaveItems(sub, w);
       }
     }
