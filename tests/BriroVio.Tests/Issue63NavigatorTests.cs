@@ -62,15 +62,16 @@ namespace BriroVio.Tests
                     RemotingConfiguration.RegisterWellKnownClientType(client, "tcp://127.0.0.1:" + kernel.Port + "/" + client.Name.Substring(0, client.Name.Length - "Client".Length));
                 AppManager.ObjectAM.IdUser = new Guid("00000000-0000-0000-0000-000000000001");
 
+                string dialog;
                 bool cancel;
-                frmMain main = new frmMain("admin", out cancel);
+                frmMain main = Issue64LicenceTests.Worker.MainWindow("admin", out dialog, out cancel);
                 main.Show();
                 ApplicationNavigator navigator = main.Controls.OfType<ApplicationNavigator>().Single();
                 navigator.ActiveGroup = navigator.Groups.Single(g => g.Caption == "Docházka");
                 string before = Sections(main);
                 main.LogOut();
 
-                main = new frmMain("admin", out cancel);
+                main = Issue64LicenceTests.Worker.MainWindow("admin", out dialog, out cancel);
                 main.Show();
                 string after = Sections(main);
                 main.Dispose();
