@@ -30,6 +30,7 @@ namespace BriroVio.Tests
         {
             string[] sections = fixture.Worker.SectionsBeforeAndAfterANewLogin();
             Assert.Equal(sections[0], sections[1]);
+            Assert.Equal("Systém fills the pane", sections[2]);
         }
 
         public class Fixture : ServiceDomainFixture<Worker>
@@ -74,8 +75,15 @@ namespace BriroVio.Tests
                 main = Issue64LicenceTests.Worker.MainWindow("admin", out dialog, out cancel);
                 main.Show();
                 string after = Sections(main);
+                // a group not shown before the logout takes the whole pane: its trees end at the pane's bottom
+                navigator = main.Controls.OfType<ApplicationNavigator>().Single();
+                navigator.ActiveGroup = navigator.Groups.Single(g => g.Caption == "Systém");
+                Application.DoEvents();
+                Control pane = navigator.ActiveGroup.ControlContainer.Controls[0];
+                int gap = pane.Height - pane.Controls.OfType<ApplicationNavigatorTree>().Where(t => t.Visible).Max(t => t.Bottom);
+                string other = navigator.ActiveGroup.Caption + (gap <= 2 ? " fills the pane" : " ends " + gap + " px above the pane's bottom");
                 main.Dispose();
-                return new[] { before, after };
+                return new[] { before, after, other };
             }
         }
     }

@@ -215,7 +215,7 @@ namespace DevExpress.XtraLayout
       {
         var ci = i as LayoutControlItem;
         int h = OwnHeight(i) > 0 ? OwnHeight(i) : Math.Max(share, ci == null ? 0 : Math.Max(ci.ControlHeight, ci.Control == null ? 0 : ci.Control.MinimumSize.Height));
-        i.StackedSize = new Size(b.Width, h);
+        if (Owner != null && Owner.Visible) i.StackedSize = new Size(b.Width, h); // only a shown layout tells its sizes
         i.Arrange(new Rectangle(b.X, top, b.Width, h), shown, labels);
         top += h;
       }
@@ -359,6 +359,8 @@ namespace DevExpress.XtraLayout
 
     protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); }
     protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); DoLayout(); }
+    /// <summary>A resized layout control lays its items out again (stacked items share the new room).</summary>
+    protected override void OnResize(EventArgs e) { base.OnResize(e); if (IsHandleCreated) DoLayout(); }
 
     internal void DoLayout()
     {
