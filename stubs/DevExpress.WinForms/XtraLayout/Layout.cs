@@ -72,8 +72,8 @@ namespace DevExpress.XtraLayout
     public bool ShowInCustomizationForm { get; set; }
     public ItemDragDropMode DragDropMode { get; set; }
     public object Tag { get; set; }
-    public int Width { get { return Size.Width; } set { Size = new Size(value, Size.Height); } }
-    public int Height { get { return Size.Height; } set { Size = new Size(Size.Width, value); } }
+    public int Width { get { return Size.Width; } set { Size = new Size(value, size.Height); } }
+    public int Height { get { return Size.Height; } set { Size = new Size(size.Width, value); } }
     public LayoutVisibility Visibility { get { return visibility; } set { visibility = value; Relayout(); } }
     public bool IsHidden { get { return visibility == LayoutVisibility.Never || visibility == LayoutVisibility.OnlyInCustomization; } }
     public LayoutControl Owner { get { return Parent == null ? null : Parent.Owner; } }
