@@ -105,6 +105,10 @@ namespace BriroVio.Tests
         {
             System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("cs-CZ");
+            // the tab's Load adds the reader's ribbon page to the main window, which the test has none of; unhandled,
+            // Mono's WinForms would end this domain's message loops and the later tests' dialogs would close at once
+            System.Threading.ThreadExceptionEventHandler noMainWindow = (s, e) => { };
+            Application.ThreadException += noMainWindow;
             try
             {
                 using (Form form = new Form { Size = new Size(900, 700) })
@@ -121,7 +125,7 @@ namespace BriroVio.Tests
                     Assert.Equal(new DateTime(2027, 12, 31), karta.PlatnostDo);
                 }
             }
-            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; Application.ThreadException -= noMainWindow; }
         }
 
         // The date editor's drop-down calendar shows its days (Mono drew none at the editor's font).
