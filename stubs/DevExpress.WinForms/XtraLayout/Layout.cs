@@ -95,7 +95,7 @@ namespace DevExpress.XtraLayout
     public Image Image { get; set; }
     /// <summary>False: the control keeps its own size within the item instead of filling it.</summary>
     public bool FillControlToClientArea { get; set; } = true;
-    /// <summary>Raised each time the layout shows the item's control.</summary>
+    /// <summary>Raised when a layout shows the item's control that the layout before did not show.</summary>
     public event EventHandler Shown;
     /// <summary>Whether the item's control was shown by the last layout.</summary>
     public bool Visible { get; internal set; }
@@ -115,11 +115,12 @@ namespace DevExpress.XtraLayout
     internal override void Arrange(Rectangle b, List<Control> shown, List<Label> labels)
     {
       if (control == null) return;
+      bool becomesShown = !Visible;
       Visible = true;
       // the control joins the layout hidden (its bindings need its form), the item is shown, and then the control
       // (it loads), as the control's Load expects its data
       var o = Owner; if (o != null && control.Parent != o) { control.Visible = false; o.Controls.Add(control); }
-      if (Shown != null) Shown(this, EventArgs.Empty);
+      if (becomesShown && Shown != null) Shown(this, EventArgs.Empty);
       Rectangle c = b;
       if (TextVisible && Text.Length > 0)
       {
@@ -369,9 +370,9 @@ namespace DevExpress.XtraLayout
       foreach (var l in labels) { Controls.Remove(l); l.Dispose(); }
       labels.Clear();
       var shown = new List<Control>();
-      foreach (BaseLayoutItem i in Items) { var ci = i as LayoutControlItem; if (ci != null) ci.Visible = false; }
       // Items that need more room than the control has are scrolled to (from the scrolled-to place).
       root.Arrange(new Rectangle(AutoScrollPosition.X, AutoScrollPosition.Y, Width, Height), shown, labels);
+      foreach (BaseLayoutItem i in Items) { var ci = i as LayoutControlItem; if (ci != null && !shown.Contains(ci.Control)) ci.Visible = false; }
       // An item's control belongs to the layout control, also when it was only handed to the item.
       foreach (Control c in shown) if (c.Parent != this) Controls.Add(c);
       foreach (Control c in Controls) if (!shown.Contains(c) && !(c is Label && labels.Contains((Label)c))) c.Visible = false;
