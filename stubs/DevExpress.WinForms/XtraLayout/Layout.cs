@@ -56,12 +56,14 @@ namespace DevExpress.XtraLayout
     public Locations TextLocation { get; set; }
     public Point Location { get; set; }
     private Size size;
-    /// <summary>The size given to the item; one stacked without a height tells the size that the layout gave it (as the layout control's items do).</summary>
-    public Size Size { get { return size.Height > 0 ? size : StackedSize; } set { size = value; } }
+    /// <summary>The size given to the item; one stacked without a height, or a group whose height a shown stacking scaled, tells the size that the layout gave it (as the layout control's items do).</summary>
+    public Size Size { get { return size.Height > 0 && !(Scaled && StackedSize.Height > 0) ? size : StackedSize; } set { size = value; } }
     /// <summary>The size given in code or by the designer: 0 high, the item takes a share of a stack.</summary>
     internal Size GivenSize { get { return size; } }
     /// <summary>The size that the last stacking gave the item.</summary>
     internal Size StackedSize { get; set; }
+    /// <summary>Whether the last stacking scaled the given height to a share of the room.</summary>
+    internal bool Scaled { get; set; }
     public Size MinSize { get; set; }
     public Size MaxSize { get; set; }
     public SizeConstraintsType SizeConstraintsType { get; set; }
@@ -194,7 +196,7 @@ namespace DevExpress.XtraLayout
       }
       var shownItems = new List<BaseLayoutItem>();
       foreach (BaseLayoutItem i in items) if (!i.IsHidden) shownItems.Add(i);
-      // items added in code (none with a place of its own) are stacked, also when each was given a height
+      // items added in code (none with a place of its own) are stacked, also when each was given a height (then groups share the room)
       if (shownItems.Exists(i => i.GivenSize.Height <= 0) || shownItems.Count > 1 && shownItems.TrueForAll(i => i.Location.IsEmpty)) { Stack(b, shownItems, shown, labels); return; }
       // the items' places are taken from the group's area under its caption
       if (CaptionShown) origin.Y += 18;
@@ -204,18 +206,23 @@ namespace DevExpress.XtraLayout
     /// <summary>
     /// Items added in code without a size: one under another across the whole width; items with a
     /// height keep it, the others share the rest (below a group caption), each at least its control's own
-    /// height: what does not fit is scrolled to.
+    /// height: what does not fit is scrolled to. When each item was given a height (a restored layout), the
+    /// groups among them share the room that the others leave in the proportions of their heights.
     /// </summary>
     private void Stack(Rectangle b, List<BaseLayoutItem> shownItems, List<Control> shown, List<Label> labels)
     {
       int top = b.Y + (CaptionShown ? 18 : 0);
-      int fixedHeight = 0, free = 0;
-      foreach (BaseLayoutItem i in shownItems) { if (OwnHeight(i) > 0) fixedHeight += OwnHeight(i); else free++; }
+      int fixedHeight = 0, free = 0, groups = 0;
+      foreach (BaseLayoutItem i in shownItems) { if (OwnHeight(i) > 0) fixedHeight += OwnHeight(i); else free++; if (i is LayoutGroup) groups += i.GivenSize.Height; }
       int share = free == 0 ? 0 : Math.Max(0, (b.Bottom - top - fixedHeight) / free);
+      long room = Math.Max(0, b.Bottom - top - fixedHeight + groups);
+      bool scale = groups > 0 && shownItems.TrueForAll(i => i.GivenSize.Height > 0);
       foreach (BaseLayoutItem i in shownItems)
       {
         var ci = i as LayoutControlItem;
         int h = OwnHeight(i) > 0 ? OwnHeight(i) : Math.Max(share, ci == null ? 0 : Math.Max(ci.ControlHeight, ci.Control == null ? 0 : ci.Control.MinimumSize.Height));
+        i.Scaled = scale && i is LayoutGroup;
+        if (i.Scaled) h = (int)(h * room / groups);
         if (Owner != null && Owner.Visible) i.StackedSize = new Size(b.Width, h); // only a shown layout tells its sizes
         i.Arrange(new Rectangle(b.X, top, b.Width, h), shown, labels);
         top += h;
