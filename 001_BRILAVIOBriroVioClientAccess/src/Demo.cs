@@ -17,8 +17,8 @@ namespace BRILAVIO.BriroVio.Client.Access
 	public class Demo: EditRecord
 	{
 		/// <summary>
-		/// Holds the two constructor forms of the record plus three properties that raise
-		/// PropertyChanged; Cislo is the only one that changes silently.
+		/// Holds the two constructor forms of the record plus four properties that raise
+		/// PropertyChanged.
 		/// </summary>
 		private string textovy;
 		private int cislo;
@@ -115,9 +115,15 @@ namespace BRILAVIO.BriroVio.Client.Access
         public virtual int Cislo
 		{
 			get { return cislo; }
-			// This setter raises no change notification, unlike the others, so binding or dirty
-			// tracking does not see a change to Cislo.
-			set { cislo = value; }
+			// Like the others, this setter raises a change notification.
+			set
+			{
+				if (cislo != value)
+				{
+					cislo = value;
+					PropertyChanged("Cislo");
+				}
+			}
 		}
 
         /// <summary>
