@@ -151,6 +151,7 @@ namespace BRILAVIO.BriroVio.Client.Access
         /// </summary>
         private void _tmr_Elapsed(object sender, ElapsedEventArgs e)
         {
+            this._tmr.Stop();
             this._lastResponseOK = true;
             this._lastResponse = _err;
         }
@@ -294,10 +295,10 @@ namespace BRILAVIO.BriroVio.Client.Access
                         string recievedHK = cr1.Substring(cr1.Length - 6 - 4, 4);
                         string recievedIDX = cr1.Substring(cr1.Length - 6, 6);
 
-                        // In program mode a card counts as programmed only if its index digit sum
+                        // In program mode a card counts as programmed only if its index value
                         // is above the last one. setIDX then moves forward, so each new card must
                         // exceed the one before.
-                        if (recievedHK == this.setHK && this.getHexSum(recievedIDX) > this.getHexSum(setIDX))
+                        if (recievedHK == this.setHK && this.getHexValue(recievedIDX) > this.getHexValue(setIDX))
                         {
                             if (OnSnimacKaretRead != null)
                             {
@@ -497,9 +498,8 @@ namespace BRILAVIO.BriroVio.Client.Access
             bool result = GetReaderData(out currentHK, out currentIDX);
             if (result)
             {
-                // The comparison uses hex digit sums, not numeric value. "0100" and "0001" compare
-                // equal.
-                if (currentHK == hlavniKod && this.compareHexString(currentIDX, index) > 0)
+                // The comparison uses the numeric hex value of the indexes.
+                if (currentHK == hlavniKod && this.getHexValue(currentIDX) > this.getHexValue(index))
                 {
                     result = this.SetReaderDataInt(hlavniKod, currentIDX);
                     usedIDX = currentIDX;
@@ -803,6 +803,11 @@ namespace BRILAVIO.BriroVio.Client.Access
             }
 
             return returnValue;
+        }
+
+        private uint getHexValue(string hexData)
+        {
+            return hexData.Length == 0 ? 0 : Convert.ToUInt32(hexData, 16);
         }
 
         /// <summary>
