@@ -156,6 +156,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                 {
                     DataAccess.Connection.Close();
                 }
+                closeAfterExecute = false;
             }
         }
         internal string GetAccessPointCount(bool aktivni)
