@@ -283,7 +283,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
             fillSnimac(info.Snimac[1], Vlastnosti, 4000);
 
             info.Vstup_BUTT = (bool)Vlastnosti[5010];
-            info.Vstup_DOOR = (bool)Vlastnosti[5030];
+            info.Vstup_DOOR = (bool)Vlastnosti[5020];
             info.Vstup_TAMPER = (bool)Vlastnosti[5030];
             info.Vystup_TlacitkoNaRele2 = (bool)Vlastnosti[6010];
             info.Vystup_TlacitkoNaRele3 = (bool)Vlastnosti[6020];

@@ -360,7 +360,7 @@ FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel JOIN PravoPristup
         /// </summary>
         private static string VlastnostiSloupce()
         {
-            List<string> kody = new List<string>("1010i 1020b 2010i 2020i 2021t 2030t 2040b 2060b 2065b 2080b 2090b 2100b 2110i 2120g 5010b 5030b 7010b 7020b 7030b 7040b 7050b 7060b 7070b 8010b 8015t 8020b 8022i 8024i".Split(' '));
+            List<string> kody = new List<string>("1010i 1020b 2010i 2020i 2021t 2030t 2040b 2060b 2065b 2080b 2090b 2100b 2110i 2120g 5010b 5020b 5030b 7010b 7020b 7030b 7040b 7050b 7060b 7070b 8010b 8015t 8020b 8022i 8024i".Split(' '));
             for (int kod = 6010; kod <= 6190; kod += 10)
                 kody.Add(kod + "b");
             foreach (string snimac in "0b 20i 30g 40b 50b 60b 65i 70t 80t 90g 100g 110g 120i 140b 145g 147b 150b 160b 170b 175g".Split(' '))
@@ -434,6 +434,12 @@ FROM Identifikator i JOIN Osoba o ON o.ID_Osoba = i.ID_Drzitel JOIN PravoPristup
             foreach (string[] objekt in spravce)
             {
                 Zalozit(objekt[0], objekt[0] == "view_AdresovyBodVlastnost" ? string.Format(objekt[1], VlastnostiSloupce()) : objekt[1]);
+            }
+            // dveřní vstup v5020 (verze 1; verze 0 ho neměla)
+            if (GetObjectVersion("view_AdresovyBodVlastnost") < 1)
+            {
+                DataAccess.ExecuteNonQuery(string.Format(spravce.First(o => o[0] == "view_AdresovyBodVlastnost")[1], VlastnostiSloupce()).Replace("CREATE VIEW", "CREATE OR REPLACE VIEW"));
+                UpdateObjectVersion("view_AdresovyBodVlastnost", 1);
             }
             // časové módy: Tabulka agendy je její pohled (databáze z verze 0 ji měla na celé tabulce CasovyMod)
             if (GetObjectVersion("AgendaCasovyMod") < 1)
