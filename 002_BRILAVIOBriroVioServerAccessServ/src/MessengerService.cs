@@ -145,6 +145,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                         dataAccess.Connection.Close();
                     }
                 }
+                this.closeAfterExecute = false;
             }
         }
 
@@ -537,6 +538,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                         dataAccess.Connection.Close();
                     }
                 }
+                this.closeAfterExecute = false;
             }
         }
 
@@ -717,6 +719,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                         dataAccess.Connection.Close();
                     }
                 }
+                this.closeAfterExecute = false;
             }
         }
 
