@@ -116,6 +116,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                 {
                     dataAccess.Connection.Close();
                 }
+                closeAfterExecute = false;
             }
             return ret;
         }
@@ -408,6 +409,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                 {
                     dataAccess.Connection.Close();
                 }
+                closeAfterExecute = false;
             }
         }
         #endregion
@@ -471,6 +473,7 @@ namespace BRILAVIO.BriroVio.Server.AccessService
                 {
                     dataAccess.Connection.Close();
                 }
+                closeAfterExecute = false;
             }
         }
         #endregion
