@@ -2,6 +2,7 @@
 
 using System;
 using System.Collections.Generic;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
@@ -147,11 +148,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
             });
             place.Controls.Add(new LiteralControl("</td><td class=\"tracer-sep\">"));
             place.Controls.Add(new LiteralControl {
-                Text = ParentAgenda.PresentCaption
+                Text = HttpUtility.HtmlEncode(ParentAgenda.PresentCaption)
             });
             place.Controls.Add(new LiteralControl("</td><td> >"));
             place.Controls.Add(new LiteralControl {
-                Text = ParentRecord.GetDescription()
+                Text = HttpUtility.HtmlEncode(ParentRecord.GetDescription())
             });
             place.Controls.Add(new LiteralControl("</td><td> >"));
             place.Controls.Add(new LiteralControl(caption));
