@@ -54,9 +54,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
             switch ((fieldName))
             {
                 case "Nazev":
-                    l.Text = item.Nazev;
+                    l.Text = System.Web.HttpUtility.HtmlEncode(item.Nazev);
                     // The icon is taken from the item's ImageIndex.
-                    this.img.ImageUrl = GlobalWeb.WebResourceManager.GetIconWithRelativeUrl(item.ImageIndex);
+                    ((Image)container.FindControl("img" + this.fieldName)).ImageUrl = GlobalWeb.WebResourceManager.GetIconWithRelativeUrl(item.ImageIndex);
                     break;
             }
         }
