@@ -350,6 +350,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
         private void ParentForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            SnimacManagerControl.ObjectSM.OnIdentifikatorRead -= ObjectSM_OnIdentifikatorRead;
+            SnimacManagerControl.ObjectSM.OnReaderConnectionChanged -= ObjectSKManager_OnPripojeneSnimaceChanged;
             SnimacManagerControl.ObjectSM.RibonPageVisibilityRefresh();
         }
 
