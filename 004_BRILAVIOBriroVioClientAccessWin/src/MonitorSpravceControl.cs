@@ -241,7 +241,14 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         catch (Exception ex) when (ex is Net.Sockets.SocketException || ex is RemotingException)
         {
           //Nastává, pokud je správce zařízení nedosažitelný
-          this.Invoke(new zobrazStavSpravceDelegate(zobrazStavSpravce), new object[] { ex.Message });
+          try
+          {
+            this.Invoke(new zobrazStavSpravceDelegate(zobrazStavSpravce), new object[] { ex.Message });
+          }
+          catch (InvalidOperationException)
+          {
+            //Nastává návratu z Invoke, pokud dojde k zavření formu.
+          }
         }
       }
     }
