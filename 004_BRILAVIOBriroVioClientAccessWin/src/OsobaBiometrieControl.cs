@@ -28,6 +28,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 		private BRILAVIO.Controls.DevExpr.XtraEditors.DateEdit dePlatnostOd;
 		private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
 		private OsobaOtisky dataSource;
+		private bool ignoreEditChanges;
 		private ControlHands controlHands;
 		private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
 
@@ -133,6 +134,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 		/// </summary>
 		private void Control_EditValueChanged(object sender, EventArgs e)
 		{
+			if (ignoreEditChanges) { return; }
 			DataSource.Blokace = chckBlokace.Checked;
 			DataSource.PlatnostOd = (DateTime?)dePlatnostOd.EditValue;
 			DataSource.PlatnostDo = (DateTime?)dePlatnostDo.EditValue;
@@ -266,6 +268,17 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 		protected override void OnDataChange()
 		{
 			this.DataSource = (OsobaOtisky)Data;
+			ignoreEditChanges = true;
+			try
+			{
+				dePlatnostOd.EditValue = DataSource.PlatnostOd;
+				dePlatnostDo.EditValue = DataSource.PlatnostDo;
+				chckBlokace.EditValue = DataSource.Blokace;
+			}
+			finally
+			{
+				ignoreEditChanges = false;
+			}
 		}
 
 		public override BaseObjects.FormLayoutDefinition GetLayout()
