@@ -343,6 +343,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     if (polozka.Typ == typ)
                     {
                         DataSource.Remove(polozka);
+                        ThrowDataChangeEvent();
                         break;
                     }
 
