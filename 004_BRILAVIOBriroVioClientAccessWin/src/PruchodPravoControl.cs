@@ -666,8 +666,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // TypObjektItems holds only the keys that RpsTypObjekt contains.
             ImageComboBoxItem itemPodmineni = this.TypObjektItems[item.TypObjektPodmineni];
 
-            Icon icon1 = Icon.FromHandle(((Bitmap)((DevExpress.Utils.ImageCollection)ResourceManager.ObjectRM.SmallImages).Images[item.ImageIndexObjekt]).GetHicon());
-            Icon icon2 = Icon.FromHandle(((Bitmap)((DevExpress.Utils.ImageCollection)ResourceManager.ObjectRM.SmallImages).Images[itemPodmineni.ImageIndex]).GetHicon());
+            Image icon1 = ((DevExpress.Utils.ImageCollection)ResourceManager.ObjectRM.SmallImages).Images[item.ImageIndexObjekt];
+            Image icon2 = ((DevExpress.Utils.ImageCollection)ResourceManager.ObjectRM.SmallImages).Images[itemPodmineni.ImageIndex];
 
             // The result looks like "Name (type description)".
             string name = string.Format("{0} ({1})",e.DisplayText,itemPodmineni.Description);
@@ -676,10 +676,10 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             e.Graphics.FillRectangle(e.Appearance.GetBackBrush(e.Cache),e.Bounds);
 
             // Výsledek = Nakresli ikony
-            e.Graphics.DrawIcon(icon1,e.Bounds.X,e.Bounds.Y);
+            e.Graphics.DrawImage(icon1,e.Bounds.X,e.Bounds.Y,icon1.Width,icon1.Height);
             // Each icon is 16 pixels wide. For a cell at X = 100, the icons sit at 100 and 116 and
             // the text starts at 135.
-            e.Graphics.DrawIcon(icon2,(e.Bounds.X + 16),e.Bounds.Y);
+            e.Graphics.DrawImage(icon2,(e.Bounds.X + 16),e.Bounds.Y,icon2.Width,icon2.Height);
 
             // Výsledek = Vykresli text řádku
             e.Graphics.DrawString(name,e.Appearance.Font,e.Appearance.GetForeBrush(e.Cache),new Point(e.Bounds.X + 35,e.Bounds.Y));
