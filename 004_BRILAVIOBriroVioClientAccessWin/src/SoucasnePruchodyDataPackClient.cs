@@ -25,7 +25,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             SetType();
             // The parent record is passed on even when it is null, so the control is cleared as
             // well.
-            if (DataPack != null)
+            if (DataPack != null && EmbeddedControl != null)
                 ((SoucasnePruchodyControl)EmbeddedControl).ParentRecord = DataPack.ParentRecord;
         }
 
