@@ -46,6 +46,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
 				// Each item is subscribed once per assignment; the reference check above keeps the
 				// same list from being subscribed twice.
+				if (this.dataSource != null)
 				foreach (ZonaPristupItem item in this.dataSource)
 				{
 					item.ChangedData += new BaseObjectPropertyChangeEvent(this.ZonaPristupItem_ChangedData);
