@@ -284,7 +284,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         this.RefreshDataObjekt();
 
         // Focuses the root node, which has a null parent, and shows the HW states for it. The HW
-        // tree below uses DBNull.Value to look up its root.
+        // tree below looks up its root the same way.
         this.trlObjekt.FocusedNode = this.trlObjekt.FindNodeByFieldValue(this.trlObjekt.ParentFieldName, null);
 
         this.RefreshDataOblast(this.trlObjekt.GetFocusedRecord<PruchodPravoOrganizacniStrukturaItem>());
@@ -293,7 +293,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
       {
         this.RefreshDataOblast();
 
-        this.trlOblast.FocusedNode = this.trlOblast.FindNodeByFieldValue(this.trlOblast.ParentFieldName, System.DBNull.Value);
+        this.trlOblast.FocusedNode = this.trlOblast.FindNodeByFieldValue(this.trlOblast.ParentFieldName, null);
 
         this.RefreshDataObjekt(this.trlOblast.GetFocusedRecord<PruchodPravoHwStrukturaItem>());
       }
