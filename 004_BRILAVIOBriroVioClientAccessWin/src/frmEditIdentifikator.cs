@@ -201,6 +201,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                SnimacManagerControl.ObjectSM.OnIdentifikatorRead -= new IdentifikatorReadEventHandler(ObjectSM_OnIdentifikatorRead);
             if (disposing && (components != null))
             {
                 components.Dispose();
