@@ -809,9 +809,10 @@ namespace BRILAVIO.BriroVio.Client.Attendance
             // With canNegate a non-negative value gets a leading "0", so it is as wide as a value
             // with "-". Hours include whole days: 1 day 2 h 5 min with two places gives "26:05".
             // Seconds are dropped.
+            TimeSpan ts = canNegate ? ((TimeSpan)value).Duration() : (TimeSpan)value;
             return
                 (canNegate ? (value < TimeSpan.Zero ? "-" : "0") : "") +
-                string.Format("{0:" + zerros + "}:{1:00}", ((TimeSpan)value).Days * 24 + ((TimeSpan)value).Hours, ((TimeSpan)value).Minutes);
+                string.Format("{0:" + zerros + "}:{1:00}", ts.Days * 24 + ts.Hours, ts.Minutes);
         }
 
         public static string TimeSpanToString(TimeSpan? value, bool canNegate)
