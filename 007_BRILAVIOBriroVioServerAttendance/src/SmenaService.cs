@@ -440,6 +440,10 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
                         dataAccess.CreateParameter(command, "LimitKonec", BaseDbType.Integer32, ParameterDirection.Input, true, (obj.LimitKonec.Value.Hours * 60 + obj.LimitKonec.Value.Minutes));
                     else
                         dataAccess.CreateParameter(command, "LimitKonec", BaseDbType.Integer32, ParameterDirection.Input, true, DBNull.Value);
+                    if (obj.DopocitanyZacatek != null)
+                        dataAccess.CreateParameter(command, "DopocitanyZacatek", BaseDbType.Integer32, ParameterDirection.Input, true, (obj.DopocitanyZacatek.Value.Hours * 60 + obj.DopocitanyZacatek.Value.Minutes));
+                    else
+                        dataAccess.CreateParameter(command, "DopocitanyZacatek", BaseDbType.Integer32, ParameterDirection.Input, true, DBNull.Value);
                     if (obj.DopocitanyKonec != null)
                         dataAccess.CreateParameter(command, "DopocitanyKonec", BaseDbType.Integer32, ParameterDirection.Input, true, (obj.DopocitanyKonec.Value.Hours * 60 + obj.DopocitanyKonec.Value.Minutes));
                     else
