@@ -32,7 +32,7 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
         protected override void CheckBeforeInsert(Svatek obj, Guid idSvatek)
         {
             if (!new SvatekService().IsUnique(obj.Datum, obj.DpMistniKalendar, obj.IdRecord))
-                throw new Exception("Duplicate record");
+                throw new Exception("Duplicity");
         }
 
         /// <summary>
