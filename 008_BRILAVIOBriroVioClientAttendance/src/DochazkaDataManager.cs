@@ -174,15 +174,14 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 DialogResult dr = BRILAVIO.Controls.DevExpr.XtraEditors.XtraMessageBox.Show(question, ResourceManager.ObjectRM.GetString("ApplicationName"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (dr == DialogResult.Yes)
                 {
-                    // A failed save returns false, and that result is ignored here. The edits are
-                    // then lost silently, because the flag is cleared below anyway.
-                    SavePruchody(dataPruchody);
+                    // A failed save returns false here and keeps the flag set, so the edits are
+                    // not discarded.
+                    if (!SavePruchody(dataPruchody))
+                        return false;
                 }
             }
 
-            // The flag is cleared whichever answer was given and whether or not the save
-            // succeeded. The method always returns true, so it never actually blocks the window
-            // from closing.
+            // The flag is cleared after a No answer or a successful save, and true is returned.
             IsPruchodyChanged = false;
             return true;
         }
