@@ -55,11 +55,9 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 
 		public void GetChildLayout(ref BaseObjects.FormLayoutDefinition def)
 		{
-			// The whole stream buffer is stored, which may include unused bytes past the layout
-			// data.
 			System.IO.MemoryStream msIGP = new System.IO.MemoryStream();
 			gvPruchody.SaveLayoutToStream(msIGP);
-			BaseObjects.FormLayoutDefinition child = new BaseObjects.FormLayoutDefinition(this.GetType().ToString(), msIGP.GetBuffer());
+			BaseObjects.FormLayoutDefinition child = new BaseObjects.FormLayoutDefinition(this.GetType().ToString(), msIGP.ToArray());
 			def.ChildLayouts.Add(child);
 		}
 
@@ -93,7 +91,9 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 			bool platne = true;
 			foreach (var row in gvPruchody.GetSelectedRows())
 			{
-				Pruchod p = (Pruchod)gvPruchody.GetRow(row);
+				Pruchod p = gvPruchody.GetRow(row) as Pruchod;
+				if (p == null)
+					continue;
 				if (!p.Smazany)
 				{
 					platne = false;
@@ -116,7 +116,9 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 			var rows = gvPruchody.GetSelectedRows();
 			foreach (var row in rows)
 			{
-				Pruchod p = (Pruchod)gvPruchody.GetRow(row);
+				Pruchod p = gvPruchody.GetRow(row) as Pruchod;
+				if (p == null)
+					continue;
 				// Rows already deleted are skipped, so the changed flag is raised only when
 				// something new is marked.
 				if (!p.Smazany)
@@ -193,7 +195,9 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 		{
 			foreach (var row in gvPruchody.GetSelectedRows())
 			{
-				Pruchod p = (Pruchod)gvPruchody.GetRow(row);
+				Pruchod p = gvPruchody.GetRow(row) as Pruchod;
+				if (p == null)
+					continue;
 				p.Smazany = false;
 				this.dataManager.IsPruchodyChanged = true;
 			}
@@ -206,7 +210,9 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 			if (gvPruchody.GetSelectedRows().Length > 0)
 			{
 				var rowHandle = gvPruchody.GetSelectedRows()[0];
-				Pruchod p = (Pruchod)gvPruchody.GetRow(rowHandle);
+				Pruchod p = gvPruchody.GetRow(rowHandle) as Pruchod;
+				if (p == null)
+					return;
 				frmPruchodyHistorie frmPruchodHistorieEditor = new frmPruchodyHistorie(p);
 				frmPruchodHistorieEditor.DataSource = new AttendanceCommonClient().GetPruchodyHistory(p.ID, BRILAVIO.BriroVio.Client.GlobalWin.AppManager.ObjectAM.IdUser);
 
@@ -400,7 +406,8 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 				var rowHandles = gvPruchody.GetSelectedRows();
 				foreach (var rh in rowHandles)
 				{
-					obnovitPruchody.Add((BRILAVIO.BriroVio.Client.Attendance.Pruchod)gvPruchody.GetRow(rh));
+					if (gvPruchody.GetRow(rh) is Pruchod)
+						obnovitPruchody.Add((BRILAVIO.BriroVio.Client.Attendance.Pruchod)gvPruchody.GetRow(rh));
 				}
 			}
 			// For the day variant, every record of each selected day is restored, not just the
@@ -414,7 +421,9 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 				foreach (var rh in rowHandles)
 				{
 					
-					var pruchod = (BRILAVIO.BriroVio.Client.Attendance.Pruchod)gvPruchody.GetRow(rh);
+					var pruchod = gvPruchody.GetRow(rh) as BRILAVIO.BriroVio.Client.Attendance.Pruchod;
+					if (pruchod == null)
+						continue;
 					DateTime day = pruchod.Den;
 
 					// Days are collected only once, so two selected rows on the same day do not
@@ -762,7 +771,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 			// colIgnZarovnani
 			// 
 			this.colIgnZarovnani.Caption = "Ignorovat Zarovnání";
-			this.colIgnZarovnani.FieldName = "IgnorovalZarovnani";
+			this.colIgnZarovnani.FieldName = "IgnorovatZarovnani";
 			this.colIgnZarovnani.Name = "colIgnZarovnani";
 			this.colIgnZarovnani.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
 			this.colIgnZarovnani.Visible = true;
