@@ -104,10 +104,10 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             Client.Attendance.MzdovaSlozkaSettingHolder o = new Client.Attendance.MzdovaSlozkaSettingHolder();
             // Starts from the stored setting object, so a kind with no case below keeps whatever
             // was loaded last.
-            o.SettingObject = this.settingHandle.SettingObject;
+            o.SettingObject = this.settingHandle != null ? this.settingHandle.SettingObject : null;
             o.Hodnota = this.Hodnota;
             // nadřazená složka systémového součtu zůstává
-            o.DpNadrazenaSlozka = this.settingHandle.DpNadrazenaSlozka;
+            o.DpNadrazenaSlozka = this.settingHandle != null ? this.settingHandle.DpNadrazenaSlozka : null;
             // Standardni is the default for every kind; only the Souctova branch below replaces
             // it.
             o.TypSouctoveSlozky = Client.Attendance.TypSouctoveSlozky.Standardni;
