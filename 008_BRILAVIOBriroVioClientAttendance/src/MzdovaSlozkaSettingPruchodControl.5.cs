@@ -1495,7 +1495,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             // 
             // layoutControlItem16
             // 
-            this.layoutControlItem16.Control = this.timeMaxIntervaluZaSmenu;
+            this.layoutControlItem16.Control = this.timeMinIntervaluZaSmenu;
             this.layoutControlItem16.CustomizationFormText = "Min. délka intevalů za směnu";
             this.layoutControlItem16.Location = new System.Drawing.Point(0, 78);
             this.layoutControlItem16.MaxSize = new System.Drawing.Size(0, 31);
@@ -1508,7 +1508,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             // 
             // layoutControlItem17
             // 
-            this.layoutControlItem17.Control = this.timeMinIntervaluZaSmenu;
+            this.layoutControlItem17.Control = this.timeMaxIntervaluZaSmenu;
             this.layoutControlItem17.CustomizationFormText = "Max. délka intervalů za směnu";
             this.layoutControlItem17.Location = new System.Drawing.Point(0, 109);
             this.layoutControlItem17.MaxSize = new System.Drawing.Size(0, 31);
