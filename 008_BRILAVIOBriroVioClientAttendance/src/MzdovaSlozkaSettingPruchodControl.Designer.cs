@@ -265,7 +265,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 
             #region SmenaMax
 
-            if (Value.SmenaMax == null && useDefault)
+            if (Value.SmenaFond == null && Value.SmenaPrumernyFond == null && Value.SmenaMin == null && Value.SmenaMax == null && useDefault)
             {
                 this.chbEnblSmena.Checked = true;
 
@@ -312,7 +312,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 
             #region SmenaMax
 
-            if (Value.SmenaMax == null && useDefault)
+            if (Value.SmenaPul == null && Value.SmenaCela == null && useDefault)
             {
                 this.chbEnblPrepocetNaCelek.Checked = true;
 
@@ -351,7 +351,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 
             #region ZarovnaniNaDny
 
-            if (Value.SmenaMax == null && useDefault)
+            if (Value.ZarovnaniPulDen == null && Value.ZarovnaniDen == null && Value.ZarovnaniDenPul == null && Value.ZarovnaniPodil == null && Value.ZarovnaniMinDelka == null && useDefault)
             {
                 this.chbEnblZarovnaniNaDny.Checked = true;
 
@@ -409,7 +409,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 
             #region Doplocet
 
-            if (Value.DopocetDolniSmluvni == null && useDefault)
+            if (Value.DopocetDolniSmluvni == null && Value.DopocetDolniJadro == null && Value.DopocetDolniLimit == null && Value.DopocetDolniPreruseni == null && Value.DopocetDolniFond == null && Value.DopocetDolniPrumernyFond == null && Value.DopocetDolni == null && Value.DopocetDolniPevny == null && Value.DopocetDolniUrceny == null && Value.DopocetHorniSmluvni == null && Value.DopocetHorniJadro == null && Value.DopocetHorniLimit == null && Value.DopocetHorniPreruseni == null && Value.DopocetHorniFond == null && Value.DopocetHorniPrumernyFond == null && Value.DopocetHorni == null && Value.DopocetHorniPevny == null && Value.DopocetHorniUrceny == null && Value.OmezeniDleDopoctu == null && useDefault)
             {
                 this.chbEnblDopocet.Checked = true;
 
@@ -587,7 +587,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
 
             #region Plan
 
-            if (Value.PlanFond == null && useDefault)
+            if (Value.PlanFond == null && Value.PlanPrumernyFond == null && Value.PlanSmluvni == null && Value.PlanJadro == null && Value.PlanLimit == null && Value.PlanDolniCas == null && Value.PlanHorniCas == null && useDefault)
             {
                 this.chbEnblGenerovani.Checked = true;
 
