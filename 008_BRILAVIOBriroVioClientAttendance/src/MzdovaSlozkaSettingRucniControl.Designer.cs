@@ -544,7 +544,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             // 
             this.layoutControlItem17.Control = this.spinDny;
             this.layoutControlItem17.CustomizationFormText = "Dny";
-            this.layoutControlItem17.Location = new System.Drawing.Point(0, 178);
+            this.layoutControlItem17.Location = new System.Drawing.Point(0, 202);
             this.layoutControlItem17.Name = "layoutControlItem17";
             this.layoutControlItem17.Size = new System.Drawing.Size(754, 24);
             this.layoutControlItem17.Text = "Dny";
@@ -554,7 +554,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             // 
             this.layoutControlItem18.Control = this.spinPenize;
             this.layoutControlItem18.CustomizationFormText = "Peníze";
-            this.layoutControlItem18.Location = new System.Drawing.Point(0, 202);
+            this.layoutControlItem18.Location = new System.Drawing.Point(0, 178);
             this.layoutControlItem18.Name = "layoutControlItem18";
             this.layoutControlItem18.Size = new System.Drawing.Size(754, 24);
             this.layoutControlItem18.Text = "Peníze";
