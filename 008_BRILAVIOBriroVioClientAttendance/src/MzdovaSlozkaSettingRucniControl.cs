@@ -96,7 +96,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 nastavovani = true;
                 try
                 {
-                    SetValue((MzdovaSlozkaRucni)value);
+                    SetValue((MzdovaSlozkaRucni)value ?? new MzdovaSlozkaRucni());
                 }
                 finally
                 {
@@ -183,8 +183,8 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         /// <summary>
         /// The order matters. Each "use default" checkbox is ticked before its editor is filled
         /// from DefaultSetting, so the CheckedChanged handler has already run by then.
-        /// DefaultSetting must be non-null whenever useDefault is true and a field is null. The
-        /// else branches never untick a box that an earlier call ticked.
+        /// DefaultSetting must be non-null whenever useDefault is true and a field is null. Only the
+        /// carry-over else branch unticks a box that an earlier call ticked.
         /// </summary>
         private void SetValue(MzdovaSlozkaRucni Value)
         {
@@ -220,11 +220,12 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             }
             else
             {
+                chbEnblPrenos.Checked = false;
                 chckPovoliPrenos.EditValue = Value.PovolitPrenos;
                 // The duration and unit editors stay editable only for a definite Checked state.
                 // Grayed (null) and Unchecked both lock them.
-                spinPrenosTrvanlivost.EditAble = chckPovoliPrenos.CheckState == System.Windows.Forms.CheckState.Checked;
-                radioTypPrenosu.EditAble = chckPovoliPrenos.CheckState == System.Windows.Forms.CheckState.Checked;
+                spinPrenosTrvanlivost.EditAble = chckPovoliPrenos.CheckState == System.Windows.Forms.CheckState.Checked && editable;
+                radioTypPrenosu.EditAble = chckPovoliPrenos.CheckState == System.Windows.Forms.CheckState.Checked && editable;
                 spinPrenosTrvanlivost.Value = Value.PrenosTrvanlivost ?? 0;
                 if (Value.PrenosTyp == null)
                 {
@@ -254,9 +255,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 chckSchvalovat.EditValue = Value.Schvalovat;
             }
 
-            // The time, money and days branches all test Platnost rather than their own field, so
-            // whether each falls back depends on Platnost, not on Cas, Penize or Dny.
-            if (Value.Platnost == null && useDefault)
+            if (Value.Cas == null && useDefault)
             {
                 chbEnblCas.Checked = true;
                 timeCas.Enabled = false;
@@ -266,7 +265,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             {
                 timeCas.EditValue = Value.Cas;
             }
-            if ((Value.Platnost == null && useDefault))
+            if ((Value.Penize == null && useDefault))
             {
                 chbEnblPenize.Checked = true;
                 spinPenize.Enabled = false;
@@ -276,7 +275,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             {
                 spinPenize.EditValue = Value.Penize;
             }
-            if ((Value.Platnost == null && useDefault))
+            if ((Value.Dny == null && useDefault))
             {
                 chbEnblDny.Checked = true;
                 spinDny.Enabled = false;
@@ -383,7 +382,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             else if (sender == chbEnblCas)
             {
                 timeCas.Enabled = !(sender as DevExpress.XtraEditors.CheckEdit).Checked;
-                if ((sender as DevExpress.XtraEditors.CheckEdit).Checked)
+                if ((sender as DevExpress.XtraEditors.CheckEdit).Checked && DefaultSetting != null)
                 {
                     timeCas.EditValue = DefaultSetting.Cas;
                 }
@@ -391,7 +390,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             else if (sender == chbEnblDny)
             {
                 spinDny.Enabled = !(sender as DevExpress.XtraEditors.CheckEdit).Checked;
-                if ((sender as DevExpress.XtraEditors.CheckEdit).Checked)
+                if ((sender as DevExpress.XtraEditors.CheckEdit).Checked && DefaultSetting != null)
                 {
                     spinDny.EditValue = DefaultSetting.Dny;
                 }
@@ -399,7 +398,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             else if (sender == chbEnblPenize)
             {
                 spinPenize.Enabled = !(sender as DevExpress.XtraEditors.CheckEdit).Checked;
-                if ((sender as DevExpress.XtraEditors.CheckEdit).Checked)
+                if ((sender as DevExpress.XtraEditors.CheckEdit).Checked && DefaultSetting != null)
                 {
                     spinPenize.EditValue = DefaultSetting.Penize;
                 }
