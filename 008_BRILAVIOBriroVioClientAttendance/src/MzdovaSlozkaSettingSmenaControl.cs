@@ -308,6 +308,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             {
                 // An own value that is null (only possible when useDefault is false) is shown as
                 // unchecked with 0 duration.
+                chbEnblPrenos.Checked = false;
                 chckPovoliPrenos.Checked = Value.PovolitPrenos == null ? false : (bool)Value.PovolitPrenos;
                 spinPrenosTrvanlivost.EditAble = chckPovoliPrenos.Checked;
                 radioTypPrenosu.EditAble = chckPovoliPrenos.Checked;
@@ -340,7 +341,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 // Null is shown as unchecked when no default is used.
                 chckSchvalovat.Checked = Value.Schvalovat == null ? false : (bool)Value.Schvalovat;
             }
-            if (Value.Platnost == null && useDefault)
+            if (Value.Platnost == null && Value.TypySmen == null && useDefault)
             {
                 chbEnblZapocitani.Checked = true;
                 dayZpocitani.Enabled = false;
