@@ -299,7 +299,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
             else
             {
                 txtAdHocSoucet.EditValue = Value.AdHocSoucet.HasValue ? Value.AdHocSoucet.ToString() : "";
-                chckAdHocRozliseni.CheckState = CheckState.Unchecked;
+                chckAdHocRozliseni.EditValue = Value.AdHocRozliseni;
                 if ((Value.AdHocKDatu) != null)
                 {
                     if (Value.TypPocitatKeDni == TypPocitatKeDni.Podle_smlouvy)
