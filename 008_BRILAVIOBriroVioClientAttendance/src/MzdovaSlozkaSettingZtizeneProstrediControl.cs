@@ -297,6 +297,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
       }
       else
       {
+        this.chbEnblPrenos.Checked = false;
         this.chckPovoliPrenos.EditValue = Value.PovolitPrenos;
 
         this.spinPrenosTrvanlivost.EditAble = (this.chckPovoliPrenos.CheckState == CheckState.Checked);
@@ -330,6 +331,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
       }
       else
       {
+        this.chbEnblSchvalovat.Checked = false;
         this.chckSchvalovat.EditValue = Value.Schvalovat;
       }
 
@@ -342,6 +344,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
       }
       else
       {
+        this.chbEnblZapocitani.Checked = false;
         this.dayZapocitani.EditValue = Value.Platnost;
       }
 
@@ -354,6 +357,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
       }
       else
       {
+        this.chbEnblCas.Checked = false;
         this.timeCas.EditValue = Value.Cas;
       }
 
@@ -366,6 +370,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
       }
       else
       {
+        this.chbEnblPenize.Checked = false;
         this.spinPenize.EditValue = Value.Penize;
       }
 
@@ -378,6 +383,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
       }
       else
       {
+        this.chbEnblDny.Checked = false;
         this.spinDny.EditValue = Value.Dny;
       }
     }
@@ -421,6 +427,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         this.spinPrenosTrvanlivost.EditAble = value;
         this.chckPovoliPrenos.EditAble = value;
         this.chckSchvalovat.EditAble = value;
+        this.dayZapocitani.EditAble = value;
 
         this.chbEnblPrenos.Enabled = value;
         this.chbEnblSchvalovat.Enabled = value;
@@ -499,7 +506,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
       else if (sender == this.chbEnblCas)
       {
         this.timeCas.Enabled = !(sender as CheckEdit).Checked;
-        if ((sender as CheckEdit).Checked)
+        if ((sender as CheckEdit).Checked && DefaultSetting != null)
         {
           this.timeCas.EditValue = DefaultSetting.Cas;
         }
@@ -508,7 +515,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
       else if (sender == this.chbEnblDny)
       {
         this.spinDny.Enabled = !(sender as CheckEdit).Checked;
-        if ((sender as CheckEdit).Checked)
+        if ((sender as CheckEdit).Checked && DefaultSetting != null)
         {
           this.spinDny.EditValue = DefaultSetting.Dny;
         }
@@ -517,7 +524,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
       else if (sender == this.chbEnblPenize)
       {
         this.spinPenize.Enabled = !(sender as CheckEdit).Checked;
-        if ((sender as CheckEdit).Checked)
+        if ((sender as CheckEdit).Checked && DefaultSetting != null)
         {
           this.spinPenize.EditValue = DefaultSetting.Penize;
         }
