@@ -445,19 +445,19 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
         {
             // Reads the button Tag as a summary; it is compared by IdRecord to decide whether the
             // form still shows that period's summary.
-            if (sender == this.frmEditD && this.frmEditD.EditRecord.IdRecord != ((MzdovaSlozka)this.btnDen.Tag).IdRecord)
+            if (sender == this.frmEditD && (!(this.btnDen.Tag is MzdovaSlozka) || this.frmEditD.EditRecord.IdRecord != ((MzdovaSlozka)this.btnDen.Tag).IdRecord))
             {
                 frmEditD = null;
             }
-            else if (sender == this.frmEditW && this.frmEditW.EditRecord.IdRecord != ((MzdovaSlozka)this.btnTyden.Tag).IdRecord)
+            else if (sender == this.frmEditW && (!(this.btnTyden.Tag is MzdovaSlozka) || this.frmEditW.EditRecord.IdRecord != ((MzdovaSlozka)this.btnTyden.Tag).IdRecord))
             {
                 frmEditW = null;
             }
-            else if (sender == this.frmEditM && this.frmEditM.EditRecord.IdRecord != ((MzdovaSlozka)this.btnMesic.Tag).IdRecord)
+            else if (sender == this.frmEditM && (!(this.btnMesic.Tag is MzdovaSlozka) || this.frmEditM.EditRecord.IdRecord != ((MzdovaSlozka)this.btnMesic.Tag).IdRecord))
             {
                 frmEditM = null;
             }
-            else if (sender == this.frmEditY && this.frmEditY.EditRecord.IdRecord != ((MzdovaSlozka)this.btnRok.Tag).IdRecord)
+            else if (sender == this.frmEditY && (!(this.btnRok.Tag is MzdovaSlozka) || this.frmEditY.EditRecord.IdRecord != ((MzdovaSlozka)this.btnRok.Tag).IdRecord))
             {
                 frmEditY = null;
             }
