@@ -95,7 +95,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 // panely
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();
                 this.dockManager.SaveLayoutToStream(stream);
-                FormLayoutDefinition child1 = new FormLayoutDefinition("dockManager", stream.GetBuffer());
+                FormLayoutDefinition child1 = new FormLayoutDefinition("dockManager", stream.ToArray());
                 layoutDef.ChildLayouts.Add(child1);
                 // docknute doplňující agendy
                 if (this.dockZamestnanecPruchody != null)
