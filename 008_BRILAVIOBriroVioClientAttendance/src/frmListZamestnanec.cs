@@ -274,7 +274,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 MemoryStream memoryStream = new MemoryStream();
                 dockManager.SaveLayoutToStream(memoryStream);
 
-                BaseObjects.FormLayoutDefinition childLayoutDefinition = new BaseObjects.FormLayoutDefinition("dockManager", memoryStream.GetBuffer());
+                BaseObjects.FormLayoutDefinition childLayoutDefinition = new BaseObjects.FormLayoutDefinition("dockManager", memoryStream.ToArray());
 
                 layoutDefinition.ChildLayouts.Add(childLayoutDefinition);
 
