@@ -83,7 +83,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin {
 
             // vytvoří definici pro daný grid
             FormLayoutDefinition frmDef =
-               new FormLayoutDefinition(this.GetType().ToString(), streamGrid.GetBuffer());
+               new FormLayoutDefinition(this.GetType().ToString(), streamGrid.ToArray());
 
             //přidá ji do kolekce definic
             def.ChildLayouts.Add(frmDef);
@@ -120,10 +120,10 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin {
             bbiObnovitZaznam.Enabled = gvPruchody.GetSelectedRows().Length == 1;
             if (bbiObnovitZaznam.Enabled) {
                 int row = gvPruchody.GetSelectedRows()[0];
-                // Only one row is selected here. A row handle of 0 or below disables restore, so
-                // the first data row and group rows (negative handles, since the view groups by
+                // Only one row is selected here. A negative row handle disables restore, so
+                // group rows (negative handles, since the view groups by
                 // Den) can never be returned.
-                bbiObnovitZaznam.Enabled = bbiObnovitZaznam.Enabled && row > 0;                     
+                bbiObnovitZaznam.Enabled = bbiObnovitZaznam.Enabled && row >= 0;                     
             }
         }
 
