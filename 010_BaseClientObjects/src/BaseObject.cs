@@ -72,7 +72,7 @@ namespace BaseClientObjects
             // are not part of the comparison.
             FieldInfo[] fieldsArray = type.GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
 			foreach(FieldInfo field in fieldsArray)
-				if(!ExemptEquals(field.Name) && !object.Equals(field.GetValue(this), field.GetValue(obj)))
+				if(!(field.DeclaringType == typeof(BaseObject) && field.Name == "userData") && !ExemptEquals(field.Name) && !object.Equals(field.GetValue(this), field.GetValue(obj)))
 					return false;
 			return true;
 		}
