@@ -15,6 +15,7 @@ namespace BaseClientObjects
     /// Represents a sort queries item, to indicate a field name and sorting direction 
     /// to use in the selection SQL statement.
     /// </summary>
+    [Serializable]
     public class SortItem : IComparable
     {
         /// <summary>
@@ -102,7 +103,7 @@ namespace BaseClientObjects
             string leftOpen  = (AddBrackets && (FieldName.IndexOf(leftBracket) != 0)) ? leftBracket : "";
             // Likewise the right bracket is skipped when the name already ends with it; with
             // [Name] and brackets [ and ] the name is returned unchanged.
-            string rightOpen = (AddBrackets && (FieldName.IndexOf(rightBracket) != FieldName.Length - 1)) ? rightBracket : "";
+            string rightOpen = (AddBrackets && (FieldName.LastIndexOf(rightBracket) != FieldName.Length - 1)) ? rightBracket : "";
 
             // Ascending adds nothing; descending appends a space and descString, for example Name
             // DESC.
