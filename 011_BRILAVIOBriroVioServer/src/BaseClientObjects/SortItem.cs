@@ -8,6 +8,7 @@ namespace BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects
     /// <summary>
     /// Sorts the columns of an ORDER BY clause; CompareTo orders the items by SortIndex.
     /// </summary>
+    [Serializable]
     public class SortItem: IComparable
     {
         /// <summary>
@@ -89,7 +90,7 @@ namespace BRILAVIO.BriroVio.Server.BaseDbObjects.BaseClientObjects
             // not be null.
             string left = AddBrackets && FieldName.IndexOf(leftBracket) != 0 ? leftBracket : "";
             // With AddBrackets true, "[Name]" stays as it is and "Name" becomes "[Name]".
-            string right = AddBrackets && FieldName.IndexOf(rightBracket) != FieldName.Length - 1 ? rightBracket : "";
+            string right = AddBrackets && FieldName.LastIndexOf(rightBracket) != FieldName.Length - 1 ? rightBracket : "";
 
             // For a descending sort with descString "DESC" this yields "[Name] DESC"; an ascending
             // sort adds no suffix.
