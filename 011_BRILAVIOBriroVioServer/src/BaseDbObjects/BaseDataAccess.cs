@@ -364,7 +364,7 @@ namespace BRILAVIO.BriroVio.Server.BaseDbObjects
                     // apart from 0 for value types.
                     if (returnValue != DBNull.Value && returnValue != null)
                     {
-                        result = (TResult)Convert.ChangeType(returnValue, typeof(TResult));
+                        result = (TResult)Convert.ChangeType(returnValue, Nullable.GetUnderlyingType(typeof(TResult)) ?? typeof(TResult));
                     }
                 });
             return result;
