@@ -677,11 +677,11 @@ namespace BRILAVIO.BriroVio.Server.BaseService
             {
                 case MethodType.Update:
                     // Exact, case-sensitive match against PINConst. Only this value keeps the
-                    // stored PIN. A null PIN has already become String.Empty in Update and is
-                    // written here as it stands.
+                    // stored PIN. A null PIN is written as String.Empty, as in the original
+                    // parameter.
                     if (obj.PIN != PINConst)
                     {
-                        command.Parameters["@PIN"].Value = obj.PIN;
+                        command.Parameters["@PIN"].Value = obj.PIN == null ? String.Empty : obj.PIN;
                     }
                     else
                     {
