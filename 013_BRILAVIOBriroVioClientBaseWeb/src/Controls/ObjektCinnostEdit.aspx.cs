@@ -214,7 +214,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
             place.Controls.Add(new LiteralControl("</td><td> >"));
             place.Controls.Add(new LiteralControl()
             {
-                Text = this.ParentRecord.GetDescription()
+                Text = HttpUtility.HtmlEncode(this.ParentRecord.GetDescription())
             });
                place.Controls.Add(new LiteralControl("</td><td> >"));
             place.Controls.Add(new LiteralControl(caption));
@@ -371,10 +371,10 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
             // Every save creates a new activity with a fresh Guid.
             Cinnost cinnost = new Cinnost(Guid.NewGuid());
             cinnost.Typ = (CinnostTyp)tranferTypCinnosti.EditValue;
-            // A date whose editor is disabled for the type is stored as null, whatever value the
+            // A date that the chosen type does not allow is stored as null, whatever value the
             // editor holds.
-            cinnost.DatumOd = dataDatumOd.Enabled ? (DateTime?)dataDatumOd.EditValue : null;
-            cinnost.DatumDo = dateDatumDo.Enabled ? (DateTime?)dateDatumDo.EditValue : null;
+            cinnost.DatumOd = (cinnost.Typ != null && cinnost.Typ.DatumOd) ? (DateTime?)dataDatumOd.EditValue : null;
+            cinnost.DatumDo = (cinnost.Typ != null && cinnost.Typ.DatumDo) ? (DateTime?)dateDatumDo.EditValue : null;
             cinnost.Popis = (string)txtPopis.EditValue;
             cinnost.Poznamka = (string)txtPoznamka.EditValue;
            
