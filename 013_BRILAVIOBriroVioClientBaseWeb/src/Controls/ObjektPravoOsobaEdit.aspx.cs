@@ -154,10 +154,10 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
                     ImageUrl = WebResourceManager.GetIconWithRelativeUrl(ParentAgenda.ImageIndex)
                 });
             place.Controls.Add(new LiteralControl("</td><td class=\"tracer-sep\">"));
-            // Agenda caption and record description go out as raw text, with no HTML encoding.
+            // Agenda caption goes out as raw text; the record description is HTML-encoded.
             place.Controls.Add(new LiteralControl() { Text = ParentAgenda.PresentCaption });
             place.Controls.Add(new LiteralControl("</td><td> >"));
-            place.Controls.Add(new LiteralControl() { Text = ParentRecord.GetDescription() });
+            place.Controls.Add(new LiteralControl() { Text = HttpUtility.HtmlEncode(ParentRecord.GetDescription()) });
             place.Controls.Add(new LiteralControl("</td><td> >"));
             place.Controls.Add(new LiteralControl(caption));
             place.Controls.Add(new LiteralControl("</td>" +
