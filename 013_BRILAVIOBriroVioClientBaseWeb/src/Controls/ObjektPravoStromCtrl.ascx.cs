@@ -62,6 +62,7 @@ namespace BRILAVIO.BriroVio.Client.BaseWeb.Controls
         public override void DataBind()
         {
             base.DataBind();
+            treePravoPristup.DataSource = DataSource;
             treePravoPristup.DataBind();
         }
 
