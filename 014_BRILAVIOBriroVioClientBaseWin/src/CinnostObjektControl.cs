@@ -172,13 +172,12 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
             }
 
             CinnostObjekt cinnostObjekt = (CinnostObjekt)this.gdvList.GetRow(e.RowHandle);
-            // The hicon from GetHicon is wrapped but never destroyed, so each painted cell creates
-            // a new handle; the image index comes from the row's object, so an index outside
-            // SmallImages throws here.
-            Icon ico = Icon.FromHandle(((Bitmap)((DevExpress.Utils.ImageCollection)ResourceManager.ObjectRM.SmallImages).Images[cinnostObjekt.Objekt.ImageIndex]).GetHicon());
+            // The image is drawn as it is, so no icon handle is made; the image index comes from
+            // the row's object, so an index outside SmallImages throws here.
+            Image image = ((DevExpress.Utils.ImageCollection)ResourceManager.ObjectRM.SmallImages).Images[cinnostObjekt.Objekt.ImageIndex];
 
             e.Graphics.FillRectangle(e.Appearance.GetBackBrush(e.Cache), e.Bounds);
-            e.Graphics.DrawIcon(ico, e.Bounds.X, e.Bounds.Y);
+            e.Graphics.DrawImage(image, e.Bounds.X, e.Bounds.Y, image.Width, image.Height);
             // Text is shifted 19 pixels right so it starts past the 16-pixel icon drawn at the
             // cell's left edge.
             e.Graphics.DrawString(e.DisplayText, e.Appearance.Font, e.Appearance.GetForeBrush(e.Cache), new Point(e.Bounds.X + 19, e.Bounds.Y));
