@@ -117,9 +117,12 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
                 }
                 // The whole file is read into one array; the size check above keeps the length far
                 // below int.MaxValue, so the cast in Read cannot overflow.
-                Stream s = File.OpenRead(FileDialog.FileName);
-                byte[] bts = new byte[s.Length];
-                s.Read(bts, 0, (int)s.Length);
+                byte[] bts;
+                using (Stream s = File.OpenRead(FileDialog.FileName))
+                {
+                    bts = new byte[s.Length];
+                    s.Read(bts, 0, (int)s.Length);
+                }
                 // With no bound object yet, a new one is created here, so loading a file works
                 // even on an empty form.
                 if (data == null)
