@@ -1351,9 +1351,8 @@ namespace BRILAVIO.BriroVio.Client.Catering
         /// </summary>
         public string VydejnaKod
         {
-            // DpVydejna must be set before this is read, because the getter dereferences it with
-            // no null check and throws NullReferenceException on an unlinked place.
-            get { return dpVydejna.Kod; }
+            // When DpVydejna is not linked, the getter returns null.
+            get { return dpVydejna != null ? dpVydejna.Kod : null; }
         }
 
 
