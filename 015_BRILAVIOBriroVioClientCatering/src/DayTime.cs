@@ -92,11 +92,11 @@ namespace BRILAVIO.BriroVio.Client.Catering
         }
 
         /// <summary>
-        /// Ordering uses GetHashCode of both objects, not the minute total; a null argument throws.
+        /// Ordering uses the minute total of both objects; a null argument throws.
         /// </summary>
         public int CompareTo(object obj)
         {
-            return this.GetHashCode().CompareTo(obj.GetHashCode());
+            return this.PocetMinutCelkem.CompareTo(((DayTime)obj).PocetMinutCelkem);
         }
     }
 }
