@@ -163,7 +163,7 @@ namespace BRILAVIO.BriroVio.Server.CateringService
             {
                 foreach (Jidlo jidlo in detail.Jidla)
                     foreach (Jidlo jineJidlo in detail.Jidla)
-                        if (!object.ReferenceEquals(jidlo, jineJidlo) && jidlo.TypJidla.IdRecord == jineJidlo.TypJidla.IdRecord && !jineJidlo.IsDelete && !jidlo.IsDelete)
+                        if (!object.ReferenceEquals(jidlo, jineJidlo) && jidlo.TypJidla != null && jineJidlo.TypJidla != null && jidlo.TypJidla.IdRecord == jineJidlo.TypJidla.IdRecord && !jineJidlo.IsDelete && !jidlo.IsDelete)
                             result = true;
             }
             return result;
