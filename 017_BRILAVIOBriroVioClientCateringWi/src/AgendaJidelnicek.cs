@@ -164,7 +164,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             return result;
         }
 
-        Guid lastIdDruhJidla = Guid.Empty, lastIdVydejna = Guid.Empty;        
+        Guid lastIdDruhJidla = Guid.Empty, lastIdVydejna = Guid.Empty, lastIdJidelnicek = Guid.Empty;        
 
         void AgendaJidelnicek_EditValueChanging(object sender, EventArgs e)
         {                        
@@ -180,13 +180,14 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             // built for and the user has actually changed it.
             if (jidelnicek.DpDruhJidla != null && detail != null && jidelnicek.DpDruhJidla.IdRecord != detail.DruhJidla.IdRecord && jidelnicek.DpDruhJidla.Changed)
             {
-                if ((jidelnicek.DpDruhJidla!=null)&&(detail.Jidla.Count>0))
+                if ((jidelnicek.DpDruhJidla!=null)&&(jidelnicek.DPVydejna!=null)&&(detail.Jidla.Count>0))
                 {
                     // EditValueChanging can fire several times for the same selection, so the last
                     // processed pair of meal kind and serving point is remembered. Without this
                     // guard the message and the per-dish dialogs would repeat for an unchanged
                     // pair.
-                    if (lastIdDruhJidla == jidelnicek.DpDruhJidla.IdRecord && lastIdVydejna == jidelnicek.DPVydejna.IdRecord) return;
+                    if (lastIdJidelnicek == jidelnicek.IdRecord && lastIdDruhJidla == jidelnicek.DpDruhJidla.IdRecord && lastIdVydejna == jidelnicek.DPVydejna.IdRecord) return;
+                    lastIdJidelnicek = jidelnicek.IdRecord;
                     lastIdDruhJidla = jidelnicek.DpDruhJidla.IdRecord;
                     lastIdVydejna = jidelnicek.DPVydejna.IdRecord;
 
