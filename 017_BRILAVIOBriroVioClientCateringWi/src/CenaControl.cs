@@ -21,7 +21,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 				if (cena == value) return;
 
 				cena = (CenaStrukturovana)value;
-				SetValue(cena.PlnaCena);
+				if (cena != null)
+					SetValue(cena.PlnaCena);
 			}
 		}
 		
@@ -77,7 +78,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 		private void btnNastavitCenu_Click(object sender, System.EventArgs e)
 		{
 			if (cena == null)
-				cena = new CenaStrukturovana();
+				cena = new CenaStrukturovana(System.Guid.NewGuid());
 
 			// Empty text keeps the stored full price instead of overwriting it with 0.
 			if (!string.IsNullOrEmpty(txtCena.Text))
@@ -98,6 +99,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 		{
 			// Also runs when SetValue rewrites the text, so programmatic updates write back into
 			// cena and notify the host.
+			if (cena == null)
+				cena = new CenaStrukturovana(System.Guid.NewGuid());
 			cena.PlnaCena = GetValue();
 			ThrowPropertyChangedEvent();
 		}
