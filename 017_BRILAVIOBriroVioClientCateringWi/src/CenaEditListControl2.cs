@@ -438,18 +438,18 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         #region dosadDPH()
         /// <summary>
         /// When the form is entirely zero, the rate field is filled with the configured default
-        /// rate (sazbaDPH_default) before the user starts typing. Convert.ToDecimal throws on text
-        /// that is not a number.
+        /// rate (sazbaDPH_default) before the user starts typing. Text that is empty or not a
+        /// number counts as 0.
         /// </summary>
         private void dosadDPH()
         {
-            decimal SazbaDPH = Convert.ToDecimal(txtSazbaDPH.Text);
-            decimal SazbaDPH_default = Convert.ToDecimal(txtSazbaDPH.Text);
-            decimal CastkaDPH = Convert.ToDecimal(txtCastkaDPH.Text);
-            decimal ZakladDPH = Convert.ToDecimal(txtZakladDPH.Text);
-            decimal CastkaNaPotraviny = Convert.ToDecimal(txtCastkaNaPotraviny.Text);
-            decimal CastkaRezie1 = Convert.ToDecimal(txtCastkaRezie1.Text);
-            decimal CastkaRezie2 = Convert.ToDecimal(txtCastkaRezie2.Text);
+            decimal SazbaDPH; decimal.TryParse(txtSazbaDPH.Text, out SazbaDPH);
+            decimal SazbaDPH_default; decimal.TryParse(txtSazbaDPH.Text, out SazbaDPH_default);
+            decimal CastkaDPH; decimal.TryParse(txtCastkaDPH.Text, out CastkaDPH);
+            decimal ZakladDPH; decimal.TryParse(txtZakladDPH.Text, out ZakladDPH);
+            decimal CastkaNaPotraviny; decimal.TryParse(txtCastkaNaPotraviny.Text, out CastkaNaPotraviny);
+            decimal CastkaRezie1; decimal.TryParse(txtCastkaRezie1.Text, out CastkaRezie1);
+            decimal CastkaRezie2; decimal.TryParse(txtCastkaRezie2.Text, out CastkaRezie2);
 
             //pokud jsou vsechna pole nulova , nasadit defaultní sazbu
             if (SazbaDPH_default == 0 && SazbaDPH == 0 && CastkaDPH == 0 && ZakladDPH == 0 && CastkaNaPotraviny == 0 && CastkaRezie1 == 0 && CastkaRezie2 == 0)
