@@ -181,7 +181,7 @@ using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
         private void btnNastavitCenu_Click(object sender, EventArgs e)
         {
             if (this.cena == null)
-                this.cena = new CenaStrukturovana();
+                this.cena = new CenaStrukturovana(Guid.NewGuid());
             // An empty box keeps the price already stored, so the dialog opens with that value
             // instead of 0.
             if(!string.IsNullOrEmpty(txtCena.Text))
@@ -208,6 +208,8 @@ using static BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
         {
             // Every edit is written straight into the price, and later edits also raise the
             // data-change event.
+            if (this.cena == null)
+                this.cena = new CenaStrukturovana(Guid.NewGuid());
             this.cena.PlnaCena =  GetValue();
             if (!this.isNew)
                 this.ThrowDataChangeEvent();
