@@ -194,9 +194,9 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             else
                 listDoplnek = new List<BRILAVIO.BriroVio.Client.Catering.DoplnekJidla>();
             this.grdEditList.DataSource = list;
-            // If selectedDoplnek is set while selectDoplnek is still null, this throws
-            // NullReferenceException.
-            if (selectedDoplnek != null && this.selectedDoplnek.IdRecord != this.selectDoplnek.IdRecord)
+            // If selectedDoplnek is set while selectDoplnek is still null, the row is restored as
+            // well.
+            if (selectedDoplnek != null && (this.selectDoplnek == null || this.selectedDoplnek.IdRecord != this.selectDoplnek.IdRecord))
                 this.SetRow();
         }
 
@@ -352,11 +352,9 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     return;
                 }
                 SetChangedData();
-                // The item is flagged deleted before it is removed from the list. The reload that
-                // follows therefore neither shows it nor re-adds its code, but the code stays in
-                // the shared set.
+                // The item is flagged deleted and stays in the list. The reload that follows
+                // therefore hides it and frees its code in the shared set.
                 selectDoplnek.IsDelete = true;
-                listDoplnek.Remove(selectDoplnek);
                 gridLoadData();
                 RefreshData();
             }
@@ -373,8 +371,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         }
 
         /// <summary>
-        /// Only OK commits. On Cancel a pending newDoplnek stays set, so the next opening of an
-        /// existing item will also append it on OK.
+        /// Only OK commits. On Cancel a pending newDoplnek is dropped.
         /// </summary>
         private void frmDoplnek_FormClosed(object sender, FormClosedEventArgs e)
         {
@@ -402,10 +399,12 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     selectedIndex = gridView1.RowCount - 1;
 
                 // If the dialog was opened through Add with no row focused earlier, selectDoplnek
-                // is null here and this throws.
-                if (this.selectedDoplnek.IdRecord != this.selectDoplnek.IdRecord)
+                // is null here and the row is restored.
+                if (this.selectDoplnek == null || this.selectedDoplnek.IdRecord != this.selectDoplnek.IdRecord)
                     this.SetRow();
             }
+            else
+                newDoplnek = null;
         }
 
         private void SetRow()
