@@ -427,7 +427,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         {
             this.transferEdit2.Enabled = false;
             // Enum.GetName returns null for a value the enum does not define.
-            this.transferEdit2.Text = Enum.GetName( typeof( DruhPokrmuEnum ), doplnek.Pokrm.DruhPokrmu );            
+            if (doplnek.Pokrm != null)
+                this.transferEdit2.Text = Enum.GetName( typeof( DruhPokrmuEnum ), doplnek.Pokrm.DruhPokrmu );            
         }
 
         /// <summary>
