@@ -157,11 +157,11 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         /// <summary>
         /// Each list receives the whole shared DoplnkyJidla collection, with its DruhPokrmu set
         /// just before its EditValue so the kind is already in place when the list gets its data.
-        /// The overview gets the whole detail. Every call reads detail without a null check, so a
-        /// detail must be assigned before this runs.
+        /// The overview gets the whole detail. When no detail is assigned, nothing is loaded.
         /// </summary>
         void SetValue()
         {
+                if (detail == null) { return; }
                 hlavniJidloTabControl1.EditValue = detail.Jidla;
                 hlavniJidloTabControl1.RefreshData(detail.Jidla);
                 polevkyListControl.DruhPokrmu = DruhPokrmuEnum.Polevka;
