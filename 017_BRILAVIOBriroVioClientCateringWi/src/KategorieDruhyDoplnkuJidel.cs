@@ -472,12 +472,13 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         }
         /// <summary>
         /// Builds the list for saving. Original meal kinds missing from the grid are returned
-        /// marked ISDelete. Original side dishes missing from the grid are re-added to the grid as
-        /// ISDelete rows, so the rebuild below emits them for deletion.
+        /// marked ISDelete. Original side dishes missing from the grid are collected as ISDelete
+        /// rows outside the grid, so the rebuild below emits them for deletion.
         /// </summary>
         private List<DruhJidlaKategorie> GetValue()
         {
             List<DruhJidlaKategorie> druhyJidlaKategorie = new List<DruhJidlaKategorie>();
+            List<DruhTypJidlaKategorieSupport> smazaneDoplnky = new List<DruhTypJidlaKategorieSupport>();
 
             if (listDruhJidlaKategorie != null)
             {
@@ -522,9 +523,9 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                                 DruhTypJidlaKategorieSupport tmp = new DruhTypJidlaKategorieSupport(podDruh.IdRecord);
                                 tmp.IdParent = druh.IdRecord;
                                 tmp.ISDelete = true;
-                                // Adding these marker rows changes the grid, so a repeated call
-                                // finds them by IdRecord and does not add them again.
-                                this.bindingSource.Add(tmp);
+                                // These marker rows are kept in a local list and never reach the
+                                // grid.
+                                smazaneDoplnky.Add(tmp);
                             }
                         }
                     }
@@ -550,7 +551,13 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             foreach (DruhJidlaKategorie druh in druhJidlaKategorieParents)
             {
                 List<DruhDoplnkuDruhuJidlaKategorie> druhJidlaKategorieChilds = new List<DruhDoplnkuDruhuJidlaKategorie>();
-                foreach (DruhTypJidlaKategorieSupport druhChild in this.bindingSource.List)
+                List<DruhTypJidlaKategorieSupport> radky = new List<DruhTypJidlaKategorieSupport>();
+                foreach (DruhTypJidlaKategorieSupport radek in this.bindingSource.List)
+                {
+                    radky.Add(radek);
+                }
+                radky.AddRange(smazaneDoplnky);
+                foreach (DruhTypJidlaKategorieSupport druhChild in radky)
                 {
                     if (druhChild.IdParent == druh.IdRecord)
                     {
