@@ -1149,7 +1149,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         /// </summary>
         void odebrat_ItemClick(object sender, EventArgs e)
         {
-            if (level == 0)
+            if (level == 0 && selectedParent != null)
             {
                 string message = string.Format(ResourceManager.ObjectRM.GetString("Catering_KategorieDruhyTypyJidel_OdebratDruh"), selectedParent.Nazev);
                 if (XtraMessageBox.Show(message, ResourceManager.ObjectRM.GetString("ApplicationName"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
