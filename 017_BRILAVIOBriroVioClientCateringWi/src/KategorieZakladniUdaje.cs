@@ -137,10 +137,10 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             if (seznamParametru != null)
             {
                 String money = txtMinZustatek.Text;
-                // Strips every character except digits and commas, so currency symbols, spaces and
-                // group separators from the "c0" mask are removed before conversion. A dot is
-                // removed too, so "1.500 Kč" becomes "1500".
-                Regex NumberRegExpr = new Regex("[^0123456789,]*");
+                // Strips every character except digits, commas and the minus sign, so currency
+                // symbols, spaces and group separators from the "c0" mask are removed before
+                // conversion. A dot is removed too, so "1.500 Kč" becomes "1500".
+                Regex NumberRegExpr = new Regex("[^0123456789,-]*");
                 money = NumberRegExpr.Replace(money, "");
                 // Cuts off the fractional part after the first comma, e.g. "250,00" becomes "250".
                 // A comma at index 0 is left in place, so ",5" reaches Convert.ToDecimal
@@ -156,9 +156,9 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 // values.
                 seznamParametru.ZpusobPlatby = (EZpusobPlatby)Convert.ToInt32(comboZpusobPlatby.SelectedIndex);
                 seznamParametru.DruhKonta = (EDruhKonta)Convert.ToInt32(comboDruhKonta.SelectedIndex);
-                // Convert.ToDecimal throws on an empty field. The "\d*" mask on this box allows
-                // empty text, so clearing it makes GetValue throw.
-                seznamParametru.ZaokrDesMist = Convert.ToDecimal(txtZaokrouhlit.Text);
+                // The "\d*" mask on this box allows empty text, which keeps the stored value.
+                if (!String.IsNullOrEmpty(txtZaokrouhlit.Text))
+                    seznamParametru.ZaokrDesMist = Convert.ToDecimal(txtZaokrouhlit.Text);
                 seznamParametru.MinZustatekKonta = Convert.ToDecimal(money);
                 seznamParametru.ZustatekProHlaseni = Convert.ToDecimal(txtPoklesZustatku.Text);
                 // Like the combos, the radio index is cast to the enum rather than read from the
@@ -166,7 +166,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 seznamParametru.ZdrojCenyJidla = (EZpusobVypoctuCeny)Convert.ToInt32(radioZdrojCeny.SelectedIndex);
                 seznamParametru.ZdrojPrispevku = (EZdrojPrispevku)Convert.ToInt32(radioZdrojPrispevku.SelectedIndex);
                 seznamParametru.KoeficientPorce = Convert.ToDecimal(txtKoeficientPorce.Text);
-                seznamParametru.SazbaDPH = Convert.ToDecimal(txtSazbaDPH.Text);
+                if (!String.IsNullOrEmpty(txtSazbaDPH.Text))
+                    seznamParametru.SazbaDPH = Convert.ToDecimal(txtSazbaDPH.Text);
                 seznamParametru.MaxPorciJidla = Convert.ToInt32(txtMaxObjednani.Text);
                 seznamParametru.ZakazRuseniObj = checkBoxZakazRuseni.Checked;
                 seznamParametru.PovolenoAutObj = checkBoxAutomatickeObjednavani.Checked;
@@ -263,21 +264,25 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 
         /// <summary>
         /// On leave, the new number of decimal places is pushed to the tab control at once so other
-        /// tabs can use it before saving. Empty text throws here.
+        /// tabs can use it before saving. Empty text is not pushed.
         /// </summary>
         private void txtZaokrouhlit_Leave(object sender, EventArgs e)
         {
+            if (String.IsNullOrEmpty(txtZaokrouhlit.Text))
+                return;
             Control a = this.Parent.Parent.Parent;
             KategorieTabControl tabControl = (KategorieTabControl)a;
             tabControl.setZaokrouhlit(Convert.ToDecimal(txtZaokrouhlit.Text));
         }
 
         /// <summary>
-        /// Pushes the VAT rate to the tab control as soon as focus leaves the box. Non-numeric or
-        /// empty text makes Convert.ToDecimal throw.
+        /// Pushes the VAT rate to the tab control as soon as focus leaves the box. Non-numeric
+        /// text makes Convert.ToDecimal throw; empty text is not pushed.
         /// </summary>
         private void txtSazbaDPH_Leave(object sender, EventArgs e)
         {
+            if (String.IsNullOrEmpty(txtSazbaDPH.Text))
+                return;
             Control a = this.Parent.Parent.Parent;
             KategorieTabControl tabControl = (KategorieTabControl)a;
             tabControl.setSazbaDPH(Convert.ToDecimal(txtSazbaDPH.Text));
