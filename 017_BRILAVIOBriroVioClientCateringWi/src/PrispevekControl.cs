@@ -604,7 +604,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 
         /// <summary>
         /// Empty text counts as 0, so rows that zobrazeniPrispevku cleared drop out of the sums. A
-        /// dot is turned into a comma before Convert.ToDecimal parses with the current culture.
+        /// dot is turned into the current culture's decimal separator before Convert.ToDecimal
+        /// parses with the current culture.
         /// Under a culture whose decimal separator is a comma, "12.5" becomes "12,5" and reads as
         /// 12.5. Text that is not a number throws FormatException.
         /// </summary>
@@ -614,7 +615,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             {
                 return 0;
             }
-            return (System.Convert.ToDecimal(value.Replace(".", ",")));
+            return (System.Convert.ToDecimal(value.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)));
         }
 
         /// <summary>
@@ -655,7 +656,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
         /// The value is reported only in strava mode and only when druhDoplnku equals doplnek
         /// exactly, using ordinal string comparison. The amount replaces any percentage, keeping
         /// the rule that at most one of the pair is non-zero. castka is parsed as is, without the
-        /// dot-to-comma step of textNullValue.
+        /// dot replacement step of textNullValue.
         /// </summary>
         private void setPrispevekProStravnikaCastka(string castka, string doplnek)
         {
@@ -701,15 +702,15 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     break;
             }
             // When the box is cleared, the current diner subsidy is saved and the main-dish row
-            // becomes the subsidy. Both boxes are parsed directly, so empty text there throws
-            // FormatException. Re-ticking restores the last saved pair. prispevekOld is never
+            // becomes the subsidy. Both boxes are parsed with textNullValue, so empty text there
+            // counts as 0. Re-ticking restores the last saved pair. prispevekOld is never
             // reset, so every later re-tick restores the most recent saved values.
             if (!checkBoxPrispevkyZvlast.Checked)
             {
                 this.prispevekProStravnikaOld = this.prispevekProStravnika;
                 this.prispevekProStravnikaProcOld = this.prispevekProStravnikaProc;
-                this.prispevekProStravnika = System.Convert.ToDecimal(this.txtHlavniJidloCastka.Text);
-                this.prispevekProStravnikaProc = System.Convert.ToDecimal(this.txtHlavniJidloCastkaPr.Text);
+                this.prispevekProStravnika = textNullValue(this.txtHlavniJidloCastka.Text);
+                this.prispevekProStravnikaProc = textNullValue(this.txtHlavniJidloCastkaPr.Text);
                 this.prispevekOld = true;
                 this.frmParent.prispevekProStravnika(this.prispevekProStravnika, this.prispevekProStravnikaProc);
             }
@@ -737,11 +738,11 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                 this.txtHlavniJidloCastkaPr.Text = "0";
                 if (zadaniPrispevkuCeny == EZadaniPrispevkuCeny.DruhJidlaKategorie || zadaniPrispevkuCeny == EZadaniPrispevkuCeny.TypJidlaKategorie )
                 {
-                    this.prispevekProStravnika = System.Convert.ToDecimal(this.txtHlavniJidloCastka.Text);
+                    this.prispevekProStravnika = textNullValue(this.txtHlavniJidloCastka.Text);
                     this.prispevekProStravnikaProc = 0;
                     this.frmParent.prispevekProStravnika(this.prispevekProStravnika, this.prispevekProStravnikaProc);
                 }
-                this.prispevek.PrispCelkemCastka = System.Convert.ToDecimal(this.txtHlavniJidloCastka.Text);
+                this.prispevek.PrispCelkemCastka = textNullValue(this.txtHlavniJidloCastka.Text);
                 this.prispevek.PrispCelkemProc = 0;
             }
             vypocetCelkem(VypocetCeny.prispevek);
@@ -798,9 +799,9 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             if (textNullValue(this.txtPolevkaCastka.Text) != 0)
             {
                 this.txtPolevkaCastkaPr.Text = "0";
-                // The dish key passed on is the localized soup caption, the same resource as
-                // lblPolevka.
-                setPrispevekProStravnikaCastka(this.txtPolevkaCastka.Text, GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_3"));
+                // The dish key passed on is the enum name of the soup, the same form that
+                // zobrazeniPrispevku compares DruhDoplnku with.
+                setPrispevekProStravnikaCastka(this.txtPolevkaCastka.Text, DruhPokrmuEnum.Polevka.ToString());
             }
             vypocetCelkem(VypocetCeny.prispevek);
         }
@@ -810,7 +811,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             {
                 this.txtPolevkaCastka.Text = "0";
                 vypocetCelkem(VypocetCeny.prispevek);
-                setPrispevekProStravnikaProc(this.txtPolevkaCastkaPr.Text, GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_3"));
+                setPrispevekProStravnikaProc(this.txtPolevkaCastkaPr.Text, DruhPokrmuEnum.Polevka.ToString());
             }
         }
         /// <summary>
@@ -839,7 +840,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             if (textNullValue(this.txtDezertCastka.Text) != 0)
             {
                 this.txtDezertCastkaPr.Text = "0";
-                setPrispevekProStravnikaCastka(this.txtDezertCastka.Text, GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_4"));
+                setPrispevekProStravnikaCastka(this.txtDezertCastka.Text, DruhPokrmuEnum.Dezert.ToString());
             }
             vypocetCelkem(VypocetCeny.prispevek);
         }
@@ -849,7 +850,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             {
                 this.txtDezertCastka.Text = "0";
                 vypocetCelkem(VypocetCeny.prispevek);
-                setPrispevekProStravnikaProc(this.txtDezertCastkaPr.Text, GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_4"));
+                setPrispevekProStravnikaProc(this.txtDezertCastkaPr.Text, DruhPokrmuEnum.Dezert.ToString());
             }
         }
         private void txtDezertCastkaFKSP_Leave(object sender, EventArgs e)
@@ -887,7 +888,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                             break;
                     }
                 }
-                setPrispevekProStravnikaCastka(this.txtSalatCastka.Text, GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_5"));
+                setPrispevekProStravnikaCastka(this.txtSalatCastka.Text, DruhPokrmuEnum.Salat.ToString());
             }
             vypocetCelkem(VypocetCeny.prispevek);
         }
@@ -908,7 +909,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     }
                 }
                 vypocetCelkem(VypocetCeny.prispevek);
-                setPrispevekProStravnikaProc(this.txtSalatCastkaPr.Text, GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_5"));
+                setPrispevekProStravnikaProc(this.txtSalatCastkaPr.Text, DruhPokrmuEnum.Salat.ToString());
             }
         }
         private void txtSalatCastkaFKSP_Leave(object sender, EventArgs e)
@@ -933,7 +934,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             if (textNullValue(this.txtNapojCastka.Text) != 0)
             {
                 this.txtNapojCastkaPr.Text = "0";
-                setPrispevekProStravnikaCastka(this.txtNapojCastka.Text, GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_6"));
+                setPrispevekProStravnikaCastka(this.txtNapojCastka.Text, DruhPokrmuEnum.Napoj.ToString());
             }
             vypocetCelkem(VypocetCeny.prispevek);
         }
@@ -943,7 +944,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             {
                 this.txtNapojCastka.Text = "0";
                 vypocetCelkem(VypocetCeny.prispevek);
-                setPrispevekProStravnikaProc(this.txtNapojCastkaPr.Text, GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_6"));
+                setPrispevekProStravnikaProc(this.txtNapojCastkaPr.Text, DruhPokrmuEnum.Napoj.ToString());
             }
         }
         private void txtNapojCastkaFKSP_Leave(object sender, EventArgs e)
@@ -968,7 +969,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             if (textNullValue(this.txtOstatniCastka.Text) != 0)
             {
                 this.txtOstatniCastkaPr.Text = "0";
-                setPrispevekProStravnikaCastka(this.txtOstatniCastka.Text, GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_7"));
+                setPrispevekProStravnikaCastka(this.txtOstatniCastka.Text, DruhPokrmuEnum.Ostatni.ToString());
             }
             vypocetCelkem(VypocetCeny.prispevek);
         }
@@ -978,7 +979,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             {
                 this.txtOstatniCastka.Text = "0";
                 vypocetCelkem(VypocetCeny.prispevek);
-                setPrispevekProStravnikaProc(this.txtOstatniCastkaPr.Text, GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_7"));
+                setPrispevekProStravnikaProc(this.txtOstatniCastkaPr.Text, DruhPokrmuEnum.Ostatni.ToString());
             }
         }
         private void txtOstatniCastkaFKSP_Leave(object sender, EventArgs e)
@@ -1003,7 +1004,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             if (textNullValue(this.txtPridavekCastka.Text) != 0)
             {
                 this.txtPridavekCastkaPr.Text = "0";
-                setPrispevekProStravnikaCastka(this.txtPridavekCastka.Text, GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_8"));
+                setPrispevekProStravnikaCastka(this.txtPridavekCastka.Text, DruhPokrmuEnum.Pridavek.ToString());
             }
             vypocetCelkem(VypocetCeny.prispevek);
         }
@@ -1013,7 +1014,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             {
                 this.txtPridavekCastka.Text = "0";
                 vypocetCelkem(VypocetCeny.prispevek);
-                setPrispevekProStravnikaProc(this.txtPridavekCastkaPr.Text, GlobalWin.ResourceManager.ObjectRM.GetString("Catering_DruhPokrmu_8"));
+                setPrispevekProStravnikaProc(this.txtPridavekCastkaPr.Text, DruhPokrmuEnum.Pridavek.ToString());
             }
         }
         private void txtPridavekCastkaFKSP_Leave(object sender, EventArgs e)
