@@ -176,6 +176,11 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 		{
 			bool bInvalidate = false;
 
+			if (this.DataSource == null)
+			{
+				this.DataSource = new List<TypJidla>();
+			}
+
 			foreach (ListRecord record in e.Records)
 			{
 				// Records whose IdRecord is already listed are skipped, including ones added
