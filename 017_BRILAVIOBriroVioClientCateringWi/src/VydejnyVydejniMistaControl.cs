@@ -76,7 +76,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 		{
 			get
 			{
-				// This is null until OnDataChange has assigned a list, because a new BindingSource
+				// This is null until a list has been assigned, because a new BindingSource
 				// starts without a data source.
 				return (List<VydejniMisto>)this.BindingSource.DataSource;
 			}
@@ -167,6 +167,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 		void ListForm_OnRecordTransfer(object sender, RecordTransferEventArgs e)
 		{
 			bool bInvalidate = false;
+
+			if (this.DataSource == null) this.DataSource = new List<VydejniMisto>();
 
 			foreach (ListRecord record in e.Records)
 			{
