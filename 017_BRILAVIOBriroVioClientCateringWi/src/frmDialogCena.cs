@@ -115,6 +115,15 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             this.Close();
         }
 
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            if (!e.Cancel && this.DialogResult != DialogResult.OK)
+            {
+                this.SetCena(this.oldCena);
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
