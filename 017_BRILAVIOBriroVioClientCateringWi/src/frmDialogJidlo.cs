@@ -246,7 +246,9 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     ExecRecordResponse resp = new ExecRecordResponse(ExecRecordResult.Undefined);
                     cli.ExecRecord(req, out resp);
 
-                    ((Jidlo)jidelnicekPokrmControl1.EditValue).Pokrm = saveP;
+                    // The new dish is linked only once it has been stored.
+                    if (resp.ExecResult == ExecRecordResult.OK)
+                        ((Jidlo)jidelnicekPokrmControl1.EditValue).Pokrm = saveP;
                 }
             }
             return vysledek;
