@@ -241,8 +241,8 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
             }
             else
             {
-                // With no id from the client, the id is an empty Guid. It then differs from every
-                // edited record's id, so the check further below can never exempt the edited set.
+                // With no id from the client, the id starts as an empty Guid and is replaced by the
+                // id of the set picked from the local list below.
                 Guid IDAktRecord = Guid.Empty;
                 idAktualniParametru = IDAktRecord.ToString();
                 datAktualniParametru = new DateTime(1, 1, 1);
@@ -254,6 +254,7 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
                     if ((prmKat.ISDelete == false) && (prmKat.PlatnostOd <= dnes) && (prmKat.PlatnostOd > datAktualniParametru))
                     {
                         datAktualniParametru = prmKat.PlatnostOd;
+                        idAktualniParametru = prmKat.IdRecord.ToString();
                     }
                 }
 
