@@ -41,6 +41,12 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLiky.BRILAVIO
                         this.serialPort = null;
                         throw new TerminalNetworkException("Seriový port " + port + " nelze otevřít", ex);
                     }
+                    catch (UnauthorizedAccessException ex)
+                    {
+                        // Cleared so the next call tries to open the port again.
+                        this.serialPort = null;
+                        throw new TerminalNetworkException("Seriový port " + port + " nelze otevřít", ex);
+                    }
                 }
                 int dataLength = data == null ? 0 : data.Length;
                 byte[] dataToWrite = new byte[dataLength + 8];
