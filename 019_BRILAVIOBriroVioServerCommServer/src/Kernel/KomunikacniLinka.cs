@@ -314,7 +314,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel
             {
                 foreach (AdresovyBod ab in adresoveBody.Values)
                 {
-                    if (ab.Info.Parametry_HWAdresa.Value < adresovyBod.Info.Parametry_HWAdresa.Value)
+                    if (ab.Info.Parametry_HWAdresa < adresovyBod.Info.Parametry_HWAdresa)
                         return false;
                 }
             }
