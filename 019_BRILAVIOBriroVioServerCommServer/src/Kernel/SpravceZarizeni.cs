@@ -89,9 +89,9 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel
 
         public void Dispose()
         {
-            // This locks the table itself, while Synchronize locks SyncRoot, so the two calls are
-            // not serialized against each other by these locks.
-            lock (linky)
+            // This locks SyncRoot, as Synchronize does, so the two calls are serialized against
+            // each other by these locks.
+            lock (linky.SyncRoot)
                 foreach (KomunikacniLinka linka in linky.Values)
                     linka.Dispose();
         }
@@ -103,8 +103,9 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel
         internal System.Collections.Generic.List<AdresovyBod> NajdiAdresovyBod(params Guid[] adresovyBodId)
         {
             var res = new System.Collections.Generic.List<AdresovyBod>();
-            foreach (KomunikacniLinka linka in linky.Values)
-                res.AddRange(linka.NajdiAdresovyBod(adresovyBodId));
+            lock (linky.SyncRoot)
+                foreach (KomunikacniLinka linka in linky.Values)
+                    res.AddRange(linka.NajdiAdresovyBod(adresovyBodId));
             return res;
         }
         #endregion //METODY
