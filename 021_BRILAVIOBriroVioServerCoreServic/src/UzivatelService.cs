@@ -738,10 +738,11 @@ namespace BRILAVIO.BriroVio.Server.CoreService
 
             UFMatcher matcher = new UFMatcher();
 
+            byte[][] _testTemplates = otiskyPrikladu.Keys.ToArray();
             int[] _testTemplateSize = new int[otiskyPrikladu.Count];
             for (int i = 0; i < otiskyPrikladu.Count; i++)
             {
-                _testTemplateSize[i] = template.Length;
+                _testTemplateSize[i] = _testTemplates[i].Length;
             }
 
             int outIndex = -1;
