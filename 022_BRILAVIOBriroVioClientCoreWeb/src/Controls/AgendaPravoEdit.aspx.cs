@@ -177,7 +177,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWeb.Controls
 
             // parent record
             place.Controls.Add(new LiteralControl("</td><td>"));
-            place.Controls.Add(new LiteralControl() { Text = ParentRecord.GetDescription() });
+            place.Controls.Add(new LiteralControl() { Text = HttpUtility.HtmlEncode(ParentRecord.GetDescription()) });
 
             //this part
             place.Controls.Add(new LiteralControl("</td><td> >"));
