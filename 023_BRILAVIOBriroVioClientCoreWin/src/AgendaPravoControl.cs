@@ -720,15 +720,16 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
         {
           // The editor holds four items, values 0 to 3; item 2 or 3 is removed so only the state
           // matching the inherited value stays offered. Inherited true drops item 2, inherited
-          // false drops item 3. OptionInherit, VisibleInherit and EditableInherit must have a
-          // value here, otherwise .Value throws.
-          editor.Properties.Items.RemoveAt(row.OptionInherit.Value ? 2 : 3);
+          // false drops item 3. When the inherited value is not set, all four items stay
+          // offered.
+          if (row.OptionInherit.HasValue)
+            editor.Properties.Items.RemoveAt(row.OptionInherit.Value ? 2 : 3);
         }
-        if (gdv.FocusedColumn == colPsVisible)
+        if (gdv.FocusedColumn == colPsVisible && row.VisibleInherit.HasValue)
         {
           editor.Properties.Items.RemoveAt(row.VisibleInherit.Value ? 2 : 3);
         }
-        if (gdv.FocusedColumn == colPsEditable)
+        if (gdv.FocusedColumn == colPsEditable && row.EditableInherit.HasValue)
         {
           editor.Properties.Items.RemoveAt(row.EditableInherit.Value ? 2 : 3);
         }
@@ -932,12 +933,12 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
 
       stream = new MemoryStream();
       gdvPA.SaveLayoutToStream(stream);
-      // GetBuffer returns the whole internal buffer, which can be longer than the written layout.
-      childLayout.Add(new FormLayoutDefinition(gdvPA.Name, stream.GetBuffer()));
+      // ToArray returns only the bytes of the written layout.
+      childLayout.Add(new FormLayoutDefinition(gdvPA.Name, stream.ToArray()));
 
       stream = new MemoryStream();
       gdvPS.SaveLayoutToStream(stream);
-      childLayout.Add(new FormLayoutDefinition(gdvPS.Name, stream.GetBuffer()));
+      childLayout.Add(new FormLayoutDefinition(gdvPS.Name, stream.ToArray()));
 
       return new FormLayoutDefinition(Name, null, childLayout);
     }
