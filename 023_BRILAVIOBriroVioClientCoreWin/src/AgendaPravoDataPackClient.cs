@@ -113,9 +113,10 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
         /// </summary>
         public override bool ValidateData()
         {
-            // DataPack and ParentRecord are read here before the null checks that follow.
+            // DataPack and ParentRecord are checked for null before the parent id is read.
+            if (DataPack == null || DataPack.ParentRecord == null || DataPack.Data == null) { return true; }
             Guid idParent = DataPack.ParentRecord.IdRecord;
-            if (AppManager.ObjectAM.IdUser != idParent || DataPack == null || DataPack.Data == null) { return true; }
+            if (AppManager.ObjectAM.IdUser != idParent) { return true; }
 
             List<AgendaPravoItem> list = (DataPack.Data as List<AgendaPravoItem>).Where(item => item.IdAgenda == (int)KodAgenda.Uzivatele &&
                                                                                                 item.IdPravoTyp == (int)Global.OptionTypeAgenda.Editovat).ToList();
