@@ -287,9 +287,9 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
             MemoryStream ms = null;
             ms = new MemoryStream();
             trlAgendaPrvek.SaveLayoutToStream(ms);
-            // GetBuffer returns the whole internal buffer, which can be longer than the written
-            // layout, so the stored bytes may end with unused padding.
-            Client::BaseObjects.FormLayoutDefinition result = new Client::BaseObjects.FormLayoutDefinition(trlAgendaPrvek.Name, ms.GetBuffer());
+            // ToArray copies only the written layout bytes, without the unused space of the
+            // internal buffer.
+            Client::BaseObjects.FormLayoutDefinition result = new Client::BaseObjects.FormLayoutDefinition(trlAgendaPrvek.Name, ms.ToArray());
             return result;
         }
 
