@@ -91,7 +91,10 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
 
             if (!((DataPack.ParentRecord is Core.GlobalniKonfigurace) || DataPack.ParentRecord is Core.Uzivatel)) { return; }
 
-            ((KonfiguraceControl)EmbeddedControl).Agenda = DataPack.ParentRecord is Core.GlobalniKonfigurace ? KodAgenda.GlobalniKonfigurace : KodAgenda.Uzivatele;
+            KonfiguraceControl control = EmbeddedControl as KonfiguraceControl;
+            if (control == null) { return; }
+
+            control.Agenda = DataPack.ParentRecord is Core.GlobalniKonfigurace ? KodAgenda.GlobalniKonfigurace : KodAgenda.Uzivatele;
         }
     }
 }
