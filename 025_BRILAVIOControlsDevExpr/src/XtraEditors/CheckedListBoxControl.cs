@@ -59,7 +59,7 @@ namespace BRILAVIO.Controls.DevExpr.XtraEditors
                     foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in base.Items)
                     {
                         // Only the character "1" checks an item. Any other character unchecks it.
-                        item.CheckState = (this.editValue.Substring(base.Items.IndexOf(item), 1) == "1") ? CheckState.Checked : CheckState.Unchecked;
+                        item.CheckState = (value.Substring(base.Items.IndexOf(item), 1) == "1") ? CheckState.Checked : CheckState.Unchecked;
                     }
                 }
             }
