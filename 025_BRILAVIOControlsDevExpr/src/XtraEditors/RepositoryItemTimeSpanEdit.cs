@@ -191,8 +191,8 @@ namespace BRILAVIO.Controls.DevExpr.XtraEditors {
     #endregion
 
     /// <summary>
-    /// Only the base settings are copied. TimeSpanFormat, IsRequired and CommaEditMask keep this
-    /// item's own values.
+    /// The base settings are copied, then TimeSpanFormat, IsRequired and CommaEditMask from the
+    /// source item.
     /// </summary>
     public override void Assign(RepositoryItem item) {
       BeginUpdate();
@@ -200,6 +200,9 @@ namespace BRILAVIO.Controls.DevExpr.XtraEditors {
         base.Assign(item);
         RepositoryItemTimeSpanEdit source = item as RepositoryItemTimeSpanEdit;
         if (source == null) return;
+        this.CommaEditMask = source.CommaEditMask;
+        this.IsRequired = source.IsRequired;
+        this.TimeSpanFormat = source.TimeSpanFormat;
       }
       finally {
         EndUpdate();
