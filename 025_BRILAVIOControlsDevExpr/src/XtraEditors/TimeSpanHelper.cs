@@ -94,6 +94,8 @@ namespace BRILAVIO.Controls.DevExpr.XtraEditors
           }catch{
             return new TimeSpan(0);
           }
+          if (iTemp<0)
+            retTimeSpan = retTimeSpan.Negate();
           retTimeSpan = new TimeSpan(iTemp, retTimeSpan.Minutes, retTimeSpan.Seconds);
         }
         catch
