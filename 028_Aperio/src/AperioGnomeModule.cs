@@ -354,6 +354,14 @@ namespace Aperio
                         }
                         interDisconnect();
                     }
+                    catch (ObjectDisposedException)
+                    {
+                        // The send thread dropped the link mid-read; it reconnects on its next pass.
+                    }
+                    catch (NullReferenceException)
+                    {
+                        // The send thread cleared the stream mid-read; it reconnects on its next pass.
+                    }
                 }
             }
             catch (ThreadAbortException)
@@ -531,7 +539,14 @@ namespace Aperio
         private byte[] readCommand(out byte hwAddress)
         {
             //cekat na stx
-            while (stream.ReadByte() != STX) ;
+            int first;
+            while ((first = stream.ReadByte()) != STX)
+            {
+                if (first == -1)
+                {
+                    throw new IOException("Spojení bylo uzavřeno protistranou.");
+                }
+            }
 
             //Nacist sender address
             byte senderAddress = readUnescaped();
