@@ -126,7 +126,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
             }
             else
             {
-                return prvekItem.GetAgendaObject().PresentCaption;
+                Agenda agenda = prvekItem.GetAgendaObject();
+                return agenda == null ? null : agenda.PresentCaption;
             }
             if (prvekItem.UserColumnDefinition != null)
             {
@@ -143,7 +144,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
         {
             // For a column this gives "registry caption - column caption". Otherwise it is the
             // registry caption alone.
-            string toolTip = prvekItem.GetAgendaObject().PresentCaption;
+            Agenda agenda = prvekItem.GetAgendaObject();
+            string toolTip = agenda == null ? null : agenda.PresentCaption;
             if (prvekItem.IsColumn)
             {
                 toolTip += " - " + WebResourceManager.GetString(prvekItem.GetCaptionColumn());
