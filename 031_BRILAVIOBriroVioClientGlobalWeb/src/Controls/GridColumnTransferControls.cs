@@ -58,7 +58,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb.Controls
                 // Backslashes are escaped before quotes. Otherwise the backslash added in front of
                 // a quote would be doubled again. Example: O'Neil becomes O\'Neil. A null caption
                 // becomes an empty string.
-                string caption = (record.Caption ?? "").Replace("\\", "\\\\").Replace("'", "\\'");
+                // Percent signs and line breaks become escape sequences so the URL decoding of the
+                // link leaves the string literal intact.
+                string caption = (record.Caption ?? "").Replace("\\", "\\\\").Replace("'", "\\'")
+                    .Replace("%", "\\x25").Replace("\r", "\\r").Replace("\n", "\\n");
                 // idTransfer is used both as the function-name suffix and as the first argument.
                 // For "X" the link is window.opener.TransferX('X',...).
                 hpEdit.NavigateUrl = string.Format("javascript:window.opener.Transfer{0}('{0}','{1}','{2}');", this.idTransfer, record.IdRecord.ToString(), caption);
