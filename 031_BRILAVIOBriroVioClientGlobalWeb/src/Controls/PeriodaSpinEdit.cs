@@ -60,10 +60,23 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb.Controls
             {
                 ClientInstanceName = this.ID;
             }
-            // The units button is appended on every prerender. Its index is taken as the last one,
-            // and only that button posts back to the server.
-            this.Buttons.Add(new DevExpress.Web.ASPxEditors.EditButton(WebResourceManager.GetString("Access_PeriodaEditor_UnitsButtonCaption")));
-            int ind = this.Buttons.Count - 1;
+            // The units button is appended once; a button restored from view state is reused.
+            // Only that button posts back to the server.
+            string caption = WebResourceManager.GetString("Access_PeriodaEditor_UnitsButtonCaption");
+            int ind = -1;
+            for (int i = 0; i < this.Buttons.Count; i++)
+            {
+                if (this.Buttons[i].Text == caption)
+                {
+                    ind = i;
+                    break;
+                }
+            }
+            if (ind < 0)
+            {
+                this.Buttons.Add(new DevExpress.Web.ASPxEditors.EditButton(caption));
+                ind = this.Buttons.Count - 1;
+            }
             this.Buttons[ind].Position = ButtonsPosition.Left;
             this.ClientSideEvents.ButtonClick = "function(s,e){";
             this.ClientSideEvents.ButtonClick += string.Format("e.processOnServer = e.buttonIndex == {0};", ind, ClientInstanceName);
