@@ -223,7 +223,13 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb.Controls
             // applied.
             popupCtrl.ApplyStyleSheetSkin(Page);
             popupCtrl.RenderControl(writer);
-            base.Render(writer);
+            foreach (Control child in Controls)
+            {
+                if (child != popupCtrl)
+                {
+                    child.RenderControl(writer);
+                }
+            }
         }
 
         #region IControl Members
