@@ -128,7 +128,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb.Controls
         /// </summary>
         public virtual void Localize()
         {
-            ComponentResourceManager resources = new ComponentResourceManager();
+            ComponentResourceManager resources = new ComponentResourceManager(this.Type);
             LocalizeControls(resources, this.Controls);
         }
 
