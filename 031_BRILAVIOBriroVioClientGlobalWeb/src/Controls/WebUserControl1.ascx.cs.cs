@@ -99,9 +99,9 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb.Controls
 
         void FillControls()
         {
-            // With no definition, the defaults are written on every load, including postbacks. The
-            // view index is also reset to the text view here.
-            if (Definice == null)
+            // With no definition, the defaults are written on the first GET only. The view index
+            // is also set to the text view here.
+            if (Definice == null && Page.IsPostBack == false && Page.IsCallback == false)
             {
                 mltView.ActiveViewIndex = IDXV_TEXT;
                 int idx = cmbTypEditoru.Items.IndexOfValue("Text");
@@ -508,9 +508,9 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb.Controls
             Definice.ComboMask = txtListMask.Text;
             Definice.ComboTextEditor = chckListOtherValue.Checked;
             Definice.ComboItemsSelect = txtListSQL.Text;
-            // This path always records a user-defined column. The text in txtExterni is never
-            // copied into the definition here.
-            Definice.Externi = false;
+            // The external query text and the external mode are copied from the control.
+            Definice.ExterniSelect = txtExterni.Text;
+            Definice.Externi = IsExterni;
 
             return Definice;
         }
