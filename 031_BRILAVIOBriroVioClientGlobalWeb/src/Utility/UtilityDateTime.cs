@@ -35,6 +35,9 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb.Utility
                 // Gauss's exception: a computed 26 April is replaced by 19 April.
                 if ((d - 31) >= 26)
                     d = 19;
+                // A computed 25 April with y = 28 and a > 10 is replaced by 18 April.
+                else if ((d - 31) == 25 && y == 28 && a > 10)
+                    d = 18;
                 else
                     d -= 31;
 
