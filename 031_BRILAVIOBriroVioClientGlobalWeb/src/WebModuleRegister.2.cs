@@ -124,10 +124,14 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
                     }
                     catch { continue; }
 
-                    // GetTypes is outside the per-type try, so a library whose types cannot all be
-                    // loaded throws out of the constructor.
-                    foreach (Type tp in tempAssembly.GetTypes())
+                    // A library whose types cannot all be loaded still yields the types that did
+                    // load.
+                    Type[] types;
+                    try { types = tempAssembly.GetTypes(); }
+                    catch (ReflectionTypeLoadException rtle) { types = rtle.Types; }
+                    foreach (Type tp in types)
                     {
+                        if (tp == null) continue;
                         try
                         {
                             //Agenda
@@ -172,10 +176,9 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb
                         catch (Exception ex)
                         {
                             WebMessageBox.Show(WebResourceManager.GetString("Echo_Error_BaseError") + "\n\n" + ex.Message + "\n\n" + tp.FullName);
-                            // Any failure in one type ends the whole constructor, so every type
-                            // and library after it stays unregistered while the registry itself is
-                            // still kept as the singleton.
-                            return;
+                            // A failure in one type is reported and the scan moves on to the next
+                            // type.
+                            continue;
                         }
                     }
                 }
