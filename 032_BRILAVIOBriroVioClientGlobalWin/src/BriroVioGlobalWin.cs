@@ -359,9 +359,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
 		{
 			MemoryStream stream = new MemoryStream();
 			this.SaveLayoutToStream( stream );
-			// GetBuffer returns the whole internal buffer, which can be longer than the bytes
-			// written, so the saved array may end with unused zero bytes.
-			byte[] layout = stream.GetBuffer();
+			// ToArray returns only the bytes written, without the unused part of the buffer.
+			byte[] layout = stream.ToArray();
 			return new FormLayoutDefinition( this.Name, layout );
 		}
 
@@ -466,7 +465,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
 			get { return (BRILAVIO.Controls.DevExpr.Interface.IEditAble)base.Control; }
 			// Only the UserControl of the given editor is placed in the layout; the getter casts
 			// it back, so the hosted control must implement IEditAble.
-			set { base.Control = value.UserControl; }
+			set { base.Control = value.UserControl; this.SetEditAble(); }
 		}
 		public bool EditAbleSystem
 		{
@@ -539,7 +538,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
 			this.prvek = prvek;
 
 			// When the item is built, no control is attached yet and this call does nothing; the
-			// flags take effect on the next SetEditAble call made after Control is set.
+			// flags are applied when Control is set.
 			this.SetEditAble();
 		}
 
