@@ -179,13 +179,19 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
                 case 4:
                     NavigatorItemRemove(hotTrackNode);
                     break;
-                // Moves the node into the place of the previous visible node. The menu item is
-                // disabled when no such node exists.
+                // Moves the node into the place of its previous or next sibling. The menu item is
+                // disabled when no visible node exists in that direction.
                 case 5:
-                    popupMenuTree.SetNodeIndex(hotTrackNode, popupMenuTree.GetNodeIndex(popupMenuTree.GetVisibleNodePrev(hotTrackNode)));
+                    if (hotTrackNode.PrevNode != null)
+                    {
+                        popupMenuTree.SetNodeIndex(hotTrackNode, popupMenuTree.GetNodeIndex(hotTrackNode.PrevNode));
+                    }
                     break;
                 case 6:
-                    popupMenuTree.SetNodeIndex(hotTrackNode, popupMenuTree.GetNodeIndex(popupMenuTree.GetVisibleNodeNext(hotTrackNode)));
+                    if (hotTrackNode.NextNode != null)
+                    {
+                        popupMenuTree.SetNodeIndex(hotTrackNode, popupMenuTree.GetNodeIndex(hotTrackNode.NextNode));
+                    }
                     break;
             }
         }
@@ -286,11 +292,11 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
                 PopupMenu.ItemLinks[5].Item.Caption = ResourceManager.ObjectRM.GetString("NavigatorMenuItem_MoveUp");                        // Přesunout nahoru v seznamu
                 PopupMenu.ItemLinks[6].Item.Caption = ResourceManager.ObjectRM.GetString("NavigatorMenuItem_MoveDown");                      // Přesunout dolu v seznamu
 
+                // The right-clicked node becomes hotTrackNode, because PopupMenuItem_ItemClick
+                // acts on hotTrackNode, not on the focused node.
+                hotTrackNode = hitInfo.Node;
                 if (hitInfo.Node != null)
                 {
-                    // The right-clicked node becomes hotTrackNode, because PopupMenuItem_ItemClick
-                    // acts on hotTrackNode, not on the focused node.
-                    hotTrackNode = hitInfo.Node;
                     hitInfo.Node.TreeList.FocusedNode = hitInfo.Node;
                 }
 
