@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Resources;
 using BRILAVIO.BriroVio.Client.BaseObjects;
 using BRILAVIO.BriroVio.Client.Global;
@@ -140,11 +141,14 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
 			// Setting node values and expansion can move the focus, so it is taken here and set
 			// back after the pass.
 			TreeListNode focusedNode = this.FocusedNode;
-			// The counter moves forward inside the indexer call, so each root node is visited
-			// exactly once, in order.
-			for (int ii = 0; ii < this.Nodes.Count;)
+			// The root nodes are taken into a list first, so each one is visited exactly once even
+			// when their order changes during the pass.
+			List<TreeListNode> rootNodes = new List<TreeListNode>();
+			foreach (TreeListNode rootNode in this.Nodes)
+				rootNodes.Add(rootNode);
+			foreach (TreeListNode rootNode in rootNodes)
 			{
-				this.PropertiesFromItemToNode(this.Nodes[ii++]);
+				this.PropertiesFromItemToNode(rootNode);
 			}
 			this.FocusedNode = focusedNode; // po syncu odpovídající node nastavím jako current
 		}
@@ -169,9 +173,12 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
 			if (this.CustomItems)
 				this.SetNodeIndex(node, item.Index);
 
-			for (int ii = 0; ii < node.Nodes.Count;)
+			List<TreeListNode> childNodes = new List<TreeListNode>();
+			foreach (TreeListNode childNode in node.Nodes)
+				childNodes.Add(childNode);
+			foreach (TreeListNode childNode in childNodes)
 			{
-				this.PropertiesFromItemToNode(node.Nodes[ii++]);
+				this.PropertiesFromItemToNode(childNode);
 			}
 		}
 
