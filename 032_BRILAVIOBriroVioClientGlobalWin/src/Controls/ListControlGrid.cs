@@ -43,8 +43,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
         {
             InitializeComponent();
             
-            // This subscribes to an application-wide event and is never unsubscribed here, so the
-            // AppManager keeps this control reachable for as long as the subscription stays.
+            // This subscribes to an application-wide event. Dispose removes the subscription, so the
+            // AppManager keeps this control reachable only until the control is disposed.
             AppManager.ObjectAM.LanguageChanged += new EventHandler(AppManager_LanguageChanged);
 
             this.View = new GridView();
@@ -392,13 +392,15 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
 
         public List<ListRecord> GetSelectedRecords()
         {
-            // GetSelectedRows can include group row handles when grouping is on. Those pass
-            // through GetRecord as they are.
+            // GetSelectedRows can include group row handles when grouping is on. Those give no
+            // record and are skipped.
             int[] rowHandles = this.View.GetSelectedRows();
             List<ListRecord> selected = new List<ListRecord>();
             foreach (int handle in rowHandles)
             {
-                selected.Add(this.GetRecord(handle));
+                ListRecord record = this.GetRecord(handle);
+                if (record != null)
+                    selected.Add(record);
             }
             return selected;
         }
@@ -411,7 +413,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
         {
             for (int i = 0; i < this.View.RowCount; i++)
             {
-                if (this.GetRecord(i).IdRecord == idRecord)
+                ListRecord record = this.GetRecord(i);
+                if (record != null && record.IdRecord == idRecord)
                     return i;
             }
             return -1;
@@ -504,9 +507,9 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
             System.IO.MemoryStream streamMem = new System.IO.MemoryStream();
             this.View.SaveLayoutToStream(streamMem);
 
-            // GetBuffer returns the whole internal buffer, which may be longer than the written
-            // length and padded with zeros. ToArray would return only the written bytes.
-            byte[] bytes = streamMem.GetBuffer();
+            // ToArray returns only the written bytes, without the unused part of the internal
+            // buffer.
+            byte[] bytes = streamMem.ToArray();
 
             return new FormLayoutDefinition(this.Name, bytes, null);
         }
@@ -716,6 +719,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                AppManager.ObjectAM.LanguageChanged -= new EventHandler(AppManager_LanguageChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
