@@ -681,9 +681,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
         {
             var layoutStream = new System.IO.MemoryStream();
             this.SaveLayoutToStream(layoutStream);
-            // GetBuffer returns the whole internal buffer, which can be longer than the data
-            // written. Any bytes past the stream length are stored too.
-            byte[] value = layoutStream.GetBuffer();
+            // ToArray copies only the bytes written, up to the stream length.
+            byte[] value = layoutStream.ToArray();
             return new FormLayoutDefinition(this.Name, value,null);
         }
         #endregion public FormLayoutDefinition GetLayout()
@@ -906,13 +905,13 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
         /// <summary>
         /// A handle is the node's position in that pre-order walk: 0 is the first root, and for
         /// A(B, C), D the node D has handle 3. Returns null for a negative handle or one past the
-        /// end. Nodes[0] throws when the tree has no nodes.
+        /// end. Returns null when the tree has no nodes.
         /// </summary>
         public TreeListNode GetNodeByNodeHandle(int nodeHandle)
         {
             if (nodeHandle < 0)
                 return null;
-            TreeListNode node = this.Nodes[0];
+            TreeListNode node = this.Nodes.Count > 0 ? this.Nodes[0] : null;
             int i = 0;
             for (; node != null; node = this.GetNodeNext(node))
             {
@@ -1021,9 +1020,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
             if (this.selectedAll && e.Node != null)
             {
                 base.Selection.Clear();
-                // Node.Id is passed as a handle to the int overload. That overload counts nodes in
-                // pre-order, which assumes ids run in the same order.
-                this.SelectRecord(e.Node.Id);
+                // The focused node itself is added, so the selection matches focus in any order.
+                this.Selection.Add(e.Node);
                 this.selectedAll = false;
             }
         }
@@ -1296,6 +1294,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
         #region Component Designer generated code
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                AppManager.ObjectAM.LanguageChanged -= new EventHandler(AppManager_LanguageChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
