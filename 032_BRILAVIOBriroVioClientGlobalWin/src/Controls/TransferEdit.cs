@@ -592,6 +592,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
             // Text is checked only after the user has typed. Values set in code pass without
             // checking.
             e.Cancel = (keyPressedTotal) ? !CheckValue() : false;
+            base.OnValidating(e);
         }
 
         private void TransferEdit_FormClosing(object sender, FormClosingEventArgs e)
@@ -621,12 +622,12 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.Controls
             // barvy pozadi a textu podle stavu polozky
             Color brushColor = (e.State == DrawItemState.Selected) ? SystemColors.MenuHighlight : Color.White;
             Color penColor = (e.State == DrawItemState.Selected) ? Color.White : Color.Black;
-            // A new icon handle is created on every draw.
-            Icon icon = Icon.FromHandle(((Bitmap)ResourceManager.ObjectRM.SmallImages.Images[record.ImageIndex]).GetHicon());
+            // The image is drawn as it is, so no icon handle is created on a draw.
+            Image image = ResourceManager.ObjectRM.SmallImages.Images[record.ImageIndex];
 
 
             e.Graphics.FillRectangle(e.Cache.GetSolidBrush(brushColor), e.Bounds);
-            e.Graphics.DrawIcon(icon, e.Bounds.X + 3, e.Bounds.Y);
+            e.Graphics.DrawImage(image, e.Bounds.X + 3, e.Bounds.Y, image.Width, image.Height);
             // The text starts 23 px in, leaving room for the icon drawn 3 px from the left edge.
             e.Graphics.DrawString(record.GetDescription(), e.Appearance.Font, e.Cache.GetSolidBrush(penColor), e.Bounds.X + 23, e.Bounds.Y);
             e.Handled = true;
