@@ -38,9 +38,14 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             get { return embeddedControl; }
             set
             {
+                if (embeddedControl != null)
+                {
+                    embeddedControl.DataChange -= new EventHandler(embeddedControl_DataChange);
+                    embeddedControl.OnShow -= new EventHandler(embeddedControl_OnShow);
+                }
                 embeddedControl = value;
-                // EmbeddedControl must be non-null here; every assignment adds another DataChange
-                // handler.
+                // EmbeddedControl must be non-null here; handlers on the previous control are
+                // removed first.
                 embeddedControl.DataChange += new EventHandler(embeddedControl_DataChange);
                 // If the control is already shown, data is loaded at once; otherwise loading waits
                 // for OnShow, which needs DataPack to be set by then.
