@@ -1049,7 +1049,9 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
                 // The name shown for adding to custom views is taken from the saved view whose id
                 // is currently applied, using the first match.
-                string text = items.Where<ListOrEditLayoutItem>(item => item.IdLayout == form.LayoutInfo.LayoutForApplyId).ToList<ListOrEditLayoutItem>()[0].Name;
+                ListOrEditLayoutItem appliedItem = items.FirstOrDefault<ListOrEditLayoutItem>(item => item.IdLayout == form.LayoutInfo.LayoutForApplyId);
+                if (appliedItem == null) { return; }
+                string text = appliedItem.Name;
 
                 if (ListLayoutAddToCustomClick != null)
                 {
