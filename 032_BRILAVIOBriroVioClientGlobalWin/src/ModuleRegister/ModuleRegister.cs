@@ -197,7 +197,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister
             "Core.dll", "CoreWin.dll", "Base.dll", "BaseWin.dll",
             "Access.dll", "AccessWin.dll",
             "Catering.dll", "CateringWin.dll", "Attendance.dll", "AttendanceWin.dll",
-            "ImportExport.dll", "ImportExportWin.dll", "ImportExportModules",
+            "ImportExport.dll", "ImportExportWin.dll", "ImportExportModules.dll",
         };
 
         private ModuleRegister()
