@@ -86,8 +86,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             InitializeComponent();
             IconImageIndex = IconIndex;
             FormManager.ObjectFM.AddForm(this);
-            // This subscription holds a reference to the form from AppManager for as long as that
-            // object lives.
+            // This subscription holds a reference to the form from AppManager until the form is
+            // disposed.
             AppManager.ObjectAM.LanguageChanged += new EventHandler(AppManager_LanguageChanged);
         }
 
@@ -268,6 +268,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         {
             if( disposing )
             {
+                AppManager.ObjectAM.LanguageChanged -= new EventHandler(AppManager_LanguageChanged);
                 if(components != null)
                 {
                     components.Dispose();
