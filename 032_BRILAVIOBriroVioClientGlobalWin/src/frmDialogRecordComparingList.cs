@@ -264,8 +264,8 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         private bool CompareColumnValues(string propertyName)
         {
             // Values are compared through ToString, so two values that print the same count as
-            // equal; a null value on either side throws here.
-            if (Records[0].GetColValue(propertyName).ToString() == Records[1].GetColValue(propertyName).ToString())
+            // equal; a null value prints as an empty string.
+            if (Convert.ToString(Records[0].GetColValue(propertyName)) == Convert.ToString(Records[1].GetColValue(propertyName)))
 	        {
                 return true;
 	        }
