@@ -46,6 +46,11 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
         /// </summary>
         private Control lastFocusedControl;
 
+        /// <summary>
+        /// Whether Exec closes the form after a successful delete.
+        /// </summary>
+        private bool closeAfterDelete = true;
+
         #endregion Fields
 
         #region Events
@@ -569,8 +574,11 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                     else
                     {
                         editRecord = this.LoadRecord((Guid)idRecord);
-                        EditRecord = editRecord.CopyNew();
-                        EditRecord = new CommonClient().FilterDontCopyProperties(EditRecord);
+                        if (editRecord != null)
+                        {
+                            EditRecord = editRecord.CopyNew();
+                            EditRecord = new CommonClient().FilterDontCopyProperties(EditRecord);
+                        }
                     }
                     break;
                 case EditFormShowState.Edit:
@@ -1275,7 +1283,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
             {
                 if (request.ExecType == ExecRecordType.Delete)
                 {
-                    base.Close();
+                    if (this.closeAfterDelete)
+                    {
+                        base.Close();
+                    }
                 }
                 else
                 {
@@ -1526,7 +1537,18 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                     return;
                 }
 
-                if (Exec(ExecRecordType.Delete))
+                bool deleted;
+                this.closeAfterDelete = false;
+                try
+                {
+                    deleted = Exec(ExecRecordType.Delete);
+                }
+                finally
+                {
+                    this.closeAfterDelete = true;
+                }
+
+                if (deleted)
                 {
                     // With no list position, or no neighbour, the form closes. Otherwise it moves
                     // to the next entry, or else the previous one.
