@@ -76,9 +76,12 @@ namespace BRILAVIO.BriroVio.Client.ImportExportWin {
     /// Pins the date to 1 January 1900, as the service stores it, and keeps hour, minute and second, so
     /// 14:30:00 on any day becomes 1900-01-01 14:30:00 and a stored time loads unchanged. Setting
     /// EditValue raises this event again, but the second pass
-    /// yields the same value. The cast throws if EditValue is null, which AllowNullInput permits.
+    /// yields the same value. An empty EditValue, which AllowNullInput permits, is left as it is.
     /// </summary>
     void AgendaImpExpDavka_EditValueChanged(object sender, EventArgs e) {
+      if (!((sender as Axexd.TimeEdit).EditValue is DateTime)) {
+        return;
+      }
       DateTime dt = (DateTime)((sender as Axexd.TimeEdit).EditValue);
       (sender as Axexd.TimeEdit).EditValue = new DateTime(1900, 1, 1, dt.Hour, dt.Minute, dt.Second);
     }
