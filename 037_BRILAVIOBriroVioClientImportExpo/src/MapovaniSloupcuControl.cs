@@ -124,8 +124,8 @@ namespace BRILAVIO.BriroVio.Client.ImportExportWin
                                                           AppManager.ObjectAM.IdUser);
         agendaColumnsAll = agendaColumnsAll.FindAll(new Predicate<AgendaPrvekItem>(wherePredicate));
 
-        // Items are only appended, never cleared, so every change of IdAgenda adds that agenda's
-        // columns after the ones already in the combo.
+        // Items are cleared first, so the combo offers only the columns of the current agenda.
+        cbePropertyName.Properties.Items.Clear();
         foreach (AgendaPrvekItem item in agendaColumnsAll)
         {
           cbePropertyName.Properties.Items.Add(new ImageComboBoxItem(item.GetToolTip(), item, -1));
@@ -277,10 +277,12 @@ namespace BRILAVIO.BriroVio.Client.ImportExportWin
     /// </summary>
     private void cbePropertyName_SelectedIndexChanged(object sender, EventArgs e)
     {
+      if (cbePropertyName.SelectedItem == null)
+        return;
+
       AgendaPrvekItem item = (AgendaPrvekItem)((ImageComboBoxItem)cbePropertyName.SelectedItem).Value;
 
-      // This handler assumes a focused rule row and a selected combo item; both are cast and
-      // dereferenced without null checks.
+      // This handler assumes a focused rule row; it is cast and dereferenced without a null check.
       MapovaniSloupcuItem itemFocused = (MapovaniSloupcuItem)gdvList.GetFocusedRow();
       itemFocused.AgPrItem = item;
       // A column that belongs to another agenda records that agenda as related; a column of the
