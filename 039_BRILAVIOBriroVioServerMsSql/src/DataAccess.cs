@@ -469,6 +469,7 @@ CREATE FULLTEXT CATALOG [{0}] AS DEFAULT", FulltextCatalogName);
                 sql.AppendLine(string.Format("WHERE {0} ", query.Where));
 
             }
+            string priorityOrder = null;
             if (query.OrderByPriorityIDs != null && query.OrderByPriorityIDs.Count > 0)
             {
                 StringBuilder selected = new StringBuilder();
@@ -499,6 +500,7 @@ CREATE FULLTEXT CATALOG [{0}] AS DEFAULT", FulltextCatalogName);
                     selected.Append(") ");
                 }
                 selected.Append("THEN 0 ELSE 1 END");
+                priorityOrder = selected.ToString();
             }
 
             #endregion
@@ -511,13 +513,17 @@ CREATE FULLTEXT CATALOG [{0}] AS DEFAULT", FulltextCatalogName);
             }
 
             #region order by
-            if (query.SortItems != null && query.SortItems.Count > 0)
+            if ((query.SortItems != null && query.SortItems.Count > 0) || priorityOrder != null)
             {
                 sql.Append("ORDER BY ");
-                query.SortItems.Sort();
+                if (query.SortItems != null)
+                    query.SortItems.Sort();
 
                 StringBuilder orderby = new StringBuilder();
+                if (priorityOrder != null)
+                    orderby.Append(" " + priorityOrder + ",");
 
+                if (query.SortItems != null)
                 foreach (SortItem item in query.SortItems)
                 {
                     orderby.Append(" " + item.FieldName);
@@ -563,7 +569,7 @@ CREATE FULLTEXT CATALOG [{0}] AS DEFAULT", FulltextCatalogName);
         {
             object result = null;
             if (parameters["@" + paramName].Value == DBNull.Value)
-                return (TResult)result;
+                return result == null ? default(TResult) : (TResult)result;
             return (TResult)parameters["@" + paramName].Value;
         }
         #endregion
