@@ -116,7 +116,7 @@ namespace BRILAVIO.BriroVio.Client.Web
                     sbErrInfo.Append(String.Format("StackTrace: {0}\n", objBaseErr.StackTrace));
                     objBaseErr = objBaseErr.InnerException;
                 }
-                sbErrInfo.ToString();
+                System.Diagnostics.Trace.TraceError(sbErrInfo.ToString());
             }
         }
 
