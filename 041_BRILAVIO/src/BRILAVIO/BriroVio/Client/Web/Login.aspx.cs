@@ -94,8 +94,8 @@ namespace BRILAVIO.BriroVio.Client.Web
             // still loads without a domain.
             try
             {
-                DirectorySearcher DomainSearcher = new DirectorySearcher("objectCategory=Domain");
-                SearchResultCollection DomainCollection = DomainSearcher.FindAll();
+                using (DirectorySearcher DomainSearcher = new DirectorySearcher("objectCategory=Domain"))
+                using (SearchResultCollection DomainCollection = DomainSearcher.FindAll())
                 foreach (SearchResult result in DomainCollection)
                 {
                     ResultPropertyCollection rpc = result.Properties;
