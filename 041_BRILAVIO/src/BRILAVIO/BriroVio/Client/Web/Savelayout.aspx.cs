@@ -124,9 +124,9 @@ namespace BRILAVIO.BriroVio.Client.Web {
         /// Nastaví ridiobutony
         /// </summary>
         private void SetRadioByLayout(WebGridLayout layout) {
-            // Items are matched by the id as a string, the same form used as item value when
+            // Items are matched by the id itself, the same form used as item value when
             // added.
-            int index = txtName.Items.IndexOfValue(layout.IdLayout.ToString());
+            int index = txtName.Items.IndexOfValue(layout.IdLayout);
             if (index >= 0) {
                 txtName.SelectedIndex = index;
                 radioViditelnost.SelectedIndex = layout.IsVisibleForAll ? 1 : 0;
