@@ -217,10 +217,18 @@ namespace BRILAVIO.BriroVio.Client.WinForms
                 }
                 else
                 {
-                    // The card reader is stopped before Close, because the read handler is only
-                    // detached after a successful sign-in.
+                    // The readers are stopped and their handlers detached before Close, because
+                    // FormClosing releases them only after a successful sign-in.
                     if (snimacKaretManager != null)
+                    {
                         snimacKaretManager.StopReceiving();
+                        snimacKaretManager.OnSnimacKaretRead -= new SnimacKaretReadEventHandler(snimacKaretManager_OnSnimacKaretRead);
+                    }
+                    if (fingerPrintManager != null)
+                    {
+                        fingerPrintManager.StopScann();
+                        fingerPrintManager.OnFingerPrintRead -= new FingerPrintReadEventHandler(fingerPrintManager_OnFingerPrintRead);
+                    }
                     this.Close();
                     return;
                 }
@@ -301,7 +309,7 @@ namespace BRILAVIO.BriroVio.Client.WinForms
             fingerPrint = e.FingerPrintValue.Template;
             
             // Setting DialogResult closes the form, so sign-in runs through FormClosing.
-            DialogResult = DialogResult.OK;
+            this.Invoke(new MethodInvoker(delegate { DialogResult = DialogResult.OK; }));
         }
 
         /// <summary>
