@@ -125,7 +125,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
             place.Controls.Add(new LiteralControl() { Text = this.ParentAgenda.PresentCaption });
 
             place.Controls.Add(new LiteralControl("</td><td> >"));
-            place.Controls.Add(new LiteralControl() { Text = this.ParentRecord.GetDescription() });
+            place.Controls.Add(new LiteralControl() { Text = HttpUtility.HtmlEncode(this.ParentRecord.GetDescription()) });
 
             place.Controls.Add(new LiteralControl("</td><td> >"));
             place.Controls.Add(new LiteralControl(prvekNazev));
