@@ -240,7 +240,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
 
             place.Controls.Add(new LiteralControl("</td><td class=\"tracer-sep\"> >"));
             ltrAgendaEditItem = new LiteralControl();
-            ltrAgendaEditItem.Text = ParentRecord.GetDescription();
+            ltrAgendaEditItem.Text = System.Web.HttpUtility.HtmlEncode(ParentRecord.GetDescription());
             place.Controls.Add(ltrAgendaEditItem);
 
             place.Controls.Add(new LiteralControl("</td><td class=\"tracer-sep\"> >"));
