@@ -26,7 +26,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // The parent record is handed to the control after the type is set; this line assumes
             // EmbeddedControl is already assigned.
             SetType();
-            ((PodminenePruchodyControl)EmbeddedControl).ParentRecord = dataPack.ParentRecord;
+            if (EmbeddedControl != null)
+                ((PodminenePruchodyControl)EmbeddedControl).ParentRecord = dataPack.ParentRecord;
         }
 
         protected override void OnEmbeddedControlChange()
