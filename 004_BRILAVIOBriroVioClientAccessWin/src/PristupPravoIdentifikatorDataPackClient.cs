@@ -40,7 +40,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
         private void SetControlVisible()
         {
-            if (DataPack == null) return;
+            if (DataPack == null || EmbeddedControl == null) return;
             Access.Identifikator identifikator = (Access.Identifikator)DataPack.ParentRecord;
             // The block is shown only while the identifier has state 3.
             EmbeddedControl.UserControl.Visible = (identifikator.Stav == 3);
