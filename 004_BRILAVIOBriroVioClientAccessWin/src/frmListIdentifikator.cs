@@ -29,6 +29,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             SnimacManagerControl.ObjectSM.Start();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                SnimacManagerControl.ObjectSM.OnIdentifikatorRead -= new IdentifikatorReadEventHandler(SnimacManager_IdentifikatorRead);
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// Handles a card read by the reader. Reads raised by an identifier edit form are always
         /// processed; any other read is processed only while this list is the active MDI child and
