@@ -77,6 +77,13 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                SnimacManagerControl.ObjectSM.OnIdentifikatorRead -= new IdentifikatorReadEventHandler(SnimacManager_IdentifikatorRead);
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// A print read on the scanner selects the person it belongs to in the active list.
         /// </summary>
