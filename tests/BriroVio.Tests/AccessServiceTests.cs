@@ -66,6 +66,12 @@ namespace BriroVio.Tests
         }
 
         [ServerBaseTests.DbFact]
+        public void CommServerGetsTheDoorInputApartFromTheTamperInput()
+        {
+            Assert.Equal("True:False", fixture.Worker.DoorAndTamperInputs());
+        }
+
+        [ServerBaseTests.DbFact]
         public void AnAddressPointPutInBySqlIsReadWithItsLine()
         {
             Assert.Equal("Vrátnice:127.0.0.1:null", fixture.Worker.AddressPointWithLine());
@@ -346,6 +352,24 @@ VALUES (@id, '', @spravce, 2, '127.0.0.1', 7016, 0, 0, '10 s', @zmenil, NOW(3))"
                 BRILAVIO.BriroVio.Server.CommServer.Api.AdresovyBodInfo terminal = udp.AdresoveBody.Single();
                 return string.Format("{0}:{1}|{2}:{3}:{4}:{5}|{6}:{7}:{8}:{9}", info.Nazev, info.IPadresa, udp.GetType().Name, udp.IPAddress, udp.Port, udp.RouterIPAddress,
                     terminal.Nazev, terminal.TypAdresovehoBodu, terminal.Parametry_HWAdresa, terminal.Snimac[0].Aktivni);
+            }
+
+            /// <summary>
+            /// A terminal whose door input (v5020) is on and tamper input (v5030) off, as DataProSpravce hands it to the communication server.
+            /// </summary>
+            public string DoorAndTamperInputs()
+            {
+                Guid spravce = Guid.NewGuid(), linka = Guid.NewGuid(), bod = Guid.NewGuid();
+                Sql("INSERT INTO SpravceZarizeni (ID_SpravceZarizeni, Poznamka, Nazev, IpAddress, RemoteAdminPort, RemoteAdminNet, ID_Zmenil, CasZmeny) VALUES (@id, '', 'Správce', '127.0.0.1', 8086, 0, @zmenil, NOW(3))", "id", spravce, "zmenil", admin);
+                Sql(@"INSERT INTO KomunikacniLinka (ID_KomunikacniLinka, Poznamka, ID_SpravceZarizeni, Typ, IpAddress, Port, CBC, PartialUpdating, UpdatingInterval, ID_Zmenil, CasZmeny)
+VALUES (@id, '', @spravce, 2, '127.0.0.1', 7016, 0, 0, '10 s', @zmenil, NOW(3))", "id", linka, "spravce", spravce, "zmenil", admin);
+                Sql("INSERT INTO AdresovyBod (ID_AdresovyBod, Nazev, Poznamka, ID_KomunikacniLinka, ID_Zmenil, CasZmeny) VALUES (@id, 'Vchod', '', @linka, @zmenil, NOW(3))", "id", bod, "linka", linka, "zmenil", admin);
+                foreach (string[] vlastnost in new[] { new[] { "v1010", "18" }, new[] { "v1020", "True" }, new[] { "v2010", "1" }, new[] { "v5020", "True" }, new[] { "v5030", "False" } })
+                    Sql("INSERT INTO AdresovyBodVlastnost (ID_AdresovyBodVlastnost, ID_AdresovyBod, Kod, Hodnota, Sort) VALUES (UUID(), @id, @kod, @hodnota, 0)", "id", bod, "kod", vlastnost[0], "hodnota", vlastnost[1]);
+
+                BRILAVIO.BriroVio.Server.CommServer.Api.SpravceZarizeniInfo info = new DataProSpravce().DejSpravceZarizeni(spravce);
+                BRILAVIO.BriroVio.Server.CommServer.Api.AdresovyBodInfo terminal = ((BRILAVIO.BriroVio.Server.CommServer.Api.KomunikacniLinky.UdpLinkaInfo)info.KomunikacniLinky.Single()).AdresoveBody.Single();
+                return terminal.Vstup_DOOR + ":" + terminal.Vstup_TAMPER;
             }
 
             /// <summary>

@@ -50,6 +50,23 @@ namespace BriroVio.Tests
             }
         }
 
+        // Prints loaded after the tab is shown keep their validity when the block is ticked (the editors kept the values
+        // from before the load, and the tick wrote them over the loaded ones).
+        [Fact]
+        public void TickingTheBlockKeepsTheLoadedValidity()
+        {
+            using (Form form = new Form { Size = new Size(500, 400) })
+            {
+                OsobaBiometrieControl control = new OsobaBiometrieControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                OsobaOtisky otisky = new OsobaOtisky { PlatnostOd = new DateTime(2024, 1, 1), FingerMarkItems = new List<FingerMarkItem>() };
+                control.Data = otisky;
+                Field<CheckEdit>(control, "chckBlokace").Checked = true;
+                Assert.Equal(new DateTime(2024, 1, 1), otisky.PlatnostOd);
+            }
+        }
+
         // Draws a control as the screen shows it, but not from the screen (which under Xvfb may not show a new window yet):
         // the control's own drawing, then its shown children from the bottom one (the last) to the top one (the first), each
         // at its place. Mono's DrawToBitmap draws no children; a see-through control draws its parent's picture itself.
