@@ -163,7 +163,7 @@ namespace BRILAVIO.BriroVio.Server.BaseService
           // není hodnota z viewera ??????
           if (obj.PIN != PINConst)
           {
-            com.Parameters["@PIN"].Value = obj.PIN;
+            com.Parameters["@PIN"].Value = (obj.PIN == null) ? string.Empty : obj.PIN;
           }
           else
           {
