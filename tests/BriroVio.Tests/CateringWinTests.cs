@@ -61,6 +61,31 @@ namespace BriroVio.Tests
         }
 
         [Fact]
+        public void MealDialog_PriceTypedForAMealWithoutOneReachesTheMealUnderItsOwnId()
+        {
+            var control = new JidelnicekPokrmControl();
+            var jidlo = new Jidlo(Guid.NewGuid());
+            control.EditValue = jidlo;
+            control.Controls.Find("txtCena", true)[0].Text = "85";
+            Assert.Same(jidlo, control.EditValue);
+            Assert.Equal(85m, jidlo.Cena.PlnaCena);
+            Assert.NotEqual(Guid.Empty, jidlo.Cena.IdRecord);
+        }
+
+        [Fact]
+        public void PriceDialog_ClosedWithoutSavingPutsBackTheEnteredPrice()
+        {
+            var cena = Cena(80);
+            using (var dialog = new frmDialogCena(cena))
+            {
+                dialog.Show();
+                cena.PlnaCena = 95;
+                dialog.Close();
+            }
+            Assert.Equal(80m, cena.PlnaCena);
+        }
+
+        [Fact]
         public void CopyMenu_AddsOnlyMealsNotYetInTheMenuAsNewUnorderedRecords()
         {
             var pokrm = new Pokrm(Guid.NewGuid());
