@@ -104,6 +104,15 @@ namespace BriroVio.Tests
             Assert.Equal((object)new DateTime(1900, 1, 1, 6, 15, 0), time.EditValue);
         }
 
+        [Fact]
+        public void AClearedBatchRunTimeStaysEmpty()
+        {
+            var time = (DevExpress.XtraEditors.TimeEdit)new BRILAVIO.BriroVio.Client.ImportExportWin.AgendaImpExpDavka().GetControl("SpousteniCas", null).UserControl;
+            time.EditValue = new DateTime(1900, 1, 1, 14, 30, 0);
+            time.EditValue = null;
+            Assert.Null(time.EditValue);
+        }
+
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_issue37", "Issue37PayrollImportExportTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService",
