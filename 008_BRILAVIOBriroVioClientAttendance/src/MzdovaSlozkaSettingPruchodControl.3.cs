@@ -107,7 +107,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                     value.SmenaMax = (TimeSpan?)timeMaxIntervaluZaSmenu.EditValue;
                 }
             }
-            if (!chbEnblPrenos.Checked)
+            if (!chbEnblPrepocetNaCelek.Checked)
             {
                 value.SmenaPul = radioPrepocetZaCelek.SelectedIndex == 1 ? true : (bool?)null;
                 value.SmenaCela = radioPrepocetZaCelek.SelectedIndex == 2 ? true : (bool?)null;
