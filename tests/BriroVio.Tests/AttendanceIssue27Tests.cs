@@ -232,6 +232,13 @@ ORDER BY KeyField").ToArray();
         }
 
         [Fact]
+        public void SettingsOfANewComponentAreReadBeforeAnyAreGiven()
+        {
+            var holder = (MzdovaSlozkaSettingHolder)new BRILAVIO.BriroVio.Client.AttendanceWin.MzdovaSlozkaSettingControl().EditValue;
+            Assert.Null(holder.SettingObject);
+        }
+
+        [Fact]
         public void TypedTimeIsATimeSpanValue()
         {
             // nastavení složek čtou časové editory jako TimeSpan?

@@ -39,6 +39,12 @@ namespace BriroVio.Tests
         }
 
         [ServerBaseTests.DbFact]
+        public void ShiftKeepsItsComputedStart()
+        {
+            Assert.Equal("OK:07:15", fixture.Worker.ShiftComputedStart());
+        }
+
+        [ServerBaseTests.DbFact]
         public void TemplateKeepsItsItemsAndPlannedShiftsWithTheirComponents()
         {
             Assert.Equal(new[] { "OK", "OK", "Cyklus:7", "Den 1:1:06:00-14:00:Průchod", "OK", "2026-03-02 06:00:480:Přestávka", "OK:Den 2", "OK", "RecordRestored" },
@@ -203,6 +209,15 @@ namespace BriroVio.Tests
                 result.Add(Restore(svatky.RestoreRecord, svatek.IdRecord));
                 result.Add(svatky.Get(svatek.IdRecord, admin, false).Nazev);
                 return result.ToArray();
+            }
+
+            public string ShiftComputedStart()
+            {
+                Smena smena = Smena("Odpolední", null);
+                smena.DopocitanyZacatek = new TimeSpan(7, 15, 0);
+                string result = Exec(new SmenaService().ExecRecord, smena, ExecRecordType.Insert);
+                TimeSpan? zacatek = new SmenaService().Get(smena.IdRecord, admin, false).DopocitanyZacatek;
+                return result + ":" + (zacatek.HasValue ? Cas(zacatek.Value) : "");
             }
 
             public string[] Shifts()

@@ -49,6 +49,18 @@ namespace BriroVio.Tests
             return (DevExpress.XtraEditors.BaseEdit)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
+        // A manual component's own time, days and money are shown as its own, not as the defaults, and
+        // are read back.
+        [Fact]
+        public void ManualComponentKeepsItsOwnValuesBesideDefaults()
+        {
+            MzdovaSlozkaSettingRucniControl control = new MzdovaSlozkaSettingRucniControl(true) { DefaultSetting = new MzdovaSlozkaRucni() };
+            control.EditValue = new MzdovaSlozkaRucni { Cas = TimeSpan.FromHours(2), Dny = 1, Penize = 150m };
+
+            MzdovaSlozkaRucni setting = (MzdovaSlozkaRucni)control.EditValue;
+            Assert.Equal(new object[] { TimeSpan.FromHours(2), 1, 150m }, new object[] { setting.Cas, setting.Dny, setting.Penize });
+        }
+
         // A picker's typed text checked against its list before the list has begun loading finds no
         // record (the picker then opens the list) instead of failing on the records not there yet.
         [Fact]
