@@ -239,7 +239,7 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin {
             // colIgnZarovnani
             // 
             this.colIgnZarovnani.Caption = "Ignorovat Zarovnání";
-            this.colIgnZarovnani.FieldName = "IgnorovalZarovnani";
+            this.colIgnZarovnani.FieldName = "IgnorovatZarovnani";
             this.colIgnZarovnani.Name = "colIgnZarovnani";
             this.colIgnZarovnani.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
             this.colIgnZarovnani.Visible = true;
