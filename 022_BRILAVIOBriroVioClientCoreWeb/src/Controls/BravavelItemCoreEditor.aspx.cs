@@ -186,7 +186,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWeb.Controls
             place.Controls.Add(new LiteralControl { Text = "</td><td class=\"tracer-sep\">" });
             place.Controls.Add(new LiteralControl { Text = ParentAgenda.PresentCaption });
             place.Controls.Add(new LiteralControl { Text = "</td><td> >" });
-            place.Controls.Add(new LiteralControl { Text = ParentRecord.GetDescription() });
+            place.Controls.Add(new LiteralControl { Text = HttpUtility.HtmlEncode(ParentRecord.GetDescription()) });
             place.Controls.Add(new LiteralControl { Text = "</td><td> >" });
             place.Controls.Add(new LiteralControl { Text = s1 });
             place.Controls.Add(new LiteralControl { Text = "</td></tr></table>" });
