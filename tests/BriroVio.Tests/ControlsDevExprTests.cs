@@ -19,6 +19,7 @@ namespace BriroVio.Tests
             Assert.Equal(new TimeSpan(-1, -30, 0), TimeSpanHelper.Parse(-1.5f));
             // More than 23 hours overflows TimeSpan.Parse; the hours before the colon are kept.
             Assert.Equal(new TimeSpan(30, 15, 0), TimeSpanHelper.Parse("30:15"));
+            Assert.Equal(new TimeSpan(-30, -15, 0), TimeSpanHelper.Parse("-30:15"));
         }
 
         [Fact]

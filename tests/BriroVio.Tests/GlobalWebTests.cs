@@ -14,6 +14,8 @@ namespace BriroVio.Tests
             Assert.Equal(new DateTime(2024, 4, 1), UtilityDateTime.VelikonocniPondeli(2024));
             // 1981: the computed 26 April is replaced by 19 April (Sunday), so Monday is 20 April.
             Assert.Equal(new DateTime(1981, 4, 20), UtilityDateTime.VelikonocniPondeli(1981));
+            // 2049: the computed 25 April is replaced by 18 April (Sunday), so Monday is 19 April.
+            Assert.Equal(new DateTime(2049, 4, 19), UtilityDateTime.VelikonocniPondeli(2049));
         }
 
         [Fact]
