@@ -247,7 +247,13 @@ namespace BRILAVIO.BriroVio.Client.GlobalWeb.Controls
             // The page skin is applied to the popup before it is written here.
             popupCtrl.ApplyStyleSheetSkin(this.Page);
             popupCtrl.RenderControl(writer);
-            base.Render(writer);
+            foreach (Control child in Controls)
+            {
+                if (child != popupCtrl)
+                {
+                    child.RenderControl(writer);
+                }
+            }
         }
         #endregion
 
