@@ -97,6 +97,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 // never falls past 25 April.
                 if (d - 31 >= 26)
                     d = 19;
+                // A computed 25 April with n_div_30 = 28 and a > 10 is replaced by 18 April.
+                else if (d - 31 == 25 && n_div_30 == 28 && a > 10)
+                    d = 18;
                 else
                     d = d - 31;
                 datum = new DateTime(Rok, 4, d);
