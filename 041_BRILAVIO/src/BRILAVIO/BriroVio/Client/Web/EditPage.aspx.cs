@@ -157,9 +157,9 @@ namespace BRILAVIO.BriroVio.Client.Web {
             place.Controls.Add(new LiteralControl("</td><td class=\"tracer-sep\"> > "));
             place.Controls.Add(new HyperLink() { Text = Agenda.PresentCaption, NavigateUrl = String.Format("~/AgendaPage.aspx?ida={0}", (int)Agenda.KodAgenda) });
             place.Controls.Add(new LiteralControl("</td><td> > "));
-            // The record description and change info are added as raw markup in the last
+            // The record description, encoded, and the change info are added in the last
             // breadcrumb cell.
-            place.Controls.Add(new LiteralControl(agendaControl.EditRecord.GetDescription()));
+            place.Controls.Add(new LiteralControl(HttpUtility.HtmlEncode(agendaControl.EditRecord.GetDescription())));
             place.Controls.Add(new LiteralControl(GetZmenaZmenilText()));
             place.Controls.Add(new LiteralControl("</td></tr></table>"));
         }
