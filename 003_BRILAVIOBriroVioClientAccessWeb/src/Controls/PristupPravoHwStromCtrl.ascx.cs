@@ -79,6 +79,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
         public override void DataBind()
         {
             base.DataBind();
+            this.treePravoPristup.DataSource = DataSource;
             this.treePravoPristup.DataBind();
         }
 
