@@ -103,7 +103,7 @@ CisloUctu, KodBanky, VariabilniSymbol, SpecifickySymbol, Ulice, Obec, PSC, Cislo
                 Start();
                 string dialog;
                 bool cancel;
-                Issue64LicenceTests.Worker.MainWindow("admin", out dialog, out cancel);
+                LicenceCheckResultTests.Worker.MainWindow("admin", out dialog, out cancel);
                 AgendaZamestnanec agenda = new AgendaZamestnanec();
                 using (frmList form = agenda.GetFormList(agenda, ListFormShowState.None, (string)null))
                 {
