@@ -18,7 +18,7 @@ namespace BriroVio.Tests
 {
     /// <summary>
     /// Issue 42: Windows Access (a TMC point's address list, an identifier's state) and the received data's
-    /// holder, on a fresh MariaDB database (BRIROVIO_TEST_DB + "_access42").
+    /// holder, on a fresh MariaDB database (BRIROVIO_TEST_DB + "_tmcident").
     /// </summary>
     public class AccessTmcPointIdentifierTests : IClassFixture<AccessTmcPointIdentifierTests.Fixture>
     {
@@ -86,7 +86,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_access42", "AccessTmcPointIdentifierTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
+            public Fixture() : base("_tmcident", "AccessTmcPointIdentifierTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
         }
 
         /// <summary>

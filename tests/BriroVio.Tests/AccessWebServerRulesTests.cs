@@ -13,7 +13,7 @@ namespace BriroVio.Tests
 {
     /// <summary>
     /// Issue 40's server rules behind the web's HW structure form and a person's identifiers tab, on a fresh
-    /// MariaDB database (BRIROVIO_TEST_DB + "_i40"); the door's address point, the person and the card go in by
+    /// MariaDB database (BRIROVIO_TEST_DB + "_accessweb"); the door's address point, the person and the card go in by
     /// SQL (the demo licence refuses them).
     /// </summary>
     public class AccessWebServerRulesTests : IClassFixture<AccessWebServerRulesTests.Fixture>
@@ -45,7 +45,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_i40", "AccessWebServerRulesTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
+            public Fixture() : base("_accessweb", "AccessWebServerRulesTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
         }
 
         public class Worker : MarshalByRefObject

@@ -22,7 +22,7 @@ namespace BriroVio.Tests
     /// <summary>
     /// Issue 26: the Access agendas of the Windows client (communication line, demo) and the server rules they rest on
     /// (messenger's Aktivni, a new message's items, rights of a person without a unit, the demo's refusal), the server
-    /// parts on a fresh MariaDB database (BRIROVIO_TEST_DB + "_access26").
+    /// parts on a fresh MariaDB database (BRIROVIO_TEST_DB + "_accessrules").
     /// </summary>
     public class AccessWinAgendaRulesTests : IClassFixture<AccessWinAgendaRulesTests.Fixture>
     {
@@ -94,7 +94,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_access26", "AccessWinAgendaRulesTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
+            public Fixture() : base("_accessrules", "AccessWinAgendaRulesTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace BriroVio.Tests
 {
     /// <summary>
     /// Issue 36: Windows Access (a line's second record, a message's language, the messenger's object tree, its saving
-    /// and summaries) and the server rules they rest on, on a fresh MariaDB database (BRIROVIO_TEST_DB + "_access36").
+    /// and summaries) and the server rules they rest on, on a fresh MariaDB database (BRIROVIO_TEST_DB + "_messline").
     /// </summary>
     public class AccessWinMessengerLineTests : IClassFixture<AccessWinMessengerLineTests.Fixture>
     {
@@ -97,7 +97,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_access36", "AccessWinMessengerLineTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
+            public Fixture() : base("_messline", "AccessWinMessengerLineTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace BriroVio.Tests
 {
     /// <summary>
     /// Issue 27: what a calendar template and a person store with their data packs, and the agenda items the Windows
-    /// screens bind, on the schema the services create (BRIROVIO_TEST_DB + "_attendance27").
+    /// screens bind, on the schema the services create (BRIROVIO_TEST_DB + "_attpack").
     /// </summary>
     public class AttendanceDataPackTests : IClassFixture<AttendanceDataPackTests.Fixture>
     {
@@ -60,7 +60,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_attendance27", "AttendanceDataPackTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AttendanceService") { }
+            public Fixture() : base("_attpack", "AttendanceDataPackTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AttendanceService") { }
         }
 
         /// <summary>

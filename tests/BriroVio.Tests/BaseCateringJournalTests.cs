@@ -52,7 +52,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_i41bcj", "BaseCateringJournalTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
+            public Fixture() : base("_journal", "BaseCateringJournalTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
                 "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.CateringService") { }
         }
 

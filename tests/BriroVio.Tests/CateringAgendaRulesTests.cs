@@ -23,7 +23,7 @@ namespace BriroVio.Tests
     /// <summary>
     /// Issue 28: the Windows ordering points, a menu copied with its side dishes, a meal taking its type's
     /// price, the journal's descriptions and the import's errors, on the schema the services create in a
-    /// fresh database (BRIROVIO_TEST_DB + "_h28").
+    /// fresh database (BRIROVIO_TEST_DB + "_cateringrules").
     /// </summary>
     public class CateringAgendaRulesTests : IClassFixture<CateringAgendaRulesTests.Fixture>
     {
@@ -70,7 +70,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_h28", "CateringAgendaRulesTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService",
+            public Fixture() : base("_cateringrules", "CateringAgendaRulesTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService",
                 "BRILAVIO.BriroVio.Server.AccessService", "BRILAVIO.BriroVio.Server.CateringService", "BRILAVIO.BriroVio.Server.ImportExportService", "BRILAVIO.BriroVio.Server.ImportExportModulesService") { }
         }
 

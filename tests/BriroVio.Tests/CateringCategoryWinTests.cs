@@ -15,7 +15,7 @@ namespace BriroVio.Tests
     /// <summary>
     /// Issue 22, catering categories in Windows: the agenda of code 38 and its parameters control
     /// (KategorieTabControl with the category screens), on the schema the services create in a fresh
-    /// database (BRIROVIO_TEST_DB + "_h22"). WinForms needs an X display (xvfb-run).
+    /// database (BRIROVIO_TEST_DB + "_category"). WinForms needs an X display (xvfb-run).
     /// </summary>
     public class CateringCategoryWinTests : IClassFixture<CateringCategoryWinTests.Fixture>
     {
@@ -56,7 +56,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_h22", "CateringCategoryWinTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService",
+            public Fixture() : base("_category", "CateringCategoryWinTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService",
                 "BRILAVIO.BriroVio.Server.AccessService", "BRILAVIO.BriroVio.Server.CateringService") { }
         }
 

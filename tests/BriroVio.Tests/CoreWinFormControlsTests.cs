@@ -20,7 +20,7 @@ namespace BriroVio.Tests
     /// <summary>
     /// Issue 35 (Windows Core): the configuration tab, a user column's lengths and a cleared number field, each
     /// through the project's own controls as the edit form joins them, and a user's resulting rights (services on a
-    /// fresh database BRIROVIO_TEST_DB + "_i35c"). WinForms needs an X display (xvfb-run).
+    /// fresh database BRIROVIO_TEST_DB + "_coreforms"). WinForms needs an X display (xvfb-run).
     /// </summary>
     public class CoreWinFormControlsTests : IClassFixture<CoreWinFormControlsTests.Fixture>
     {
@@ -141,7 +141,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_i35c", "CoreWinFormControlsTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
+            public Fixture() : base("_coreforms", "CoreWinFormControlsTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace BriroVio.Tests
 {
     /// <summary>
     /// Issue 24 (Windows Core): inherited rights, users in roles, user columns, the navigator's entries, the licence
-    /// request error and the demo licence number (services on a fresh database BRIROVIO_TEST_DB + "_i24"), and the
+    /// request error and the demo licence number (services on a fresh database BRIROVIO_TEST_DB + "_rightsusers"), and the
     /// Windows controls and dialogs they rest on.
     /// </summary>
     public class CoreWinRightsUsersTests : IClassFixture<CoreWinRightsUsersTests.Fixture>
@@ -118,7 +118,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_i24", "CoreWinRightsUsersTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
+            public Fixture() : base("_rightsusers", "CoreWinRightsUsersTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
         }
 
         /// <summary>

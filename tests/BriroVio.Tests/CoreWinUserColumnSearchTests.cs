@@ -23,7 +23,7 @@ namespace BriroVio.Tests
     /// <summary>
     /// Issue 41 (Windows Core): a user's rights tab after a save, "Nový" in a saved user column's form, several
     /// user columns on one agenda and a repeated search in a list (services on a fresh database BRIROVIO_TEST_DB +
-    /// "_i41c"). WinForms needs an X display (xvfb-run).
+    /// "_columnsearch"). WinForms needs an X display (xvfb-run).
     /// </summary>
     public class CoreWinUserColumnSearchTests : IClassFixture<CoreWinUserColumnSearchTests.Fixture>
     {
@@ -84,7 +84,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_i41c", "CoreWinUserColumnSearchTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
+            public Fixture() : base("_columnsearch", "CoreWinUserColumnSearchTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
         }
 
         /// <summary>

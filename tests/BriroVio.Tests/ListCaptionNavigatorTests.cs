@@ -19,7 +19,7 @@ namespace BriroVio.Tests
     /// <summary>
     /// Issues 33, 34 and 37: a web list column's header, a loaded list record's caption, the passages' save question naming the edited person, and
     /// the navigator's recently opened agendas cut to the user's setting (services on a fresh database
-    /// BRIROVIO_TEST_DB + "_h2lists").
+    /// BRIROVIO_TEST_DB + "_lists").
     /// </summary>
     public class ListCaptionNavigatorTests : IClassFixture<ListCaptionNavigatorTests.Fixture>
     {
@@ -61,7 +61,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_h2lists", "ListCaptionNavigatorTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
+            public Fixture() : base("_lists", "ListCaptionNavigatorTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
                 "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AttendanceService") { }
         }
 

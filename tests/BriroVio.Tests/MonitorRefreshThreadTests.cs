@@ -19,7 +19,7 @@ namespace BriroVio.Tests
 {
     /// <summary>
     /// Issue 67 item 2: the Monitor opened from the navigator starts one refresh thread, not one more at each resize of
-    /// the main window (services on a fresh database BRIROVIO_TEST_DB + "_h2mon67").
+    /// the main window (services on a fresh database BRIROVIO_TEST_DB + "_monitor").
     /// </summary>
     public class MonitorRefreshThreadTests : IClassFixture<MonitorRefreshThreadTests.Fixture>
     {
@@ -38,7 +38,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_h2mon67", "MonitorRefreshThreadTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
+            public Fixture() : base("_monitor", "MonitorRefreshThreadTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
                 "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
         }
 

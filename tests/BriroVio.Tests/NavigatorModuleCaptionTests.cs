@@ -10,7 +10,7 @@ namespace BriroVio.Tests
 {
     /// <summary>
     /// Issue 50: the navigator's group of each module's agendas is captioned with the module's text in both clients
-    /// (services of every module on a fresh database BRIROVIO_TEST_DB + "_h6nav").
+    /// (services of every module on a fresh database BRIROVIO_TEST_DB + "_navcaption").
     /// </summary>
     public class NavigatorModuleCaptionTests : IClassFixture<NavigatorModuleCaptionTests.Fixture>
     {
@@ -31,7 +31,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_h6nav", "NavigatorModuleCaptionTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
+            public Fixture() : base("_navcaption", "NavigatorModuleCaptionTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
                 "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService", "BRILAVIO.BriroVio.Server.CateringService",
                 "BRILAVIO.BriroVio.Server.AttendanceService", "BRILAVIO.BriroVio.Server.ImportExportService") { }
         }

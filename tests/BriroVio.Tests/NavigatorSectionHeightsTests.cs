@@ -15,7 +15,7 @@ namespace BriroVio.Tests
     /// <summary>
     /// Issue 67 item 3: after "Odhlášení od aplikace" and a new login, the restored active group's sections share a
     /// smaller pane as they did before the logout, and the next logout stores the heights shown (services on a fresh
-    /// database BRIROVIO_TEST_DB + "_h3nav67").
+    /// database BRIROVIO_TEST_DB + "_navheights").
     /// </summary>
     public class NavigatorSectionHeightsTests : IClassFixture<NavigatorSectionHeightsTests.Fixture>
     {
@@ -36,7 +36,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_h3nav67", "NavigatorSectionHeightsTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
+            public Fixture() : base("_navheights", "NavigatorSectionHeightsTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
                 "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AttendanceService") { }
         }
 

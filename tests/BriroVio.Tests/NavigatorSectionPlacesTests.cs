@@ -14,7 +14,7 @@ namespace BriroVio.Tests
 {
     /// <summary>
     /// Issue 63 item 1: after "Odhlášení od aplikace" and a new login, the navigator's restored active group shows its
-    /// sections as they were at the logout (services on a fresh database BRIROVIO_TEST_DB + "_h2nav63").
+    /// sections as they were at the logout (services on a fresh database BRIROVIO_TEST_DB + "_navplaces").
     /// </summary>
     public class NavigatorSectionPlacesTests : IClassFixture<NavigatorSectionPlacesTests.Fixture>
     {
@@ -35,7 +35,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_h2nav63", "NavigatorSectionPlacesTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
+            public Fixture() : base("_navplaces", "NavigatorSectionPlacesTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
                 "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AttendanceService") { }
         }
 

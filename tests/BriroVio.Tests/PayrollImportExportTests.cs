@@ -19,7 +19,7 @@ namespace BriroVio.Tests
     /// <summary>
     /// Issue 37 (items 1, 2, 5-8): an overtime component's rounding, a new component's settings, the column mapping's rows,
     /// an incremental export run twice, a batch's state after a run and the run log's names; the services on the schema
-    /// they create in a fresh database (BRIROVIO_TEST_DB + "_issue37").
+    /// they create in a fresh database (BRIROVIO_TEST_DB + "_payrollimpexp").
     /// </summary>
     public class PayrollImportExportTests : IClassFixture<PayrollImportExportTests.Fixture>
     {
@@ -115,7 +115,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_issue37", "PayrollImportExportTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService",
+            public Fixture() : base("_payrollimpexp", "PayrollImportExportTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService",
                 "BRILAVIO.BriroVio.Server.CateringService", "BRILAVIO.BriroVio.Server.AttendanceService", "BRILAVIO.BriroVio.Server.ImportExportService", "BRILAVIO.BriroVio.Server.ImportExportModulesService") { }
         }
 

@@ -16,7 +16,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 48: a person's identifiers tab, on a fresh MariaDB database (BRIROVIO_TEST_DB + "_i48"); the person
+    /// Issue 48: a person's identifiers tab, on a fresh MariaDB database (BRIROVIO_TEST_DB + "_identifier"); the person
     /// and the cards go in through their insert procedures (the demo licence refuses them).
     /// </summary>
     public class PersonIdentifierTabTests : IClassFixture<PersonIdentifierTabTests.Fixture>
@@ -70,7 +70,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_i48", "PersonIdentifierTabTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
+            public Fixture() : base("_identifier", "PersonIdentifierTabTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
         }
 
         public class Worker : MarshalByRefObject

@@ -9,7 +9,7 @@ namespace BriroVio.Tests
 {
     /// <summary>
     /// Issue 59 item 1 (and the site's PIN login of issue 58 item 1): a person's user logged in by personal number and
-    /// PIN and by a card and PIN through UzivatelService, whose procedures the schema now holds (BRIROVIO_TEST_DB + "_i59").
+    /// PIN and by a card and PIN through UzivatelService, whose procedures the schema now holds (BRIROVIO_TEST_DB + "_pinlogin").
     /// </summary>
     public class PersonPinLoginTests : IClassFixture<PersonPinLoginTests.Fixture>
     {
@@ -40,7 +40,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_i59", "PersonPinLoginTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
+            public Fixture() : base("_pinlogin", "PersonPinLoginTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
         }
 
         public class Worker : MarshalByRefObject

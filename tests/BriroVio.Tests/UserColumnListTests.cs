@@ -82,7 +82,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_issue55", "UserColumnListTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
+            public Fixture() : base("_columnlist", "UserColumnListTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService",
                 "BRILAVIO.BriroVio.Server.BaseService") { }
         }
 

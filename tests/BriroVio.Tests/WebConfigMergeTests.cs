@@ -8,7 +8,7 @@ namespace BriroVio.Tests
 {
     /// <summary>
     /// Issue 63 item 2: a settings change on the site stores what the site changed and leaves the values that the
-    /// Windows client stored meanwhile (fresh database BRIROVIO_TEST_DB + "_i63").
+    /// Windows client stored meanwhile (fresh database BRIROVIO_TEST_DB + "_webconfig").
     /// </summary>
     public class WebConfigMergeTests : IClassFixture<WebConfigMergeTests.Fixture>
     {
@@ -27,7 +27,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_i63", "WebConfigMergeTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
+            public Fixture() : base("_webconfig", "WebConfigMergeTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
         }
 
         /// <summary>Works in the fixture's domain; answers in strings.</summary>

@@ -110,7 +110,7 @@ namespace BriroVio.Tests
 
         public class Fixture : ServiceDomainFixture<Worker>
         {
-            public Fixture() : base("_i55", "WinBoundFieldsTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
+            public Fixture() : base("_bound", "WinBoundFieldsTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
         }
 
         /// <summary>Works in the fixture's domain; answers in strings.</summary>
