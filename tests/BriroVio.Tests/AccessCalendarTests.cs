@@ -13,7 +13,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 26 item 8: a date typed into an access calendar's item (its grid's date column has its own date editor).
+    /// A date typed into an access calendar's item (its grid's date column has its own date editor).
     /// </summary>
     public class AccessCalendarTests
     {

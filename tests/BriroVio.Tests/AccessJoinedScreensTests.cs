@@ -12,7 +12,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// The data behind the Access screens joined in issue 22 (messenger definitions, monitor, address point
+    /// The data behind the Access screens joined together (messenger definitions, monitor, address point
     /// properties), through the services on the schema they create (BRIROVIO_TEST_DB + "_joined").
     /// </summary>
     public class AccessJoinedScreensTests : IClassFixture<AccessJoinedScreensTests.Fixture>

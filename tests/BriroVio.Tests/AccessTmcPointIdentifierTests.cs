@@ -17,7 +17,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 42: Windows Access (a TMC point's address list, an identifier's state) and the received data's
+    /// Windows Access (a TMC point's address list, an identifier's state) and the received data's
     /// holder, on a fresh MariaDB database (BRIROVIO_TEST_DB + "_tmcident").
     /// </summary>
     public class AccessTmcPointIdentifierTests : IClassFixture<AccessTmcPointIdentifierTests.Fixture>

@@ -12,7 +12,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 40's server rules behind the web's HW structure form and a person's identifiers tab, on a fresh
+    /// The server rules behind the web's HW structure form and a person's identifiers tab, on a fresh
     /// MariaDB database (BRIROVIO_TEST_DB + "_accessweb"); the door's address point, the person and the card go in by
     /// SQL (the demo licence refuses them).
     /// </summary>

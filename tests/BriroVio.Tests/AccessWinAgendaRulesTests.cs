@@ -20,7 +20,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 26: the Access agendas of the Windows client (communication line, demo) and the server rules they rest on
+    /// The Access agendas of the Windows client (communication line, demo) and the server rules they rest on
     /// (messenger's Aktivni, a new message's items, rights of a person without a unit, the demo's refusal), the server
     /// parts on a fresh MariaDB database (BRIROVIO_TEST_DB + "_accessrules").
     /// </summary>

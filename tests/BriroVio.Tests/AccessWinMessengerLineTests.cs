@@ -16,7 +16,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 36: Windows Access (a line's second record, a message's language, the messenger's object tree, its saving
+    /// Windows Access (a line's second record, a message's language, the messenger's object tree, its saving
     /// and summaries) and the server rules they rest on, on a fresh MariaDB database (BRIROVIO_TEST_DB + "_messline").
     /// </summary>
     public class AccessWinMessengerLineTests : IClassFixture<AccessWinMessengerLineTests.Fixture>

@@ -13,7 +13,7 @@ using Register = BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister.ModuleRegiste
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 49 (Windows Access): a zone's readers tab, a reader group's access cell, a text cell of an address
+    /// Windows Access: a zone's readers tab, a reader group's access cell, a text cell of an address
     /// point's properties, a person list's scanner reads after its close and the hands of the Biometrie tab.
     /// WinForms needs an X display (xvfb-run).
     /// </summary>

@@ -11,7 +11,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// An address point's properties (issue 22): saved as the web properties tab saves them (002's server data pack) and read
+    /// An address point's properties: saved as the web properties tab saves them (002's server data pack) and read
     /// back as its pack loads them (AdresovyBodService.GetVlastnosti), on a fresh database (BRIROVIO_TEST_DB + "_abvlastnost").
     /// Without a licence an address point is refused, so the point is put in by SQL.
     /// </summary>

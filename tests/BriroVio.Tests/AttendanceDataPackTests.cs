@@ -13,7 +13,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 27: what a calendar template and a person store with their data packs, and the agenda items the Windows
+    /// What a calendar template and a person store with their data packs, and the agenda items the Windows
     /// screens bind, on the schema the services create (BRIROVIO_TEST_DB + "_attpack").
     /// </summary>
     public class AttendanceDataPackTests : IClassFixture<AttendanceDataPackTests.Fixture>
@@ -208,7 +208,7 @@ ORDER BY KeyField").ToArray();
     }
 
     /// <summary>
-    /// Issue 22 (008): the payroll component's type and settings control gives back what it was given.
+    /// Windows Attendance (008): the payroll component's type and settings control gives back what it was given.
     /// </summary>
     public class AttendancePayrollSettingWinTests
     {

@@ -12,7 +12,7 @@ using Register = BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister.ModuleRegiste
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 37 item 4 (Windows Attendance): the tabs of a working-time model's shifts and payroll components and of a
+    /// Windows Attendance: the tabs of a working-time model's shifts and payroll components and of a
     /// shift's payroll components and models.
     /// </summary>
     public class AttendanceModelShiftTabsTests

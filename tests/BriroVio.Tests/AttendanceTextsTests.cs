@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BriroVio.Tests
 {
-    /// <summary>Texts of the Windows Attendance screens (issue 27): a passage's direction in the person's passages.</summary>
+    /// <summary>Texts of the Windows Attendance screens: a passage's direction in the person's passages.</summary>
     public class AttendanceTextsTests
     {
         [Fact]

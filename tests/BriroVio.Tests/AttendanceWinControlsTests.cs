@@ -11,7 +11,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// The Windows Attendance screens of issue 43, through the project's own controls: a manual payroll
+    /// The Windows Attendance screens, through the project's own controls: a manual payroll
     /// component's values, the picker's check of a typed text and a person's passages. WinForms needs an
     /// X display (xvfb-run).
     /// </summary>

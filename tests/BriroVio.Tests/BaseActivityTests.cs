@@ -13,7 +13,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 25: activity types keep their date flags, an activity gets its number from the server, the activity's
+    /// Activity types keep their date flags, an activity gets its number from the server, the activity's
     /// objects have a pack client and the delete results name the record.
     /// </summary>
     public class BaseActivityTests : IClassFixture<BaseActivityTests.Fixture>

@@ -20,7 +20,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 41 items 5 to 7: a copied activity edited before its save, a meal type that a canteen holds, and the
+    /// A copied activity edited before its save, a meal type that a canteen holds, and the
     /// journal's description of a person, a vehicle and an activity. WinForms needs an X display (xvfb-run).
     /// </summary>
     public class BaseCateringJournalTests : IClassFixture<BaseCateringJournalTests.Fixture>

@@ -13,7 +13,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 53 items 3 and 6 (Windows Access): the fingers with a stored print marked on the Biometrie tab's hands, and a
+    /// Windows Access: the fingers with a stored print marked on the Biometrie tab's hands, and a
     /// message item's alignment chosen by a double click. WinForms needs an X display (xvfb-run).
     /// </summary>
     public class BiometrieHandsAlignmentTests

@@ -21,7 +21,7 @@ using Register = BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister.ModuleRegiste
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 28: the Windows ordering points, a menu copied with its side dishes, a meal taking its type's
+    /// The Windows ordering points, a menu copied with its side dishes, a meal taking its type's
     /// price, the journal's descriptions and the import's errors, on the schema the services create in a
     /// fresh database (BRIROVIO_TEST_DB + "_cateringrules").
     /// </summary>

@@ -17,7 +17,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 47 items 3-6 in the Windows client: an ordering point's refusal, a menu's copy, a category's default
+    /// The Windows client: an ordering point's refusal, a menu's copy, a category's default
     /// type and ordering, a payroll component's close. WinForms needs an X display (xvfb-run).
     /// </summary>
     public class CateringAttendanceWinTests : IClassFixture<CateringAttendanceWinTests.Fixture>

@@ -13,7 +13,7 @@ using Register = BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister.ModuleRegiste
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 22, catering categories in Windows: the agenda of code 38 and its parameters control
+    /// Catering categories in Windows: the agenda of code 38 and its parameters control
     /// (KategorieTabControl with the category screens), on the schema the services create in a fresh
     /// database (BRIROVIO_TEST_DB + "_category"). WinForms needs an X display (xvfb-run).
     /// </summary>

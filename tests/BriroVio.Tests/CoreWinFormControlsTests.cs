@@ -18,7 +18,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 35 (Windows Core): the configuration tab, a user column's lengths and a cleared number field, each
+    /// Windows Core: the configuration tab, a user column's lengths and a cleared number field, each
     /// through the project's own controls as the edit form joins them, and a user's resulting rights (services on a
     /// fresh database BRIROVIO_TEST_DB + "_coreforms"). WinForms needs an X display (xvfb-run).
     /// </summary>

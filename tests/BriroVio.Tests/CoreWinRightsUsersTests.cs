@@ -17,7 +17,7 @@ using Register = BRILAVIO.BriroVio.Client.GlobalWin.ModuleRegister.ModuleRegiste
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 24 (Windows Core): inherited rights, users in roles, user columns, the navigator's entries, the licence
+    /// Windows Core: inherited rights, users in roles, user columns, the navigator's entries, the licence
     /// request error and the demo licence number (services on a fresh database BRIROVIO_TEST_DB + "_rightsusers"), and the
     /// Windows controls and dialogs they rest on.
     /// </summary>

@@ -21,7 +21,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 41 (Windows Core): a user's rights tab after a save, "Nový" in a saved user column's form, several
+    /// Windows Core: a user's rights tab after a save, "Nový" in a saved user column's form, several
     /// user columns on one agenda and a repeated search in a list (services on a fresh database BRIROVIO_TEST_DB +
     /// "_columnsearch"). WinForms needs an X display (xvfb-run).
     /// </summary>

@@ -10,7 +10,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 46: the save that the duplicity dialog repeats with the check off, as the clients send it.
+    /// The save that the duplicity dialog repeats with the check off, as the clients send it.
     /// </summary>
     public class DuplicitySaveTests : IClassFixture<DuplicitySaveTests.Fixture>
     {

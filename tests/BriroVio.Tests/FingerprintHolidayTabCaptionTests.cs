@@ -20,7 +20,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 53 items 1, 5 and 7: a person found by a fingerprint on the server (BRIROVIO_TEST_DB + "_fingerprint"), a movable
+    /// A person found by a fingerprint on the server (BRIROVIO_TEST_DB + "_fingerprint"), a movable
     /// holiday inserted with its name, an edit form's tabs titled by their texts. WinForms needs an X display (xvfb-run).
     /// </summary>
     public class FingerprintHolidayTabCaptionTests : IClassFixture<FingerprintHolidayTabCaptionTests.Fixture>

@@ -15,8 +15,8 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 40 item 7 (the web's access calendar: movable holidays of the year chosen in the menu) and issue 40
-    /// item 5 / issue 42 item 7 (a message item's alignment captions in both clients).
+    /// The web's access calendar: movable holidays of the year chosen in the menu; and a message item's alignment
+    /// captions in both clients.
     /// </summary>
     public class HolidayYearAlignmentCaptionTests
     {

@@ -17,7 +17,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 67 item 1: a menu's edit form keeps the inner tab of its meals through a resize. WinForms needs an X
+    /// A menu's edit form keeps the inner tab of its meals through a resize. WinForms needs an X
     /// display (xvfb-run).
     /// </summary>
     public class JidelnicekResizeTests : IClassFixture<JidelnicekResizeTests.Fixture>

@@ -13,7 +13,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 64 (Windows client): the main window made after a login whose licence check is not OK first shows the
+    /// Windows client: the main window made after a login whose licence check is not OK first shows the
     /// check's result in frmDialogLicenseCheckResult; its Cancel goes on in demo mode, and otherwise the window does not run.
     /// An expired licence cannot be made here: the server's check answers Expired while Expired is set.
     /// </summary>

@@ -17,7 +17,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issues 33, 34 and 37: a web list column's header, a loaded list record's caption, the passages' save question naming the edited person, and
+    /// A web list column's header, a loaded list record's caption, the passages' save question naming the edited person, and
     /// the navigator's recently opened agendas cut to the user's setting (services on a fresh database
     /// BRIROVIO_TEST_DB + "_lists").
     /// </summary>

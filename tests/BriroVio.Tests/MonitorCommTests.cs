@@ -14,7 +14,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 42 items 2 and 5: the monitor when the device manager can't be reached, and stopping the communication
+    /// The monitor when the device manager can't be reached, and stopping the communication
     /// server's UDP line.
     /// </summary>
     public class MonitorCommTests

@@ -18,7 +18,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 67 item 2: the Monitor opened from the navigator starts one refresh thread, not one more at each resize of
+    /// The Monitor opened from the navigator starts one refresh thread, not one more at each resize of
     /// the main window (services on a fresh database BRIROVIO_TEST_DB + "_monitor").
     /// </summary>
     public class MonitorRefreshThreadTests : IClassFixture<MonitorRefreshThreadTests.Fixture>

@@ -9,7 +9,7 @@ using Win = BRILAVIO.BriroVio.Client.GlobalWin;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 50: the navigator's group of each module's agendas is captioned with the module's text in both clients
+    /// The navigator's group of each module's agendas is captioned with the module's text in both clients
     /// (services of every module on a fresh database BRIROVIO_TEST_DB + "_navcaption").
     /// </summary>
     public class NavigatorModuleCaptionTests : IClassFixture<NavigatorModuleCaptionTests.Fixture>

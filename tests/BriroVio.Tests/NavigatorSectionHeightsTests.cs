@@ -13,7 +13,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 67 item 3: after "Odhlášení od aplikace" and a new login, the restored active group's sections share a
+    /// After "Odhlášení od aplikace" and a new login, the restored active group's sections share a
     /// smaller pane as they did before the logout, and the next logout stores the heights shown (services on a fresh
     /// database BRIROVIO_TEST_DB + "_navheights").
     /// </summary>

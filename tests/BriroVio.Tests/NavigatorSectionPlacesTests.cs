@@ -13,7 +13,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 63 item 1: after "Odhlášení od aplikace" and a new login, the navigator's restored active group shows its
+    /// After "Odhlášení od aplikace" and a new login, the navigator's restored active group shows its
     /// sections as they were at the logout (services on a fresh database BRIROVIO_TEST_DB + "_navplaces").
     /// </summary>
     public class NavigatorSectionPlacesTests : IClassFixture<NavigatorSectionPlacesTests.Fixture>

@@ -20,7 +20,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 35 items 5 and 6 in the Windows client: a new activity's objects and its cancellation, and a
+    /// The Windows client: a new activity's objects and its cancellation, and a
     /// category's meal kinds and types with prices and contributions. WinForms needs an X display (xvfb-run).
     /// </summary>
     public class NewActivityCategoryTabTests : IClassFixture<NewActivityCategoryTabTests.Fixture>

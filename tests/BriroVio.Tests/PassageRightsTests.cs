@@ -15,7 +15,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// A person's saved passage rights (issue 22) as the passage tabs read them back, on the schema the services
+    /// A person's saved passage rights as the passage tabs read them back, on the schema the services
     /// create (BRIROVIO_TEST_DB + "_passage").
     /// </summary>
     public class PassageRightsTests : IClassFixture<PassageRightsTests.Fixture>

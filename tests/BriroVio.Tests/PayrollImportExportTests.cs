@@ -17,7 +17,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 37 (items 1, 2, 5-8): an overtime component's rounding, a new component's settings, the column mapping's rows,
+    /// An overtime component's rounding, a new component's settings, the column mapping's rows,
     /// an incremental export run twice, a batch's state after a run and the run log's names; the services on the schema
     /// they create in a fresh database (BRIROVIO_TEST_DB + "_payrollimpexp").
     /// </summary>

@@ -16,7 +16,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 48: a person's identifiers tab, on a fresh MariaDB database (BRIROVIO_TEST_DB + "_identifier"); the person
+    /// A person's identifiers tab, on a fresh MariaDB database (BRIROVIO_TEST_DB + "_identifier"); the person
     /// and the cards go in through their insert procedures (the demo licence refuses them).
     /// </summary>
     public class PersonIdentifierTabTests : IClassFixture<PersonIdentifierTabTests.Fixture>

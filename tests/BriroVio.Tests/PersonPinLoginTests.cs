@@ -8,7 +8,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 59 item 1 (and the site's PIN login of issue 58 item 1): a person's user logged in by personal number and
+    /// A person's user logged in by personal number and
     /// PIN and by a card and PIN through UzivatelService, whose procedures the schema now holds (BRIROVIO_TEST_DB + "_pinlogin").
     /// </summary>
     public class PersonPinLoginTests : IClassFixture<PersonPinLoginTests.Fixture>

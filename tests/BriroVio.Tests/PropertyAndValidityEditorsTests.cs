@@ -11,7 +11,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 53 (Windows client, items 2 and 4): an address point's property cells (a text cleared, a period's unit) and
+    /// Windows client: an address point's property cells (a text cleared, a period's unit) and
     /// a card's validity typed on a person's tab, with the date editor's calendar. WinForms needs an X display (xvfb-run).
     /// </summary>
     public class PropertyAndValidityEditorsTests

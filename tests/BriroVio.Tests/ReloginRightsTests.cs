@@ -10,7 +10,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 59 items 2 and 8 (Windows client): a user logged in after admin's logout gets his own rights, not admin's;
+    /// Windows client: a user logged in after admin's logout gets his own rights, not admin's;
     /// a login refused by the client itself names the generic sign-in error's resource.
     /// </summary>
     public class ReloginRightsTests : IClassFixture<ReloginRightsTests.Fixture>

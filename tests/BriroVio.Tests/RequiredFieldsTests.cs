@@ -15,7 +15,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 23: the agenda items that the code needs filled come required from the server, an item made required in the
+    /// The agenda items that the code needs filled come required from the server, an item made required in the
     /// global configuration's column configuration too, and the Windows client checks a record's embedded packs through their clients.
     /// </summary>
     public class RequiredFieldsTests : IClassFixture<RequiredFieldsTests.Fixture>

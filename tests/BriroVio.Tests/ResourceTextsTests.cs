@@ -12,7 +12,7 @@ using WinResources = BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
 namespace BriroVio.Tests
 {
-    /// <summary>Resource texts (issue 34): the texts that the generated resource classes state, and the texts of values, messages and commands.</summary>
+    /// <summary>Resource texts: the texts that the generated resource classes state, and the texts of values, messages and commands.</summary>
     public class ResourceTextsTests
     {
         static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));

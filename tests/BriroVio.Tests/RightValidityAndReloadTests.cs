@@ -21,7 +21,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 59 (Windows client, items 3 and 4): a right's validity typed in a person's access rights, and the attendance
+    /// Windows client: a right's validity typed in a person's access rights, and the attendance
     /// forms whose records, loaded again after a save, read as changed. WinForms needs an X display (xvfb-run).
     /// </summary>
     public class RightValidityAndReloadTests

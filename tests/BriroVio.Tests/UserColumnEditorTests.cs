@@ -19,7 +19,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 47 items 1 and 2: user columns. WinForms needs an X display (xvfb-run).
+    /// User columns. WinForms needs an X display (xvfb-run).
     /// </summary>
     public class UserColumnEditorTests
     {

@@ -20,7 +20,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 55 items 3-5: a new user column on its agenda's records without a restart (both clients), a date user
+    /// A new user column on its agenda's records without a restart (both clients), a date user
     /// column in the lists as its form shows it, and the breaks of two attendance lists.
     /// </summary>
     public class UserColumnListTests : IClassFixture<UserColumnListTests.Fixture>

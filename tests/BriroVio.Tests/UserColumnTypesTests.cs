@@ -14,7 +14,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 59 items 5-7: a user column definition's data type, number and check-box user columns in both lists, a
+    /// A user column definition's data type, number and check-box user columns in both lists, a
     /// reopened import rule's property, the user's persons tab. WinForms needs an X display (xvfb-run).
     /// </summary>
     public class UserColumnTypesTests

@@ -18,7 +18,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 54 (the site's access screens): a right's edit in a person's rights popup, a bad or empty date in a
+    /// The site's access screens: a right's edit in a person's rights popup, a bad or empty date in a
     /// calendar's days grid, the line picker's caption.
     /// </summary>
     public class WebAccessRightsCalendarTests

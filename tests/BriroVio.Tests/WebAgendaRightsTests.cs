@@ -15,7 +15,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Práva uživatele k agendám ve webu (issue 22): okno práv ukazuje práva zděděná z rolí uživatele.
+    /// Práva uživatele k agendám ve webu: okno práv ukazuje práva zděděná z rolí uživatele.
     /// </summary>
     public class WebAgendaRightsTests : IClassFixture<WebAgendaRightsTests.Fixture>
     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Webový klient v prohlížeči (issue 33): klientské objekty ovládacích prvků a skripty, které stránky vkládají.
+    /// Webový klient v prohlížeči: klientské objekty ovládacích prvků a skripty, které stránky vkládají.
     /// </summary>
     public class WebClientScriptTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 63 item 2: a settings change on the site stores what the site changed and leaves the values that the
+    /// A settings change on the site stores what the site changed and leaves the values that the
     /// Windows client stored meanwhile (fresh database BRIROVIO_TEST_DB + "_webconfig").
     /// </summary>
     public class WebConfigMergeTests : IClassFixture<WebConfigMergeTests.Fixture>

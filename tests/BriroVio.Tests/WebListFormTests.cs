@@ -16,7 +16,7 @@ using ASPxComboBox = BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxComboBox;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 40 (web lists and forms): a line's address rows follow its type within one post-back, and a duplicate
+    /// Web lists and forms: a line's address rows follow its type within one post-back, and a duplicate
     /// key names the records it duplicates.
     /// </summary>
     public class WebListFormTests : IClassFixture<WebListFormTests.Fixture>

@@ -13,7 +13,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Webový klient (issues 29, 22): značky ovládacích prvků, odkaz na editaci činnosti, práva uživatele k agendám.
+    /// Webový klient: značky ovládacích prvků, odkaz na editaci činnosti, práva uživatele k agendám.
     /// </summary>
     public class WebMarkupAndRightsTests
     {

@@ -18,7 +18,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 58 (the site): the activity storno prompt's cancel, a page size that the lists' drop-down does not offer.
+    /// The site: the activity storno prompt's cancel, a page size that the lists' drop-down does not offer.
     /// </summary>
     public class WebStornoPageSizeTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// Issue 55 (items 1, 2): the Windows client's bound fields, each through the project's own controls as the
+    /// The Windows client's bound fields, each through the project's own controls as the
     /// program joins them. WinForms needs an X display (xvfb-run).
     /// </summary>
     public class WinBoundFieldsTests : IClassFixture<WinBoundFieldsTests.Fixture>

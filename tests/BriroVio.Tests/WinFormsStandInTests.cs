@@ -20,7 +20,7 @@ using EditRecord = BRILAVIO.BriroVio.Client.BaseObjects.EditRecord;
 namespace BriroVio.Tests
 {
     /// <summary>
-    /// The Windows screens that the editors, layout and grid broke (issue 30), each through the project's own
+    /// The Windows screens that the editors, layout and grid broke, each through the project's own
     /// controls as the program joins them: the device manager's IP address, the shift's breaks, the column
     /// mapping's rows, a passage's time and a time mode's dragged cells. WinForms needs an X display (xvfb-run).
     /// </summary>
