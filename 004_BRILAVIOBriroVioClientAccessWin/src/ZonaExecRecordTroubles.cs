@@ -44,29 +44,29 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
         /// </summary>
         public string GetEcho()
         {
-            string _s = string.Empty;
-            string _zonaVstut = GlobalWin.ResourceManager.ObjectRM.GetString("Access_ZonaExecRecordTroubles_ZonaVstup");
+            string echo = string.Empty;
+            string _zonaVstup = GlobalWin.ResourceManager.ObjectRM.GetString("Access_ZonaExecRecordTroubles_ZonaVstup");
             string _zonaVystup = GlobalWin.ResourceManager.ObjectRM.GetString("Access_ZonaExecRecordTroubles_ZonaVystup");
 
             foreach (var item in TroubleItems)
             {
                 if (null != item.ZonaVstupNazev && null != item.ZonaVystupNazev)
                 {
-                    _s += string.Format("{0} [{1}; {2}]\n", item.TroubleItem.Nazev, 
-                        string.Format("{0}: '{1}'", _zonaVstut, item.ZonaVstupNazev),
+                    echo += string.Format("{0} [{1}; {2}]\n", item.TroubleItem.Nazev, 
+                        string.Format("{0}: '{1}'", _zonaVstup, item.ZonaVstupNazev),
                         string.Format("{0}: '{1}'", _zonaVystup, item.ZonaVystupNazev));
                 }
                 else
                 {
                     // When only one name is set, only that one is shown. If both are null, the
                     // exit label is printed with empty quotes.
-                    _s += string.Format("{0} [{1}]\n", item.TroubleItem.Nazev,
-                        null != item.ZonaVstupNazev ? string.Format("{0}: '{1}'", _zonaVstut, item.ZonaVstupNazev) :
+                    echo += string.Format("{0} [{1}]\n", item.TroubleItem.Nazev,
+                        null != item.ZonaVstupNazev ? string.Format("{0}: '{1}'", _zonaVstup, item.ZonaVstupNazev) :
                        string.Format("{0}: '{1}'", _zonaVystup, item.ZonaVystupNazev));
                 }
             }
 
-            return _s;
+            return echo;
         }
     }
 }

@@ -535,14 +535,14 @@ namespace BRILAVIO.BriroVio.Server.AttendanceService
         /// <summary>
         /// The explicit interface members pass straight through to the base implementations.
         /// </summary>
-        List<EditRecord> IAgendaService.GetEditRecords(List<Guid> p)
+        List<EditRecord> IAgendaService.GetEditRecords(List<Guid> idRecords)
         {
-            return base.GetEditRecords(p);
+            return base.GetEditRecords(idRecords);
         }
 
-        EditRecord IAgendaService.GetEditRecord(Guid p, Guid p_2, bool p_3)
+        EditRecord IAgendaService.GetEditRecord(Guid id, Guid idUzivatel, bool history)
         {
-            return base.GetEditRecord(p, p_2, p_3);
+            return base.GetEditRecord(id, idUzivatel, history);
         }
 
         #endregion

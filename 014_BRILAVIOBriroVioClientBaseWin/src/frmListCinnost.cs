@@ -74,10 +74,10 @@ namespace BRILAVIO.BriroVio.Client.BaseWin
 				return;
 
 			string duvod = string.Empty;
-			string text2 = ObjectRM.GetString("Base_ObjektCinnostControl_DialogStornoText");
-			string text3 = ObjectRM.GetString("Base_ObjektCinnostControl_DialogStornoLabel");
+			string dialogBoxText = ObjectRM.GetString("Base_ObjektCinnostControl_DialogStornoText");
+			string dialogBoxLabel = ObjectRM.GetString("Base_ObjektCinnostControl_DialogStornoLabel");
 
-			frmDialogBox dlg = new frmDialogBox(new DialogBoxParams(DialogResult.OK, text2, bbiZaznamSmazat.ImageIndex, text3, duvod, 100));
+			frmDialogBox dlg = new frmDialogBox(new DialogBoxParams(DialogResult.OK, dialogBoxText, bbiZaznamSmazat.ImageIndex, dialogBoxLabel, duvod, 100));
 			// The reason is required: the dialog reopens until a non-empty text is entered, and
 			// Cancel leaves without changing anything.
 			while (duvod == string.Empty)

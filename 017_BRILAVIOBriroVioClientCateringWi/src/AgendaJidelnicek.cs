@@ -149,13 +149,13 @@ namespace BRILAVIO.BriroVio.Client.CateringWin
 
             List<TypJidla> result = new List<TypJidla>();
 
-            foreach (TypJidla temp1 in TypyJidlaDruhJidla)
+            foreach (TypJidla typJidlaDruhJidla in TypyJidlaDruhJidla)
             {
-                foreach (TypJidla temp2 in TypyJidlaVydejna)
+                foreach (TypJidla typJidlaVydejna in TypyJidlaVydejna)
                 {
-                    if (temp1.IdRecord == temp2.IdRecord)
+                    if (typJidlaDruhJidla.IdRecord == typJidlaVydejna.IdRecord)
                     {
-                        result.Add(temp1);
+                        result.Add(typJidlaDruhJidla);
                         // Stops at the first match, so each meal-kind entry is added at most once.
                         break;
                     }

@@ -45,16 +45,16 @@ namespace BRILAVIO.Controls.DevExpr.XtraEditors
         /// </summary>
         public int GetMaxItemWidth(Graphics Graphics, Font Font)
         {
-            int num = 0;
-            foreach (object obj2 in base.Properties.Items)
+            int maxWidth = 0;
+            foreach (object item in base.Properties.Items)
             {
-                int num2 = (int) Math.Round((double) Graphics.MeasureString(obj2.ToString(), Font).Width);
-                if (num2 > num)
+                int width = (int) Math.Round((double) Graphics.MeasureString(item.ToString(), Font).Width);
+                if (width > maxWidth)
                 {
-                    num = num2;
+                    maxWidth = width;
                 }
             }
-            return num;
+            return maxWidth;
         }
 
         private void InitializeComponent()

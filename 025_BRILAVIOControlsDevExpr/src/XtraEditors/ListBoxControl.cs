@@ -35,9 +35,9 @@ namespace BRILAVIO.Controls.DevExpr.XtraEditors
         public List<object> GetSelection()
         {
             List<object> list = new List<object>();
-            foreach (object obj2 in base.SelectedItems)
+            foreach (object item in base.SelectedItems)
             {
-                list.Add(obj2);
+                list.Add(item);
             }
             return list;
         }

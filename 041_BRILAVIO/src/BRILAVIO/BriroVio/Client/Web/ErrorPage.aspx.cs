@@ -72,23 +72,23 @@ namespace BRILAVIO.BriroVio.Client.Web {
         /// Vytvoří controly podle parametru
         /// </summary>
         private void InitializeControls() {
-            String text1 = WebResourceManager.GetString("Web_ErrorDataAccess");  
+            String errorText = WebResourceManager.GetString("Web_ErrorDataAccess");  
             // The generic text is used for every error type except the agenda and record rights
             // cases.
             switch (errorType) {
                 case PravoManagerErrorType.AgendaRight:
-                    text1 = WebResourceManager.GetString("Web_ErrorPravoAgenda");  
+                    errorText = WebResourceManager.GetString("Web_ErrorPravoAgenda");  
                     break;
                 case PravoManagerErrorType.RecordRight:
-                     text1 = WebResourceManager.GetString("Web_ErrorPravoZaznam");
+                     errorText = WebResourceManager.GetString("Web_ErrorPravoZaznam");
                     break;
                 default:
-                    text1 = WebResourceManager.GetString("Web_ErrorDataAccess");  
+                    errorText = WebResourceManager.GetString("Web_ErrorDataAccess");  
                     break;
             }
             // The message comes from the resource manager, not from the request, so no request
             // text reaches this markup.
-            phContent.Controls.Add(new LiteralControl(String.Format("<span class=\"error\">{0}</span>", text1)));
+            phContent.Controls.Add(new LiteralControl(String.Format("<span class=\"error\">{0}</span>", errorText)));
         }
 
         /// <summary>
