@@ -48,7 +48,7 @@ namespace BRILAVIO.Controls.DevExpr.XtraEditors
             int maxWidth = 0;
             foreach (object item in base.Properties.Items)
             {
-                int width = (int) Math.Round((double) Graphics.MeasureString(item.ToString(), Font).Width);
+                int width = (int) Math.Round(Graphics.MeasureString(item.ToString(), Font).Width);
                 if (width > maxWidth)
                 {
                     maxWidth = width;
