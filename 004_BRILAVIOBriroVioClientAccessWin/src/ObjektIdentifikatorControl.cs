@@ -149,7 +149,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
             foreach (Identifikator identifikator in DataSource.IdentifikatoryNeprirazene)
             {
-                if (identifikator.Stav == 0)
+                if (identifikator.Stav == IdentifikatorStav.Normalni)
                 {
                     cbeEvidencniCislo.Properties.Items.Add(identifikator);
                 }
@@ -244,7 +244,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
             if (!identifikator.IsNew)
             {
-                identifikator.Stav = 0;
+                identifikator.Stav = IdentifikatorStav.Normalni;
                 DataSource.IdentifikatoryNeprirazene.Add(identifikator);
                 RefreshComboItems();
             }
@@ -277,7 +277,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
 
             if (!identifikator.IsNew)
             {
-                identifikator.Stav = 2;
+                identifikator.Stav = IdentifikatorStav.Ztraceno;
                 DataSource.IdentifikatoryNeprirazene.Add(identifikator);
                 RefreshComboItems();
             }
@@ -359,7 +359,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             if (prirazeny.IsNew)
             {
                 prirazeny.SetByRecord(identifikator);
-                prirazeny.Stav = 1;
+                prirazeny.Stav = IdentifikatorStav.Vydani;
             }
             else
             {
@@ -384,18 +384,18 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     if (newItem == null)
                     {
                         newItem = (Identifikator)prirazeny.CopyId(prirazeny.IdRecord);
-                        newItem.Stav = (dialogResult == DialogResult.Yes) ? 2 : 0;
+                        newItem.Stav = (dialogResult == DialogResult.Yes) ? IdentifikatorStav.Ztraceno : IdentifikatorStav.Normalni;
 
                         DataSource.IdentifikatoryNeprirazene.Add(newItem);
                     }
                     else
                     {
                         newItem.SetByRecord(prirazeny);
-                        newItem.Stav = (dialogResult == DialogResult.Yes) ? 2 : 0;
+                        newItem.Stav = (dialogResult == DialogResult.Yes) ? IdentifikatorStav.Ztraceno : IdentifikatorStav.Normalni;
                     }
 
                     prirazeny.SetByRecord(identifikator);
-                    prirazeny.Stav = 1;
+                    prirazeny.Stav = IdentifikatorStav.Vydani;
                 }
             }
 
@@ -452,7 +452,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 // The picked identifier (its own record, as a scan assigns it) takes the row's
                 // place and leaves the unassigned list so it cannot be offered again while it is
                 // assigned here.
-                identifikator.Stav = 1;
+                identifikator.Stav = IdentifikatorStav.Vydani;
                 DataSource.IdentifikatoryNeprirazene.Remove(identifikator);
                 BindingSource[BindingSource.IndexOf(prirazeny)] = identifikator;
                 BindingSource.ResetBindings(false);
@@ -551,7 +551,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             {
                 Identifikator found = ((ObjektIdentifikator)Data).IdentifikatoryNeprirazene.Find(item => item.InterniCislo == e.Id.InterniCislo);
                 ((ObjektIdentifikator)Data).IdentifikatoryNeprirazene.Remove(found);
-                found.Stav = 1;
+                found.Stav = IdentifikatorStav.Vydani;
                 ((ObjektIdentifikator)Data).IdentifikatoryPrirazene.Add(found);
 
                 BindingSource.ResetBindings(false);
@@ -567,9 +567,9 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                 gdvList.SelectRow(gdvList.FocusedRowHandle);
             }
             //Identifikator neexistuje na klientu, Nova karta
-            else if (e.Id.IsNew || e.Id.Stav == 2)
+            else if (e.Id.IsNew || e.Id.Stav == IdentifikatorStav.Ztraceno)
             {
-                e.Id.Stav = 1;
+                e.Id.Stav = IdentifikatorStav.Vydani;
 
                 // The registration number defaults to the person's OsobniCislo or the vehicle's
                 // SPZ of the record open in the parent frmEdit. For other agendas it stays as

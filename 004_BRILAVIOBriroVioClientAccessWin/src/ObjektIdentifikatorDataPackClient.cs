@@ -86,7 +86,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
                     // and its holder is a different record, so re-saving the owner's own cards
                     // passes.
                     if (databaseIdentifikator != null
-                        && databaseIdentifikator.Stav == 1
+                        && databaseIdentifikator.Stav == IdentifikatorStav.Vydani
                         && databaseIdentifikator.Drzitel.IdRecord != DataPack.ParentRecord.IdRecord)
                     {
                         string text = string.Format(ResourceManager.ObjectRM.GetString("Access_Identifikator_DuplicityInterniCisloError"), itemIdentifikator.InterniCislo);

@@ -43,7 +43,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             if (DataPack == null || EmbeddedControl == null) return;
             Access.Identifikator identifikator = (Access.Identifikator)DataPack.ParentRecord;
             // The block is shown only while the identifier has state 3.
-            EmbeddedControl.UserControl.Visible = (identifikator.Stav == 3);
+            EmbeddedControl.UserControl.Visible = (identifikator.Stav == IdentifikatorStav.Zruseno);
         }
         #endregion
     }
