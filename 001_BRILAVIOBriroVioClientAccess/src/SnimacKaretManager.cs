@@ -811,30 +811,6 @@ namespace BRILAVIO.BriroVio.Client.Access
         }
 
         /// <summary>
-        /// Compares only byte sums, so different strings with the same sum count as equal.
-        /// </summary>
-        private int compareHexString(string str1, string str2)
-        {
-            uint str1Value = getHexSum(str1);
-            uint str2Value = getHexSum(str2);
-
-            if (str1Value > str2Value)
-            {
-                return 1;
-            }
-            if (str1Value == str2Value)
-            {
-                return 0;
-            }
-            if (str1Value < str2Value)
-            {
-                return -1;
-            }
-
-            return 0;
-        }
-
-        /// <summary>
         /// Blocks the calling thread, checking every 500 ms, until a reply or the 1 s timeout sets
         /// _lastResponseOK. Returns "" when nothing could be written.
         /// </summary>
