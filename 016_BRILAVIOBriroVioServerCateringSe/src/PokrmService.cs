@@ -322,8 +322,8 @@ namespace BRILAVIO.BriroVio.Server.CateringService
         public override void RestoreRecord(Guid id, Guid idUzivatel, out ExecRestoreRecordResult restoreResult, out List<string> subItems)
         {
             Guid idPokrm;
-            // Here id is the history record's ID; the validation also yields idPokrm, the ID under
-            // which the record is read back from history. On failure restoreResult is already set
+            // Here id is the record's ID; the validation also yields idPokrm, the history record's
+            // ID under which the record is read back from history. On failure restoreResult is already set
             // by the check and subItems is null.
             if (!new EditOperations().IsValidRestoreRecord(agendaId, id, idUzivatel, out restoreResult, out idPokrm))
             {

@@ -320,7 +320,6 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                     updatedItem.PlatnostDo = (DateTime?)e.NewValues["PlatnostDo"];
                     if (!object.Equals(e.NewValues["PlatnostDo"], e.OldValues["PlatnostDo"]))
                         updatedItem.DirectPlatnostDo = true;
-                    // ModPristup is unboxed to a non-nullable type, so a null new value throws.
                     updatedItem.ModPristup = (ModPristup)e.NewValues["ModPristup"];
                     if (!object.Equals(e.NewValues["ModPristup"], e.OldValues["ModPristup"]))
                         updatedItem.DirectModPristup = true;
