@@ -567,9 +567,8 @@ CREATE FULLTEXT CATALOG [{0}] AS DEFAULT", FulltextCatalogName);
         /// <returns></returns>
         public override TResult GetParamValue<TResult>(DbParameterCollection parameters, string paramName)
         {
-            object result = null;
             if (parameters["@" + paramName].Value == DBNull.Value)
-                return result == null ? default(TResult) : (TResult)result;
+                return default(TResult);
             return (TResult)parameters["@" + paramName].Value;
         }
         #endregion
