@@ -70,7 +70,7 @@ namespace BriroVio.Tests
         public void AnErrorOfAnotherThreadIsShownByTheWindowsThread()
         {
             string exe = Path.Combine(Path.GetDirectoryName(typeof(AccessCalendarTests).Assembly.Location),
-                "../../../../042_BRILAVIOBriroVioClientWinForms/bin/Debug/BRILAVIO.BriroVio.Client.WinForms.exe");
+                "../../../../BRILAVIO.BriroVio.Client.WinForms/bin/Debug/BRILAVIO.BriroVio.Client.WinForms.exe");
             MethodInfo handler = Assembly.LoadFrom(exe).GetType("BRILAVIO.BriroVio.Client.WinForms.Program")
                 .GetMethod("CurrentDomain_UnhandledException", BindingFlags.NonPublic | BindingFlags.Static);
             Form form = new Form();

@@ -16,16 +16,16 @@ namespace BriroVio.Tests
     public class ResourceTextsTests
     {
         static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
-        const string Win = "032_BRILAVIOBriroVioClientGlobalWin/src/Resource.resx";
-        const string Web = "031_BRILAVIOBriroVioClientGlobalWeb/src/WebResourceManager.resx";
+        const string Win = "BRILAVIO.BriroVio.Client.GlobalWin/src/Resource.resx";
+        const string Web = "BRILAVIO.BriroVio.Client.GlobalWeb/src/WebResourceManager.resx";
 
         // The resx that the code reads a Designer's keys from: the web's pages read theirs through WebResourceManager.
         static readonly string[][] Designers = {
-            new[] { "032_BRILAVIOBriroVioClientGlobalWin/src", "Resource.*.Designer.cs", Win },
-            new[] { "041_BRILAVIO/src/Resources", "*.Designer.cs", Web },
-            new[] { "035_BRILAVIOBriroVioServerImportExpo/src/Properties", "Resources.Designer.cs", "035_BRILAVIOBriroVioServerImportExpo/src/Properties/Resources.resx" },
-            new[] { "039_BRILAVIOBriroVioServerMsSql/src", "Resources.Designer.cs", "039_BRILAVIOBriroVioServerMsSql/src/Resources.resx" },
-            new[] { "010_BaseClientObjects/src/Properties", "*.Designer.cs", "011_BRILAVIOBriroVioServer/src/Properties/Resources.resx" } };
+            new[] { "BRILAVIO.BriroVio.Client.GlobalWin/src", "Resource.*.Designer.cs", Win },
+            new[] { "BRILAVIO.BriroVio.Client.Web/src/Resources", "*.Designer.cs", Web },
+            new[] { "BRILAVIO.BriroVio.Server.ImportExportModulesService/src/Properties", "Resources.Designer.cs", "BRILAVIO.BriroVio.Server.ImportExportModulesService/src/Properties/Resources.resx" },
+            new[] { "BRILAVIO.BriroVio.Server.MsSql/src", "Resources.Designer.cs", "BRILAVIO.BriroVio.Server.MsSql/src/Resources.resx" },
+            new[] { "BaseClientObjects/src/Properties", "*.Designer.cs", "BRILAVIO.BriroVio.Server.BaseDbObjects/src/Properties/Resources.resx" } };
 
         static readonly Regex Stated = new Regex(@"///\s+(?:Looks up a localized string similar to |Hledá místní řetězec, který je podobný )(.*?)\.\r?\n\s*/// </summary>.*?GetString\(""([^""]+)""", RegexOptions.Singleline);
 

@@ -69,7 +69,7 @@ namespace BriroVio.Tests
         public void TheScriptsThatThePagesIncludeStandInTheSiteAndHoldTheFunctionsThatTheCodeCalls()
         {
             // BasePage.JScripts names them; LayoutPage and PopupWindowPage link them under ~/support/scripts/
-            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../041_BRILAVIO/support/scripts");
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../BRILAVIO.BriroVio.Client.Web/support/scripts");
             string[] files = { "main.js", "controls.js", "gridmenu.js", "treemenu.js", "gridtransfermenu.js", "treetransfermenu.js" };
             string all = string.Concat(files.Select(file => File.ReadAllText(Path.Combine(folder, file))));
             string[] called = { "PopupWindowOpen", "PopupWindowRefreshParent", "HardCloseChildren", "UserDetail", "SystemLogout", "NavigExpCol",
