@@ -119,7 +119,9 @@ namespace BriroVio.Tests
                 List<string> subItems;
                 cinnosti.RestoreRecord(nove[1].IdRecord, admin, out restore, out subItems);
                 result.Add(cinnosti.Get(nove[1].IdRecord, admin, false).Cislo);
-                return result.ToArray();
+                // numbers counted from the first new one, as other tests of the class may add activities before
+                int pred = int.Parse(result[0]) - 1;
+                return result.Select(cislo => cislo == "True" ? cislo : (int.Parse(cislo) - pred).ToString()).ToArray();
             }
         }
     }
