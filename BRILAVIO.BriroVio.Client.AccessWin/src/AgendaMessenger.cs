@@ -339,15 +339,14 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             //  BaseItem == 1
             if (Equals(definiceUdalostItems[0], "1"))
             {
-                // Base-item layout: items[0] is "1", then code/value pairs, then two trailing
-                // fields, the last being the "more" flag. The count minus 2 must be even, or the
-                // raw string is shown unchanged. Example: "1|1|5|2|ABC|x|1" has 7 items, so 5 is
-                // odd and the raw string is returned. "1|1|5|2|ABC|x|0|1" has 8 items and gives
-                // two pairs.
+                // Base-item layout: items[0] is "1", then code/value pairs, then the "more" flag.
+                // The count minus 2 must be even, or the raw string is shown unchanged. Example:
+                // "1|1|12|0|X" has 5 items, so 3 is odd and the raw string is returned.
+                // "1|1|12|0|X|0" has 6 items and gives two pairs.
                 if ((definiceUdalostItems.Length - 2) % 2 > 0) return definiceUdalost;
                 i = 1;
-                // The loop stops two items before the end, so the two trailing fields are never
-                // rendered as a pair. Pairs start at index 1 because index 0 is the "1" marker.
+                // The loop stops before the last item, so the flag is never rendered as a pair. Pairs
+                // start at index 1 because index 0 is the "1" marker.
                 while (i < (definiceUdalostItems.Length - 2))
                 {
                     popis += (popis == string.Empty ? string.Empty : this.DefinitionDescriptionDelimeter);
