@@ -29,9 +29,14 @@ namespace BRILAVIO.BriroVio.Client.Access
         public virtual string Nazev
         {
             get { return nazev; }
-            // This setter raises no PropertyChanged, although the class remarks say every change
-            // does.
-            set { nazev = value; }
+            set
+            {
+                if (nazev != value)
+                {
+                    nazev = value;
+                    PropertyChanged("Nazev");
+                }
+            }
         }
 
         #endregion

@@ -45,6 +45,17 @@ namespace BriroVio.Tests
             Assert.Empty(new PravoService(null).GetRealPristupPravoObjekt(new Osoba(Guid.NewGuid())));
         }
 
+        // A physical structure's new name is announced, so the edit form sees the change and saves it.
+        [Fact]
+        public void RenamingAPhysicalStructureIsAnnounced()
+        {
+            HwStrukturaFyzicka struktura = new HwStrukturaFyzicka(Guid.NewGuid());
+            string zmena = null;
+            struktura.ChangedData += (s, e) => zmena = e.PropertyName;
+            struktura.Nazev = "Budova A";
+            Assert.Equal("Nazev", zmena);
+        }
+
         [Fact]
         public void OwnRightsTypeIsNotReplacedByParents()
         {
