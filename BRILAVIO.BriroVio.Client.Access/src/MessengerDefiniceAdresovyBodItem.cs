@@ -29,7 +29,7 @@ namespace BRILAVIO.BriroVio.Client.Access
     /// <summary>
     /// Index ikony objektu v ImageListu
     /// </summary>
-    public int ImageIndex { get { System.Diagnostics.Debug.Assert(imageIndex.HasValue); return imageIndex.Value; } }
+    public int ImageIndex { get { return imageIndex.HasValue ? imageIndex.Value : -1; } }
 
     private MessengerDefiniceAdresovyBodTyp typ;
     /// <summary>

@@ -56,6 +56,13 @@ namespace BriroVio.Tests
             Assert.Equal("Nazev", zmena);
         }
 
+        // A messenger's address point has no image of its own (reading it threw).
+        [Fact]
+        public void AMessengersAddressPointHasNoImage()
+        {
+            Assert.Equal(-1, new MessengerDefiniceAdresovyBodItem(Guid.NewGuid(), null, "Dvere A", MessengerDefiniceAdresovyBodTyp.AdresovyBod, null).ImageIndex);
+        }
+
         [Fact]
         public void OwnRightsTypeIsNotReplacedByParents()
         {
