@@ -45,6 +45,24 @@ namespace BriroVio.Tests
             Assert.Empty(new PravoService(null).GetRealPristupPravoObjekt(new Osoba(Guid.NewGuid())));
         }
 
+        // A physical structure's new name is announced, so the edit form sees the change and saves it.
+        [Fact]
+        public void RenamingAPhysicalStructureIsAnnounced()
+        {
+            HwStrukturaFyzicka struktura = new HwStrukturaFyzicka(Guid.NewGuid());
+            string zmena = null;
+            struktura.ChangedData += (s, e) => zmena = e.PropertyName;
+            struktura.Nazev = "Budova A";
+            Assert.Equal("Nazev", zmena);
+        }
+
+        // A messenger's address point has no image of its own (reading it threw).
+        [Fact]
+        public void AMessengersAddressPointHasNoImage()
+        {
+            Assert.Equal(-1, new MessengerDefiniceAdresovyBodItem(Guid.NewGuid(), null, "Dvere A", MessengerDefiniceAdresovyBodTyp.AdresovyBod, null).ImageIndex);
+        }
+
         [Fact]
         public void OwnRightsTypeIsNotReplacedByParents()
         {
