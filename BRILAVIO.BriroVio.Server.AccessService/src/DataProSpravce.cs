@@ -628,9 +628,9 @@ namespace BRILAVIO.BriroVio.Server.AccessService
             if (denkal != -1)	// v kalendari byl nalezen specialni den
             {
                 // Special days are placed after the seven weekday blocks, each 96 quarter-hours
-                // long (24*4). For example, denkal 8 at 14:37 gives (7+8)*96 + 14*4 + 37/15 = 1440
-                // + 56 + 2 = 1498. A '0' at that position allows the full update.
-                int index = ((7+denkal) * 24*4 + now.Hour * 4 + now.Minute / 15);
+                // long (24*4); denkal is already shifted by 7. For example, denkal 8 at 14:37 gives
+                // 8*96 + 14*4 + 37/15 = 768 + 56 + 2 = 826. A '0' at that position allows the full update.
+                int index = (denkal * 24*4 + now.Hour * 4 + now.Minute / 15);
                 return modString[index]=='0';
             }
             else

@@ -89,6 +89,12 @@ namespace BriroVio.Tests
             Assert.Equal("1:1", fixture.Worker.MessageItemType());
         }
 
+        [ServerBaseTests.DbFact]
+        public void AFullUpdateOnASpecialDayReadsThatDaysBlockOfTheUpdateMode()
+        {
+            Assert.True(fixture.Worker.FullUpdateOnSpecialDay());
+        }
+
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_access", "AccessServiceTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService", "BRILAVIO.BriroVio.Server.BaseService", "BRILAVIO.BriroVio.Server.AccessService") { }
@@ -398,6 +404,18 @@ VALUES (@id, '', @spravce, 2, '127.0.0.1', 7016, 0, 0, '10 s', @zmenil, NOW(3))"
                 Exec(aktualizace.ExecRecord, mod, ExecRecordType.Update);
                 return new[] { 10, 11 }.SelectMany(agenda => new RecordService().LoadData(agenda, new List<Column> { new Column(agenda, "BASE", "Nazev") }, null, null, admin)
                     .Select(r => agenda + ":" + r.GetColValue("BASE|Nazev")).Where(s => s.EndsWith("Vstup") || s.EndsWith("Stahování"))).ToArray();
+            }
+
+            /// <summary>
+            /// An update mode (type 1) that allows the full update only on the day block of special day type 1 (block 7 + 1), and a calendar with today of that type.
+            /// </summary>
+            public bool FullUpdateOnSpecialDay()
+            {
+                Guid mod = Guid.NewGuid(), kalendar = Guid.NewGuid();
+                string hodnota = new string('1', 8 * 96) + new string('0', 96) + new string('1', 2 * 96);
+                Sql("INSERT INTO CasovyMod (ID_CasovyMod, Poznamka, Nazev, Hodnota, ID_Typ, ID_Zmenil, CasZmeny) VALUES (@id, '', 'Plán', @hodnota, 1, @zmenil, NOW(3))", "id", mod, "hodnota", hodnota, "zmenil", admin);
+                Sql("INSERT INTO PristupovyKalendarPolozka (ID_PristupovyKalendar, Datum, Typ, Popis) VALUES (@id, @datum, 1, '')", "id", kalendar, "datum", DateTime.Today);
+                return new DataProSpravce().JeMoznoProvestPlnouAktualizaci(mod, kalendar);
             }
 
             public string[] Refusals()
