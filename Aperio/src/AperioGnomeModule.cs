@@ -385,7 +385,7 @@ namespace Aperio
                     break;
                 case CredentialMessage.MESSAGE_ID:
                     // Second byte is a card length in bits, so 32 bits needs 2 + 4 = 6 bytes.
-                    if (data.Length >= 2 && data.Length >= 2 + data[1] / 8)
+                    if (data.Length >= 2 && data.Length >= 2 + (data[1] + 7) / 8)
                     {
                         return new CredentialMessage(data);
                     }

@@ -108,15 +108,15 @@ namespace BriroVio.Tests
         }
 
         [Fact]
-        public void CredentialIsReadLittleEndianInWholeBytesOfItsBitLength()
+        public void CredentialIsReadLittleEndianWithThePartialLastByteOfItsBitLength()
         {
             using (Hub hub = new Hub(5))
             {
-                hub.Reply(5, 0x41, 26, 0x03, 0x02, 0x01, 0xFF);
+                hub.Reply(5, 0x41, 26, 0x03, 0x02, 0x01, 0x02);
 
                 AperioMessageEventArgs args = hub.Next();
                 Assert.Equal(5, args.HWAddress);
-                Assert.Equal(0x010203L, Assert.IsType<CredentialMessage>(args.Message).CardNumber);
+                Assert.Equal(0x02010203L, Assert.IsType<CredentialMessage>(args.Message).CardNumber);
             }
         }
 

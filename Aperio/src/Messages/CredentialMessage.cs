@@ -7,14 +7,14 @@ namespace Aperio.Messages
         public readonly long CardNumber;
 
         /// <summary>
-        /// Card bytes are little-endian and only whole bytes count: 26 bits reads 3 bytes, and more
+        /// Card bytes are little-endian and a partial last byte counts: 26 bits reads 4 bytes, and more
         /// than 64 bits overflows the shift.
         /// </summary>
         internal CredentialMessage(byte[] data)
         {
             CardNumberLength = data[1];
 
-            for (int i = 0; i < CardNumberLength / 8; i++)
+            for (int i = 0; i < (CardNumberLength + 7) / 8; i++)
             {
                 CardNumber += (long)data[2 + i] << (i * 8);
             }
