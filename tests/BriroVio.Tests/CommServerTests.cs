@@ -10,6 +10,7 @@ using BRILAVIO.BriroVio.Server.CommServer.Api.KomunikacniLinky.UdpLinky;
 using BRILAVIO.BriroVio.Server.CommServer.Kernel.Exceptions;
 using BRILAVIO.BriroVio.Server.CommServer.Kernel.Struktury;
 using Xunit;
+using Api = BRILAVIO.BriroVio.Server.CommServer.Api;
 
 namespace BriroVio.Tests
 {
@@ -156,6 +157,36 @@ namespace BriroVio.Tests
             Assert.Equal(new byte[] { 0x02, 0x01, 0x0A, 0x0B, 0x0C, 0x0D }, vse.Skip(35));
             z.Pin = 10000;
             Assert.Throws<ArgumentOutOfRangeException>(() => z.GetBytes(false, false, false));
+        }
+
+        // A MultiCon controller (0x1F) with 12 modules (0x10-0x1B) and names: each person goes in three parts of
+        // command 40 (63, 65 and 9 bytes), parts 2 and 3 led by their number and carrying the rest of the record.
+        [Fact]
+        public void SplitPersonUploadSendsAllThreePartsOfTheRecord()
+        {
+            Type typLinky = commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLiky.BRILAVIO.UdpLinky.EthernetLinka");
+            Type typBodu = commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody.BRILAVIOAdresovyBod");
+            Type tempDB = commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.Database.TempDBWorker");
+            commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.OvladaniSpravce").GetField("DataProSpravceRemUrl", vse).SetValue(null, "tcp://127.0.0.1:1/DataProSpravce");
+            object linka = Activator.CreateInstance(typLinky, true);
+            System.Collections.Hashtable body = (System.Collections.Hashtable)commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLinka").GetField("adresoveBody", vse).GetValue(linka);
+            Func<int, Api.TypAdresovehoBodu, object> pridej = (adresa, typ) =>
+            {
+                Api.AdresovyBodInfo info = new Api.AdresovyBodInfo { Id = Guid.NewGuid(), Aktivni = true, Parametry_HWAdresa = (byte)adresa, Parametry_NahravatJmena = true, TypAdresovehoBodu = typ };
+                object bod = Activator.CreateInstance(typBodu, linka);
+                volej(typBodu, "Synchonize", bod, info);
+                body.Add(info.Id, bod);
+                return bod;
+            };
+            object master = pridej(0x1F, Api.TypAdresovehoBodu.ATC_KM);
+            for (int adresa = 0x10; adresa <= 0x1B; adresa++) pridej(adresa, Api.TypAdresovehoBodu.Mod4);
+            Guid id = (Guid)typBodu.GetProperty("Id", vse).GetValue(master);
+            Api.IdentifikatorRow osoba = new Api.IdentifikatorRow { InterniCislo = "1", Drzitel = "Novak", PIN = "1234", PristupS = Enumerable.Repeat(true, 32).ToArray(),
+                IdModS = new Guid[32], PlatnostOdS = new DateTime?[32], PlatnostDoS = new DateTime?[32], RezimS = new byte?[32] };
+            volej(tempDB, "PlnaSynchronizacePovoleni", null, new Api.GetIdentifiersResult { PocetSnimacu = 32, Identifikatory = new[] { osoba }, CasoveZony = new Api.CasovaZonaRow[0] }, id);
+            volej(typBodu, "prepareDataForCommand40", master, false, true, true, false);
+            Api.Prikaz[] prikazy = (Api.Prikaz[])volej(tempDB, "Prikazy_DejPrikazy", null, true, id);
+            Assert.Equal(new[] { "1:63", "2:65", "3:9" }, prikazy.Where(p => p.CommandNumber == 40).Select(p => p.Data[0] + ":" + p.Data.Length).OrderBy(t => t));
         }
 
         [Fact]

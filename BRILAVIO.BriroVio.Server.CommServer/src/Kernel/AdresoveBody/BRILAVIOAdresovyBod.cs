@@ -2297,24 +2297,24 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                         this.SendMessageRecording(40, command40a);
                     }
                     int length2 = this.getPacketLengthForCommand40(readCount / 2, nahravatJmena, conditionalCard, 2);
-                    if (length2 != 0 && data.Length >= (length + length2))
+                    if (length2 != 0 && data.Length >= (length + length2 - 1))
                     {
                         byte[] command40b = new byte[length2];
                         command40b[0] = (byte)0x02;
-                        for (int i = 0; i < length2; i++)
+                        for (int i = 0; i < length2 - 1; i++)
                         {
                             command40b[i + 1] = data[i + length];
                         }
                         this.SendMessageRecording(40, command40b);
                     }
                     int length3 = this.getPacketLengthForCommand40(readCount / 2, nahravatJmena, conditionalCard, 3);
-                    if (length3 != 0 && data.Length >= (length + length2 + length3))
+                    if (length3 != 0 && data.Length >= (length + length2 + length3 - 2))
                     {
                         byte[] command40c = new byte[length3];
                         command40c[0] = (byte)0x03;
-                        for (int i = 0; i < length3; i++)
+                        for (int i = 0; i < length3 - 1; i++)
                         {
-                            command40c[i + 1] = data[i + length + length2];
+                            command40c[i + 1] = data[i + length + length2 - 1];
                         }
                         this.SendMessageRecording(40, command40c);
                     }
