@@ -65,13 +65,14 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLiky.BRILAVIO
                 {
                     // Only the bytes filled in so far are sent.
                     this.serialPort.Write(dataToWrite, 0, actualPosition);
-                    // Applies to each Read below; a timeout is rethrown as
+                    // Applies to each Read below, which go on until the reply's six leading bytes, its
+                    // data (length at offset 3) and checksum are in; a timeout is rethrown as
                     // TerminalNetworkException.
                     this.serialPort.ReadTimeout = 12000; //12sekund
                     MemoryStream result = new MemoryStream();
                     byte[] buffer = new byte[1024];
                     int count;
-                    while ((count = serialPort.Read(buffer, 0, 1024)) > 0) result.Write(buffer, 0, count);
+                    while ((result.Length < 4 || result.Length < result.GetBuffer()[3] + 7) && (count = serialPort.Read(buffer, 0, 1024)) > 0) result.Write(buffer, 0, count);
                     result.Position = 0;
                     buffer = result.ToArray();
                     if (!checkCRC(buffer, buffer.Length, commandNumber))
