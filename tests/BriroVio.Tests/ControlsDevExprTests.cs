@@ -115,5 +115,25 @@ namespace BriroVio.Tests
                 Assert.Equal(new DateTime(2024, 5, 20), group.GetObdobi().End);
             }
         }
+
+        [Fact]
+        public void Perioda_SetObdobiBeforeInitializeLeavesLaterChangesReported()
+        {
+            using (RibbonControl ribbon = new RibbonControl())
+            {
+                RibbonPage page = new RibbonPage("Obdobi");
+                ribbon.Pages.Add(page);
+                RibbonPageGroupPerioda group = new RibbonPageGroupPerioda("Obdobi");
+                page.Groups.Add(group);
+                group.SetObdobi(DatePeriodSelectedType.Mesic, new DatePeriod(new DateTime(2024, 3, 1)));
+                group.Initialize();
+                bool raised = false;
+                group.SelectedPeriodaChanged += (s, e) => raised = true;
+
+                ribbon.Items["bbObdobiMesicNext"].PerformClick();
+
+                Assert.True(raised);
+            }
+        }
     }
 }

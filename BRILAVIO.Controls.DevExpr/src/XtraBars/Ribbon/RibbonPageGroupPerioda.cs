@@ -600,7 +600,7 @@ namespace BRILAVIO.Controls.DevExpr.XtraBars.Ribbon
                     {
                         if (this.bbdpObdobi == null)
                         {
-                            return;
+                            break;
                         }
                         switch (typDefiniceObdobi)
                         {
@@ -625,7 +625,7 @@ namespace BRILAVIO.Controls.DevExpr.XtraBars.Ribbon
                     {
                         if (this.bbdObdobiOd == null || this.bbdObdobiDo == null)
                         {
-                            return;
+                            break;
                         }
                         // Custom mode is checked first, because the switch copies the old month
                         // or week into Od/Do; the given dates then replace them.
