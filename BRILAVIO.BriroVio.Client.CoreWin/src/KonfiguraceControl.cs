@@ -440,6 +440,7 @@ namespace BRILAVIO.BriroVio.Client.CoreWin
             this.cheBehaviourOneAgendaMulti.Name = "cheBehaviourOneAgendaMulti";
             this.cheBehaviourOneAgendaMulti.Properties.Caption = resources.GetString("cheBehaviourOneAgendaMulti.Properties.Caption");
             this.cheBehaviourOneAgendaMulti.StyleController = this.layoutControl;
+            this.cheBehaviourOneAgendaMulti.Tag = "BehaviourOneAgendaMulti";
             // 
             // cheBehaviourMultiAgenda
             // 

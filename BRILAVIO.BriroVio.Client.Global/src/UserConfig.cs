@@ -47,6 +47,7 @@ namespace BRILAVIO.BriroVio.Client.Global
         public bool SaveChangesIgnore { get { return GetBool("SaveChangesIgnore"); } set { Set("SaveChangesIgnore", value.ToString()); } }
         public bool BehaviourESC { get { return GetBool("BehaviourESC"); } set { Set("BehaviourESC", value.ToString()); } }
         public bool BehaviourMultiAgenda { get { return GetBool("BehaviourMultiAgenda"); } set { Set("BehaviourMultiAgenda", value.ToString()); } }
+        public bool BehaviourOneAgendaMulti { get { return GetBool("BehaviourOneAgendaMulti"); } set { Set("BehaviourOneAgendaMulti", value.ToString()); } }
         public string ShowNavig { get { return Get("ShowNavig"); } set { Set("ShowNavig", value); } }
         /// <summary>
         /// Vzhled (téma); bez uloženého ten, s nímž klient startuje. Web z něj bere téma stránek (App_Themes).

@@ -75,6 +75,25 @@ namespace BriroVio.Tests
             }
         }
 
+        [Fact]
+        public void TheConfigurationTabLoadsAndWritesTheOneAgendaMultiOption()
+        {
+            UserConfig config = new UserConfig { BehaviourOneAgendaMulti = true };
+            KonfiguraceControl control = new KonfiguraceControl();
+            control.OnShow += delegate { control.Data = config; };
+            using (Form form = new Form())
+            {
+                TabbedControlGroup tabs = TabWith(form, control);
+                form.Show();
+                tabs.SelectedTabPageIndex = 1;
+                CheckEdit multi = Find<CheckEdit>(control, "cheBehaviourOneAgendaMulti");
+
+                Assert.True(multi.Checked);
+                multi.Checked = false;
+                Assert.False(config.BehaviourOneAgendaMulti);
+            }
+        }
+
         /// <summary>A user column's definition editor on an edit page, bound to the record by its agenda.</summary>
         private static UzivatelskySloupecDefiniceControl DefinicePage(Form form, UzivatelskySloupec sloupec)
         {
