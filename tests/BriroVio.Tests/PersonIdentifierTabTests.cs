@@ -7,6 +7,7 @@ using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.AccessWin;
 using BRILAVIO.BriroVio.Client.Base;
 using BRILAVIO.BriroVio.Client.Global;
+using BRILAVIO.BriroVio.Client.GlobalWeb;
 using BRILAVIO.BriroVio.Server.AccessService;
 using BRILAVIO.BriroVio.Server.BaseDbObjects;
 using BRILAVIO.BriroVio.Server.BaseService;
@@ -66,6 +67,60 @@ namespace BriroVio.Tests
                 .GetManifestResourceStream("BRILAVIO.BriroVio.Client.AccessWeb.Controls." + name)).ReadToEnd();
             Assert.Matches("<dxwgv:GridViewCommandColumn [^>]*ShowSelectCheckbox=\"True\"", markup("ObjektIdentifikatorCtrl.ascx"));
             Assert.Matches("ID=\"cmbCislo\"[^>]*DropDownStyle=\"DropDown\"", markup("ObjektIdentifikatorEdit.aspx"));
+        }
+
+        // The web popup gives a free card picked for the person the type and technology chosen in its combos (karta,
+        // bezkontaktní), not the card's old ones; the person's save (the server's) is not run here.
+        [Fact]
+        public void TheWebPopupGivesAPickedCardTheChosenTypeAndTechnology()
+        {
+            Identifikator volna = new Identifikator(Guid.NewGuid(), DateTime.Now, Guid.NewGuid(), "admin", false) { EvidencniCislo = "K-1", InterniCislo = "0000000000001" };
+            // the site's register (it scans the site's bin) holding the identifiers' agenda that the popup validates with
+            FieldInfo single = typeof(WebModuleRegister).GetField("register", BindingFlags.NonPublic | BindingFlags.Static);
+            object site = single.GetValue(null), register = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(WebModuleRegister));
+            typeof(WebModuleRegister).GetField("dictionaryAgendy", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(register, new Dictionary<KodAgenda, Agenda> { { KodAgenda.Identifikator, new BRILAVIO.BriroVio.Client.AccessWeb.AgendaIdentifikator() } });
+            single.SetValue(null, register);
+            Popup popup;
+            try
+            {
+                popup = new Popup(new ObjektIdentifikator(new List<Identifikator>(), new List<Identifikator> { volna }));
+            }
+            finally
+            {
+                single.SetValue(null, site);
+            }
+            typeof(BRILAVIO.BriroVio.Client.AccessWeb.Controls.ObjektIdentifikatorEdit).GetMethod("btnCinnostSave_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(popup, new object[] { null, EventArgs.Empty });
+            Assert.Same(volna, popup.Karty.IdentifikatoryPrirazene.Single());
+            Assert.Equal("2|1", volna.Typ + "|" + volna.Technologie);
+        }
+
+        private class Popup : BRILAVIO.BriroVio.Client.AccessWeb.Controls.ObjektIdentifikatorEdit
+        {
+            private readonly Osoba osoba = new Osoba(Guid.NewGuid());
+
+            public Popup(ObjektIdentifikator karty)
+            {
+                objektIdentifikator = karty;
+                btnIdentifikatorSave = new DevExpress.Web.ASPxEditors.ASPxButton();
+                cmbCislo = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxComboBox();
+                cmbCislo.Items.Add(new DevExpress.Web.ASPxEditors.ListEditItem("K-1", karty.IdentifikatoryNeprirazene[0].IdRecord));
+                cmbCislo.SelectedIndex = 0;
+                cmbTyp = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxComboBox { Value = "2" };
+                cmbTechnologie = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxComboBox { Value = "1" };
+                chckBlokace = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxCheckBox();
+                txtInterniCislo = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxTextBox { Text = "0000000000001" };
+                dateDatumOd = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxDateEdit();
+                dateDatumDo = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxDateEdit();
+                txtPoznamka = new BRILAVIO.WebControls.DevExpr.ASPxEditors.ASPxMemoEdit();
+            }
+
+            public ObjektIdentifikator Karty { get { return objektIdentifikator; } }
+
+            protected override BRILAVIO.BriroVio.Client.BaseObjects.EditRecord ParentRecord { get { return osoba; } }
+
+            protected override bool ParentReSave(BRILAVIO.BriroVio.Client.BaseObjects.EditRecord record) { return false; }
         }
 
         public class Fixture : ServiceDomainFixture<Worker>

@@ -422,6 +422,8 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
             identifikator.PlatnostDo = (DateTime?)dateDatumDo.EditValue;
             identifikator.PlatnostOd = (DateTime?)dateDatumOd.EditValue;
             identifikator.Poznamka = txtPoznamka.Text;
+            identifikator.Typ = Convert.ToInt32(cmbTyp.Value);
+            identifikator.Technologie = Convert.ToInt32(cmbTechnologie.Value);
 
             // The medium is attached and saved only when the agenda validates it; on failure
             // nothing is changed and the popup stays open.
