@@ -1,11 +1,14 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Web;
+using System.Web.SessionState;
 using System.Web.UI;
 using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.AccessWeb.Controls;
 using BRILAVIO.BriroVio.Client.AccessWin;
+using BRILAVIO.BriroVio.Client.GlobalWeb;
 using DevExpress.Web.ASPxEditors;
 using DevExpress.Web.ASPxGridView;
 using DevExpress.XtraEditors.Controls;
@@ -42,6 +45,39 @@ namespace BriroVio.Tests
             Assert.Equal(new DateTime(2027, 3, 26), velkyPatek);
             StateBag viewState = (StateBag)typeof(System.Web.UI.Control).GetProperty("ViewState", Private).GetValue(ctrl, null);
             Assert.Equal(2027, viewState["year"]);
+        }
+
+        private class TestPage : BasePage
+        {
+            public override System.Web.UI.WebControls.Literal ScriptHead { get { return null; } }
+            protected override string GetTitle() { return ""; }
+        }
+
+        // Picking 2027 in the menu's year combo hands the year to the calendar; the user's page size stays 20.
+        [Fact]
+        public void AYearPickedInTheMenuLeavesTheUsersPageSize()
+        {
+            TestPage page = new TestPage();
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/EditPage.aspx", ""), new HttpResponse(System.IO.TextWriter.Null));
+            SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("s", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            try
+            {
+                ASPxComboBox combo = new ASPxComboBox { Value = "2027" };
+                page.Controls.Add(combo);
+                MenuDropDownYearTemplate template = new MenuDropDownYearTemplate();
+                object picked = null;
+                template.PageCountChanged += (s, e) => picked = ((ASPxComboBox)s).Value;
+
+                typeof(MenuDropDownYearTemplate).GetMethod("comboBox_SelectedIndexChanged", Private).Invoke(template, new object[] { combo, EventArgs.Empty });
+
+                Assert.Equal("2027", picked);
+                Assert.Equal(20, page.SessionHandler.UserConfig.GridPageSize);
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
         }
 
         // Each caption names the alignment it stores, in the Windows client's item editor as in the web's grid.

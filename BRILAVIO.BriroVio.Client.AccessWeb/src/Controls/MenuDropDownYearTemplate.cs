@@ -47,12 +47,11 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
         }
 
         /// <summary>
-        /// The selected number is stored as the user's grid page size, not as a year.
+        /// The selected year goes to the parent only; the user's grid page size stays as it is.
         /// </summary>
         void comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             ASPxComboBox comboBox = (ASPxComboBox)sender;
-            ((BasePage)comboBox.Page).SessionHandler.UserConfig.GridPageSize = Convert.ToInt32(comboBox.Value);
             // Fire event to notify parent.  
             if (PageCountChanged != null)
             {
