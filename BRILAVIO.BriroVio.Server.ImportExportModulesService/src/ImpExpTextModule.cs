@@ -139,8 +139,8 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
                 string[] bunky = line.Split(parametry.Oddelovac);
                 foreach (string bunka in bunky)
                 {
-                    // i counts only non-empty cells, so positions are taken after empty cells are
-                    // skipped.
+                    // i counts every cell, so an empty cell keeps its column's position and leaves
+                    // its value null.
                     if (!string.IsNullOrEmpty(bunka))
                     {
                         // The header name is matched first. The same-position mapping is used when
@@ -176,9 +176,9 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
                                 }
                             }
                         }
-
-                        i++;
                     }
+
+                    i++;
                 }
             }
 

@@ -70,6 +70,23 @@ namespace BriroVio.Tests
             }
         }
 
+        [Fact]
+        public void TextImportKeepsTheColumnsAfterAnEmptyCellInPlace()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(file, "KOD;POZN;NAZEV;\nV2;;Bufet;\n");
+                ImpExpDefinice definice = Worker.Definice(file, true, true, Worker.Sloupec("Kod", "KOD", 0, Zarovnani.Nalevo, ' '),
+                    Worker.Sloupec("Poznamka", "POZN", 0, Zarovnani.Nalevo, ' '), Worker.Sloupec("Nazev", "NAZEV", 0, Zarovnani.Nalevo, ' '));
+                Assert.Equal(new[] { "V2", null, "Bufet" }, new TextModule(definice).Import());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         [ServerBaseTests.DbFact]
         public void ABatchImportsATextFileAndAnotherExportsTheRecordsEachWithItsLog()
         {
