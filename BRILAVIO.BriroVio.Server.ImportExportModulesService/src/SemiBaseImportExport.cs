@@ -150,6 +150,9 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
                             List<ListRecord> lrList = listRecords.Where(item => item.GetColValue(keyList[0].Alias).ToString() == data.IdRecord.ToString()).ToList();
                             for (int i = 1; i < keyList.Count; i++)
                                 lrList = lrList.Where(item => item.GetColValue(keyList[i].Alias).ToString() == data.IdRecord.ToString()).ToList();
+                            // The records the row matches are in the import, so the clean-up
+                            // after the loop keeps them.
+                            lrList.ForEach(item => item.ForDelete = false);
 
                             // More than one match means the key is ambiguous. All three flags are
                             // cleared so that none of Add, Delete or Edit below runs; the row is

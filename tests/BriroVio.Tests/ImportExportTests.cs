@@ -102,6 +102,12 @@ namespace BriroVio.Tests
             Assert.StartsWith("I:0:0:Index was out of range", result[2]);
         }
 
+        [ServerBaseTests.DbFact]
+        public void ACompleteImportKeepsTheStoredRecordItsRowMatches()
+        {
+            Assert.Equal(new[] { "run", "run", "1" }, fixture.Worker.CompleteImportOfAStoredRecord());
+        }
+
         /// <summary>
         /// The text module with its protected steps opened for the rules' tests.
         /// </summary>
@@ -219,6 +225,27 @@ namespace BriroVio.Tests
                 result.Add(string.Join("|", File.ReadAllLines(export.Cesta).OrderBy(s => s)) + "|");
                 result.Add(Log(export));
                 Directory.Delete(dir, true);
+                return result.ToArray();
+            }
+
+            /// <summary>
+            /// Stores a Vydejna whose Kod is a Guid, then imports that Guid completely as the key and id column.
+            /// </summary>
+            public string[] CompleteImportOfAStoredRecord()
+            {
+                string id = Guid.NewGuid().ToString(), file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".in");
+                File.WriteAllText(file, "KOD;NAZEV\n" + id + ";Úplný\n", Encoding.UTF8);
+                List<string> result = new List<string> { Run(Definice(file, true, true, Sloupec("Kod", "KOD", 0, Zarovnani.Nalevo, ' '), Sloupec("Nazev", "NAZEV", 0, Zarovnani.Nalevo, ' '))) };
+                File.WriteAllText(file, "KOD\n" + id + "\n", Encoding.UTF8);
+                MapovaniSloupcuItem kod = Sloupec("Kod", "KOD", 0, Zarovnani.Nalevo, ' ');
+                kod.PropertyType = typeof(Guid).FullName;
+                kod.JePropertyID = kod.JeIEID = true;
+                ImpExpDefinice komplet = Definice(file, true, true, kod);
+                komplet.Komplet = true;
+                result.Add(Run(komplet));
+                result.Add(Vydejny().Split(',').Count(v => v.StartsWith(id)).ToString());
+                BaseDataAccess.DataAccess.ExecuteNonQuery("DELETE FROM Vydejna WHERE Nazev = 'Úplný'");
+                File.Delete(file);
                 return result.ToArray();
             }
 
