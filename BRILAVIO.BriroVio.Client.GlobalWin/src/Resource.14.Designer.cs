@@ -1224,7 +1224,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Datum od.
+        ///   Looks up a localized string similar to Datum do.
         /// </summary>
         internal static string FormMenuItem_bbdObdobiDo {
             get {
@@ -1233,7 +1233,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Datum do.
+        ///   Looks up a localized string similar to Datum od.
         /// </summary>
         internal static string FormMenuItem_bbdObdobiOd {
             get {

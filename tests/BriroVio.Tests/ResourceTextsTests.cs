@@ -7,6 +7,11 @@ using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using BRILAVIO.BriroVio.Client.Access;
 using BRILAVIO.BriroVio.Client.GlobalWeb;
+using BRILAVIO.Controls.DevExpr;
+using BRILAVIO.Controls.DevExpr.XtraBars.Ribbon;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using RibbonControl = DevExpress.XtraBars.Ribbon.RibbonControl;
 using Xunit;
 using WinResources = BRILAVIO.BriroVio.Client.GlobalWin.ResourceManager;
 
@@ -75,6 +80,22 @@ namespace BriroVio.Tests
             Assert.Equal("Identifikátor s interním číslem 42 již existuje.", string.Format(WinResources.ObjectRM.GetString(troubles.GetErrorDetail()), troubles.InvalidInterniCislo));
             Assert.Equal("Opravdu chcete provést plnou aktualizaci vybraných adresových bodů?", WinResources.ObjectRM.GetString("Access_Monitor_PlnaAktDialogQuestion"));
             Assert.Equal("Středa", WinResources.ObjectRM.GetString("Attendance_DayOfWeekControl_Wenesday"));
+        }
+        [Fact]
+        public void ThePeriodsFirstDayIsLabelledFromAndItsLastDayTo()
+        {
+            using (RibbonControl ribbon = new RibbonControl())
+            {
+                RibbonPage page = new RibbonPage("Obdobi");
+                ribbon.Pages.Add(page);
+                RibbonPageGroupPerioda group = new RibbonPageGroupPerioda("Obdobi");
+                page.Groups.Add(group);
+                group.Initialize();
+                group.SetObdobi(DatePeriodSelectedType.Vlastni, new DatePeriod(new DateTime(2024, 5, 3), new DateTime(2024, 5, 20)));
+                WinResources.ObjectRM.Localize(ribbon);
+                Assert.Equal("Datum od", ribbon.Items.OfType<BarEditItem>().Single(i => Equals(i.EditValue, new DateTime(2024, 5, 3))).Caption);
+                Assert.Equal("Datum do", ribbon.Items.OfType<BarEditItem>().Single(i => Equals(i.EditValue, new DateTime(2024, 5, 20))).Caption);
+            }
         }
     }
 }
