@@ -51,6 +51,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 		private ListSearchManager listSearchManager;
     public ListRecordPositionChandedEventHandler ListRecordPositionChanded;
     private bool dataLoading;
+    private Thread loadThread;
     private EditRecord lastHistoryRecord;
 
     #region data changed
@@ -652,15 +653,15 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
       if (reLoad)
       {
         ReLoad();
-        // Busy-waits until the loader is hidden, which marks the end of the reload started just
-        // above.
+        // Waits until the loader thread of the reload started just above has ended, so every
+        // batch is in records.
         do
         {
-          // tohle se provadi pouze proto, aby se do toho thread ReLoad rychleji dostal
-          // (bhem tohoto cyklu probehne aspon jedna steska kdy je maly milisekundovy prostor pro kontextovou zmenu)
-          string temp = string.Empty;
+          // The loader reports its progress through Invoke, which runs only while this thread
+          // handles the form's messages.
+          Application.DoEvents();
         }
-        while (beiLoader.Visibility != BarItemVisibility.Never);
+        while (loadThread.IsAlive);
       }
 
       // With "selection only", just the selected rows go to the report. Otherwise every loaded
@@ -705,6 +706,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
       dataLoading = true;
       Thread thread = new Thread(new ThreadStart(ThreadLoad));
       thread.Priority = ThreadPriority.BelowNormal;
+      loadThread = thread;
       thread.Start();
     }
 
@@ -1969,7 +1971,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
     /// <summary>
     /// Runs on the UI thread through Invoke from ThreadLoad. A ProcLoaded of 100 hides the progress
-    /// bar, and GetDataSourceForPrint waits for exactly that hidden state.
+    /// bar.
     /// </summary>
     private void ListDataRangeLoaded(object sender, ListDataRangeLoadedEventArgs e)
     {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BRILAVIO.BriroVio.Client.Global;
@@ -108,6 +109,12 @@ namespace BriroVio.Tests
             Assert.Equal("loaded:read:reloaded", fixture.Worker.ReadWhileReloading());
         }
 
+        [ServerBaseTests.DbFact]
+        public void APrintWithAColumnNotYetLoadedWaitsForTheReloadAndPrintsItsValues()
+        {
+            Assert.Equal("Import/export,Systémový uživatel", fixture.Worker.PrintWithANewColumn());
+        }
+
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_bound", "WinBoundFieldsTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
@@ -129,12 +136,13 @@ namespace BriroVio.Tests
                 return ((System.Collections.IList)records.GetValue(form)).Count > 0;
             }
 
-            /// <summary>
-            /// The users' list loaded, reloaded (as after a save) and read by the edit form while the loader has begun
-            /// (as Uložit – nový asks the list for the new record's position).
-            /// </summary>
-            public string ReadWhileReloading()
+            private static bool started;
+
+            private static void Start()
             {
+                if (started)
+                    return;
+                started = true;
                 BRILAVIO.BriroVio.Server.AppServer.AppServerKernel kernel = new BRILAVIO.BriroVio.Server.AppServer.AppServerKernel();
                 kernel.Start(0);
                 string mask = "tcp://127.0.0.1:" + kernel.Port + "/{0}";
@@ -145,6 +153,15 @@ namespace BriroVio.Tests
                 string dialog;
                 bool cancel;
                 LicenceCheckResultTests.Worker.MainWindow("admin", out dialog, out cancel);
+            }
+
+            /// <summary>
+            /// The users' list loaded, reloaded (as after a save) and read by the edit form while the loader has begun
+            /// (as Uložit – nový asks the list for the new record's position).
+            /// </summary>
+            public string ReadWhileReloading()
+            {
+                Start();
                 BRILAVIO.BriroVio.Client.CoreWin.AgendaUzivatel agenda = new BRILAVIO.BriroVio.Client.CoreWin.AgendaUzivatel();
                 using (BRILAVIO.BriroVio.Client.GlobalWin.frmList form = agenda.GetFormList(agenda, ListFormShowState.None, (string)null))
                 {
@@ -155,6 +172,27 @@ namespace BriroVio.Tests
                     form.GetPositionInfo(System.Guid.NewGuid());
                     result += "read:";
                     return result + (Wait(form) ? "reloaded" : "empty");
+                }
+            }
+
+            /// <summary>
+            /// The users' names printed from the users' list after Jmeno was dropped from its loaded columns and the
+            /// list reloaded without it.
+            /// </summary>
+            public string PrintWithANewColumn()
+            {
+                Start();
+                BRILAVIO.BriroVio.Client.CoreWin.AgendaUzivatel agenda = new BRILAVIO.BriroVio.Client.CoreWin.AgendaUzivatel();
+                using (BRILAVIO.BriroVio.Client.GlobalWin.frmList form = agenda.GetFormList(agenda, ListFormShowState.None, (string)null))
+                {
+                    form.Show();
+                    Wait(form);
+                    PropertyInfo columns = typeof(BRILAVIO.BriroVio.Client.GlobalWin.frmList).GetProperty("ColumnsForLoad", BindingFlags.Instance | BindingFlags.NonPublic);
+                    ((System.Collections.Generic.List<Column>)columns.GetValue(form)).RemoveAll(c => c.Alias == "BASE|Jmeno");
+                    form.RefreshData();
+                    Wait(form);
+                    System.Data.DataTable printed = form.GetDataSourceForPrint(new System.Collections.Generic.List<string> { "BASE|Jmeno" });
+                    return string.Join(",", printed.Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).OrderBy(n => n));
                 }
             }
         }
