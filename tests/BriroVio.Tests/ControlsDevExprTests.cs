@@ -46,7 +46,7 @@ namespace BriroVio.Tests
             Assert.Equal("12:30", TimeSpanHelper.ChechInputText("12:30", TimeSpanFormat.DayPositive));
         }
 
-        private static RibbonPageGroupPerioda CreatePerioda(RibbonControl ribbon)
+        internal static RibbonPageGroupPerioda CreatePerioda(RibbonControl ribbon)
         {
             RibbonPage page = new RibbonPage("Obdobi");
             ribbon.Pages.Add(page);

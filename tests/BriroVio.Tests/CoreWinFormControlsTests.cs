@@ -56,7 +56,7 @@ namespace BriroVio.Tests
         [Fact]
         public void TheConfigurationTabGetsItsDataWhenShownAndTakesAnEdit()
         {
-            UserConfig config = new UserConfig { BehaviourESC = true, NavigatorAgendaLastCount = 7 };
+            UserConfig config = new UserConfig { BehaviourESC = true, NavigatorAgendaLastCount = 7, BehaviourOneAgendaMulti = true };
             KonfiguraceControl control = new KonfiguraceControl();
             // as EmbeddedDataPackClient: the data is loaded when the tab is shown
             control.OnShow += delegate { control.Data = config; };
@@ -67,28 +67,13 @@ namespace BriroVio.Tests
                 tabs.SelectedTabPageIndex = 1;
                 CheckEdit esc = Find<CheckEdit>(control, "cheBehaviourESC");
                 SpinEdit count = Find<SpinEdit>(control, "speNavigatorAgendaLastCount");
+                CheckEdit multi = Find<CheckEdit>(control, "cheBehaviourOneAgendaMulti");
 
                 Assert.True(esc.Checked);
                 Assert.Equal(7m, count.Value);
+                Assert.True(multi.Checked);
                 esc.Checked = false;
                 Assert.False(config.BehaviourESC);
-            }
-        }
-
-        [Fact]
-        public void TheConfigurationTabLoadsAndWritesTheOneAgendaMultiOption()
-        {
-            UserConfig config = new UserConfig { BehaviourOneAgendaMulti = true };
-            KonfiguraceControl control = new KonfiguraceControl();
-            control.OnShow += delegate { control.Data = config; };
-            using (Form form = new Form())
-            {
-                TabbedControlGroup tabs = TabWith(form, control);
-                form.Show();
-                tabs.SelectedTabPageIndex = 1;
-                CheckEdit multi = Find<CheckEdit>(control, "cheBehaviourOneAgendaMulti");
-
-                Assert.True(multi.Checked);
                 multi.Checked = false;
                 Assert.False(config.BehaviourOneAgendaMulti);
             }

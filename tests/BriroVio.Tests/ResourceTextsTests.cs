@@ -86,11 +86,7 @@ namespace BriroVio.Tests
         {
             using (RibbonControl ribbon = new RibbonControl())
             {
-                RibbonPage page = new RibbonPage("Obdobi");
-                ribbon.Pages.Add(page);
-                RibbonPageGroupPerioda group = new RibbonPageGroupPerioda("Obdobi");
-                page.Groups.Add(group);
-                group.Initialize();
+                RibbonPageGroupPerioda group = ControlsDevExprTests.CreatePerioda(ribbon);
                 group.SetObdobi(DatePeriodSelectedType.Vlastni, new DatePeriod(new DateTime(2024, 5, 3), new DateTime(2024, 5, 20)));
                 WinResources.ObjectRM.Localize(ribbon);
                 Assert.Equal("Datum od", ribbon.Items.OfType<BarEditItem>().Single(i => Equals(i.EditValue, new DateTime(2024, 5, 3))).Caption);
