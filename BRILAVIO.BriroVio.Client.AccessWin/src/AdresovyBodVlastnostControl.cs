@@ -2017,6 +2017,7 @@ namespace BRILAVIO.BriroVio.Client.AccessWin
             // is still in the cell. Text editors commit when the editor closes.
             if (!this.textEditors.Contains(adresovyBodVlastnost.Kod))
             {
+                e.RepositoryItem.EditValueChanged -= new EventHandler(this.RepositoryItem_EditValueChanged);
                 e.RepositoryItem.EditValueChanged += new EventHandler(this.RepositoryItem_EditValueChanged);
             }
         }

@@ -70,9 +70,10 @@ namespace BriroVio.Tests
         }
 
         // The web popup gives a free card picked for the person the type and technology chosen in its combos (karta,
-        // bezkontaktní), not the card's old ones; the person's save (the server's) is not run here.
+        // bezkontaktní), not the card's old ones; the person's save (the server's) is not run here: refused, it leaves
+        // the popup open (it closed and refreshed the person's page as if the card were saved).
         [Fact]
-        public void TheWebPopupGivesAPickedCardTheChosenTypeAndTechnology()
+        public void TheWebPopupGivesAPickedCardTheChosenTypeAndTechnologyAndStaysOpenWhenThePersonIsRefused()
         {
             Identifikator volna = new Identifikator(Guid.NewGuid(), DateTime.Now, Guid.NewGuid(), "admin", false) { EvidencniCislo = "K-1", InterniCislo = "0000000000001" };
             // the site's register (it scans the site's bin) holding the identifiers' agenda that the popup validates with
@@ -94,6 +95,7 @@ namespace BriroVio.Tests
                 .Invoke(popup, new object[] { null, EventArgs.Empty });
             Assert.Same(volna, popup.Karty.IdentifikatoryPrirazene.Single());
             Assert.Equal("2|1", volna.Typ + "|" + volna.Technologie);
+            Assert.Null(popup.CloseScript);
         }
 
         private class Popup : BRILAVIO.BriroVio.Client.AccessWeb.Controls.ObjektIdentifikatorEdit
@@ -117,6 +119,8 @@ namespace BriroVio.Tests
             }
 
             public ObjektIdentifikator Karty { get { return objektIdentifikator; } }
+
+            public string CloseScript { get { return btnIdentifikatorSave.ClientSideEvents.Init; } }
 
             protected override BRILAVIO.BriroVio.Client.BaseObjects.EditRecord ParentRecord { get { return osoba; } }
 

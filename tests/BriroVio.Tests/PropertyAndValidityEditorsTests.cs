@@ -97,6 +97,22 @@ namespace BriroVio.Tests
             });
         }
 
+        // A period's cell drawn and opened again posts each change of its value once (each request of the cell's editor,
+        // at every paint and opening, hooked the post to the editor once more, so it ran many times per change).
+        [Fact]
+        public void ACellOpenedAgainPostsItsChangeOnce()
+        {
+            Properties((list, click) =>
+            {
+                click("v2030");
+                Control control = click("v2030");
+                while (!(control is AdresovyBodVlastnostControl)) control = control.Parent;
+                object item = ((AdresovyBodVlastnostControl)control).RepositoryItems["v2030"];
+                Delegate changed = (Delegate)typeof(DevExpress.XtraEditors.Repository.RepositoryItem).GetField("EditValueChanged", Private).GetValue(item);
+                Assert.Single(changed.GetInvocationList());
+            });
+        }
+
         // A card's validity of another year is typed key by key on a person's tab: each partial text that reads as a date
         // went to the card at once, the tab then refreshed its fields and the field showed that date with the caret at its
         // start, so the rest of the typing went wrong.

@@ -453,9 +453,14 @@ namespace BRILAVIO.BriroVio.Client.AccessWeb.Controls
                          return;
                      }
                  }
+                 else
+                 {
+                     // the holder was refused: nothing is saved and the popup stays open
+                     WebMessageBox.Show(WebResourceManager.GetString("Echo_ExecRecord_Error"));
+                     return;
+                 }
                  // The close script runs in the browser when the button initializes on the
-                 // returned page: it asks the opener to refresh and then closes the popup. It is
-                 // set even when ParentReSave returns false.
+                 // returned page: it asks the opener to refresh and then closes the popup.
                  btnIdentifikatorSave.ClientSideEvents.Init = "function(s,e){ window.opener.PopupWindowRefreshParent(window); window.close(); }";
             }
         }
