@@ -75,9 +75,9 @@ namespace TerminalDevice
                         DateTime cas = new DateTime(bcd(data[7]) * 100 + bcd(data[5]), bcd(data[4]), bcd(data[3]), bcd(data[2]), bcd(data[1]), bcd(data[0]));
                         posunHodin = cas - DateTime.Now;
                         return new byte[0];
-                    case 25: // time, binary: s m h D M YY dow CC
+                    case 25: // time in BCD, as command 2 writes it: s m h D M YY dow CC
                         DateTime t = DateTime.Now + posunHodin;
-                        return new byte[] { (byte)t.Second, (byte)t.Minute, (byte)t.Hour, (byte)t.Day, (byte)t.Month, (byte)(t.Year % 100), (byte)t.DayOfWeek, (byte)(t.Year / 100) };
+                        return new byte[] { naBcd(t.Second), naBcd(t.Minute), naBcd(t.Hour), naBcd(t.Day), naBcd(t.Month), naBcd(t.Year % 100), naBcd((int)t.DayOfWeek), naBcd(t.Year / 100) };
                     case 7: // status: outputs alarms inputs persons(2) events(2) returned, then the events
                         vraceno = Math.Min(5, udalosti.Count);
                         List<byte> stav = new List<byte> { 0, 0, 0, (byte)(osoby.Count / 256), (byte)(osoby.Count % 256), (byte)(udalosti.Count / 256), (byte)(udalosti.Count % 256), (byte)vraceno };
@@ -160,6 +160,11 @@ namespace TerminalDevice
         static int bcd(byte b)
         {
             return (b >> 4) * 10 + (b & 0x0F);
+        }
+
+        static byte naBcd(int n)
+        {
+            return (byte)((n / 10 << 4) + n % 10);
         }
     }
 }

@@ -4,12 +4,14 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Net.Sockets;
 using System.Threading;
 using Aperio;
 using Aperio.Commands;
 using Aperio.Messages;
 using Xunit;
+using Api = BRILAVIO.BriroVio.Server.CommServer.Api;
 
 namespace BriroVio.Tests
 {
@@ -191,6 +193,71 @@ namespace BriroVio.Tests
                 }
                 Assert.Null(hub.Module.GetLastState(5));
                 Assert.False(hub.Received.TryTake(out _, 300));
+            }
+        }
+
+        /// <summary>
+        /// The communication server's lock at address 5 on a converter line whose application server is
+        /// given; its worker (doWork) is not queued by the synchronisation.
+        /// </summary>
+        private static object zamek(CommServerTests.Server server, out object linka)
+        {
+            Type ovladani = CommServerTests.commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.OvladaniSpravce");
+            ovladani.GetField("DataProSpravceRemUrl", CommServerTests.vse).SetValue(null, "tcp://127.0.0.1:1/DataProSpravce");
+            linka = Activator.CreateInstance(CommServerTests.commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.KomunikacniLinky.AperioConvertorLinka"), true);
+            server.Pripoj(linka, new Api.KomunikacniLinky.AperioConvertorLinkaInfo());
+            Type typ = CommServerTests.commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.AdresoveBody.AperioAdresovyBod");
+            object bod = Activator.CreateInstance(typ, linka);
+            FieldInfo probiha = typ.GetField("probihaDoWork", CommServerTests.vse);
+            probiha.SetValue(bod, true);
+            CommServerTests.volej(typ, "Synchonize", bod, new Api.AdresovyBodInfo { Id = Guid.NewGuid(), Aktivni = true, Parametry_HWAdresa = 5, TypAdresovehoBodu = (Api.TypAdresovehoBodu)100 });
+            probiha.SetValue(bod, false);
+            return bod;
+        }
+
+        // Two workers queued in quick succession (a card read right after a sync): the second finds the first running and sends nothing.
+        [Fact]
+        public void LockWorkQueuedTwiceRunsOnce()
+        {
+            CommServerTests.Server server = new CommServerTests.Server();
+            server.Brana.Reset();
+            object linka;
+            object bod = zamek(server, out linka);
+            try
+            {
+                Thread prvni = new Thread(() => CommServerTests.volej(bod.GetType(), "doWork", bod, (object)null));
+                prvni.Start();
+                for (int i = 0; i < 100 && server.Odeslani == 0; i++) Thread.Sleep(50);
+                CommServerTests.volej(bod.GetType(), "doWork", bod, (object)null);
+                Assert.Equal(1, server.Odeslani);
+                server.Brana.Set();
+                prvni.Join();
+            }
+            finally
+            {
+                server.Brana.Set();
+                ((IDisposable)linka).Dispose();
+            }
+        }
+
+        // A server error that is no socket error ends the worker quietly and keeps the stored events.
+        [Fact]
+        public void LockWorkOutlivesServerErrorsOtherThanSocketOnes()
+        {
+            CommServerTests.Server server = new CommServerTests.Server { Chyba = new InvalidOperationException("databáze serveru") };
+            object linka;
+            object bod = zamek(server, out linka);
+            try
+            {
+                Type tempDB = CommServerTests.commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.Database.TempDBWorker");
+                Guid id = (Guid)bod.GetType().GetProperty("Id", CommServerTests.vse).GetValue(bod);
+                CommServerTests.volej(tempDB, "UlozUdalost", null, id, new Api.UdalostInfo { CasUdalosti = DateTime.Now, IdKarty = "0000000000042", TypUdalosti = 67 });
+                CommServerTests.volej(bod.GetType(), "doWork", bod, (object)null);
+                Assert.Contains((Api.UdalostInfo[])CommServerTests.volej(tempDB, "DejUdalosti", null, id), u => u.IdKarty == "0000000000042");
+            }
+            finally
+            {
+                ((IDisposable)linka).Dispose();
             }
         }
 

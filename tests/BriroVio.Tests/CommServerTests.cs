@@ -3,6 +3,8 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Threading;
 using Aperio.Commands;
 using Aperio.Messages;
@@ -16,15 +18,15 @@ namespace BriroVio.Tests
 {
     /// <summary>
     /// Protocol rules of the communication server (019): the terminal frame and its checksums, the
-    /// status reply with its events, card numbers, person records, BCD and display alignment, and the
-    /// Aperio command bytes.
+    /// status reply with its events, card numbers, person records, time-window maps, the clock, BCD and
+    /// display alignment, the Aperio command bytes, and the event forwarding's overlap and server errors.
     /// </summary>
     public class CommServerTests
     {
-        private static readonly Assembly commServer = typeof(IDKarty).Assembly;
-        private static readonly BindingFlags vse = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+        internal static readonly Assembly commServer = typeof(IDKarty).Assembly;
+        internal static readonly BindingFlags vse = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
 
-        private static object volej(Type typ, string metoda, object instance, params object[] args)
+        internal static object volej(Type typ, string metoda, object instance, params object[] args)
         {
             try
             {
@@ -33,6 +35,35 @@ namespace BriroVio.Tests
             catch (TargetInvocationException ex)
             {
                 throw ex.InnerException;
+            }
+        }
+
+        /// <summary>
+        /// The application server of a line: every call fails with Chyba; the first SendEvent first waits
+        /// for Brana. Odeslani counts the SendEvent calls.
+        /// </summary>
+        internal sealed class Server : RealProxy
+        {
+            public int Odeslani;
+            public Exception Chyba = new SocketException();
+            public readonly ManualResetEvent Brana = new ManualResetEvent(true);
+
+            public Server() : base(typeof(Api.IDataProSpravce)) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                if (((IMethodCallMessage)msg).MethodName == "SendEvent" && Interlocked.Increment(ref Odeslani) == 1)
+                    Brana.WaitOne(10000);
+                return new ReturnMessage(Chyba, (IMethodCallMessage)msg);
+            }
+
+            // Puts this server and the line info (update interval 10 min) into a line.
+            public void Pripoj(object linka, Api.KomunikacniLinkaInfo info)
+            {
+                Type typ = commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLinka");
+                typ.GetField("serverConnector", vse).SetValue(linka, GetTransparentProxy());
+                info.IntervalAktualizace = TimeSpan.FromMinutes(10);
+                typ.GetField("info", vse).SetValue(linka, info);
             }
         }
 
@@ -187,6 +218,128 @@ namespace BriroVio.Tests
             volej(typBodu, "prepareDataForCommand40", master, false, true, true, false);
             Api.Prikaz[] prikazy = (Api.Prikaz[])volej(tempDB, "Prikazy_DejPrikazy", null, true, id);
             Assert.Equal(new[] { "1:63", "2:65", "3:9" }, prikazy.Where(p => p.CommandNumber == 40).Select(p => p.Data[0] + ":" + p.Data.Length).OrderBy(t => t));
+        }
+
+        private static readonly Type typBodu = commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody.BRILAVIOAdresovyBod");
+        private static readonly Type tempDB = commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.Database.TempDBWorker");
+
+        // A terminal of the given type (hardware address 3, events read hourly) on a UDP line that is not started.
+        private static object terminal(Api.TypAdresovehoBodu typ, out object linka, Action<Api.AdresovyBodInfo> nastav = null)
+        {
+            commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.OvladaniSpravce").GetField("DataProSpravceRemUrl", vse).SetValue(null, "tcp://127.0.0.1:1/DataProSpravce");
+            linka = Activator.CreateInstance(commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLiky.BRILAVIO.UdpLinky.EthernetLinka"), true);
+            Api.AdresovyBodInfo info = new Api.AdresovyBodInfo { Id = Guid.NewGuid(), Aktivni = true, Parametry_HWAdresa = 3, TypAdresovehoBodu = typ, Parametry_IntervalVycitani = TimeSpan.FromHours(1) };
+            if (nastav != null) nastav(info);
+            object bod = Activator.CreateInstance(typBodu, linka);
+            volej(typBodu, "Synchonize", bod, info);
+            return bod;
+        }
+
+        // The terminal's queued commands as "command:data".
+        private static string[] fronta(object bod)
+        {
+            return ((Api.Prikaz[])volej(tempDB, "Prikazy_DejPrikazy", null, true, (Guid)typBodu.GetProperty("Id", vse).GetValue(bod)))
+                .Select(p => p.CommandNumber + ":" + BitConverter.ToString(p.Data ?? new byte[0])).ToArray();
+        }
+
+        // HD_KAD_KL reloads its persons as the clear (17) and then one single-part record of command 40 each:
+        // card, PIN 1234, the zone byte (reader 2 without access: 15) and both readers' validity (reader 1 until 31.12.2026).
+        [Fact]
+        public void PersonReloadOfAnHdKadKlTerminalSendsTheRecordsAfterTheClear()
+        {
+            object linka;
+            object bod = terminal(Api.TypAdresovehoBodu.HD_KAD_KL, out linka);
+            Api.IdentifikatorRow osoba = new Api.IdentifikatorRow { InterniCislo = "1", Drzitel = "Novak", PIN = "1234", PristupS = new[] { true, false },
+                IdModS = new Guid[2], PlatnostOdS = new DateTime?[2], PlatnostDoS = new DateTime?[] { new DateTime(2026, 12, 31), null }, RezimS = new byte?[2] };
+            volej(tempDB, "PlnaSynchronizacePovoleni", null, new Api.GetIdentifiersResult { PocetSnimacu = 2, Identifikatory = new[] { osoba }, CasoveZony = new Api.CasovaZonaRow[0] }, typBodu.GetProperty("Id", vse).GetValue(bod));
+            volej(typBodu, "nahraniOsob", bod);
+            Assert.Equal(new[] { "17:", "40:01-00-00-00-00-01-12-34-F0-00-00-9F-9A-00-00-00-00" }, fronta(bod));
+        }
+
+        // An opening mode free in the first half of the week and card-and-fingerprint in the second, and an
+        // arrival all week: the maps' bytes 0xFF reach the terminal as they are (areas 0, 32 and 18).
+        [Fact]
+        public void TimeWindowAndAttendanceMapsKeepTheirBytesAbove0x7F()
+        {
+            Guid otevirani = Guid.NewGuid(), dochazka = Guid.NewGuid();
+            volej(tempDB, "AktualizujCasoveMody", null, new[] { new Api.CasovyModRow { CasovyModId = otevirani, Hodnota = new string('0', 528) + new string('5', 528), Typ = Api.CasovyModTyp.ModOtevirani } }, Api.CasovyModTyp.ModOtevirani);
+            volej(tempDB, "AktualizujCasoveMody", null, new[] { new Api.CasovyModRow { CasovyModId = dochazka, Hodnota = new string('1', 1056), Typ = Api.CasovyModTyp.ModDochazky } }, Api.CasovyModTyp.ModDochazky);
+            object linka;
+            object bod = terminal(Api.TypAdresovehoBodu.HD, out linka, i =>
+            {
+                i.Snimac[0].Aktivni = i.Snimac[0].FingerPrint = true;
+                i.Snimac[0].ModOtevirani = otevirani;
+                i.Snimac[0].PrepinaniSmeruPruchodu_ModDochazky = dochazka;
+            });
+            volej(typBodu, "command_10_a", bod);
+            volej(typBodu, "command_10_b", bod);
+            volej(typBodu, "nastaveniCasovychPasemPoTretinach", bod);
+            string[] mapy = fronta(bod);
+            string plna = string.Join("-", Enumerable.Repeat("FF", 44));
+            Assert.Contains("10:00-" + plna, mapy);
+            Assert.Contains("10:20-" + plna, mapy);
+            Assert.Contains("10:12-" + plna, mapy);
+        }
+
+        // The clock that NastavCas sets (in BCD) reads back as the same time.
+        [Fact]
+        public void ClockReadsBackTheBcdThatNastavCasWrites()
+        {
+            using (UdpClient zarizeni = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                object linka;
+                object bod = terminal(Api.TypAdresovehoBodu.KMC, out linka);
+                volej(commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLiky.BRILAVIO.UdpLinky.EthernetLinka"), "Synchronize", linka,
+                    new EthernetLinkaInfo { Id = Guid.NewGuid(), IPAddress = IPAddress.Loopback, Port = ((IPEndPoint)zarizeni.Client.LocalEndPoint).Port, AdresoveBody = new Api.AdresovyBodInfo[0] });
+                try
+                {
+                    byte[] hodiny = null;
+                    Thread t = new Thread(() => hodiny = odpovezJednou(zarizeni, 0, new byte[0], false).Skip(5).Take(8).ToArray());
+                    t.Start();
+                    volej(typBodu, "NastavCas", bod, new DateTime(2026, 12, 13, 17, 5, 9));
+                    t.Join();
+                    t = new Thread(() => odpovezJednou(zarizeni, 0, hodiny, false));
+                    t.Start();
+                    Assert.Equal(new DateTime(2026, 12, 13, 17, 5, 9), volej(typBodu, "DejCas", bod));
+                    t.Join();
+                }
+                finally
+                {
+                    volej(commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.KomunikacniLinky.BRILAVIOKomunikacniLinka"), "Dispose", linka);
+                }
+            }
+        }
+
+        // A pass that starts while the stored events are still being sent queues no second sending.
+        [Fact]
+        public void EventForwardingRunsOnceAtATime()
+        {
+            object linka;
+            object bod = terminal(Api.TypAdresovehoBodu.HD, out linka);
+            Server server = new Server();
+            server.Pripoj(linka, new EthernetLinkaInfo());
+            server.Brana.Reset();
+            volej(typBodu, "DoWork", bod);
+            for (int i = 0; i < 100 && server.Odeslani == 0; i++) Thread.Sleep(50);
+            volej(typBodu, "DoWork", bod);
+            Thread.Sleep(1000);
+            Assert.Equal(1, server.Odeslani);
+            server.Brana.Set();
+        }
+
+        // A server error that is no socket error leaves the stored events and the pass itself unharmed.
+        [Fact]
+        public void ServerErrorsOtherThanSocketOnesKeepTheEventsAndEndNoPass()
+        {
+            object linka;
+            object bod = terminal(Api.TypAdresovehoBodu.HD, out linka);
+            Server server = new Server { Chyba = new InvalidOperationException("databáze serveru") };
+            server.Pripoj(linka, new EthernetLinkaInfo());
+            Guid id = (Guid)typBodu.GetProperty("Id", vse).GetValue(bod);
+            volej(tempDB, "UlozUdalost", null, id, new Api.UdalostInfo { CasUdalosti = DateTime.Now, IdKarty = "0000012345678", TypUdalosti = 67 });
+            volej(typBodu, "synchronizaceUdalosti", bod, (object)null);
+            volej(typBodu, "DoWork", bod);
+            Assert.Contains(((Api.UdalostInfo[])volej(tempDB, "DejUdalosti", null, id)), u => u.IdKarty == "0000012345678");
         }
 
         [Fact]

@@ -363,7 +363,15 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 		{
 			if (Info.Aktivni)
 			{
-				probihaDoWork = true;
+				// Work queued twice in quick succession runs once; the second worker ends here.
+				lock (this)
+				{
+					if (probihaDoWork)
+					{
+						return;
+					}
+					probihaDoWork = true;
+				}
 
 				#region získání časů poslední aktualizace
 				// Missing times default to 1900, so both updates count as overdue on first run.
@@ -413,6 +421,12 @@ namespace BRILAVIO.BriroVio.Server.CommServer.AdresoveBody
 					ZapisDiagnostickeUdalosti(DiagnostickyStav.KomunikaceSAplikacnimServerem, false);
 					if(this.Stav.AktualniStav != StavAktualizace.OK)
 						this.Stav.AktualniStav = StavAktualizace.Chyba_SiteSpravceServer;
+				}
+				catch (Exception)
+				{
+					// Other errors (of the server or the local database) keep the events for the
+					// next run, and a failed update has written its diagnostic event; on the pool
+					// thread they would end the process.
 				}
 				finally
 				{

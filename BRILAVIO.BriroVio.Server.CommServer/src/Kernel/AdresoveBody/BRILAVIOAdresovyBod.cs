@@ -33,6 +33,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
         private DateTime casKontrolyJeLiTrebaAktualizovat_nevolatPrimo;
         private DateTime posledniPlatnyCasUdalosti = DateTime.Now;
         private bool aktualizovatFirmware = false;
+        private int probihaSynchronizaceUdalosti = 0;
 
         #region Trida pro predavani hlaseni na displej
         public class DisplayMessageStructure
@@ -176,8 +177,12 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                 this.casKontrolyJeLiTrebaAktualizovat = _casKontrolyJeLiTrebaAktualizovat.HasValue ? _casKontrolyJeLiTrebaAktualizovat.Value : new DateTime(1900, 1, 1);
 
                 // Forwarding of stored events runs on the thread pool. It is independent of the
-                // device work below and may overlap it.
-                System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(this.synchronizaceUdalosti));
+                // device work below and may overlap it, but not another forwarding: one still
+                // running is left to finish and none is queued beside it.
+                if (Interlocked.CompareExchange(ref this.probihaSynchronizaceUdalosti, 1, 0) == 0)
+                {
+                    System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(this.synchronizaceUdalosti));
+                }
 
                 try
                 {
@@ -255,6 +260,12 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                     this.Stav.StavPosledniKomunikace = ex;
                     this.ZapisDiagnostickeUdalosti(DiagnostickyStav.KomunikaceSeZarizenim, false);
                 }
+                catch (Exception)
+                {
+                    // Other errors (of the server or the local database) must not end the polling
+                    // thread and with it the process; a failed update has written its diagnostic
+                    // event, and the next pass goes on.
+                }
             }
         }
         /// <summary>
@@ -277,6 +288,15 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                     this.Stav.AktualniStav = StavAktualizace.Chyba_SiteSpravceServer;
                 }
                 this.ZapisDiagnostickeUdalosti(DiagnostickyStav.KomunikaceSAplikacnimServerem, false);
+            }
+            catch (Exception)
+            {
+                // Other errors (of the server or the local database) keep the events for the next
+                // call; on the pool thread they would end the process.
+            }
+            finally
+            {
+                Interlocked.Exchange(ref this.probihaSynchronizaceUdalosti, 0);
             }
         }
         /// <summary>
@@ -1393,6 +1413,11 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
         public override DateTime DejCas()
         {
             byte[] data = SendMessage(25, null);
+            // The clock answers in BCD, as NastavCas writes it.
+            for (int i = 0; i < data.Length; i++)
+            {
+                data[i] = (byte)((data[i] >> 4) * 10 + (data[i] & 0x0F));
+            }
             return new DateTime(data[7] * 100 + data[5], data[4], data[3], data[2], data[1], data[0]);
         }
         /// <summary>
@@ -2173,7 +2198,9 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                     }
                     break;
                 case TypAdresovehoBodu.HD_KAD_KL:
-                    return;
+                    // Its own two readers, as one module at address 0.
+                    adresy.Add(0);
+                    break;
                 // For other types adresy stays empty, and the loops below that index into it only
                 // work while readCount/2 is 0.
                 default:
@@ -2552,14 +2579,14 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
 
                     for (int j = 0; j < 2; j++)
                     {
-                        string mapa = Encoding.ASCII.GetString(mapy[j]);
+                        string mapa = Encoding.GetEncoding(28591).GetString(mapy[j]);
                         int adresaMapy = 18 + (j * 3) + (6 * i); //18, 21, 
                         for (int tretina = 0; tretina < 3; tretina++)
                         {
                             // The string is cut to 45 characters from tretina*44. Its first
                             // character is replaced by the area number, so the bytes sent are map
                             // bytes tretina*44+1 to +44.
-                            byte[] data = Encoding.ASCII.GetBytes(mapa.Substring(tretina * 44, 45));
+                            byte[] data = Encoding.GetEncoding(28591).GetBytes(mapa.Substring(tretina * 44, 45));
                             data[0] = (byte)(adresaMapy + tretina);
                             this.SendMessageRecording(10, data);
                         }
@@ -3237,11 +3264,11 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                             default:
                                 for (int j = 0; j < 3; j++)
                                 {
-                                    String mapa = Encoding.ASCII.GetString(mapasd[j]);
+                                    String mapa = Encoding.GetEncoding(28591).GetString(mapasd[j]);
                                     int adresaMapy = (j * 6) + (3 * i);
                                     for (int tretina = 0; tretina < 3; tretina++)
                                     {
-                                        byte[] data = Encoding.ASCII.GetBytes(mapa.Substring(tretina * 44, 45));
+                                        byte[] data = Encoding.GetEncoding(28591).GetBytes(mapa.Substring(tretina * 44, 45));
                                         data[0] = (byte)(adresaMapy + tretina);
                                         this.SendMessageRecording(10, data);
                                     }
@@ -3294,11 +3321,11 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                                 default:
                                     for (int j = 0; j < 3; j++)
                                     {
-                                        String mapa = Encoding.ASCII.GetString(mapasd[j]);
+                                        String mapa = Encoding.GetEncoding(28591).GetString(mapasd[j]);
                                         int adresaMapy = 30 + (j * 3) + (9 * i);
                                         for (int tretina = 0; tretina < 3; tretina++)
                                         {
-                                            byte[] data = Encoding.ASCII.GetBytes(mapa.Substring(tretina * 44, 45));
+                                            byte[] data = Encoding.GetEncoding(28591).GetBytes(mapa.Substring(tretina * 44, 45));
                                             data[0] = (byte)(adresaMapy + tretina);
                                             this.SendMessageRecording(10, data);
                                         }
