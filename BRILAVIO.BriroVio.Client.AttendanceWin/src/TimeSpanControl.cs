@@ -135,7 +135,8 @@ namespace BRILAVIO.BriroVio.Client.AttendanceWin
                 return;
             }
            
-            txtTime.Text = Value.Value.ToString();
+            // Days are folded into the hours and seconds dropped, in the h:mm form that GetValue reads.
+            txtTime.Text = String.Format("{0}{1}:{2:D2}", Value.Value < TimeSpan.Zero ? "-" : "", Math.Abs((int)Value.Value.TotalHours), Math.Abs(Value.Value.Minutes));
         }
 
         public override FormLayoutDefinition GetLayout()

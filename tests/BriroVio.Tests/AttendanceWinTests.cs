@@ -51,6 +51,19 @@ namespace BriroVio.Tests
             Assert.Null(control.EditValue);
         }
 
+        // A loaded value is shown in the mask's h:mm form, with days in the hours, and reads back the same.
+        [Fact]
+        public void TimeSpanControl_ShowsALoadedValueAsHoursAndMinutes()
+        {
+            var control = new TimeSpanControl(BRILAVIO.Controls.DevExpr.TimeSpanFormat.SignedExtended);
+            control.EditValue = new TimeSpan(1, 6, 15, 0);
+            Assert.Equal("30:15", control.TextEdit.Text);
+            Assert.Equal(new TimeSpan(1, 6, 15, 0), control.EditValue);
+            control.EditValue = TimeSpan.FromMinutes(-30);
+            Assert.Equal("-0:30", control.TextEdit.Text);
+            Assert.Equal(TimeSpan.FromMinutes(-30), control.EditValue);
+        }
+
         [Fact]
         public void DayOfWeekControl_KeepsDayTypeOfEachDay()
         {
