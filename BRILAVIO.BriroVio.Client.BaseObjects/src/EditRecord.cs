@@ -200,7 +200,7 @@ namespace BRILAVIO.BriroVio.Client.BaseObjects {
 
     /// <summary>
     /// The copy remembers the original id in IdSourceRecord, so IdRecordForDataLoad still points at
-    /// the source.
+    /// the source. It gets its own user column values and pack list, and its packs report to it.
     /// </summary>
     public virtual EditRecord CopyNew() {
       var copy = (EditRecord)this.MemberwiseClone();
@@ -208,6 +208,9 @@ namespace BRILAVIO.BriroVio.Client.BaseObjects {
       copy.idRecord = Guid.NewGuid();
       copy.IsNew = true;
       copy.isNewCopy = true;
+      copy.userColValues = new Dictionary<string, object>(userColValues);
+      copy.embeddedDataPacks = null;
+      foreach (EmbeddedDataPack dataPack in EmbeddedDataPacks) { copy.AddEmbeddedDataPack(dataPack); }
       return copy;
     }
     /// <summary>

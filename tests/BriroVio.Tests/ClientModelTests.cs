@@ -122,6 +122,26 @@ namespace BriroVio.Tests
             Assert.Equal(source.IdRecord, copy.IdRecordForDataLoad);
         }
 
+        // A copy's user column values and pack list are its own, and a change in one of its packs is the copy's.
+        [Fact]
+        public void CopyNewHasItsOwnUserColumnsAndPacks()
+        {
+            Uzivatel source = new Uzivatel(Guid.NewGuid(), DateTime.Now, Guid.NewGuid(), "admin", false);
+            source.AddUserColValue("US_Barva", "modrá");
+            source.AddEmbeddedDataPack(new BRILAVIO.BriroVio.Client.Base.CinnostObjektDataPack());
+            Uzivatel copy = (Uzivatel)source.CopyNew();
+            var raised = new List<string>();
+            copy.ChangedData += (s, e) => raised.Add(e.PropertyName);
+
+            copy.EmbeddedDataPacks[0].Data = new object();
+            copy.SetUserColValue("US_Barva", "zelená");
+            copy.AddEmbeddedDataPack(new BRILAVIO.BriroVio.Client.Base.FotografieDataPack());
+
+            Assert.Equal(new[] { "CinnostObjekt", "US_Barva" }, raised);
+            Assert.Equal("modrá", source.GetUserColValue("US_Barva"));
+            Assert.Single(source.EmbeddedDataPacks);
+        }
+
         [Fact]
         public void UserColumnValues()
         {
