@@ -268,6 +268,9 @@ namespace BRILAVIO.BravavelIPSetup
 
                         StreamWriter sw = new StreamWriter(c.GetStream(), Encoding.ASCII);
                         byte[] buffer = new byte[4000];
+                        // Bytes received since the last line was sent; a banner that arrives in
+                        // several chunks is gathered whole before it is identified again.
+                        int prijato = 0;
                         DateTime lastRecive = DateTime.Now;
                         int pocetZajemData = 100;
                         // i advances only when a line is sent. The first read replaces the
@@ -277,7 +280,7 @@ namespace BRILAVIO.BravavelIPSetup
                             // Each pass blocks here until the device sends something. If nothing
                             // arrives within the 5 s receive timeout, the read throws and the
                             // outer catch shows the error.
-                            c.GetStream().Read(buffer, 0, buffer.Length);
+                            prijato += c.GetStream().Read(buffer, prijato, buffer.Length - prijato);
 
                             if (i == 0)
                             {
@@ -339,6 +342,7 @@ namespace BRILAVIO.BravavelIPSetup
                                         sw.WriteLine(this.prikazyTelnet[type][hwver][i]);
                                         sw.Flush();
                                         i++;
+                                        prijato = 0;
                                         lastRecive = DateTime.Now;
                                     }
                                 }

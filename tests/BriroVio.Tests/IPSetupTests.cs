@@ -86,8 +86,19 @@ namespace BriroVio.Tests
             Assert.Empty(sent);
         }
 
-        /// <summary>Runs the form's Nastavit against a device on address; gives the lines the device got and the caption of the form's message.</summary>
-        private static List<string> Setup(string address, string banner, out string caption)
+        // A banner whose menu follows a moment later, while the tool waits for the device to settle, is still
+        // identified: the setup goes through with all lines.
+        [Fact]
+        public void Setup_IdentifiesABannerThatArrivesInChunks()
+        {
+            List<string> sent = Setup("127.0.0.27", "Kontroler MultiCon Ethernet\r\nVersion 01.01\r\n", out string caption, "\r\nSetup Mode, your choice ? ");
+            Assert.Equal("EldaNo - nastavení IP adresy", caption);
+            Assert.Equal(23, sent.Count);
+        }
+
+        /// <summary>Runs the form's Nastavit against a device on address; gives the lines the device got and the caption of the form's message.
+        /// A later chunk of the banner, if given, follows 40 ms after the first.</summary>
+        private static List<string> Setup(string address, string banner, out string caption, string later = null)
         {
             List<string> lines = new List<string>();
             string shown = null;
@@ -107,6 +118,11 @@ namespace BriroVio.Tests
                         StreamReader r = new StreamReader(s, Encoding.ASCII);
                         byte[] b = Encoding.ASCII.GetBytes(banner);
                         s.Write(b, 0, b.Length);
+                        if (later != null)
+                        {
+                            Thread.Sleep(40);
+                            s.Write(Encoding.ASCII.GetBytes(later), 0, later.Length);
+                        }
                         string l;
                         while ((l = r.ReadLine()) != null)
                         {
