@@ -704,7 +704,18 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
       ListControl.StateSave();
       BeforeReload();
       dataLoading = true;
-      Thread thread = new Thread(new ThreadStart(ThreadLoad));
+      // A failed load (a server error, or the form closed meanwhile) ends only its own thread: the
+      // error goes to the form's thread, where the application reports the form's errors, unless
+      // the form's handle is gone already.
+      Thread thread = new Thread(new ThreadStart(delegate
+      {
+        try { ThreadLoad(); }
+        catch (Exception exc)
+        {
+          try { BeginInvoke(new Action<Exception>(Application.OnThreadException), exc); }
+          catch { }
+        }
+      }));
       thread.Priority = ThreadPriority.BelowNormal;
       loadThread = thread;
       thread.Start();
@@ -723,18 +734,21 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
       int count = 0;
 
       // A fresh list is bound for every load, so rows from a previous load never mix with the new
-      // ones. It is bound on the form's thread: the grid there reads its shown rows from the bound
-      // list, and a shorter list bound meanwhile gave 'Index was out of range' (save and new).
-      records = new List<ListRecord>();
+      // ones, and a load that a later ReLoad replaced binds and fills no list. It is bound and
+      // filled on the form's thread: the grid there reads its shown rows from the bound list, and a
+      // shorter list bound meanwhile gave 'Index was out of range' (save and new).
+      Thread self = Thread.CurrentThread;
+      MethodInvoker bind = delegate { if (loadThread == self) bindingSource.DataSource = records = new List<ListRecord>(); };
       Thread.Sleep(5);
       if (Created)
-        Invoke(new MethodInvoker(delegate { bindingSource.DataSource = records; }));
+        Invoke(bind);
       else
-        bindingSource.DataSource = records;
+        bind();
 
       Guid threadId = Guid.NewGuid();
 
       List<ListRecord> getedRecords = GetData(client, true, threadId, out rowsCount);
+      MethodInvoker append = delegate { if (loadThread == self) { records.AddRange(getedRecords); bindingSource.ResetBindings(false); } };
       if (Created)
       {
         // Progress is marshalled to the UI thread with Invoke, and only while the handle exists,
@@ -751,8 +765,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
       bool first = true;
       while (getedRecords != null)
       {
-        records.AddRange(getedRecords);
-        bindingSource.ResetBindings(false);
+        if (Created)
+          Invoke(append);
+        else
+          append();
         
         if (first)
         {
@@ -778,7 +794,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
       {
         records = new List<ListRecord>();
       }
-      bindingSource.ResetBindings(false);
+      if (Created)
+        Invoke(new Action<bool>(bindingSource.ResetBindings), false);
+      else
+        bindingSource.ResetBindings(false);
       // A record created through this form is selected only after the whole list has loaded.
       // BeginInvoke queues that on the UI thread, and the catch covers a form whose handle is
       // already gone.

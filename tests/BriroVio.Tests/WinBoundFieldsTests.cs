@@ -115,6 +115,21 @@ namespace BriroVio.Tests
             Assert.Equal("Import/export,Systémový uživatel", fixture.Worker.PrintWithANewColumn());
         }
 
+        // Refreshed twice before the first reload ends: each user once, and the bound list changed on the form's thread alone.
+        [ServerBaseTests.DbFact]
+        public void ARefreshPressedTwiceQuicklyShowsEachRowOnceAndFillsTheGridOnTheFormsThread()
+        {
+            Assert.Equal("2/2:True", fixture.Worker.ReloadTwiceQuickly());
+        }
+
+        // A list whose load fails on the server (its condition names a column the view lacks) reports the error like
+        // the form's other errors, and the application lives on.
+        [ServerBaseTests.DbFact]
+        public void AListWhoseLoadFailsOnTheServerReportsTheErrorOnTheFormsThread()
+        {
+            Assert.Equal("reported on the form's thread", fixture.Worker.LoadFailingOnTheServer());
+        }
+
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_bound", "WinBoundFieldsTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
@@ -134,6 +149,26 @@ namespace BriroVio.Tests
                 }
                 Application.DoEvents();
                 return ((System.Collections.IList)records.GetValue(form)).Count > 0;
+            }
+
+            private static System.Threading.Thread LoadThread(BRILAVIO.BriroVio.Client.GlobalWin.frmList form)
+            {
+                return (System.Threading.Thread)typeof(BRILAVIO.BriroVio.Client.GlobalWin.frmList).GetField("loadThread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            }
+
+            /// <summary>Handles the form's messages until the loader threads have ended and a bit after.</summary>
+            private static void Pump(params System.Threading.Thread[] loaders)
+            {
+                for (int i = 0; i < 1000 && loaders.Any(t => t.IsAlive); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                for (int i = 0; i < 20; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
             }
 
             private static bool started;
@@ -193,6 +228,53 @@ namespace BriroVio.Tests
                     Wait(form);
                     System.Data.DataTable printed = form.GetDataSourceForPrint(new System.Collections.Generic.List<string> { "BASE|Jmeno" });
                     return string.Join(",", printed.Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).OrderBy(n => n));
+                }
+            }
+
+            /// <summary>
+            /// The users' list refreshed twice in a row (Obnovit pressed twice): its row counts after one load and
+            /// after both, and whether its bound list changed only on the form's thread.
+            /// </summary>
+            public string ReloadTwiceQuickly()
+            {
+                Start();
+                BRILAVIO.BriroVio.Client.CoreWin.AgendaUzivatel agenda = new BRILAVIO.BriroVio.Client.CoreWin.AgendaUzivatel();
+                using (BRILAVIO.BriroVio.Client.GlobalWin.frmList form = agenda.GetFormList(agenda, ListFormShowState.None, (string)null))
+                {
+                    form.Show();
+                    Pump(LoadThread(form));
+                    int once = form.GetData().Count;
+                    bool onFormsThread = true;
+                    Field<BindingSource>(form, "bindingSource").ListChanged += (s, e) => onFormsThread &= !form.InvokeRequired;
+                    form.RefreshData();
+                    System.Threading.Thread first = LoadThread(form);
+                    form.RefreshData();
+                    Pump(first, LoadThread(form));
+                    return once + "/" + form.GetData().Count + ":" + onFormsThread;
+                }
+            }
+
+            /// <summary>What the application's error handler got from a users' list whose load fails on the server.</summary>
+            public string LoadFailingOnTheServer()
+            {
+                Start();
+                string reported = "nothing";
+                System.Threading.Thread formsThread = System.Threading.Thread.CurrentThread;
+                System.Threading.ThreadExceptionEventHandler handler = (s, e) => reported = "reported " + (System.Threading.Thread.CurrentThread == formsThread ? "on the form's thread" : "on another thread");
+                Application.ThreadException += handler;
+                try
+                {
+                    BRILAVIO.BriroVio.Client.CoreWin.AgendaUzivatel agenda = new BRILAVIO.BriroVio.Client.CoreWin.AgendaUzivatel();
+                    using (BRILAVIO.BriroVio.Client.GlobalWin.frmList form = agenda.GetFormList(agenda, ListFormShowState.None, "BASE.NeniSloupec = 1"))
+                    {
+                        form.Show();
+                        Pump(LoadThread(form));
+                        return reported;
+                    }
+                }
+                finally
+                {
+                    Application.ThreadException -= handler;
                 }
             }
         }
