@@ -282,9 +282,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
                 if (condition.DateOnly)
                 {
                     // The text round trip drops the time part, so 14.03.2021 15:30 and 14.03.2021
-                    // 08:00 compare equal.
-                    dtFoundDateTime = DateTime.Parse(dtFoundDateTime.ToString("dd.MM.yyyy"));
-                    dtSearchDataTime = DateTime.Parse(dtSearchDataTime.ToString("dd.MM.yyyy"));
+                    // 08:00 compare equal. The text is read back in the format it was written in,
+                    // whatever the culture's own date format.
+                    dtFoundDateTime = DateTime.ParseExact(dtFoundDateTime.ToString("dd.MM.yyyy"), "dd.MM.yyyy", null);
+                    dtSearchDataTime = DateTime.ParseExact(dtSearchDataTime.ToString("dd.MM.yyyy"), "dd.MM.yyyy", null);
                 }
 
                 return dtFoundDateTime == dtSearchDataTime;

@@ -82,6 +82,13 @@ namespace BriroVio.Tests
             Assert.Equal("5,22,27", fixture.Worker.SearchThreeTimes());
         }
 
+        [ServerBaseTests.DbFact]
+        public void ADateOnlySearchUnderAMonthFirstCultureFindsTheDay()
+        {
+            // 14 March 2026 15:30 in row 13 of 30 days, searched as 14 March 08:00 (date only) under en-US
+            Assert.Equal("13", fixture.Worker.SearchADateUnderEnUs());
+        }
+
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_columnsearch", "CoreWinUserColumnSearchTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
@@ -145,6 +152,39 @@ namespace BriroVio.Tests
                 }
                 close.Dispose();
                 return string.Join(",", hits);
+            }
+
+            public string SearchADateUnderEnUs()
+            {
+                Start();
+                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                try
+                {
+                    ListControlGrid grid = new ListControlGrid();
+                    grid.Items = new List<AgendaPrvekItem> { new AgendaPrvekItem { Alias = "BASE|CasZmeny", AliasColumn = "CasZmeny", IsColumn = true, Visible = true, Type = (int)BRILAVIO.BriroVio.Client.BaseObjects.Enums.EAttrTyp.DATETIME } };
+                    grid.DataSource = Enumerable.Range(0, 30).Select(i =>
+                    {
+                        ListRecord record = new ListRecord((int)KodAgenda.Zurnal, Guid.NewGuid(), null);
+                        record.AddColValue("BASE|CasZmeny", new DateTime(2026, 3, 1, 15, 30, 0).AddDays(i));
+                        return record;
+                    }).ToList();
+                    ListSearchManager manager = new ListSearchManager(grid);
+                    // the value as the search dialog writes it: its date editor's value as text
+                    ListSearchCondition condition = new ListSearchCondition { Name = "BASE|CasZmeny", FieldName = "BASE|CasZmeny", Type = DevExpress.Data.UnboundColumnType.DateTime, Value = new DateTime(2026, 3, 14, 8, 0, 0).ToString(), DateOnly = true, SearchDirection = true };
+                    // a not-found message is closed, so a search that misses ends
+                    using (Timer close = new Timer { Interval = 500 })
+                    {
+                        close.Tick += delegate { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) form.Close(); };
+                        close.Start();
+                        typeof(ListSearchManager).GetMethod("Searching", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, new object[] { condition });
+                    }
+                    return grid.FocusedRowHandle.ToString();
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
             }
 
             private static bool started;
