@@ -18,9 +18,9 @@ namespace BRILAVIO.BriroVio.Client.ImportExport
         {
             get 
             {
-                // Re-parsed on every read while DataXml is set, so edits to a list from an earlier
-                // read are lost unless Serialize ran in between.
-                if (!string.IsNullOrEmpty(DataXml))
+                // DataXml is parsed only while no list is held, so edits to the list from an earlier
+                // read are kept; Serialize writes them back to DataXml.
+                if (data == null && !string.IsNullOrEmpty(DataXml))
                 {
                     System.Xml.Serialization.XmlSerializer x = new System.Xml.Serialization.XmlSerializer(typeof(List<LogDataItem>));
                     this.data = (List<LogDataItem>)x.Deserialize(new StringReader(DataXml));

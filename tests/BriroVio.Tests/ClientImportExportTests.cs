@@ -33,5 +33,20 @@ namespace BriroVio.Tests
             Assert.Equal(LogError.ReadError | LogError.AmbiguousKey, stored.LogData.Data[0].LogError);
             Assert.Equal((LogError)0, stored.LogData.Data[1].LogError);
         }
+
+        // Rows added to a log read back from its stored text, each through Data, are all kept and stored.
+        [Fact]
+        public void RunLog_RowsAddedToAStoredLog_AreAllKept()
+        {
+            LogData ldata = new LogData();
+            ldata.Data.Add(new LogDataItem(Guid.NewGuid(), "1;Novak"));
+            ldata.Serialize();
+            LogData stored = new LogData { DataXml = ldata.DataXml };
+            stored.Data.Add(new LogDataItem(Guid.NewGuid(), "2;Svoboda"));
+            stored.Data.Add(new LogDataItem(Guid.NewGuid(), "3;Dvorak"));
+            stored.Serialize();
+
+            Assert.Equal(new[] { "1;Novak", "2;Svoboda", "3;Dvorak" }, new LogData { DataXml = stored.DataXml }.Data.ConvertAll(item => item.Data));
+        }
     }
 }
