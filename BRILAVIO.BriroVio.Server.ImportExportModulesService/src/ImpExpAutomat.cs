@@ -71,12 +71,15 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
         /// </summary>
         public static void StopAutomat()
         {
-            if (!AutomatRunning)
+            lock (timerLock)
             {
-                return;
+                if (!AutomatRunning)
+                {
+                    return;
+                }
+                timer.Stop();
+                AutomatRunning = false;
             }
-            timer.Stop();
-            AutomatRunning = false;
         }
 
         /// <summary>
@@ -115,37 +118,48 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
             if (davka != null)
             {
                 // The timer is paused while the batch runs, so a long batch cannot overlap the
-                // next tick.
+                // next tick. It starts again even when the run throws, unless StopAutomat stopped
+                // the automat meanwhile.
                 timer.Stop();
-                Guid idAutor = SystemUsers.GetSystemUserId(UzivatelTypSystem.ImpExp);
-                ImpExpModuleService service = new ImpExpModuleService();
-                DateTime? ovlivneno = service.RunDavka(davka, idAutor);
-                ExecRecordResponse response = null;
-                if (ovlivneno != null)
+                try
                 {
-                    // Storing the new date excludes the batch from the remaining ticks of the same
-                    // day.
-                    davka.PosledniDatum = ovlivneno;
-
-                    ImpExpDavkaService dService = new ImpExpDavkaService();
-                    dService.ExecRecord(new ExecRecordRequest(davka, ExecRecordType.Update, idAutor), out response);
-                }
-                else
-                {
-                    // Each failed tick uses one try. The failure log is written only when the
-                    // count reaches exactly zero, and after that the batch is skipped until the
-                    // counters are reset the next day.
-                    davka.Opakovano--;
-                    if (davka.Opakovano == 0)
+                    Guid idAutor = SystemUsers.GetSystemUserId(UzivatelTypSystem.ImpExp);
+                    ImpExpModuleService service = new ImpExpModuleService();
+                    DateTime? ovlivneno = service.RunDavka(davka, idAutor);
+                    ExecRecordResponse response = null;
+                    if (ovlivneno != null)
                     {
-                        ImpExpLog log = new ImpExpLog(Guid.NewGuid(), DateTime.Now, idAutor);
-                        log.DpImpExpDavka = davka;
-                        log.CelkovaChyba = Properties.Resources.NeprovedenaDavka;
-                        ImpExpLogClient client = new ImpExpLogService();
-                        client.ExecRecord(new ExecRecordRequest(log, ExecRecordType.New, idAutor), out response);
+                        // Storing the new date excludes the batch from the remaining ticks of the same
+                        // day.
+                        davka.PosledniDatum = ovlivneno;
+
+                        ImpExpDavkaService dService = new ImpExpDavkaService();
+                        dService.ExecRecord(new ExecRecordRequest(davka, ExecRecordType.Update, idAutor), out response);
+                    }
+                    else
+                    {
+                        // Each failed tick uses one try. The failure log is written only when the
+                        // count reaches exactly zero, and after that the batch is skipped until the
+                        // counters are reset the next day.
+                        davka.Opakovano--;
+                        if (davka.Opakovano == 0)
+                        {
+                            ImpExpLog log = new ImpExpLog(Guid.NewGuid(), DateTime.Now, idAutor);
+                            log.DpImpExpDavka = davka;
+                            log.CelkovaChyba = Properties.Resources.NeprovedenaDavka;
+                            ImpExpLogClient client = new ImpExpLogService();
+                            client.ExecRecord(new ExecRecordRequest(log, ExecRecordType.New, idAutor), out response);
+                        }
                     }
                 }
-                timer.Start();
+                finally
+                {
+                    lock (timerLock)
+                    {
+                        if (AutomatRunning)
+                            timer.Start();
+                    }
+                }
             }
         }
     }
