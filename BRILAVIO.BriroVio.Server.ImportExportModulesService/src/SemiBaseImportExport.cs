@@ -144,12 +144,12 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
                         if (callIdenti && keyList.Count > 0 && propertyIdItem != null)
                         {
                             // Keep only loaded records whose key columns all match the incoming
-                            // record. Every key alias is compared with the incoming IdRecord as
-                            // strings. The ToList after each Where evaluates the filter
+                            // record. Each key column's stored value is compared with the row's value of
+                            // that column as strings. The ToList after each Where evaluates the filter
                             // immediately, so capturing i in the lambda gives the current key.
-                            List<ListRecord> lrList = listRecords.Where(item => item.GetColValue(keyList[0].Alias).ToString() == data.IdRecord.ToString()).ToList();
+                            List<ListRecord> lrList = listRecords.Where(item => item.GetColValue(keyList[0].Alias).ToString() == Convert.ToString(keyList[0].TempValue)).ToList();
                             for (int i = 1; i < keyList.Count; i++)
-                                lrList = lrList.Where(item => item.GetColValue(keyList[i].Alias).ToString() == data.IdRecord.ToString()).ToList();
+                                lrList = lrList.Where(item => item.GetColValue(keyList[i].Alias).ToString() == Convert.ToString(keyList[i].TempValue)).ToList();
                             // The records the row matches are in the import, so the clean-up
                             // after the loop keeps them.
                             lrList.ForEach(item => item.ForDelete = false);
@@ -167,10 +167,11 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
                             else if (lrList.Count == 1)
                             {
                                 // One match: the incoming record takes over the existing IdRecord
-                                // through the property-id column, so the Edit or Delete below
+                                // (and the property-id column holds it), so the Edit or Delete below
                                 // targets the stored record rather than the fresh Guid.
                                 ListRecord lr = lrList.ElementAt(0);
                                 data.SetUserColValue(propertyIdItem.PropertyName, lr.IdRecord);
+                                data = data.CopyId(lr.IdRecord);
                                 data.IsNew = false;
                                 data.Changed = false;
                                 // Only plain value columns (Typ 0) that are neither keys nor the
@@ -178,7 +179,7 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
                                 // changed; if every value is equal, no Edit is sent.
                                 if (!data.ForDelete)
                                     foreach (MapovaniSloupcuItem item in definice.Setting.Data.Where(item => !item.JePropertyID && !item.JeIEID && (item.Typ != null && item.Typ.Value == 0)))
-                                        if (data.GetUserColValue(item.PropertyName).ToString() != lr.GetColValue(item.Alias).ToString())
+                                        if (Convert.ToString(item.TempValue) != lr.GetColValue(item.Alias).ToString())
                                         {
                                             data.Changed = true;
                                             break;

@@ -108,6 +108,12 @@ namespace BriroVio.Tests
             Assert.Equal(new[] { "run", "run", "1" }, fixture.Worker.CompleteImportOfAStoredRecord());
         }
 
+        [ServerBaseTests.DbFact]
+        public void ACompleteImportMatchesStoredRecordsByAllKeyColumnsEditsTheMatchAndReplacesTheRest()
+        {
+            Assert.Equal(new[] { "run", "run", "K47a:Jídelna:False:kept", "K47c:Výdej:True:new" }, fixture.Worker.CompleteImportByKeyColumns());
+        }
+
         /// <summary>
         /// The text module with its protected steps opened for the rules' tests.
         /// </summary>
@@ -245,6 +251,33 @@ namespace BriroVio.Tests
                 result.Add(Run(komplet));
                 result.Add(Vydejny().Split(',').Count(v => v.StartsWith(id)).ToString());
                 BaseDataAccess.DataAccess.ExecuteNonQuery("DELETE FROM Vydejna WHERE Nazev = 'Úplný'");
+                File.Delete(file);
+                return result.ToArray();
+            }
+
+            /// <summary>
+            /// Stores K47a Jídelna and K47b Bufet, then imports K47a Jídelna and K47c Výdej completely with Kod and Nazev as key columns, a Guid
+            /// in Poznamka as the id column and Stav as a value: Kod, Nazev, Stav and whether each record is the stored one.
+            /// </summary>
+            public string[] CompleteImportByKeyColumns()
+            {
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".in");
+                File.WriteAllText(file, "KOD;NAZEV\nK47a;Jídelna\nK47b;Bufet\n", Encoding.UTF8);
+                List<string> result = new List<string> { Run(Definice(file, true, true, Sloupec("Kod", "KOD", 0, Zarovnani.Nalevo, ' '), Sloupec("Nazev", "NAZEV", 0, Zarovnani.Nalevo, ' '))) };
+                List<Column> columns = new List<Column> { new Column(34, "BASE", "Kod"), new Column(34, "BASE", "Nazev"), new Column(34, "BASE", "Stav") };
+                List<Guid> stored = new RecordService().LoadData(34, columns, null, null, admin).Select(r => r.IdRecord).ToList();
+                File.WriteAllText(file, "KOD;NAZEV;POZN;STAV\nK47a;Jídelna;" + Guid.NewGuid() + ";False\nK47c;Výdej;" + Guid.NewGuid() + ";True\n", Encoding.UTF8);
+                MapovaniSloupcuItem kod = Sloupec("Kod", "KOD", 0, Zarovnani.Nalevo, ' '), nazev = Sloupec("Nazev", "NAZEV", 0, Zarovnani.Nalevo, ' ');
+                MapovaniSloupcuItem id = Sloupec("Poznamka", "POZN", 0, Zarovnani.Nalevo, ' '), stav = Sloupec("Stav", "STAV", 0, Zarovnani.Nalevo, ' ');
+                kod.JeIEID = nazev.JeIEID = id.JePropertyID = true;
+                id.PropertyType = typeof(Guid).FullName;
+                stav.PropertyType = typeof(bool).FullName;
+                ImpExpDefinice komplet = Definice(file, true, true, kod, nazev, id, stav);
+                komplet.Komplet = true;
+                result.Add(Run(komplet));
+                result.AddRange(new RecordService().LoadData(34, columns, null, null, admin).Where(r => ((string)r.GetColValue("BASE|Kod")).StartsWith("K47"))
+                    .Select(r => r.GetColValue("BASE|Kod") + ":" + r.GetColValue("BASE|Nazev") + ":" + r.GetColValue("BASE|Stav") + ":" + (stored.Contains(r.IdRecord) ? "kept" : "new")).OrderBy(s => s));
+                BaseDataAccess.DataAccess.ExecuteNonQuery("DELETE FROM Vydejna WHERE Kod LIKE 'K47%'");
                 File.Delete(file);
                 return result.ToArray();
             }
