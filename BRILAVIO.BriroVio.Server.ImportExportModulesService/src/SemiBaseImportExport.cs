@@ -140,6 +140,7 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
 
                     if (!ieResult.Chyba)
                     {
+                        response = null;
                         // pokud je callIdenti true pak je třeba zjistit zda se importuje nový záznam nebo existjící
                         if (callIdenti && keyList.Count > 0 && propertyIdItem != null)
                         {
@@ -207,6 +208,13 @@ namespace BRILAVIO.BriroVio.Server.ImportExportModulesService
                         {
                             request = new ExecRecordRequest(data, ExecRecordType.Edit, user);
                             srv.ExecRecord(request, out response);
+                        }
+                        // A record the agenda service refused (e.g. a duplicate) is a write error
+                        // of its row.
+                        if (response != null && response.ExecResult != ExecRecordResult.OK)
+                        {
+                            ldataItem.LogError |= LogError.WriteError;
+                            log.PocetChyby++;
                         }
                     }
 

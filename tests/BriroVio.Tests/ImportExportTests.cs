@@ -109,6 +109,12 @@ namespace BriroVio.Tests
         }
 
         [ServerBaseTests.DbFact]
+        public void ARowTheAgendaRefusesAsADuplicateIsLoggedAsAnError()
+        {
+            Assert.Equal(new[] { "run", "run", "W1:Jedna", "I:1:1:" }, fixture.Worker.ImportADuplicate());
+        }
+
+        [ServerBaseTests.DbFact]
         public void ACompleteImportMatchesStoredRecordsByAllKeyColumnsEditsTheMatchAndReplacesTheRest()
         {
             Assert.Equal(new[] { "run", "run", "K47a:Jídelna:False:kept", "K47c:Výdej:True:new" }, fixture.Worker.CompleteImportByKeyColumns());
@@ -278,6 +284,24 @@ namespace BriroVio.Tests
                 result.AddRange(new RecordService().LoadData(34, columns, null, null, admin).Where(r => ((string)r.GetColValue("BASE|Kod")).StartsWith("K47"))
                     .Select(r => r.GetColValue("BASE|Kod") + ":" + r.GetColValue("BASE|Nazev") + ":" + r.GetColValue("BASE|Stav") + ":" + (stored.Contains(r.IdRecord) ? "kept" : "new")).OrderBy(s => s));
                 BaseDataAccess.DataAccess.ExecuteNonQuery("DELETE FROM Vydejna WHERE Kod LIKE 'K47%'");
+                File.Delete(file);
+                return result.ToArray();
+            }
+
+            /// <summary>
+            /// Imports W1 Jedna, then W1 Dva, whose code Vydejna already holds: the runs, the W1 records, the second run's log.
+            /// </summary>
+            public string[] ImportADuplicate()
+            {
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".in");
+                File.WriteAllText(file, "KOD;NAZEV\nW1;Jedna\n", Encoding.UTF8);
+                List<string> result = new List<string> { Run(Definice(file, true, true, Sloupec("Kod", "KOD", 0, Zarovnani.Nalevo, ' '), Sloupec("Nazev", "NAZEV", 0, Zarovnani.Nalevo, ' '))) };
+                File.WriteAllText(file, "KOD;NAZEV\nW1;Dva\n", Encoding.UTF8);
+                ImpExpDefinice druhy = Definice(file, true, true, Sloupec("Kod", "KOD", 0, Zarovnani.Nalevo, ' '), Sloupec("Nazev", "NAZEV", 0, Zarovnani.Nalevo, ' '));
+                result.Add(Run(druhy));
+                result.Add(string.Join(",", Vydejny().Split(',').Where(v => v.StartsWith("W1"))));
+                result.Add(Log(druhy));
+                BaseDataAccess.DataAccess.ExecuteNonQuery("DELETE FROM Vydejna WHERE Kod = 'W1'");
                 File.Delete(file);
                 return result.ToArray();
             }
