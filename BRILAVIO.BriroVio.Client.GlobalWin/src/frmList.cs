@@ -897,28 +897,28 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
       switch (exportType)
       {
         case ControlExportType.HTML:
-          sfd.Filter = string.Format("{0}|*.html", ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_HTML"));
+          sfd.Filter = ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_HTML");
           break;
         case ControlExportType.MHT:
-          sfd.Filter = string.Format("{0}|*.mht", ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_MHT"));
+          sfd.Filter = ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_MHT");
           break;
         case ControlExportType.PDF:
-          sfd.Filter = string.Format("{0}|*.pdf", ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_PDF"));
+          sfd.Filter = ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_PDF");
           break;
         case ControlExportType.RTF:
-          sfd.Filter = string.Format("{0}|*.rtf", ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_RTF"));
+          sfd.Filter = ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_RTF");
           break;
         case ControlExportType.TXT:
-          sfd.Filter = string.Format("{0}|*.txt", ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_TXT"));
+          sfd.Filter = ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_TXT");
           break;
         case ControlExportType.XLS:
-          sfd.Filter = string.Format("{0}|*.xls", ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_XLS"));
+          sfd.Filter = ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_XLS");
           break;
         case ControlExportType.CSV:
-          sfd.Filter = string.Format("{0}|*.csv", ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_CSV"));
+          sfd.Filter = ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_CSV");
           break;
         case ControlExportType.IMG:
-          sfd.Filter = string.Format("{0}|*.bmp", ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_BMP"));
+          sfd.Filter = ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogFilter_BMP");
           break;
         default:
           sfd.Filter = string.Empty;
