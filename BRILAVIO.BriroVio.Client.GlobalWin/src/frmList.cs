@@ -871,9 +871,10 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
 
     private bool ExportEmail(ControlExportType exportType)
     {     
-      // The temp file name is built from the window caption and the lower-case format name, so
-      // each export overwrites the previous one with the same caption and format.
-      string tempFileName = Path.Combine(System.IO.Path.GetTempPath(), string.Format("Export{0}.{1}", this.Text, exportType.ToString().ToLower()));
+      // The temp file name is built from the window caption (its characters invalid in file names
+      // replaced by '_') and the lower-case format name, so each export overwrites the previous one
+      // with the same caption and format.
+      string tempFileName = Path.Combine(System.IO.Path.GetTempPath(), string.Format("Export{0}.{1}", string.Join("_", this.Text.Split(Path.GetInvalidFileNameChars())), exportType.ToString().ToLower()));
       Cursor oldCur = Cursor.Current;
       Cursor.Current = Cursors.WaitCursor;
       ListControl.ExportTo(exportType, tempFileName);
@@ -892,7 +893,7 @@ namespace BRILAVIO.BriroVio.Client.GlobalWin
       bool ret = false;
       
       SaveFileDialog sfd = new SaveFileDialog();
-      sfd.FileName = this.Text.Replace(" ", "");
+      sfd.FileName = string.Join("_", this.Text.Replace(" ", "").Split(Path.GetInvalidFileNameChars()));
       sfd.Title = ResourceManager.ObjectRM.GetString("Global_ExportSaveDialogTitle");
       switch (exportType)
       {

@@ -130,6 +130,13 @@ namespace BriroVio.Tests
             Assert.Equal("reported on the form's thread", fixture.Worker.LoadFailingOnTheServer());
         }
 
+        // A history list's caption holds the record's description, here with a '/'.
+        [ServerBaseTests.DbFact]
+        public void AListWhoseCaptionHoldsASlashExportsByEmailWithTheFileAttached()
+        {
+            Assert.Equal("True:attachment", fixture.Worker.EmailWithASlashInTheCaption());
+        }
+
         public class Fixture : ServiceDomainFixture<Worker>
         {
             public Fixture() : base("_bound", "WinBoundFieldsTests", "BRILAVIO.BriroVio.Server.GlobalService", "BRILAVIO.BriroVio.Server.CoreService") { }
@@ -251,6 +258,23 @@ namespace BriroVio.Tests
                     form.RefreshData();
                     Pump(first, LoadThread(form));
                     return once + "/" + form.GetData().Count + ":" + onFormsThread;
+                }
+            }
+
+            /// <summary>The users' list captioned "Uzivatele [A/B]" exported by e-mail: the result and the written message's attachment.</summary>
+            public string EmailWithASlashInTheCaption()
+            {
+                Start();
+                BRILAVIO.BriroVio.Client.CoreWin.AgendaUzivatel agenda = new BRILAVIO.BriroVio.Client.CoreWin.AgendaUzivatel();
+                using (BRILAVIO.BriroVio.Client.GlobalWin.frmList form = agenda.GetFormList(agenda, ListFormShowState.None, (string)null))
+                {
+                    form.Show();
+                    Wait(form);
+                    form.Text = "Uzivatele [A/B]";
+                    object sent = typeof(BRILAVIO.BriroVio.Client.GlobalWin.frmList).GetMethod("ExportEmail", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { BRILAVIO.BriroVio.Client.GlobalWin.ControlExportType.PDF });
+                    string mail = new System.IO.DirectoryInfo(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BriroVioMail")).GetFiles("*.eml").OrderBy(f => f.LastWriteTimeUtc).Last().FullName;
+                    return sent + ":" + (System.IO.File.ReadAllText(mail).Contains("attachment; filename=\"ExportUzivatele [A_B].pdf\"") ? "attachment" : "none");
                 }
             }
 
