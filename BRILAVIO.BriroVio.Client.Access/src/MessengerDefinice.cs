@@ -461,6 +461,8 @@ namespace BRILAVIO.BriroVio.Client.Access
         /// Rebuilds only the summaries whose area appears in LastChanges; the others keep their
         /// cached strings. A prefix is matched only at the start of the recorded name, so
         /// "Global.CasoveOmezeni" matches every Global property whose name begins that way.
+        /// A change of the processing mode rebuilds every summary but the action one (they all
+        /// depend on the mode), and a change of the object type rebuilds the object summary.
         /// LastChanges is cleared at the end, while TotalChanges keeps every name recorded since
         /// construction.
         /// </summary>
@@ -478,7 +480,7 @@ namespace BRILAVIO.BriroVio.Client.Access
             List<string> lcObjekt =
                 (
                     from item in LastChanges
-                    where item.IndexOf("Objekt.") == 0
+                    where item.IndexOf("Objekt.") == 0 || item == "Global.TypObjekt"
                     select item
                 ).ToList();
 
@@ -518,23 +520,26 @@ namespace BRILAVIO.BriroVio.Client.Access
                 ).ToList();
 
 
+            // the processing mode is read by every summary but the action one
+            bool lcZpusob = LastChanges.Contains("Global.ZpusobZpracovaniPodminek");
+
             // refreshnutí definičních řetezců
-            if (lcUdalost.Count > 0)
+            if (lcUdalost.Count > 0 || lcZpusob)
                 definiceUdalost = null;
 
-            if (lcObjekt.Count > 0)
+            if (lcObjekt.Count > 0 || lcZpusob)
                 definiceObjekt = null;
 
-            if (lcZona.Count > 0)
+            if (lcZona.Count > 0 || lcZpusob)
                 definiceZona = null;
 
-            if (lcAdresovyBod.Count > 0)
+            if (lcAdresovyBod.Count > 0 || lcZpusob)
                 definiceAdresovyBod = null;
 
-            if (lcSpravceZarizeni.Count > 0)
+            if (lcSpravceZarizeni.Count > 0 || lcZpusob)
                 definiceSpravceZarizeni = null;
 
-            if (lcCasoveOmezeni.Count > 0)
+            if (lcCasoveOmezeni.Count > 0 || lcZpusob)
                 definiceCasoveOmezeni = null;
 
             if (lcAkce.Count > 0)

@@ -60,6 +60,28 @@ namespace BriroVio.Tests
             Assert.EndsWith(", Dvere A, Dvere B", popis);
         }
 
+        // A change of the object type, or of the processing mode, alone rebuilds the summaries that read it after the
+        // dialog's OK (they kept their strings: the vehicle under "persons", then the objects of a direct output).
+        [Fact]
+        public void AChangedModeOrObjectTypeRebuildsTheSummaries()
+        {
+            MessengerDefinice definice = new MessengerDefinice(Guid.NewGuid(), new MessengerDefiniceGlobal(), null, null, null, null, null);
+            const System.Reflection.BindingFlags pole = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            typeof(MessengerDefinice).GetField("udalosti", pole).SetValue(definice, new List<MessengerDefiniceUdalostItem> { new MessengerDefiniceUdalostItem(Guid.NewGuid(), null, "Příchod", MessengerDefiniceUdalostTyp.HlaseniPolozka, null, null, "001.001", true, true) });
+            typeof(MessengerDefinice).GetField("objekty", pole).SetValue(definice, new List<MessengerDefiniceObjektItem>
+            {
+                new MessengerDefiniceObjektItem(Guid.NewGuid(), null, null, "Svobodová Jana", MessengerDefiniceTypObjekt.Osoby) { Option = 1 },
+                new MessengerDefiniceObjektItem(Guid.NewGuid(), null, null, "1AB 2345", MessengerDefiniceTypObjekt.Vozidla) { Option = 1 }
+            });
+            Assert.Equal("1AB 2345|Svobodová Jana|0", definice.DefiniceObjekt);
+            definice.Global.TypObjekt = MessengerDefiniceTypObjekt.Osoby;
+            definice.RefreshChanges();
+            Assert.Equal("Svobodová Jana|0", definice.DefiniceObjekt);
+            definice.Global.ZpusobZpracovaniPodminek = MessengerDefiniceZpusobZpracovaniPodminek.PrimeRizeniVystupu;
+            definice.RefreshChanges();
+            Assert.Null(definice.DefiniceObjekt);
+        }
+
         // A message's language is stored as the number of the chosen item (the items had their text as their value).
         [Fact]
         public void AMessagesLanguageAndGraphicsAreTheirItemsNumbers()
