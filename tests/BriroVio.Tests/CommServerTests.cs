@@ -310,6 +310,34 @@ namespace BriroVio.Tests
             }
         }
 
+        // A KP_1 terminal (RAM 0x0000-0x07FF) that answers the configuration and three addresses and then falls
+        // silent: the dump ends with the network error within the line's tries, and the state goes back to OK.
+        [Fact]
+        public void RamDumpOfATerminalThatFallsSilentEndsWithTheNetworkError()
+        {
+            using (UdpClient zarizeni = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                object linka;
+                object bod = terminal(Api.TypAdresovehoBodu.KMC, out linka);
+                volej(commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLiky.BRILAVIO.UdpLinky.EthernetLinka"), "Synchronize", linka,
+                    new EthernetLinkaInfo { Id = Guid.NewGuid(), IPAddress = IPAddress.Loopback, Port = ((IPEndPoint)zarizeni.Client.LocalEndPoint).Port, AdresoveBody = new Api.AdresovyBodInfo[0] });
+                try
+                {
+                    byte[] konfigurace = new byte[24];
+                    konfigurace[21] = (byte)Api.TypZarizeni.KP_1;
+                    new Thread(() => { odpovezJednou(zarizeni, 0, konfigurace, false); for (int i = 0; i < 3; i++) odpovezJednou(zarizeni, 0, new byte[18], false); }).Start();
+                    System.Threading.Tasks.Task<object> vypis = System.Threading.Tasks.Task.Run(() => volej(typBodu, "DejVypisRAM", bod));
+                    Assert.True(System.Threading.Tasks.Task.WaitAny(new[] { vypis }, 30000) == 0, "DejVypisRAM does not return");
+                    Assert.IsType<TerminalNetworkException>(vypis.Exception.InnerException);
+                    Assert.Equal(Api.Ovladani.StavAktualizace.OK, ((Api.Ovladani.StavAdresovehoBodu)typBodu.GetProperty("Stav", vse).GetValue(bod)).AktualniStav);
+                }
+                finally
+                {
+                    volej(commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.KomunikacniLinky.BRILAVIOKomunikacniLinka"), "Dispose", linka);
+                }
+            }
+        }
+
         // A pass that starts while the stored events are still being sent queues no second sending.
         [Fact]
         public void EventForwardingRunsOnceAtATime()

@@ -1422,8 +1422,9 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
         }
         /// <summary>
         /// Reads device memory one address per command 12 and keeps the reply from byte 2 on. A
-        /// network error repeats the same address without limit. Types without a range return null,
-        /// unknown types throw. The state goes back to Ceka in every case.
+        /// network error ends the dump and is passed on to the caller (the line has made its own
+        /// tries). Types without a range return null, unknown types throw. The state goes back to OK
+        /// in every case.
         /// </summary>
         public byte[] DejVypisRAM()
         {
@@ -1485,6 +1486,7 @@ namespace BRILAVIO.BriroVio.Server.CommServer.Kernel.AdresoveBody
                     }
                     catch (TerminalNetworkException)
                     {
+                        throw;
                     }
                 }
                 return vystupstream.ToArray();
