@@ -235,6 +235,15 @@ namespace BriroVio.Tests
             return bod;
         }
 
+        // A KMC terminal whose UDP line is set to the given device socket.
+        private static object terminalNaLince(UdpClient zarizeni, out object linka)
+        {
+            object bod = terminal(Api.TypAdresovehoBodu.KMC, out linka);
+            volej(commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLiky.BRILAVIO.UdpLinky.EthernetLinka"), "Synchronize", linka,
+                new EthernetLinkaInfo { Id = Guid.NewGuid(), IPAddress = IPAddress.Loopback, Port = ((IPEndPoint)zarizeni.Client.LocalEndPoint).Port, AdresoveBody = new Api.AdresovyBodInfo[0] });
+            return bod;
+        }
+
         // The terminal's queued commands as "command:data".
         private static string[] fronta(object bod)
         {
@@ -288,9 +297,7 @@ namespace BriroVio.Tests
             using (UdpClient zarizeni = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
                 object linka;
-                object bod = terminal(Api.TypAdresovehoBodu.KMC, out linka);
-                volej(commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLiky.BRILAVIO.UdpLinky.EthernetLinka"), "Synchronize", linka,
-                    new EthernetLinkaInfo { Id = Guid.NewGuid(), IPAddress = IPAddress.Loopback, Port = ((IPEndPoint)zarizeni.Client.LocalEndPoint).Port, AdresoveBody = new Api.AdresovyBodInfo[0] });
+                object bod = terminalNaLince(zarizeni, out linka);
                 try
                 {
                     byte[] hodiny = null;
@@ -318,9 +325,7 @@ namespace BriroVio.Tests
             using (UdpClient zarizeni = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
                 object linka;
-                object bod = terminal(Api.TypAdresovehoBodu.KMC, out linka);
-                volej(commServer.GetType("BRILAVIO.BriroVio.Server.CommServer.Kernel.KomunikacniLiky.BRILAVIO.UdpLinky.EthernetLinka"), "Synchronize", linka,
-                    new EthernetLinkaInfo { Id = Guid.NewGuid(), IPAddress = IPAddress.Loopback, Port = ((IPEndPoint)zarizeni.Client.LocalEndPoint).Port, AdresoveBody = new Api.AdresovyBodInfo[0] });
+                object bod = terminalNaLince(zarizeni, out linka);
                 try
                 {
                     byte[] konfigurace = new byte[24];
